@@ -1,0 +1,228 @@
+using Fenvelia.Mikro.TablolarV16;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Fenvelia.Mikro.RestServisleri
+{
+    public class ServerFenveliaRestService : IServerFenveliaRestService
+    {
+        HttpClient _client;
+
+        JsonSerializerOptions _serializerOptions;
+
+        public ServerFenveliaRestService()
+        {
+            _client = new HttpClient(new HttpClientHandler() { AutomaticDecompression = DecompressionMethods.GZip });
+            _client.DefaultRequestHeaders.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+
+            _serializerOptions = new JsonSerializerOptions
+            {
+                PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
+                WriteIndented = true
+            };
+        }
+
+        public RestReturnStringList FirmaKurulum(string FirmaID, string KurulumSifresi, string DeviceID, TimeSpan Timeout)
+        {
+            RestReturnStringList ret = new RestReturnStringList();
+
+            Uri uri = new Uri("http://server.example/FirmaKurulum");
+            var request = new List<string>(new string[] { FirmaID, KurulumSifresi, DeviceID, "" });
+            StringContent content = new StringContent(JsonSerializer.Serialize(request, _serializerOptions), Encoding.UTF8, "application/json");
+
+            HttpResponseMessage response = null;
+            try
+            {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                cts.CancelAfter(Timeout);
+                response = _client.PostAsync(uri, content, cts.Token).Result;
+                if (response.IsSuccessStatusCode)
+                {
+                    var data = response.Content.ReadAsStringAsync().Result;
+                    ret.ReturnList.Add(data);
+                }
+            }
+            catch (TaskCanceledException ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+            catch (HttpRequestException ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+            catch (Exception ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+
+            return ret;
+        }
+
+        public RestReturnStringList GetServisBilgileri(string FirmaID, TimeSpan Timeout)
+        {
+            RestReturnStringList ret = new RestReturnStringList();
+
+            Uri uri = new Uri("http://server.example/GetServisBilgileri/" + FirmaID);
+
+            try
+            {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                cts.CancelAfter(Timeout);
+                var response = _client.GetAsync(uri, cts.Token).Result;
+                if (response.IsSuccessStatusCode)
+                {
+                    var data = response.Content.ReadAsStringAsync().Result;
+                    if (!data.StartsWith("Hata"))
+                    {
+                        ret.ReturnList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(data);
+                    }
+                }
+            }
+            catch (TaskCanceledException ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+            catch (HttpRequestException ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+            catch (Exception ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+
+            return ret;
+        }
+
+        public RestReturnStringList V16_GetTabloYapisiTopluV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> V16_guncellenecektablolar, TimeSpan Timeout)
+        {
+            RestReturnStringList ret = new RestReturnStringList();
+
+            Uri uri = new Uri("http://" + servis_adresi + "/V16_GetTabloYapisiTopluV2/" + FirmaID + "/" + MikroDBName);
+
+            MemoryStream responseMS = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(responseMS);
+            bw.Write(KullaniciAdi);
+            bw.Write(EncryptedSifre);
+            bw.Write(V16_guncellenecektablolar.Count); foreach (var item in V16_guncellenecektablolar) bw.Write(item.TabloAdi);
+
+            ByteArrayContent content = new ByteArrayContent(responseMS.ToArray());
+            HttpResponseMessage response = null;
+            try
+            {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                cts.CancelAfter(Timeout);
+                response = _client.PostAsync(uri, content, cts.Token).Result;
+                if (response.IsSuccessStatusCode)
+                {
+                    var hasStream = response.Content.ReadAsStreamAsync();
+                    using (Stream decompressedStream = new GZipStream(hasStream.Result, CompressionMode.Decompress))
+                    {
+                        byte[] data = UseStreamDotReadMethod(decompressedStream);
+                        byte[] newArray = new byte[data.Length - 27];
+                        Buffer.BlockCopy(data, 27, newArray, 0, data.Length - 27);
+                        BinaryReader br = new BinaryReader(new MemoryStream(newArray));
+                        if (br.ReadBoolean())
+                            foreach (var item in V16_guncellenecektablolar)
+                                ret.ReturnList.Add(br.ReadString());
+                        else
+                        {
+                            ret.HasError = true;
+                            ret.ErrorMessage = "";
+                        }
+                    }
+                }
+            }
+            catch (TaskCanceledException ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+            catch (HttpRequestException ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+            catch (Exception ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+
+            return ret;
+        }
+
+        public RestReturnString GetStringResponse(string uri_string, TimeSpan timeout)
+        {
+            RestReturnString rets = new RestReturnString();
+
+            Uri uri = new Uri(uri_string);
+            try
+            {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                cts.CancelAfter(timeout);
+                var response = _client.GetAsync(uri, cts.Token).Result;
+                if (response.IsSuccessStatusCode)
+                {
+                    var data = response.Content.ReadAsStringAsync().Result;
+                    if (data.StartsWith("Hata"))
+                    {
+                        rets.HasError = true;
+                        rets.ErrorMessage = data;
+                    }
+                    else
+                        rets.Return = data;
+                }
+            }
+            catch (TaskCanceledException ex)
+            {
+                rets.HasError = true;
+                rets.ErrorMessage = ex.Message;
+            }
+            catch (HttpRequestException ex)
+            {
+                rets.HasError = true;
+                rets.ErrorMessage = ex.Message;
+            }
+            catch (Exception ex)
+            {
+                rets.HasError = true;
+                rets.ErrorMessage = ex.Message;
+            }
+
+            return rets;
+        }
+
+        #region GzipHelpers
+
+        public byte[] UseStreamDotReadMethod(Stream stream)
+        {
+            List<byte> bytes = new List<byte>();
+            byte[] buffer = new byte[32];
+            int charsRead;
+            while ((charsRead = stream.Read(buffer, 0, buffer.Length)) > 0)
+            {
+                bytes.AddRange(buffer.Take(charsRead));
+            }
+            return bytes.ToArray();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,362 @@
+using Fenvelia.Mikro.Enumler;
+using System;
+using System.Data;
+
+namespace Fenvelia.Mikro.TablolarV16
+{
+    /// <summary>
+    /// Tablo helper - Versiyon 16
+    /// </summary>
+    public static partial class TabloHelperV16
+    {
+        /// <summary>
+        /// Index statements use IF NOT EXISTS, so they can run again on an existing file. SQLite
+        /// checks only the index name, so a name reused on another table would be skipped without
+        /// error. Names here are NDX_, the table name and a two-digit number, which is why
+        /// underscore tables get a double underscore.
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo__ZIYARET_HAREKETLERI()
+        {
+            // Each call returns a new TabloV16, so changes to its lists never reach later calls.
+            // Indexler and Fieldlar use collection initializers, which call Add on lists the
+            // TabloV16 constructor must already have created; if either were left null, this would
+            // throw NullReferenceException.
+            return new TabloV16()
+            {
+                TabloAdi = "_ZIYARET_HAREKETLERI",
+                TabloID = 99990,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX__ZIYARET_HAREKETLERI_00 ON _ZIYARET_HAREKETLERI (zyrt_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX__ZIYARET_HAREKETLERI_01 ON _ZIYARET_HAREKETLERI (zyrt_Temsilci_Kodu,zyrt_Cari_Kodu,zyrt_Cari_Adres_No,zyrt_Tarihi)",
+                },
+                Fieldlar = {
+                    new FieldV16("zyrt_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("zyrt_Temsilci_Kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("zyrt_Cari_Kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("zyrt_Cari_Adres_No", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("zyrt_Tarihi", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// The four-column index is not unique: one program, user, main group and subgroup can hold
+        /// many parameters. ParametreAdi lies outside the index and is filtered after the seek.
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo__FENVELIA_PARAMETRELER()
+        {
+            // The table name is written out in every index statement rather than taken from
+            // TabloAdi, so renaming the table means changing each statement as well.
+            return new TabloV16()
+            {
+                TabloAdi = "_FENVELIA_PARAMETRELER",
+                TabloID = 99991,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX__FENVELIA_PARAMETRELER_00 ON _FENVELIA_PARAMETRELER (ID)",
+                    "CREATE INDEX IF NOT EXISTS NDX__FENVELIA_PARAMETRELER_01 ON _FENVELIA_PARAMETRELER (ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu)",
+                },
+                Fieldlar = {
+                    new FieldV16("ID", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("ParametreProgram", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ParametreUser", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ParametreAnaGrubu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ParametreAltGrubu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ParametreAdi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ParametreDegeri", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ParametreID", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun offline sql dosyasına özel eklediği bedenli hareketler tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_BEDEN_HAREKETLERI()
+        {
+            // Several size rows may share one BdnHar_Har_uid; only BdnHar_Guid is unique. Index 01
+            // starts with BdnHar_Tipi, so a search by BdnHar_BedenNo alone cannot seek on it.
+            // SqlDbType.Float and SQLite REAL are both eight-byte doubles, so quantities
+            // round-trip without loss.
+            return new TabloV16()
+            {
+                TabloAdi = "BEDEN_HAREKETLERI",
+                TabloID = 113,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_BEDEN_HAREKETLERI_00 ON BEDEN_HAREKETLERI (BdnHar_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_BEDEN_HAREKETLERI_01 ON BEDEN_HAREKETLERI (BdnHar_Tipi,BdnHar_BedenNo)",
+                    "CREATE INDEX IF NOT EXISTS NDX_BEDEN_HAREKETLERI_02 ON BEDEN_HAREKETLERI (BdnHar_Har_uid)",
+                },
+                Fieldlar = {
+                    new FieldV16("BdnHar_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("BdnHar_Har_uid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("BdnHar_special1", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("BdnHar_special2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("BdnHar_special3", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("BdnHar_HarGor", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("BdnHar_KnsIsGor", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("BdnHar_KnsFat", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("BdnHar_TesMik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("BdnHar_rezervasyon_miktari", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("BdnHar_rezerveden_teslim_edilen", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("BdnHar_DBCno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_Spec_Rec_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_iptal", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_fileid", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_hidden", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_kilitli", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_degisti", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_checksum", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_create_user", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_lastup_user", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_Tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_BedenNo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("BdnHar_create_date", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("BdnHar_lastup_date", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun offline sql dosyasına özel eklediği paket tanımları tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_PAKET_TANIMLARI()
+        {
+            // pak_kod has a plain index, so one code can appear on many rows. Uniqueness rests on
+            // pak_Guid alone.
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_PAKET_TANIMLARI",
+                TabloID = 106,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_PAKET_TANIMLARI_00 ON STOK_PAKET_TANIMLARI (pak_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_PAKET_TANIMLARI_01 ON STOK_PAKET_TANIMLARI (pak_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("pak_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("pak_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("pak_stokkod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("pak_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("pak_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("pak_miktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("pak_fiyat", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("pak_satirno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("pak_vergidahilfl", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("pak_master_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("pak_detay_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("pak_doviz_cins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("pak_ve_veya", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun offline sql dosyasına özel eklediği kapama nedeni tanımları tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_KAPAMA_NEDENLERI_TANIMLARI()
+        {
+            // Only Kpm_Guid is indexed. Kpm_kod is neither unique nor indexed, so duplicate codes
+            // are accepted and a lookup by code scans the whole table.
+            return new TabloV16()
+            {
+                TabloAdi = "KAPAMA_NEDENLERI_TANIMLARI",
+                TabloID = 299,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_KAPAMA_NEDENLERI_TANIMLARI_00 ON KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid)",
+                },
+                Fieldlar = {
+                    new FieldV16("Kpm_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("Kpm_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Kpm_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Kpm_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Summary rows are keyed by the integer cho_RECno, not a Guid. A second row with the same
+        /// cho_RECno fails the unique index, but several NULL values are allowed, since SQLite
+        /// treats NULLs as distinct in a unique index.
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI_OZET()
+        {
+            // The lookup index begins with cho_Cinsi, so a query by cho_CariKodu can seek on it
+            // only when cho_Cinsi is also fixed. cho_MaliYil and cho_Donem are not in it.
+            // SqlDbType.Int is 32-bit while SQLite INTEGER holds up to 64 bits, so a larger stored
+            // value will not fit back into an Int32.
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_HAREKETLERI_OZET",
+                TabloID = 80000,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAP_HAREKETLERI_OZET_00 ON CARI_HESAP_HAREKETLERI_OZET (cho_RECno)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAP_HAREKETLERI_OZET_01 ON CARI_HESAP_HAREKETLERI_OZET (cho_Cinsi,cho_CariKodu,cho_GrupNo,cho_HareketCins)",
+                },
+                Fieldlar = {
+                    new FieldV16("cho_RECno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_CariKodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cho_ProjeKodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cho_SrmMerkezi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cho_Ana_Borc", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cho_Ana_Alacak", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cho_Alt_Borc", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cho_Alt_Alacak", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cho_Orj_Borc", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cho_Orj_Alacak", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cho_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_Cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_GrupNo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_MaliYil", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_Donem", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cho_HareketCins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Same layout as the account summary: a unique so_RECno and a lookup index led by so_Tipi,
+        /// then so_Kodu, so_Depo and so_HareketCins. A query on so_Kodu without so_Tipi cannot seek
+        /// on it.
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_SIPARISLER_OZET()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "SIPARISLER_OZET",
+                TabloID = 80001,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_SIPARISLER_OZET_00 ON SIPARISLER_OZET (so_RECno)",
+                    "CREATE INDEX IF NOT EXISTS NDX_SIPARISLER_OZET_01 ON SIPARISLER_OZET (so_Tipi,so_Kodu,so_Depo,so_HareketCins)",
+                },
+                Fieldlar = {
+                    new FieldV16("so_RECno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_Kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("so_SrmMerkezi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("so_ProjeKodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("so_TalepMiktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("so_TalepKarsilanan", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("so_TalepKapanan", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("so_TeminMiktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("so_TeminKarsilanan", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("so_TeminKapanan", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("so_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_Tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_Depo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_MaliYil", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_Donem", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("so_HareketCins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Unlike the other summaries, this index includes the fiscal year and period. One seek
+        /// with sho_StokKodu, sho_Depo, sho_MaliYil and sho_Donem fixed reaches the totals of one
+        /// item in one warehouse for one period.
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_HAREKETLERI_OZET()
+        {
+            // Amount columns come in groups of four, Giris, GirisIade, Cikis and CikisIade,
+            // repeated as plain, _2, and the Ana, Alt and Orj sets of Maliyet and Belge: 8 + 12 +
+            // 12 = 32 REAL columns.
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_HAREKETLERI_OZET",
+                TabloID = 80002,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_OZET_00 ON STOK_HAREKETLERI_OZET (sho_RECno)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_OZET_01 ON STOK_HAREKETLERI_OZET (sho_StokKodu,sho_Depo,sho_MaliYil,sho_Donem,sho_HareketCins)",
+                },
+                Fieldlar = {
+                    new FieldV16("sho_RECno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sho_StokKodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sho_SrmMerkezi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sho_ProjeKodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sho_GirisNormal", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_CikisNormal", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_GirisNormal_2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_GirisIade_2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_CikisNormal_2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_CikisIade_2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Ana_Giris", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Ana_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Ana_Cikis", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Ana_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Alt_Giris", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Alt_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Alt_Cikis", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Alt_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Orj_Giris", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Orj_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Orj_Cikis", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Maliyet_Orj_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Ana_Giris", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Ana_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Ana_Cikis", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Ana_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Alt_Giris", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Alt_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Alt_Cikis", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Alt_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Orj_Giris", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Orj_GirisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Orj_Cikis", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_Belge_Orj_CikisIade", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sho_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sho_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sho_Depo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sho_MaliYil", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sho_Donem", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sho_HareketCins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Fenvelia_veri_tipi leads both non-unique indexes, so each kind of row is read by filtering
+        /// on it first; index 02 then narrows by customer and promotion code.
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo__FENVELIA_GENEL()
+        {
+            // zyrt-style dates here, Fenvelia_create_date, Fenvelia_lastupdate_date and Fenvelia_tarih,
+            // are TEXT, so ordering by them follows string comparison. Fenvelia_tablo_kayit_rec_no
+            // is a UniqueIdentifier stored as BLOB, not an integer.
+            return new TabloV16()
+            {
+                TabloAdi = "_FENVELIA_GENEL",
+                TabloID = 99992,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX__FENVELIA_GENEL_00 ON _FENVELIA_GENEL (Fenvelia_id)",
+                    "CREATE INDEX IF NOT EXISTS NDX__FENVELIA_GENEL_01 ON _FENVELIA_GENEL (Fenvelia_veri_tipi)",
+                    "CREATE INDEX IF NOT EXISTS NDX__FENVELIA_GENEL_02 ON _FENVELIA_GENEL (Fenvelia_veri_tipi,Fenvelia_cari_kodu,Fenvelia_promosyon_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("Fenvelia_id", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("Fenvelia_tablo_kayit_rec_no", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("Fenvelia_kullanici_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_cari_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_stok_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_parti_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_temsilci_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_promosyon_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_proje_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_sorumluluk_merkezi_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_aciklama1", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_aciklama2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_aciklama3", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_aciklama4", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_aciklama5", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Fenvelia_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Fenvelia_veri_tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Fenvelia_tablo_id", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Fenvelia_lot_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Fenvelia_beden_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Fenvelia_miktar1", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("Fenvelia_miktar2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("Fenvelia_miktar3", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("Fenvelia_miktar4", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("Fenvelia_miktar5", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("Fenvelia_create_date", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_lastupdate_date", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("Fenvelia_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+    }
+}
