@@ -1,7 +1,7 @@
 using Android.App;
 using System.IO;
 using Xamarin.Forms;
-using Fenvelia.Dorlaria.Interface;
+using Fenvelia.Mikro.Interface;
 using mirarix.velvitra;
 
 namespace mirarix.velvitra

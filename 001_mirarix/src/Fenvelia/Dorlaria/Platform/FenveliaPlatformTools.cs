@@ -1,4 +1,4 @@
-namespace Fenvelia.Dorlaria.Platform {
+namespace Fenvelia.Mikro.Platform {
     using System;
     using System.IO;
     using System.IO.Compression;
@@ -10,7 +10,7 @@ namespace Fenvelia.Dorlaria.Platform {
     using Android.OS;
     using Android.Provider;
     using Mono.Data.Sqlite;
-    using Fenvelia.Dorlaria.Interface;
+    using Fenvelia.Mikro.Interface;
     using System.Collections.Generic;
     using System.Web;
     using System.Runtime.Serialization.Formatters.Binary;

@@ -1,7 +1,7 @@
 using Acr.UserDialogs;
 using Android.Bluetooth;
 using Android.Content;
-using Fenvelia.Dorlaria.Interface;
+using Fenvelia.Mikro.Interface;
 using Java.Util;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace Fenvelia.Dorlaria.Platform
+namespace Fenvelia.Mikro.Platform
 {
     /// <summary>
     /// Prints lines to a dot-matrix printer over Bluetooth RFCOMM or raw TCP; the last failure text

@@ -2,10 +2,10 @@ using System;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms;
-using Fenvelia.Dorlaria;
+using Fenvelia.Mikro;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.CustomCells
+namespace Fenvelia.Mikro.XamarinForms.CustomCells
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DepolarArasiSiparisSatirCell : ViewCell

@@ -1,8 +1,8 @@
-using Fenvelia.Dorlaria.Evraklar;
+using Fenvelia.Mikro.Evraklar;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.CustomCells
+namespace Fenvelia.Mikro.XamarinForms.CustomCells
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class GenelEvrakCell : ViewCell

@@ -1,8 +1,8 @@
-using Fenvelia.Dorlaria.IadeTalepleri;
+using Fenvelia.Mikro.IadeTalepleri;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.CustomCells
+namespace Fenvelia.Mikro.XamarinForms.CustomCells
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class IadeTalepEvrakCell : ViewCell

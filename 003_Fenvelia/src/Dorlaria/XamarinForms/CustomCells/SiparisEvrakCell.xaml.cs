@@ -1,9 +1,9 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Fenvelia.Dorlaria.Evraklar;
+using Fenvelia.Mikro.Evraklar;
 
-namespace Fenvelia.Dorlaria.XamarinForms.CustomCells
+namespace Fenvelia.Mikro.XamarinForms.CustomCells
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SiparisEvrakCell : ViewCell

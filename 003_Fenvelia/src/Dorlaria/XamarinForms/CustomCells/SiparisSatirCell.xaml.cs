@@ -1,11 +1,11 @@
 using System;
 using System.Globalization;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.Lisans;
-using Fenvelia.Dorlaria.Utility;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Lisans;
+using Fenvelia.Mikro.Utility;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-namespace Fenvelia.Dorlaria.XamarinForms.CustomCells
+namespace Fenvelia.Mikro.XamarinForms.CustomCells
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class SiparisSatirCell : ViewCell

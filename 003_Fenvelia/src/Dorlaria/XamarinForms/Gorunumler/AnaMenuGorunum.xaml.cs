@@ -4,7 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AnaMenuGorunum : ContentView
@@ -56,24 +56,24 @@ namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler
 		/// Builds one menu tile from the item; the item is stored before InitializeComponent, and
 		/// every tap handler passes that same item back rather than the recognizer's parameter.
 		/// </summary>
-		public AnaMenuGorunum(Fenvelia.Dorlaria.FenveliaMobil.AnaMenuItem item)
+		public AnaMenuGorunum(Fenvelia.Mikro.FenveliaMobil.AnaMenuItem item)
 		{
 			_item = item;
 			InitializeComponent();
 			l_baslik.Text = _item._Baslik;
 			switch (_item._Tipi)
 			{
-				case Fenvelia.Dorlaria.FenveliaMobil.AnaMenuItem.MenuTipi.Anaekran:
+				case Fenvelia.Mikro.FenveliaMobil.AnaMenuItem.MenuTipi.Anaekran:
 					s_butun.BackgroundColor = _item._BackgroundColor;
 					// The frame colour is always the tile colour lightened by 0.25, so a border
 					// shows around the tile for every typed tile.
 					s_cerceve.BackgroundColor = s_butun.BackgroundColor.AddLuminosity(0.25);
 					break;
-				case Fenvelia.Dorlaria.FenveliaMobil.AnaMenuItem.MenuTipi.Kayit:
+				case Fenvelia.Mikro.FenveliaMobil.AnaMenuItem.MenuTipi.Kayit:
 					s_butun.BackgroundColor = Color.FromHex("2a392a");
 					s_cerceve.BackgroundColor = s_butun.BackgroundColor.AddLuminosity(0.25);
 					break;
-				case Fenvelia.Dorlaria.FenveliaMobil.AnaMenuItem.MenuTipi.Rapor:
+				case Fenvelia.Mikro.FenveliaMobil.AnaMenuItem.MenuTipi.Rapor:
 					s_butun.BackgroundColor = Color.FromHex("48322b");
 					s_cerceve.BackgroundColor = s_butun.BackgroundColor.AddLuminosity(0.25);
 					break;
@@ -88,10 +88,10 @@ namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler
 			{
 				switch (_item._Tipi)
 				{
-					case Fenvelia.Dorlaria.FenveliaMobil.AnaMenuItem.MenuTipi.Kayit:
+					case Fenvelia.Mikro.FenveliaMobil.AnaMenuItem.MenuTipi.Kayit:
 						i_icon.Source = "default_evrak_girisi.png";
 						break;
-					case Fenvelia.Dorlaria.FenveliaMobil.AnaMenuItem.MenuTipi.Rapor:
+					case Fenvelia.Mikro.FenveliaMobil.AnaMenuItem.MenuTipi.Rapor:
 						i_icon.Source = "default_rapor.png";
 						break;
 				}

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Menu
+namespace Fenvelia.Mikro.XamarinForms.Menu
 {
     /// <summary>
     /// A menu entry that may own nested sub-entries through _Items; each instance gets its own

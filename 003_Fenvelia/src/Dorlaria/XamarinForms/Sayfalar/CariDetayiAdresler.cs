@@ -1,12 +1,12 @@
 using System.Linq;
 using Xamarin.Forms;
-using Fenvelia.Dorlaria.Kasiyer;
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.CariHesaplar.CariAdresleri;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Dorlaria.Enums;
+using Fenvelia.Mikro.Kasiyer;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.Enums;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     /// <summary>
     /// Section of the customer detail screen that shows the selected customer's addresses under a

@@ -6,23 +6,23 @@ using Acr.UserDialogs;
 
 using AppBase;
 
-using Fenvelia.Dorlaria.CariHesaplar.CariEkstresi;
-using Fenvelia.Dorlaria.CariHesapHareket;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.Interface;
-using Fenvelia.Dorlaria.Siparis;
-using Fenvelia.Dorlaria.StokHareket;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Dorlaria.XamarinForms.Resources;
+using Fenvelia.Mikro.CariHesaplar.CariEkstresi;
+using Fenvelia.Mikro.CariHesapHareket;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Interface;
+using Fenvelia.Mikro.Siparis;
+using Fenvelia.Mikro.StokHareket;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Resources;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CariDetayiEkstreYeni : ContentView
@@ -202,13 +202,13 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
                 return;
             }
             // Heading rows (BaslikMi) only group the list. Tapping one only clears the selection.
-            if (!((Fenvelia.Dorlaria.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).BaslikMi)
+            if (!((Fenvelia.Mikro.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).BaslikMi)
             {                
                 int AlternatifDovizCinsi = KullaniciParametreleri._GetParametre("AlternatifDovizCinsi")._GetInt;
                 // Document kinds not listed below fall back to Siparis and are passed to the
                 // lookup unchanged.
                 enum_GenelEvrakTipleri evrak_tip = enum_GenelEvrakTipleri.Siparis;
-                switch (((Fenvelia.Dorlaria.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).cha_evrak_tip)
+                switch (((Fenvelia.Mikro.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).cha_evrak_tip)
                 {
                     case enum_cha_evrak_tip.ALINTEKLIF:
                         evrak_tip = enum_GenelEvrakTipleri.AlisTeklifi;
@@ -234,8 +234,8 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
                 // The line's series and sequence number, plus the mapped document kind, identify
                 // the local copy of the document to open.
                 Evrak evrakbilgileri = EvrakSqlite.GetEvrak(
-                    ((Fenvelia.Dorlaria.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).cha_evrakno_seri,
-                    ((Fenvelia.Dorlaria.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).cha_evrakno_sira,
+                    ((Fenvelia.Mikro.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).cha_evrakno_seri,
+                    ((Fenvelia.Mikro.CariHesaplar.CariEkstresi.CariEkstre)e.SelectedItem).cha_evrakno_sira,
                     evrak_tip,
                     AlternatifDovizCinsi,                    
                     enum_sip_cins.Bekleyen,

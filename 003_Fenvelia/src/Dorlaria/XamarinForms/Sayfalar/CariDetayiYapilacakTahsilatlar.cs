@@ -3,16 +3,16 @@ using Xamarin.Forms;
 
 using Newtonsoft.Json;
 
-using Fenvelia.Dorlaria;
-using Fenvelia.Dorlaria.Mesajlar;
+using Fenvelia.Mikro;
+using Fenvelia.Mikro.Mesajlar;
 
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Mesajlar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Mesajlar;
 using Acr.UserDialogs;
 using FFImageLoading.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     /// <summary>
     /// Tab listing the collections still due from the customer. Selection state lives on each

@@ -1,20 +1,20 @@
 using Acr.UserDialogs;
 using CarouselView.FormsPlugin.Abstractions;
-using Fenvelia.Dorlaria.Barkodlar;
-using Fenvelia.Dorlaria.BedenHareketleri;
-using Fenvelia.Dorlaria.Cariler.CariListeleri;
-using Fenvelia.Dorlaria.Enums;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.Interface;
-using Fenvelia.Dorlaria.LokalSipGelenVeri;
-using Fenvelia.Dorlaria.StokHareket;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.Stoklar.FiyatListeleri;
-using Fenvelia.Dorlaria.Stoklar.StokBedenTanimlari;
-using Fenvelia.Dorlaria.Stoklar.StokMensei;
-using Fenvelia.Dorlaria.Stoklar.StokRenkleri;
-using Fenvelia.Dorlaria.XamarinForms.Airdrop;
-using Fenvelia.Dorlaria.XamarinForms.Depolar;
+using Fenvelia.Mikro.Barkodlar;
+using Fenvelia.Mikro.BedenHareketleri;
+using Fenvelia.Mikro.Cariler.CariListeleri;
+using Fenvelia.Mikro.Enums;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Interface;
+using Fenvelia.Mikro.LokalSipGelenVeri;
+using Fenvelia.Mikro.StokHareket;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.Stoklar.FiyatListeleri;
+using Fenvelia.Mikro.Stoklar.StokBedenTanimlari;
+using Fenvelia.Mikro.Stoklar.StokMensei;
+using Fenvelia.Mikro.Stoklar.StokRenkleri;
+using Fenvelia.Mikro.XamarinForms.Airdrop;
+using Fenvelia.Mikro.XamarinForms.Depolar;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using System;
@@ -28,9 +28,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.StyleSheets;
 using Xamarin.Forms.Xaml;
 using ZXing.Net.Mobile.Forms;
-using Fenvelia.Dorlaria.XamarinForms.Sayfalar.Liste;
+using Fenvelia.Mikro.XamarinForms.Sayfalar.Liste;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class EvrakGirisi : ContentPage
     {

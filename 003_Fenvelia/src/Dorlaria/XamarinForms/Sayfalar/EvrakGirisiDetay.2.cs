@@ -2,23 +2,23 @@ using System;
 using System.Collections.Generic;
 
 using FFImageLoading.Forms;
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.CariHesaplar.CariAdresleri;
-using Fenvelia.Dorlaria.Firmalar;
-using Fenvelia.Dorlaria.Projeler;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.Stoklar.FiyatListeleri;
-using Fenvelia.Dorlaria.SorumlulukMerkezleri;
-using Fenvelia.Dorlaria.Subeler;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
+using Fenvelia.Mikro.Firmalar;
+using Fenvelia.Mikro.Projeler;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.Stoklar.FiyatListeleri;
+using Fenvelia.Mikro.SorumlulukMerkezleri;
+using Fenvelia.Mikro.Subeler;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using ZXing.Net.Mobile.Forms;
-using static Fenvelia.Dorlaria.Utility.VeriGirisiSettings;
+using static Fenvelia.Mikro.Utility.VeriGirisiSettings;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
   public partial class EvrakGirisiDetay : ContentView
   {

@@ -1,31 +1,31 @@
 using System;
 using System.Collections.Generic;
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.CariHesaplar.CariPersoneller;
-using Fenvelia.Dorlaria.CariHesaplar.CariUlkeler;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.Fiyatlar;
-using Fenvelia.Dorlaria.StokHareket;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.Stoklar.StokBirimleri;
-using Fenvelia.Dorlaria.Subeler;
-using Fenvelia.Dorlaria.Siparis;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Converters;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Cerceveler;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Tasarimlar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Induction;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Anasayfalar.Ekranlar.Tasarimci;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.CariHesaplar.CariPersoneller;
+using Fenvelia.Mikro.CariHesaplar.CariUlkeler;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Fiyatlar;
+using Fenvelia.Mikro.StokHareket;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.Stoklar.StokBirimleri;
+using Fenvelia.Mikro.Subeler;
+using Fenvelia.Mikro.Siparis;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Converters;
+using Fenvelia.Mikro.XamarinForms.Gorunumler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Cerceveler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Tasarimlar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Induction;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Anasayfalar.Ekranlar.Tasarimci;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZXing;
 
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
 	public partial class EvrakGirisiDetay : ContentView
 	{

@@ -1,12 +1,12 @@
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     using Acr.UserDialogs;
-    using Fenvelia.Dorlaria.Database.Sqlite;
-    using Fenvelia.Dorlaria.Evraklar;
-    using Fenvelia.Dorlaria.Interface;
-    using Fenvelia.Dorlaria.StokHareket;
-    using Fenvelia.Dorlaria.Utility;
-    using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
+    using Fenvelia.Mikro.Database.Sqlite;
+    using Fenvelia.Mikro.Evraklar;
+    using Fenvelia.Mikro.Interface;
+    using Fenvelia.Mikro.StokHareket;
+    using Fenvelia.Mikro.Utility;
+    using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
     using System;
     using System.Collections.Generic;
     using Xamarin.Forms;
@@ -202,7 +202,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
             {
                 SqliteHelper db = new SqliteHelper();
                 db.Open(AppBase.GetOfflineKayitlarDbPath(), true);
-                var dt = Fenvelia.Dorlaria.Evraklar.OfflineEvrakSqlite.GetOfflineEvrakV2(db.GetConnection(), _evrakgirisi._evrak.offlinerecno);
+                var dt = Fenvelia.Mikro.Evraklar.OfflineEvrakSqlite.GetOfflineEvrakV2(db.GetConnection(), _evrakgirisi._evrak.offlinerecno);
                 AktarimDurumu = dt.AktarimDurumu;
                 db.Close();
                 db.Dispose();
@@ -220,7 +220,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
             // and the block parameter is also on; all four conditions must hold.
             if (yazdirilacak_evrak.evraktipi == enum_GenelEvrakTipleri.SATIS_FATURASI &&
               AppBase.KullaniciParametreleri._GetParametre("EFaturaAktif")._GetBoolean &&
-              Fenvelia.Dorlaria.CariHesaplar.CariSqlite.GetEFaturaCarisiMi(yazdirilacak_evrak.cari.cari_kod) &&
+              Fenvelia.Mikro.CariHesaplar.CariSqlite.GetEFaturaCarisiMi(yazdirilacak_evrak.cari.cari_kod) &&
               AppBase.KullaniciParametreleri._GetParametre("EFaturaFaturasiYazdirilamaz")._GetBoolean)
             {
                 UserDialogs.Instance.HideLoading();
@@ -278,7 +278,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
                 case enum_GenelEvrakTipleri.SATIS_FATURASI:
                     sadece_aktarilmislar_yazdirilabilir = AppBase.KullaniciParametreleri._GetParametre("YazdirmaSatisFaturasiSadeceAktarilanlariYazdirabilir")._GetBoolean;
                     aygitismi = AppBase.KullaniciParametreleri._GetParametre("YazdirmaSatisFaturasiBluetoothAygitIsmi")._GetString;
-                    bool EFaturaMukellefligiDurumu = Fenvelia.Dorlaria.CariHesaplar.CariSqlite.GetEFaturaCarisiMi(_evrakgirisi._evrak.cari.cari_kod);
+                    bool EFaturaMukellefligiDurumu = Fenvelia.Mikro.CariHesaplar.CariSqlite.GetEFaturaCarisiMi(_evrakgirisi._evrak.cari.cari_kod);
                     sablonadi = AppBase.KullaniciParametreleri._GetParametre("YazdirmaSatisFaturasiSablonAdi")._GetString;
                     // Template precedence for sales invoices: the base template first, then the
                     // e-invoice template for e-invoice customers when e-invoicing is active,

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Fenvelia.Dorlaria;
-using Fenvelia.Dorlaria.Evraklar;
+using Fenvelia.Mikro;
+using Fenvelia.Mikro.Evraklar;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class EvrakGirisiKayit : ContentView
     {
@@ -17,7 +17,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
             // The currency symbol of the document's currency gets a leading space, so amount
             // strings built elsewhere in this class can append it directly after the number, for
             // example "125,50" + " " + symbol.
-            ParaBirimi = " " + Fenvelia.Dorlaria.AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(_evrakgirisi._evrak.dovizcinsi).Kur_sembol;
+            ParaBirimi = " " + Fenvelia.Mikro.AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(_evrakgirisi._evrak.dovizcinsi).Kur_sembol;
 
 
 

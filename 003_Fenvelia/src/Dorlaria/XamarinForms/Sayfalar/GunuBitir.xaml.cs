@@ -1,13 +1,13 @@
 using Acr.UserDialogs;
-using Fenvelia.Dorlaria.Database.Sqlite;
-using Fenvelia.Dorlaria.Enumler;
-using Fenvelia.Dorlaria.Temsilciler;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Temsilciler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class GunuBitir : ContentPage
     {

@@ -1,16 +1,16 @@
 using Acr.UserDialogs;
-using Fenvelia.Dorlaria.Database.Sqlite;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class KayitHikayesi : ContentPage
     {

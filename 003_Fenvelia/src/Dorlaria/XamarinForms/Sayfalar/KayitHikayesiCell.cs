@@ -1,10 +1,10 @@
 using System.Globalization;
 using System.IO;
 using Xamarin.Forms;
-using Fenvelia.Dorlaria;
-using Fenvelia.Dorlaria.Enumler;
+using Fenvelia.Mikro;
+using Fenvelia.Mikro.Enumler;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     /// <summary>
     /// A recycled list row for one OfflineEvrakV2 record; all labels are built once in the

@@ -1,19 +1,19 @@
-using Fenvelia.Dorlaria.CariHesapHareket;
-using Fenvelia.Dorlaria.CariHesapHareketleri;
-using Fenvelia.Dorlaria.Enumler;
-using Fenvelia.Dorlaria.Kasalar;
-using Fenvelia.Dorlaria.Rapor.Genel;
-using Fenvelia.Dorlaria.Senkronizasyon;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer;
+using Fenvelia.Mikro.CariHesapHareket;
+using Fenvelia.Mikro.CariHesapHareketleri;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Kasalar;
+using Fenvelia.Mikro.Rapor.Genel;
+using Fenvelia.Mikro.Senkronizasyon;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RaporKasaDurum : ContentPage

@@ -1,10 +1,10 @@
 using Acr.UserDialogs;
-using Fenvelia.Dorlaria.Rapor.Genel;
-using Fenvelia.Dorlaria.Rapor.StokSiparis;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.Rapor.Genel;
+using Fenvelia.Mikro.Rapor.StokSiparis;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -14,7 +14,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class RaporStokSiparis : ContentPage
     {
@@ -274,7 +274,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
             // value, which the selection handler parses back.
             for (int i = 0; i <= 14; i++)
             {
-                Utility.GenelList sec = new Utility.GenelList(i.ToString(), Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString((enum_gruplandirma_secenekleri)i));
+                Utility.GenelList sec = new Utility.GenelList(i.ToString(), Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString((enum_gruplandirma_secenekleri)i));
                 oSettings.liste.Add(sec);
             }
             oSettings.GenislikYuzdesi = 95;
@@ -484,13 +484,13 @@ namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
 
         public void EkranGuncelle()
         {
-            _baslik_tutar1 =  Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.tutar1_secenek);
-            _baslik_tutar2 = Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.tutar2_secenek);
-            _baslik_tutar3 = Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.tutar3_secenek);
+            _baslik_tutar1 =  Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.tutar1_secenek);
+            _baslik_tutar2 = Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.tutar2_secenek);
+            _baslik_tutar3 = Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.tutar3_secenek);
 
-            _baslik_miktar1 = Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.miktar1_secenek);
-            _baslik_miktar2 = Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.miktar2_secenek);
-            _baslik_miktar3 = Fenvelia.Dorlaria.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.miktar3_secenek);
+            _baslik_miktar1 = Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.miktar1_secenek);
+            _baslik_miktar2 = Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.miktar2_secenek);
+            _baslik_miktar3 = Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(_raporsonuc.miktar3_secenek);
 
             // A column is shown only when its choice is not Yok; these flags feed both the row
             // template and the totals labels.

@@ -1,10 +1,10 @@
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class ShowMap : ContentPage
     {

@@ -1,17 +1,17 @@
 using Acr.UserDialogs;
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.CariHesaplar.CariEkstresi;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.Siparis;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.CariHesaplar.CariEkstresi;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Siparis;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class SiparisOnaylama : ContentPage
     {

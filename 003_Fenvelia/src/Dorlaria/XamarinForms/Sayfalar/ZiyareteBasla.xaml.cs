@@ -4,17 +4,17 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Acr.UserDialogs;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.Projeler;
-using Fenvelia.Dorlaria.Cihaz;
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.CariHesaplar.CariAdresleri;
-using Fenvelia.Dorlaria.SorumlulukMerkezleri;
-using Fenvelia.Dorlaria.Temsilciler;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.Projeler;
+using Fenvelia.Mikro.Cihaz;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
+using Fenvelia.Mikro.SorumlulukMerkezleri;
+using Fenvelia.Mikro.Temsilciler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System.IO;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
 	public partial class ZiyareteBasla : ContentPage
 	{

@@ -3,10 +3,10 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Fenvelia.Dorlaria.Veriler;
-using Fenvelia.Dorlaria.Enumler;
+using Fenvelia.Mikro.Veriler;
+using Fenvelia.Mikro.Enumler;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class ZiyaretiBitirView : ContentView
     {

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
-using CariHesaplar = Fenvelia.Dorlaria.CariHesaplar;
-using Enum = Fenvelia.Dorlaria.Enumler;
+using CariHesaplar = Fenvelia.Mikro.CariHesaplar;
+using Enum = Fenvelia.Mikro.Enumler;
 
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
 	public partial class ZiyaretiBitirView : ContentView
 	{

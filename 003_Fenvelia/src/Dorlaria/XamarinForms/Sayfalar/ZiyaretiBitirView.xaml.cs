@@ -6,11 +6,11 @@ using Plugin.Media;
 using Newtonsoft.Json;
 using System.Net.Http;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class ZiyaretiBitirView : ContentView
     {
-        public Fenvelia.Dorlaria.Temsilciler.Ziyaret _ziyaret;
+        public Fenvelia.Mikro.Temsilciler.Ziyaret _ziyaret;
         /// <summary>
         /// Copied once when the view is created, so later changes to AnaSayfa._evrakici do not
         /// reach this view.

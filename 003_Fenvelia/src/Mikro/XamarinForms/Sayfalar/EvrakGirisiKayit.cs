@@ -8,7 +8,7 @@ using Fenvelia.Mikro.ModelBase;
 
 using Xamarin.Forms;
 
-using static Fenvelia.Mikro.XamarinForms.App;
+using static Fenvelia.Mikro.XamarinForms.AppBase;
 using static Fenvelia.Mikro.XamarinForms.SabitDegerler;
 using static Fenvelia.Mikro.XamarinForms.veri_tabani;
 using static Fenvelia.Mikro.XamarinForms.helpers;

@@ -1,7 +1,7 @@
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Ekleme
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StokSepeteEkleme : PopupGorunumBase

@@ -4,18 +4,18 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Fenvelia.Dorlaria.Ortak;
-using Fenvelia.Dorlaria.Raporlar.Liste;
-using Fenvelia.Dorlaria.Cari_Hesaplar;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Listeler;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Formlar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Ortak;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Servisler;
+using Fenvelia.Mikro.Ortak;
+using Fenvelia.Mikro.Raporlar.Liste;
+using Fenvelia.Mikro.Cari_Hesaplar;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Listeler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Formlar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Ortak;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Servisler;
 
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Ekleme
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
     public partial class StokSepeteEkleme : PopupGorunumBase
     {

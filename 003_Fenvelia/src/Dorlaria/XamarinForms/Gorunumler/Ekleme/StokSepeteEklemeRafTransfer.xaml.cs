@@ -1,10 +1,10 @@
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Ekleme
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
     public partial class StokSepeteEklemeRafTransfer : PopupGorunumBase
     {

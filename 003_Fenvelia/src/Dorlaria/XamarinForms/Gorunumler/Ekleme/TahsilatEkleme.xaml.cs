@@ -1,12 +1,12 @@
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Ekleme
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
     public partial class TahsilatEkleme : PopupGorunumBase
     {

@@ -2,7 +2,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar
 {
     public partial class NavigasyonPopup : ContentView
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public class PopupGorunumBase : ContentView

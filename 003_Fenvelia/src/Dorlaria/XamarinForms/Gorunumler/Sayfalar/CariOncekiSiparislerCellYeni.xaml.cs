@@ -1,14 +1,14 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Dorlaria.Siparis;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.CariHesaplar;
+using Fenvelia.Mikro.Siparis;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.CariHesaplar;
 using System.Globalization;
-using Fenvelia.Dorlaria.Evraklar;
+using Fenvelia.Mikro.Evraklar;
 using Newtonsoft.Json.Linq;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar
 {
     public partial class CariOncekiSiparislerCellYeni : ViewCell
     {

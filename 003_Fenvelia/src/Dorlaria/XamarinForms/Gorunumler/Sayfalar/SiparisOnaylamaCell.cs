@@ -1,8 +1,8 @@
-using Fenvelia.Dorlaria.Evraklar;
+using Fenvelia.Mikro.Evraklar;
 using System.Globalization;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Sayfalar
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar
 {
     public partial class SiparisOnaylamaCell : ViewCell
     {

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Dorlaria.XamarinForms.Baglanti;
-using Fenvelia.Dorlaria.Bankalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.Utility;
+using Fenvelia.Mikro.XamarinForms.Baglanti;
+using Fenvelia.Mikro.Bankalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Utility;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class BankaSecimi : PopupGorunumBase

@@ -1,12 +1,12 @@
 using System;
-using Fenvelia.Dorlaria.Utility;
+using Fenvelia.Mikro.Utility;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.CariHesapHareket;
-using Fenvelia.Dorlaria.Bankalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.CariHesapHareket;
+using Fenvelia.Mikro.Bankalar;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class BankaSecimiCell : ViewCell

@@ -1,14 +1,14 @@
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.CariHesaplar.CariAdresleri;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class CariAdresSecimi : PopupGorunumBase
     {

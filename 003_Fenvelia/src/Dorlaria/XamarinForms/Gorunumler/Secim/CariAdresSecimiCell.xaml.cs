@@ -1,11 +1,11 @@
-using Fenvelia.Dorlaria.CariHesaplar.CariAdresleri;
-using Fenvelia.Dorlaria.Evraklar;
-using Fenvelia.Dorlaria.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class CariAdresSecimiCell : ViewCell
     {

@@ -1,10 +1,10 @@
-using Fenvelia.Dorlaria.CariHesaplar;
-using Fenvelia.Dorlaria.Enumler;
-using Fenvelia.Dorlaria.Utility;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Utility;
 using System;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class CariRotaSecimiCell : ViewCell
     {

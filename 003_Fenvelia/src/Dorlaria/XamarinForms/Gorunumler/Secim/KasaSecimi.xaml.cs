@@ -1,9 +1,9 @@
 using CarouselView.FormsPlugin.Abstractions;
-using Fenvelia.Dorlaria.Enumler;
-using Fenvelia.Dorlaria.Kasalar;
-using Fenvelia.Dorlaria.Parametreler;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Kasalar;
+using Fenvelia.Mikro.Parametreler;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +11,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class KasaSecimi : PopupGorunumBase
     {

@@ -1,12 +1,12 @@
-using Fenvelia.Dorlaria.CariHesapHareket;
-using Fenvelia.Dorlaria.Enumler;
-using Fenvelia.Dorlaria.Kasalar;
-using Fenvelia.Dorlaria.Parametreler;
+using Fenvelia.Mikro.CariHesapHareket;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Kasalar;
+using Fenvelia.Mikro.Parametreler;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class KasaSecimiCell : ViewCell
     {

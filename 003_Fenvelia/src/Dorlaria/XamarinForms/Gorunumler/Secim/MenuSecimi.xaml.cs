@@ -1,17 +1,17 @@
 using CarouselView.FormsPlugin.Abstractions;
-using Fenvelia.Dorlaria.Enumler;
-using Fenvelia.Dorlaria.FenveliaMobil;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.XamarinForms.Genel.Grafikler;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.FenveliaMobil;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Genel.Grafikler;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Fenvelia.Dorlaria.XamarinForms.Menu;
+using Fenvelia.Mikro.XamarinForms.Menu;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Dorlaria.Parametreler;
+using Fenvelia.Mikro.Parametreler;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class MenuSecimi : PopupGorunumBase
     {

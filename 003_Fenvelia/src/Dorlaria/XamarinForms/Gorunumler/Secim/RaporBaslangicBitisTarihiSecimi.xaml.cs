@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.Rapor.Genel;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.Rapor.Genel;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class RaporBaslangicBitisTarihiSecimi : PopupGorunumBase
     {

@@ -1,10 +1,10 @@
-using Fenvelia.Dorlaria.Rapor.Genel;
-using Fenvelia.Dorlaria.Rapor.KarZarar;
-using Fenvelia.Dorlaria.Rapor.StokEnvanter;
-using Fenvelia.Dorlaria.Services;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Liste.ItemTemplate;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Rapor.Genel;
+using Fenvelia.Mikro.Rapor.KarZarar;
+using Fenvelia.Mikro.Rapor.StokEnvanter;
+using Fenvelia.Mikro.Services;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Liste.ItemTemplate;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Acr.UserDialogs;
 using System;
 using System.Collections.Generic;
@@ -12,9 +12,9 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
-using Fenvelia.Dorlaria.Locale.Resx;
+using Fenvelia.Mikro.Locale.Resx;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class RaporStokEnvanterSecenekler : PopupGorunumBase

@@ -1,10 +1,10 @@
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class RaporYapilacakTahsilatlarSecenekler : PopupGorunumBase
     {

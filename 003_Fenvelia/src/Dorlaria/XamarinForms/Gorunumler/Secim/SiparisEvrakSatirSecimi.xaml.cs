@@ -1,15 +1,15 @@
-using Fenvelia.Dorlaria.Siparis;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.AppResources;
-using Fenvelia.Dorlaria.XamarinForms.CustomCells;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Siparis;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.AppResources;
+using Fenvelia.Mikro.XamarinForms.CustomCells;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     public partial class SiparisEvrakSatirSecimi : PopupGorunumBase
     {

@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Dorlaria.XamarinForms.Service;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Dorlaria.Stoklar;
-using Fenvelia.Dorlaria.Utility;
-using Fenvelia.Dorlaria.XamarinForms.Validation;
-using Fenvelia.Dorlaria.XamarinForms;
-using Fenvelia.Dorlaria.Moduller;
-using Fenvelia.Dorlaria.XamarinForms.Ortak;
-namespace Fenvelia.Dorlaria.XamarinForms.Gorunumler.Secim
+using Fenvelia.Mikro.XamarinForms.Service;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms.Validation;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.Moduller;
+using Fenvelia.Mikro.XamarinForms.Ortak;
+namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StokSecimi : PopupGorunumBase

@@ -4,18 +4,18 @@ using Xamarin.Forms;
 using Acr.UserDialogs;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using Fenvelia.Dorlaria.Utility;
+using Fenvelia.Mikro.Utility;
 
-using Fenvelia.Dorlaria.XamarinForms.Sayfalar;
-using Fenvelia.Dorlaria.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 
-namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
+namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 {
 	public partial class AnaSayfa : ContentPage
 	{
         #region StokSatis
 
-        public void StokSatisAnaliziSecenekleriAc(Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
+        public void StokSatisAnaliziSecenekleriAc(Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
         {
             // When no option in the saved report may be edited, the options popup is skipped and
             // the report is built at once with the values as given. Adding a new editable flag to
@@ -65,7 +65,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// starts, so the loading dialog is not shown over a stale popup; the view is disposed only
         /// after the chosen options have been handed on.
         /// </summary>
-        void Secimview_OnRaporStokSatisSecenekSelected(Gorunumler.Secim.RaporStokSatisSecenekler sender, Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
+        void Secimview_OnRaporStokSatisSecenekSelected(Gorunumler.Secim.RaporStokSatisSecenekler sender, Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
@@ -74,7 +74,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             sender = null;
             GC.Collect();
         }
-        void StokSatisAnaliziOlustur(Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
+        void StokSatisAnaliziOlustur(Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
         {
             UserDialogs.Instance.ShowLoading(AppResource.genel_islem_yapiliyor);
             // The report is built off the UI thread so the loading dialog stays responsive; the
@@ -82,14 +82,14 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             // that event or the dialog stays up.
             Task.Run(() =>
             {
-                Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisOlusturTask rapor = new Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisOlusturTask();
+                Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisOlusturTask rapor = new Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisOlusturTask();
                 // The handler is attached before Baslat so a synchronous completion inside Baslat
                 // is not missed.
                 rapor.OnRaporStokSatisOlusturTaskBitti += OnStokSatisAnaliziOlusturTaskBitti;
                 rapor.Baslat(raporstoksatissecenekleri);
             });
         }
-        void OnStokSatisAnaliziOlusturTaskBitti(object sender, Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSecenekleri rapor_secenekleri, String Cevap)
+        void OnStokSatisAnaliziOlusturTaskBitti(object sender, Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSecenekleri rapor_secenekleri, String Cevap)
         {
             // The report task raises its finished event on the background thread started by
             // Task.Run, so hiding the loading dialog and pushing the result page must be sent back
@@ -115,7 +115,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// failure: the text goes to HataGoster and no result page opens. Any other value,
         /// including an empty string, counts as success.
         /// </summary>
-        public void StokSatisAnaliziOlusturuldu(Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.StokSatis.RaporStokSatisSecenekleri rapor_secenekleri, String Cevap)
+        public void StokSatisAnaliziOlusturuldu(Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSecenekleri rapor_secenekleri, String Cevap)
         {
             if (Cevap.StartsWith("Hata"))
             {
@@ -148,7 +148,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
                 {
                     try
                     {
-                        gruplu_stok_ozet.liste = Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSqlite.GetAlabilecegiRaporlarList(alabileceklerstr);
+                        gruplu_stok_ozet.liste = Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSqlite.GetAlabilecegiRaporlarList(alabileceklerstr);
                     }
                     catch
                     {
@@ -169,7 +169,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             }
             else
             {
-                Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri renv = new Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri();
+                Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri renv = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri();
                 StokSiparisAnaliziSecenekleriAc(renv);
             }
         }
@@ -182,11 +182,11 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
-            Fenvelia.Dorlaria.ParametreTanimlari.Parametreler urund = Fenvelia.Dorlaria.ParametreTanimlari.ParametrelerDefault.MobilRaporStokSiparis(SelectedItem[0].Kod);
-            Fenvelia.Dorlaria.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporStokSiparis", SelectedItem[0].Kod, "", "");
+            Fenvelia.Mikro.ParametreTanimlari.Parametreler urund = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporStokSiparis(SelectedItem[0].Kod);
+            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporStokSiparis", SelectedItem[0].Kod, "", "");
             // The options are deserialised before the list view is disposed; the popup flow then
             // continues with these options exactly as for a freshly created set.
-            Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri>(urund._GetParametre("RaporJson")._GetString);
+            Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri>(urund._GetParametre("RaporJson")._GetString);
             sender.Dispose();
             sender = null;
             GC.Collect();
@@ -196,7 +196,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// Same rule as the sales report, with the delivery-status flag taking the place of the
         /// invoice-status flag.
         /// </summary>
-        public void StokSiparisAnaliziSecenekleriAc(Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri raporstoksiparissecenekleri)
+        public void StokSiparisAnaliziSecenekleriAc(Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri raporstoksiparissecenekleri)
         {
             if (raporstoksiparissecenekleri.degistirebilir_tarih_cinsi == false && raporstoksiparissecenekleri.degistirebilir_gruplandirma_secenegi == false &&
                 raporstoksiparissecenekleri.degistirebilir_siralama_secenegi == false && raporstoksiparissecenekleri.degistirebilir_tutar1_secenek == false &&
@@ -217,7 +217,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
                 view.Show();
             }
         }
-        void Secimview_OnRaporStokSiparisSecenekSelected(Gorunumler.Secim.RaporStokSiparisSecenekler sender, Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri raporstoksiparissecenekleri)
+        void Secimview_OnRaporStokSiparisSecenekSelected(Gorunumler.Secim.RaporStokSiparisSecenekler sender, Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri raporstoksiparissecenekleri)
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
@@ -226,17 +226,17 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             sender = null;
             GC.Collect();
         }
-        void StokSiparisAnaliziOlustur(Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri raporstoksiparissecenekleri)
+        void StokSiparisAnaliziOlustur(Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri raporstoksiparissecenekleri)
         {
             UserDialogs.Instance.ShowLoading(AppResource.genel_islem_yapiliyor);
             Task.Run(() =>
             {
-                Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisOlusturTask rapor = new Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisOlusturTask();
+                Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisOlusturTask rapor = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisOlusturTask();
                 rapor.OnRaporStokSiparisOlusturTaskBitti += OnStokSiparisAnaliziOlusturTaskBitti;
                 rapor.Baslat(raporstoksiparissecenekleri);
             });
         }
-        void OnStokSiparisAnaliziOlusturTaskBitti(object sender, Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri rapor_secenekleri, String Cevap)
+        void OnStokSiparisAnaliziOlusturTaskBitti(object sender, Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri rapor_secenekleri, String Cevap)
         {
             Device.BeginInvokeOnMainThread(() =>
             {
@@ -255,7 +255,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// Same handling as the sales report: a Cevap starting with "Hata" shows the error and
         /// stops, anything else opens the order result page without animation.
         /// </summary>
-        public void StokSiparisAnaliziOlusturuldu(Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.StokSiparis.RaporStokSiparisSecenekleri rapor_secenekleri, String Cevap)
+        public void StokSiparisAnaliziOlusturuldu(Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri rapor_secenekleri, String Cevap)
         {
             if (Cevap.StartsWith("Hata"))
             {
@@ -286,7 +286,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
                 {
                     try
                     {
-                        gruplu_stok_ozet.liste = Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSqlite.GetAlabilecegiRaporlarList(alabileceklerstr);
+                        gruplu_stok_ozet.liste = Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSqlite.GetAlabilecegiRaporlarList(alabileceklerstr);
                     }
                     catch
                     {
@@ -305,7 +305,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             }
             else
             {
-                Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri renv = new Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri();
+                Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri renv = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri();
                 YapilacakTahsilatlarAnaliziSecenekleriAc(renv);
             }
         }
@@ -317,15 +317,15 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
-            Fenvelia.Dorlaria.ParametreTanimlari.Parametreler urund = Fenvelia.Dorlaria.ParametreTanimlari.ParametrelerDefault.MobilRaporYapilacakTahsilatlar(SelectedItem[0].Kod);
-            Fenvelia.Dorlaria.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporYapilacakTahsilatlar", SelectedItem[0].Kod, "", "");
-            Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri>(urund._GetParametre("RaporJson")._GetString);
+            Fenvelia.Mikro.ParametreTanimlari.Parametreler urund = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporYapilacakTahsilatlar(SelectedItem[0].Kod);
+            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporYapilacakTahsilatlar", SelectedItem[0].Kod, "", "");
+            Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri>(urund._GetParametre("RaporJson")._GetString);
             sender.Dispose();
             sender = null;
             GC.Collect();
             YapilacakTahsilatlarAnaliziSecenekleriAc(renv);
         }
-        public void YapilacakTahsilatlarAnaliziSecenekleriAc(Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri raporyapilacaktahsilatlarsecenekleri)
+        public void YapilacakTahsilatlarAnaliziSecenekleriAc(Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri raporyapilacaktahsilatlarsecenekleri)
         {
             // This report has only three editable flags: date kind, grouping and sorting. With all
             // three false the report is built directly.
@@ -345,7 +345,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
                 view.Show();
             }
         }
-        void Secimview_OnRaporYapilacakTahsilatlarSecenekSelected(Gorunumler.Secim.RaporYapilacakTahsilatlarSecenekler sender, Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri raporyapilacaktahsilatlarsecenekleri)
+        void Secimview_OnRaporYapilacakTahsilatlarSecenekSelected(Gorunumler.Secim.RaporYapilacakTahsilatlarSecenekler sender, Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri raporyapilacaktahsilatlarsecenekleri)
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
@@ -354,12 +354,12 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             sender = null;
             GC.Collect();
         }
-        void YapilacakTahsilatlarAnaliziOlustur(Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri raporyapilacaktahsilatlarsecenekleri)
+        void YapilacakTahsilatlarAnaliziOlustur(Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri raporyapilacaktahsilatlarsecenekleri)
         {
             UserDialogs.Instance.ShowLoading(AppResource.genel_islem_yapiliyor);
             Task.Run(() =>
             {
-                Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask rapor = new Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask();
+                Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask rapor = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask();
                 rapor.OnRaporYapilacakTahsilatlarOlusturTaskBitti += OnYapilacakTahsilatlarAnaliziOlusturTaskBitti;
                 rapor.Baslat(raporyapilacaktahsilatlarsecenekleri);
             });
@@ -368,7 +368,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// Marshals the finished event to the UI thread and hides the loading dialog before showing
         /// the result or the error.
         /// </summary>
-        void OnYapilacakTahsilatlarAnaliziOlusturTaskBitti(object sender, Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri rapor_secenekleri, String Cevap)
+        void OnYapilacakTahsilatlarAnaliziOlusturTaskBitti(object sender, Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri rapor_secenekleri, String Cevap)
         {
             Device.BeginInvokeOnMainThread(() =>
             {
@@ -383,7 +383,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
                 YapilacakTahsilatlarAnaliziOlusturuldu(rapor_sonuc, rapor_sonuc_ham, rapor_secenekleri, Cevap);
             });
         }
-        public void YapilacakTahsilatlarAnaliziOlusturuldu(Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri rapor_secenekleri, String Cevap)
+        public void YapilacakTahsilatlarAnaliziOlusturuldu(Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri rapor_secenekleri, String Cevap)
         {
             if (Cevap.StartsWith("Hata"))
             {
@@ -415,7 +415,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
                 {
                     try
                     {
-                        gruplu_stok_ozet.liste = Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSqlite.GetAlabilecegiRaporlarList(alabileceklerstr);
+                        gruplu_stok_ozet.liste = Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSqlite.GetAlabilecegiRaporlarList(alabileceklerstr);
                     }
                     catch
                     {
@@ -434,7 +434,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             }
             else
             {
-                Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri renv = new Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri();
+                Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri renv = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri();
                 StokEnvanterAnaliziSecenekleriAc(renv);
             }
         }
@@ -442,15 +442,15 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
-            Fenvelia.Dorlaria.ParametreTanimlari.Parametreler urund = Fenvelia.Dorlaria.ParametreTanimlari.ParametrelerDefault.MobilRaporStokEnvanter(SelectedItem[0].Kod);
-            Fenvelia.Dorlaria.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporStokEnvanter", SelectedItem[0].Kod, "", "");
-            Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri>(urund._GetParametre("RaporJson")._GetString);
+            Fenvelia.Mikro.ParametreTanimlari.Parametreler urund = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporStokEnvanter(SelectedItem[0].Kod);
+            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporStokEnvanter", SelectedItem[0].Kod, "", "");
+            Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri>(urund._GetParametre("RaporJson")._GetString);
             sender.Dispose();
             sender = null;
             GC.Collect();
             StokEnvanterAnaliziSecenekleriAc(renv);
         }
-        public void StokEnvanterAnaliziSecenekleriAc(Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri raporstokenvantersecenekleri)
+        public void StokEnvanterAnaliziSecenekleriAc(Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri raporstokenvantersecenekleri)
         {
             // Inventory options have no date-kind or status flag, so only the grouping, sorting,
             // amount and quantity flags decide whether the popup is shown.
@@ -477,7 +477,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// Same teardown order as the other option handlers: remove the view, clear Popup, start
         /// the build, then dispose.
         /// </summary>
-        void Secimview_OnRaporStokEnvanterSecenekSelected(Gorunumler.Secim.RaporStokEnvanterSecenekler sender, Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri raporstokenvantersecenekleri)
+        void Secimview_OnRaporStokEnvanterSecenekSelected(Gorunumler.Secim.RaporStokEnvanterSecenekler sender, Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri raporstokenvantersecenekleri)
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
@@ -486,17 +486,17 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             sender = null;
             GC.Collect();
         }
-        void StokEnvanterAnaliziOlustur(Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri raporstokenvantersecenekleri)
+        void StokEnvanterAnaliziOlustur(Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri raporstokenvantersecenekleri)
         {
             UserDialogs.Instance.ShowLoading(AppResource.genel_islem_yapiliyor);
             Task.Run(() =>
             {
-                Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterOlusturTask rapor = new Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterOlusturTask();
+                Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterOlusturTask rapor = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterOlusturTask();
                 rapor.OnRaporStokEnvanterOlusturTaskBitti += OnStokEnvanterAnaliziOlusturTaskBitti;
                 rapor.Baslat(raporstokenvantersecenekleri);
             });
         }
-        void OnStokEnvanterAnaliziOlusturTaskBitti(object sender, Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri rapor_secenekleri, String Cevap)
+        void OnStokEnvanterAnaliziOlusturTaskBitti(object sender, Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri rapor_secenekleri, String Cevap)
         {
             Device.BeginInvokeOnMainThread(() =>
             {
@@ -515,7 +515,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
         /// A Cevap starting with "Hata" shows the error; otherwise the inventory result page is
         /// pushed with an empty final argument.
         /// </summary>
-        public void StokEnvanterAnaliziOlusturuldu(Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSonuc rapor_sonuc, Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSonucHam rapor_sonuc_ham, Fenvelia.Dorlaria.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri rapor_secenekleri, String Cevap)
+        public void StokEnvanterAnaliziOlusturuldu(Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonuc rapor_sonuc, Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonucHam rapor_sonuc_ham, Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri rapor_secenekleri, String Cevap)
         {
             if (Cevap.StartsWith("Hata"))
             {

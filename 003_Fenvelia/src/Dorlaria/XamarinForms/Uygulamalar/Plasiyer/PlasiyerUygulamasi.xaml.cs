@@ -1,9 +1,9 @@
-using Fenvelia.Dorlaria.Envanter;
+using Fenvelia.Mikro.Envanter;
 using System;
 using Xamarin.Forms;
 
 
-namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
+namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 {
     public partial class PlasiyerUygulamasi : Application
     {
@@ -13,7 +13,7 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
 
             // Must run before the data path is built below, because that step calls GetPath on
             // this service; an unregistered implementation leaves it null.
-            AppBase.FenveliaPlatformTools = DependencyService.Get<Fenvelia.Dorlaria.Interface.IFenveliaPlatformTools>
+            AppBase.FenveliaPlatformTools = DependencyService.Get<Fenvelia.Mikro.Interface.IFenveliaPlatformTools>
                                            ();
 
 
@@ -36,8 +36,8 @@ namespace Fenvelia.Dorlaria.XamarinForms.Uygulamalar.Plasiyer
             AppBase.StokListelemeAktifGrup = "";
             AppBase.StokListelemeAktifAltGrup = "";
 
-            AppBase.CariListelemeSecenek = Fenvelia.Dorlaria.CariHesaplar.enum_CariListelemeSecenekleri.Tumu;
-            AppBase.StokListelemeSecenek = Fenvelia.Dorlaria.Stoklar.enum_StokListelemeSecenekleri.Tumu;
+            AppBase.CariListelemeSecenek = Fenvelia.Mikro.CariHesaplar.enum_CariListelemeSecenekleri.Tumu;
+            AppBase.StokListelemeSecenek = Fenvelia.Mikro.Stoklar.enum_StokListelemeSecenekleri.Tumu;
 
             Giris giris=new Giris();
             MainPage = new NavigationPage(giris);

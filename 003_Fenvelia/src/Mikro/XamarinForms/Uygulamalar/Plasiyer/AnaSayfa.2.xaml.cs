@@ -20,7 +20,7 @@ using System.IO;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using AppBase = Fenvelia.Mikro.XamarinForms.App;
+using AppBase = Fenvelia.Mikro.XamarinForms.AppBase;
 
 namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 {
