@@ -1,0 +1,9 @@
+// Stand-in for Plugin.Media.Abstractions.CameraDevice (Xam.Plugin.Media).
+namespace Plugin.Media.Abstractions
+{
+    public enum CameraDevice
+    {
+        Rear,
+        Front
+    }
+}
