@@ -29,8 +29,6 @@ namespace Xamarin.CommunityToolkit.UI.Views
             }
         }
 
-        public bool IsLightDismissEnabled { get; set; } = true;
-
         internal Task<object> Open()
         {
             _result = new TaskCompletionSource<object>();
