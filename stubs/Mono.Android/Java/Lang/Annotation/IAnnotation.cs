@@ -1,0 +1,10 @@
+// Stand-in for Java.Lang.Annotation.IAnnotation: java.lang.annotation.Annotation (the namespace that Native.3 imports).
+using Android.Runtime;
+
+namespace Java.Lang.Annotation
+{
+    [Register ("java/lang/annotation/Annotation", "", "Java.Lang.Annotation.IAnnotationInvoker")]
+    public partial interface IAnnotation : IJavaObject
+    {
+    }
+}
