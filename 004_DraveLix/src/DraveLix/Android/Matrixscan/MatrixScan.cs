@@ -11,7 +11,7 @@ namespace DraveLix.Android.Matrixscan {
     /// subclasses.
     /// </summary>
     [global::Android.Runtime.Register ("com/evsanix/matrixscan/MatrixScan", DoNotGenerateAcw=true)]
-    public class MatrixScan : global::Java.Lang.Object, global::DraveLix.Android.Matrixscan.IProcessFrameListener {
+    public class MatrixScan : global::Java.Lang.Object, global::DraveLix.Android.IProcessFrameListener {
         /// <summary>
         /// Cached on first use by the handler below, so each registered callback wraps its delegate
         /// only once and the delegate is kept reachable for as long as Java may call it.
