@@ -10,10 +10,6 @@ namespace DraveLix.Android {
 	public abstract class ScanOverlay : global::Android.Widget.RelativeLayout {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/barcodepicker/ScanOverlay", typeof (ScanOverlay));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}

@@ -6,6 +6,10 @@ namespace Android.App
 {
     public partial class Activity
     {
+        public Activity ()
+        {
+        }
+
         protected Activity (IntPtr javaReference, JniHandleOwnership transfer)
         {
             SetHandle (javaReference, transfer);

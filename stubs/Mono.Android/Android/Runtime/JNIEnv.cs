@@ -25,11 +25,6 @@ namespace Android.Runtime
             return JniHandles.New ();
         }
 
-        public static IntPtr StartCreateInstance (Type type, string constructorSignature, params JValue [] constructorParameters)
-        {
-            return StartCreateInstance (type.FullName, constructorSignature, constructorParameters);
-        }
-
         public static void FinishCreateInstance (IntPtr instance, string constructorSignature, params JValue [] constructorParameters)
         {
         }
@@ -65,28 +60,28 @@ namespace Android.Runtime
             return JniHandles.Add (new MethodId { ClassName = ClassNameOf (kls), Name = name, Signature = signature });
         }
 
-        static unsafe string Call (IntPtr jmethod, JValue* parms)
+        static unsafe string Call (IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
             var id = JniHandles.Get (jmethod) as MethodId ?? new MethodId { ClassName = "?", Name = "?", Signature = "()V" };
             var count = JniCallLog.CountArguments (id.Signature);
             var values = stackalloc JniArgumentValue [Math.Max (count, 1)];
             for (int i = 0; i < count; i++)
                 values [i] = parms [i].Value;
-            JniCallLog.Add ("interface", id.ClassName, id.Name, id.Signature, parms == null ? null : values);
+            JniCallLog.Add ("interface", id.ClassName, id.Name, id.Signature, parms == null ? null : values, JniHandles.Get (jobject));
             return id.Signature;
         }
 
-        public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jmethod, parms);
+        public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jobject, jmethod, parms);
 
         public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
-            Call (jmethod, parms);
+            Call (jobject, jmethod, parms);
             return 0;
         }
 
         public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
-            var signature = Call (jmethod, parms);
+            var signature = Call (jobject, jmethod, parms);
             var type = signature.Substring (signature.LastIndexOf (')') + 1);
             return type == "Ljava/lang/String;" || type.StartsWith ("[") ? IntPtr.Zero : JniHandles.New ();
         }

@@ -10,14 +10,9 @@ namespace Android.Runtime
 
         JValue (JniArgumentValue value) { Value = value; }
 
-        public JValue (bool value) : this (new JniArgumentValue (value)) { }
-        public JValue (sbyte value) : this (new JniArgumentValue (value)) { }
-        public JValue (char value) : this (new JniArgumentValue (value)) { }
-        public JValue (short value) : this (new JniArgumentValue (value)) { }
         public JValue (int value) : this (new JniArgumentValue (value)) { }
         public JValue (long value) : this (new JniArgumentValue (value)) { }
         public JValue (float value) : this (new JniArgumentValue (value)) { }
-        public JValue (double value) : this (new JniArgumentValue (value)) { }
         public JValue (IntPtr value) : this (new JniArgumentValue (value)) { }
         public JValue (IJavaObject value) : this (new JniArgumentValue (value == null ? IntPtr.Zero : value.Handle)) { }
     }

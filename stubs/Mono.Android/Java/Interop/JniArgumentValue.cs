@@ -6,7 +6,7 @@ namespace Java.Interop
     public struct JniArgumentValue
     {
         readonly long bits;
-        readonly char type;   // the JNI type letter: Z B C S I J F D, or L for a reference
+        readonly char type;   // the JNI type letter: Z I J F, or L for a reference
 
         JniArgumentValue (long bits, char type)
         {
@@ -15,13 +15,9 @@ namespace Java.Interop
         }
 
         public JniArgumentValue (bool value) : this (value ? 1 : 0, 'Z') { }
-        public JniArgumentValue (sbyte value) : this (value, 'B') { }
-        public JniArgumentValue (char value) : this (value, 'C') { }
-        public JniArgumentValue (short value) : this (value, 'S') { }
         public JniArgumentValue (int value) : this (value, 'I') { }
         public JniArgumentValue (long value) : this (value, 'J') { }
         public JniArgumentValue (float value) : this (BitConverter.SingleToInt32Bits (value), 'F') { }
-        public JniArgumentValue (double value) : this (BitConverter.DoubleToInt64Bits (value), 'D') { }
         public JniArgumentValue (IntPtr value) : this ((long) value, 'L') { }
         public JniArgumentValue (JniObjectReference value) : this ((long) value.Handle, 'L') { }
         public JniArgumentValue (IJavaPeerable value) : this (value == null ? 0 : (long) value.PeerReference.Handle, 'L') { }
@@ -31,13 +27,9 @@ namespace Java.Interop
         {
             switch (type) {
             case 'Z': return bits != 0;
-            case 'B': return (sbyte) bits;
-            case 'C': return (char) bits;
-            case 'S': return (short) bits;
             case 'I': return (int) bits;
             case 'J': return bits;
             case 'F': return BitConverter.Int32BitsToSingle ((int) bits);
-            case 'D': return BitConverter.Int64BitsToDouble (bits);
             case 'L': return JniHandles.Get ((IntPtr) bits);
             default: return null;
             }

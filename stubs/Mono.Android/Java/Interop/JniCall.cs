@@ -15,9 +15,12 @@ namespace Java.Interop
         public string Signature { get; }
         /// <summary>The arguments as Java received them: numbers, bools, strings, arrays, managed peers or null.</summary>
         public object [] Arguments { get; }
+        /// <summary>The peer whose Java object the call was made on (null for a static call or a constructor).</summary>
+        public object Instance { get; }
 
-        public JniCall (string kind, string className, string name, string signature, object [] arguments)
+        public JniCall (string kind, string className, string name, string signature, object [] arguments, object instance)
         {
+            Instance = instance;
             Kind = kind;
             ClassName = className;
             Name = name;
@@ -27,7 +30,8 @@ namespace Java.Interop
 
         public override string ToString ()
         {
-            return $"{Kind} {ClassName}.{Name}{(Signature.StartsWith ("(") ? "" : ":")}{Signature} ({string.Join (", ", Arguments.Select (Format))})";
+            var text = $"{Kind} {ClassName}.{Name} {Signature}";
+            return Arguments.Length == 0 ? text : text + "  [" + string.Join (", ", Arguments.Select (Format)) + "]";
         }
 
         static string Format (object a)

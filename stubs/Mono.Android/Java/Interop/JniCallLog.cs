@@ -18,28 +18,22 @@ namespace Java.Interop
             lock (calls) calls.Clear ();
         }
 
-        internal static unsafe void Add (string kind, string className, string encodedMember, JniArgumentValue* args)
+        internal static unsafe void Add (string kind, string className, string encodedMember, JniArgumentValue* args, object instance = null)
         {
             var dot = encodedMember.IndexOf ('.');
             var name = dot < 0 ? encodedMember : encodedMember.Substring (0, dot);
             var signature = dot < 0 ? "" : encodedMember.Substring (dot + 1);
-            Add (kind, className, name, signature, args);
+            Add (kind, className, name, signature, args, instance);
         }
 
-        internal static unsafe void Add (string kind, string className, string name, string signature, JniArgumentValue* args)
+        internal static unsafe void Add (string kind, string className, string name, string signature, JniArgumentValue* args, object instance = null)
         {
             var count = args == null ? 0 : CountArguments (signature);
             var values = new object [count];
             for (int i = 0; i < count; i++)
                 values [i] = args [i].ToObject ();
             lock (calls)
-                calls.Add (new JniCall (kind, className, name, signature, values));
-        }
-
-        internal static void Add (JniCall call)
-        {
-            lock (calls)
-                calls.Add (call);
+                calls.Add (new JniCall (kind, className, name, signature, values, instance));
         }
 
         /// <summary>The number of parameters in a JNI method signature such as (ILjava/lang/String;[B)V.</summary>

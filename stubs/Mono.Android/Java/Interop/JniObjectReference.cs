@@ -8,7 +8,6 @@ namespace Java.Interop
         Invalid = 0,
         Local = 1,
         Global = 2,
-        WeakGlobal = 3,
     }
 
     public struct JniObjectReference

@@ -46,8 +46,8 @@ namespace Java.Interop
             readonly JniPeerMembers members;
             internal JniInstanceMethods (JniPeerMembers members) { this.members = members; }
 
-            void Log (string kind, string encodedMember, JniArgumentValue* args)
-                => JniCallLog.Add (kind, members.JniPeerTypeName, encodedMember, args);
+            void Log (string kind, string encodedMember, IJavaPeerable self, JniArgumentValue* args)
+                => JniCallLog.Add (kind, members.JniPeerTypeName, encodedMember, args, self);
 
             public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
             {
@@ -59,19 +59,16 @@ namespace Java.Interop
             {
             }
 
-            public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Log ("virtual", encodedMember, parameters);
-            public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, parameters); return false; }
-            public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, parameters); return 0; }
-            public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, parameters); return 0; }
-            public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, parameters); return 0; }
-            public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, parameters); return DefaultObject (encodedMember); }
+            public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Log ("virtual", encodedMember, self, parameters);
+            public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, self, parameters); return false; }
+            public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, self, parameters); return 0; }
+            public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, self, parameters); return 0; }
+            public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("virtual", encodedMember, self, parameters); return DefaultObject (encodedMember); }
 
-            public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Log ("nonvirtual", encodedMember, parameters);
-
-            public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Log ("abstract", encodedMember, parameters);
-            public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("abstract", encodedMember, parameters); return false; }
-            public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("abstract", encodedMember, parameters); return 0; }
-            public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("abstract", encodedMember, parameters); return DefaultObject (encodedMember); }
+            public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Log ("abstract", encodedMember, self, parameters);
+            public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("abstract", encodedMember, self, parameters); return false; }
+            public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("abstract", encodedMember, self, parameters); return 0; }
+            public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Log ("abstract", encodedMember, self, parameters); return DefaultObject (encodedMember); }
         }
 
         public sealed unsafe class JniStaticMethods
@@ -95,20 +92,18 @@ namespace Java.Interop
             readonly JniPeerMembers members;
             internal JniInstanceFields (JniPeerMembers members) { this.members = members; }
 
-            void Get (string encodedMember) => JniCallLog.Add ("get field", members.JniPeerTypeName, encodedMember, null);
-            void Set (string encodedMember, JniArgumentValue value) => JniCallLog.Add ("set field", members.JniPeerTypeName, encodedMember, &value);
+            void Get (string encodedMember, IJavaPeerable self) => JniCallLog.Add ("get field", members.JniPeerTypeName, encodedMember, null, self);
+            void Set (string encodedMember, IJavaPeerable self, JniArgumentValue value) => JniCallLog.Add ("set field", members.JniPeerTypeName, encodedMember, &value, self);
 
-            public bool GetBooleanValue (string encodedMember, IJavaPeerable self) { Get (encodedMember); return false; }
-            public int GetInt32Value (string encodedMember, IJavaPeerable self) { Get (encodedMember); return 0; }
-            public long GetInt64Value (string encodedMember, IJavaPeerable self) { Get (encodedMember); return 0; }
-            public float GetSingleValue (string encodedMember, IJavaPeerable self) { Get (encodedMember); return 0; }
-            public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) { Get (encodedMember); return DefaultObject (encodedMember); }
+            public bool GetBooleanValue (string encodedMember, IJavaPeerable self) { Get (encodedMember, self); return false; }
+            public int GetInt32Value (string encodedMember, IJavaPeerable self) { Get (encodedMember, self); return 0; }
+            public long GetInt64Value (string encodedMember, IJavaPeerable self) { Get (encodedMember, self); return 0; }
+            public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) { Get (encodedMember, self); return DefaultObject (encodedMember); }
 
-            public void SetValue (string encodedMember, IJavaPeerable self, bool value) => Set (encodedMember, new JniArgumentValue (value));
-            public void SetValue (string encodedMember, IJavaPeerable self, int value) => Set (encodedMember, new JniArgumentValue (value));
-            public void SetValue (string encodedMember, IJavaPeerable self, long value) => Set (encodedMember, new JniArgumentValue (value));
-            public void SetValue (string encodedMember, IJavaPeerable self, float value) => Set (encodedMember, new JniArgumentValue (value));
-            public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Set (encodedMember, new JniArgumentValue (value));
+            public void SetValue (string encodedMember, IJavaPeerable self, bool value) => Set (encodedMember, self, new JniArgumentValue (value));
+            public void SetValue (string encodedMember, IJavaPeerable self, int value) => Set (encodedMember, self, new JniArgumentValue (value));
+            public void SetValue (string encodedMember, IJavaPeerable self, float value) => Set (encodedMember, self, new JniArgumentValue (value));
+            public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Set (encodedMember, self, new JniArgumentValue (value));
         }
 
         public sealed unsafe class JniStaticFields
@@ -118,9 +113,7 @@ namespace Java.Interop
 
             void Get (string encodedMember) => JniCallLog.Add ("get static field", members.JniPeerTypeName, encodedMember, null);
 
-            public bool GetBooleanValue (string encodedMember) { Get (encodedMember); return false; }
             public int GetInt32Value (string encodedMember) { Get (encodedMember); return 0; }
-            public long GetInt64Value (string encodedMember) { Get (encodedMember); return 0; }
             public JniObjectReference GetObjectValue (string encodedMember) { Get (encodedMember); return DefaultObject (encodedMember); }
         }
     }

@@ -10,10 +10,6 @@ namespace Com.Evsanix.Generator {
 	public class BarcodeGenerator : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/generator/BarcodeGenerator", typeof (BarcodeGenerator));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}

@@ -10,10 +10,6 @@ namespace DraveLix.Android.Recognition {
 	public class BarcodeScannerSettings : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/recognition/BarcodeScannerSettings", typeof (BarcodeScannerSettings));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}

@@ -10,10 +10,6 @@ namespace Com.Evsanix.Base.View {
 	public class SbRotatableImageButton : global::Android.Views.View {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/base/view/SbRotatableImageButton", typeof (SbRotatableImageButton));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}

@@ -10,10 +10,6 @@ namespace Com.Evsanix.Barcodepicker.Internal.Gui {
 	public abstract class ScanOverlayInternal : global::DraveLix.Android.ScanOverlay {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/barcodepicker/internal/gui/ScanOverlayInternal", typeof (ScanOverlayInternal));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}

@@ -10,10 +10,6 @@ namespace Com.Evsanix.Base.Camera.Profiles {
 	public abstract class DeviceProfile : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/base/camera/profiles/DeviceProfile", typeof (DeviceProfile));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
