@@ -1,0 +1,83 @@
+// Stand-in for Xamarin.Forms.Platform.Android.FormsAppCompatActivity: shows the Xamarin.Forms application on the phone's screen.
+using System.Linq;
+using Android.OS;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class FormsAppCompatActivity : global::Android.App.Activity
+    {
+        Application application;
+        Page shown;
+        bool started;
+
+        /// <summary>The page on the screen: the top modal page, else the main page's current page.</summary>
+        public Page CurrentPage
+        {
+            get
+            {
+                if (application?.MainPage == null) return null;
+                var modals = application.MainPage.Navigation.ModalStack;
+                Page page = modals.Count > 0 ? modals[modals.Count - 1] : application.MainPage;
+                while (page is IPageContainer<Page> container && container.CurrentPage != null)
+                    page = container.CurrentPage;
+                return page;
+            }
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        protected void LoadApplication(Application application)
+        {
+            Application.Current = application;
+            this.application = application;
+            Looper.MainLooper.Idle += ShowCurrentPage;
+            new Handler(Looper.MainLooper).Post(ShowCurrentPage);
+        }
+
+        protected override void OnStart()
+        {
+            base.OnStart();
+            if (!started && application != null)
+            {
+                started = true;
+                application.SendStart();
+            }
+        }
+
+        public override void OnBackPressed()
+        {
+            if (application?.MainPage != null)
+            {
+                var navigation = application.MainPage.Navigation;
+                if (navigation.ModalStack.Count > 0)
+                {
+                    if (!navigation.ModalStack.Last().SendBackButtonPressed())
+                        navigation.PopModalAsync();
+                    return;
+                }
+                if (application.MainPage.SendBackButtonPressed())
+                    return;
+            }
+            base.OnBackPressed();
+        }
+
+        // What the renderer does when the page on screen changes: the old one disappears, the new one appears and gets the screen's size.
+        void ShowCurrentPage()
+        {
+            var page = CurrentPage;
+            if (page == null) return;
+            if (page != shown)
+            {
+                shown?.SendDisappearing();
+                shown = page;
+                page.SendAppearing();
+            }
+            var screen = Device.Info.ScaledScreenSize;
+            if (page.Bounds.Size != screen)
+                page.Layout(new Rectangle(0, 0, screen.Width, screen.Height));
+        }
+    }
+}
