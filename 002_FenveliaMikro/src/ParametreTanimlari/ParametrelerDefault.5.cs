@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.Enum;
 
 namespace Fenvelia.Mikro.ParametreTanimlari
 {

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.Helpers;
 
 namespace Fenvelia.Mikro.ParametreTanimlari
 {
