@@ -29,6 +29,7 @@ namespace Fenvelia.Mikro.Enumler
                                    /// To add a member without renumbering the others, append it
                                    /// after YuklemeKabul as 22.
                                    /// </summary>
-                                   YuklemeKabul //21
+                                   YuklemeKabul, //21
+                                   SatirBilgisi = Paket // the pages' name for the package-line sizes
     };
 }

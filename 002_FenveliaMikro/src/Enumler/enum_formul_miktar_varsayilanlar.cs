@@ -35,7 +35,13 @@ namespace Fenvelia.Mikro.Enumler
                                           /// The block ends at 20, which is sto_birim4_dara. A
                                           /// fifth unit would follow the same formula as 21 to 25.
                                           /// </summary>
-                                          sto_birim4_dara=20, 
+                                          sto_birim4_dara=20,
+        // The two sets of names the quantity-formula pages use.
+        Ozel_Deger = ozel_deger, _______ÖZEL_DEĞER = ozel_deger,
+        Birim1_Agirlik = sto_birim1_agirlik, _BIRINCI_BIRIM_AGIRLIK = sto_birim1_agirlik, Birim1_En = sto_birim1_en, _BIRINCI_BIRIM_EN = sto_birim1_en, Birim1_Boy = sto_birim1_boy, _BIRINCI_BIRIM_BOY = sto_birim1_boy, Birim1_Yukseklik = sto_birim1_yukseklik, _BIRINCI_BIRIM_YUKSEKLIK = sto_birim1_yukseklik, Birim1_Dara = sto_birim1_dara, _BIRINCI_BIRIM_DARA = sto_birim1_dara,
+        Birim2_Agirlik = sto_birim2_agirlik, _IKINCI_BIRIM_AGIRLIK = sto_birim2_agirlik, Birim2_En = sto_birim2_en, _IKINCI_BIRIM_EN = sto_birim2_en, Birim2_Boy = sto_birim2_boy, _IKINCI_BIRIM_BOY = sto_birim2_boy, Birim2_Yukseklik = sto_birim2_yukseklik, _IKINCI_BIRIM_YUKSEKLIK = sto_birim2_yukseklik, Birim2_Dara = sto_birim2_dara, _IKINCI_BIRIM_DARA = sto_birim2_dara,
+        Birim3_Agirlik = sto_birim3_agirlik, _UCUNCU_BIRIM_AGIRLIK = sto_birim3_agirlik, Birim3_En = sto_birim3_en, _UCUNCU_BIRIM_EN = sto_birim3_en, Birim3_Boy = sto_birim3_boy, _UCUNCU_BIRIM_BOY = sto_birim3_boy, Birim3_Yukseklik = sto_birim3_yukseklik, _UCUNCU_BIRIM_YUKSEKLIK = sto_birim3_yukseklik, Birim3_Dara = sto_birim3_dara, _UCUNCU_BIRIM_DARA = sto_birim3_dara,
+        Birim4_Agirlik = sto_birim4_agirlik, _DORDUNCU_BIRIM_AGIRLIK = sto_birim4_agirlik, Birim4_En = sto_birim4_en, _DORDUNCU_BIRIM_EN = sto_birim4_en, Birim4_Boy = sto_birim4_boy, _DORDUNCU_BIRIM_BOY = sto_birim4_boy, Birim4_Yukseklik = sto_birim4_yukseklik, _DORDUNCU_BIRIM_YUKSEKLIK = sto_birim4_yukseklik, Birim4_Dara = sto_birim4_dara, _DORDUNCU_BIRIM_DARA = sto_birim4_dara,
                            
     };
 }

@@ -1,3 +1,5 @@
+using Fenvelia.Mikro.TablolarV16;
+using System;
 using System.Collections.Generic;
 
 namespace Fenvelia.Mikro.RestServisleri
@@ -26,5 +28,16 @@ namespace Fenvelia.Mikro.RestServisleri
             this.ErrorMessage = string.Empty;
             this.ReturnList = new List<string>();
         }
+    }
+
+    /// <summary>
+    /// The calls to the vendor's server and the company service that ServerFenveliaRestService makes.
+    /// </summary>
+    public interface IServerFenveliaRestService
+    {
+        RestReturnStringList FirmaKurulum(string FirmaID, string KurulumSifresi, string DeviceID, TimeSpan Timeout);
+        RestReturnStringList GetServisBilgileri(string FirmaID, TimeSpan Timeout);
+        RestReturnStringList V16_GetTabloYapisiTopluV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> V16_guncellenecektablolar, TimeSpan Timeout);
+        RestReturnString GetStringResponse(string uri_string, TimeSpan timeout);
     }
 }
