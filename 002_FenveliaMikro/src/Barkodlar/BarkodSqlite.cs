@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Barkodlar
+{
+    public static class BarkodSqlite
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.BedenHareketleri
+{
+    public class BEDEN_HAREKETLERI
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesapHareket
+{
+    public static class CariHesapHareketleriSqlite
+    {
+    }
+}

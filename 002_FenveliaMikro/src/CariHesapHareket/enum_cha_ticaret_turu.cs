@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesapHareket
+{
+    public enum enum_cha_ticaret_turu
+    {
+    }
+}

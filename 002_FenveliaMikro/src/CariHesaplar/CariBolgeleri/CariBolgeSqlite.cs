@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesaplar.CariBolgeleri
+{
+    public static class CariBolgeSqlite
+    {
+    }
+}

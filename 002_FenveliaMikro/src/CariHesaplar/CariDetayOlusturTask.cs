@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesaplar
+{
+    public class CariDetayOlusturTask
+    {
+    }
+}

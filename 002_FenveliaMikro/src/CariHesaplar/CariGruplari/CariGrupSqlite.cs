@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesaplar.CariGruplari
+{
+    public static class CariGrupSqlite
+    {
+    }
+}

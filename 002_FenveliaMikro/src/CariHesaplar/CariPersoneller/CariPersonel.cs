@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesaplar.CariPersoneller
+{
+    public class CariPersonel
+    {
+    }
+}

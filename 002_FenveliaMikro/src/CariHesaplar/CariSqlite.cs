@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesaplar
+{
+    public static class CariSqlite
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.CariHesaplar.CariTeminatBilgileri
+{
+    public class CariTeminatlari
+    {
+    }
+}

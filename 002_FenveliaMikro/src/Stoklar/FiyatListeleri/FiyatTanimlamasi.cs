@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.FiyatListeleri
+{
+    public class FiyatTanimlamasi
+    {
+    }
+}

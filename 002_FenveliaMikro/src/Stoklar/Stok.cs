@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar
+{
+    public class Stok
+    {
+    }
+}

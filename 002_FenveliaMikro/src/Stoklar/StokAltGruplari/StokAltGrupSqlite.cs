@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokAltGruplari
+{
+    public static class StokAltGrupSqlite
+    {
+    }
+}

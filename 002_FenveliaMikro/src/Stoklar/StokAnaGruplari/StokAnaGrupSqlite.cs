@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokAnaGruplari
+{
+    public static class StokAnaGrupSqlite
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokBedenTanimlari
+{
+    public class STOK_BEDEN_TANIMLARI
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokMarkalari
+{
+    public static class StokMarkaSqlite
+    {
+    }
+}

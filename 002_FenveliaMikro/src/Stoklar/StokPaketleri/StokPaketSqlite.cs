@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokPaketleri
+{
+    public static class StokPaketSqlite
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokRenkleri
+{
+    public class STOK_RENK_TANIMLARI
+    {
+    }
+}

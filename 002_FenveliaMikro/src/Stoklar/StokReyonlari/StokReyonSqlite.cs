@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokReyonlari
+{
+    public static class StokReyonSqlite
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokSektorleri
+{
+    public static class StokSektorSqlite
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokSerino
+{
+    public class STOK_SERINO_TANIMLARI
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar.StokUreticileri
+{
+    public static class StokUreticiSqlite
+    {
+    }
+}

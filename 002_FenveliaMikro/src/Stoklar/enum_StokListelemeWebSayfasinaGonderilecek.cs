@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Stoklar
+{
+    public enum enum_StokListelemeWebSayfasinaGonderilecek
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Temsilciler
+{
+    public static class TemsilciSqlite
+    {
+    }
+}

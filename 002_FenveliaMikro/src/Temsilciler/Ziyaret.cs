@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Temsilciler
+{
+    public class Ziyaret
+    {
+    }
+}
