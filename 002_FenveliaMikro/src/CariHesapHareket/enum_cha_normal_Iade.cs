@@ -1,6 +1,7 @@
 namespace Fenvelia.Mikro.CariHesapHareket
 {
-    public enum enum_cha_normal_Iade
-    {
-    }
+    /// <summary>
+    /// cha_normal_Iade - Normal / iade hareketi
+    /// </summary>
+    public enum enum_cha_normal_Iade { Normal = 0, cha_iade = 1 }
 }

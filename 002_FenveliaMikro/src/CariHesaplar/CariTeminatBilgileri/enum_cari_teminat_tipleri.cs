@@ -32,7 +32,18 @@ namespace Fenvelia.Mikro.CariHesaplar.CariTeminatBilgileri
         /// Values are explicit from 1 to 10 and match the numbered list above. A new type should
         /// take 11.
         /// </summary>
-        DigerTeminatlar4 = 10
-    
+        DigerTeminatlar4 = 10,
+
+        // Names the summary page uses for the same kinds
+        ACIK_TANINAN_KREDI = AcikTaninanKredi,
+        BANKA_TEMINAT_MEKTUBU = BankaTeminatMektubu,
+        GAYRIMENKUL_IPOTEGI = GayrimenkulIpotegi,
+        DIGER_TEMINATLAR_1 = DigerTeminatlar1,
+        DIGER_TEMINATLAR_2 = DigerTeminatlar2,
+        ORTAK_KEFALET = OrtakKefalet,
+        SAHSI_KEFALET = SahsiKefalet,
+        TEMINAT_SENEDI = TeminatSenetleri,
+        DIGER_TEMINATLAR_3 = DigerTeminatlar3,
+        DIGER_TEMINATLAR_4 = DigerTeminatlar4
     }
 }
