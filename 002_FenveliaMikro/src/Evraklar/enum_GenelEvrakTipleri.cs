@@ -51,6 +51,35 @@ namespace Fenvelia.Mikro.Evraklar
         /// <summary>
         /// Append new types after this member (40) to keep every stored number unchanged.
         /// </summary>
-        SayimGirisiDepoFisi
+        SayimGirisiDepoFisi,
+        /// <summary>
+        /// The names the main menu (AnaSayfa) passes to AppBase.GetEvrakIsmi. Each names one of
+        /// the types above and keeps its number.
+        /// </summary>
+        muhasebe_siparis_fisi = AlinanSiparis,
+        alis_faturasi = AlisFaturasi,
+        proforma_siparis = ProformaSiparis,
+        satis_faturasi = SatisFaturasi,
+        muhasebe_iade_talep_fisi_alis = AlisIadeTalepFisiSatisinIadesi,
+        muhasebe_iade_talep_fisi_satis = SatisIadeTalepFisiAlisinIadesi,
+        satis_irsaliyesi = SatisIrsaliyesi,
+        sarf_cikisi_depo_fisi = SarfCikisiDepoFisi,
+        alis_irsaliyesi = AlisIrsaliyesi,
+        stok_fiyat_etiketi = StokFiyatEtiketiYazdirma,
+        stok_etiket_basimi = StokEtiketBasimi,
+        firma_fisi = SatinAlmaTalep,
+        satis_siparis_fisi = VerilenSiparis,
+        mal_kabul_fisi_muhur = MuhurIleMalKabulu,
+        irsaliye_depolararasi_sevk = DepolarArasiSevk,
+        virman_depo_fisi = StokVirmanFisi,
+        depo_acilis_fisi = SayimGirisiDepoFisi,
+        irsaliye_depolararasi_siparis = DepolarArasiSiparis,
+        irsaliye_depolararasi_nakliye = DepolarArasiNakliyeFisi,
+        irsaliye_depolararasi_nakliye_onaylama = DepolarArasiNakliyeOnaylama,
+        barkod_kontrollu_mal_alim_satim_faturasi_onaylama = BarkodKontrolluFaturaOnaylama,
+        sayim_sonuclari_giris_fisi = SayimSonuclariGirisFisi,
+        firma_kasa_tahsilat_makbuzu = Tahsilat,
+        firma_kasa_odeme_makbuzu = Tediye,
+        muhasebe_masraf_fisi = Masraf
     }
 }

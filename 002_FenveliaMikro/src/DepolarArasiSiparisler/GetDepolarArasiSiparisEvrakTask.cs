@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.DepolarArasiSiparisler
+{
+    public class GetDepolarArasiSiparisEvrakTask
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Evraklar
+{
+    public class SepetListItem
+    {
+    }
+}

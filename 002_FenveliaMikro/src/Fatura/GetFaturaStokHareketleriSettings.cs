@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Fatura
+{
+    public class GetFaturaStokHareketleriSettings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.IadeTalepleri
+{
+    public class GetIadeTalepSatirlariTask
+    {
+    }
+}

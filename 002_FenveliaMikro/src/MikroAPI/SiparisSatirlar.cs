@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.MikroAPI
+{
+    public class SiparisSatirlar
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Promosyon
+{
+    public class PromosyonTanimi
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.Siparis
+{
+    public class SiparislerSqlite
+    {
+    }
+}

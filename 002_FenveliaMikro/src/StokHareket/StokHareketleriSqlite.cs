@@ -1,0 +1,6 @@
+namespace Fenvelia.Mikro.StokHareket
+{
+    public class StokHareketleriSqlite
+    {
+    }
+}
