@@ -1,3 +1,5 @@
+using Fenvelia.Mikro.Utility;
+
 namespace Fenvelia.Mikro.Evraklar
 {
 	public class GenelEvrakListItem

@@ -2,6 +2,7 @@ using Fenvelia.Mikro.Senkronizasyon;
 using System;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Fatura;
+using Fenvelia.Mikro.Utility;
 
 namespace Fenvelia.Mikro.Evraklar
 {

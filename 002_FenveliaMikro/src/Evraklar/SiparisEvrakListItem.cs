@@ -1,4 +1,5 @@
 using System;
+using Fenvelia.Mikro.Siparis;
 
 namespace Fenvelia.Mikro.Evraklar
 {

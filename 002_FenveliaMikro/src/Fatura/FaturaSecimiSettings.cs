@@ -1,4 +1,4 @@
-using static Fenvelia.Mikro.CariHesapHareket;
+using Fenvelia.Mikro.CariHesapHareket;
 
 namespace Fenvelia.Mikro.Fatura
 {

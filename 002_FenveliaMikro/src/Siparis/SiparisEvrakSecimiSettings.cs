@@ -1,5 +1,4 @@
 using System;
-using Fenvelia.Mikro.Evraklar;
 
 namespace Fenvelia.Mikro.Siparis
 {

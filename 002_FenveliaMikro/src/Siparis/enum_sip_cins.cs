@@ -1,4 +1,4 @@
-namespace Fenvelia.Mikro.Evraklar
+namespace Fenvelia.Mikro.Siparis
 {
     /// <summary>
     /// Mikro sip_cins. Normal orders are 0 and go by several names on the pages.

@@ -1,4 +1,4 @@
-namespace Fenvelia.Mikro.Evraklar
+namespace Fenvelia.Mikro.Siparis
 {
     /// <summary>
     /// Mikro sip_tip: 0 sales (received) orders, 1 purchase (given) orders.
@@ -6,6 +6,7 @@ namespace Fenvelia.Mikro.Evraklar
     public enum enum_sip_tip
     {
         Satis = 0,
+        satis = Satis,
         Normal_Siparis = Satis,
         sip_tip_Alinan = Satis,
         SiparisTip_Alinan = Satis,
