@@ -1,6 +1,0 @@
-namespace Fenvelia.Mikro.Evraklar
-{
-    public class GenelEvrakSqlite
-    {
-    }
-}
