@@ -208,6 +208,406 @@ namespace Fenvelia.Mikro.TablolarV16
             };
         }
         /// <summary>
+        /// Mikro'nun siparişler tablosu -V16 (the order lines SiparislerSqlite and EvrakSqlite read)
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_SIPARISLER()
+        {
+            // Dates are TEXT as yyyy-MM-dd HH:mm:ss, so range filters on sip_teslim_tarih compare in date order.
+            return new TabloV16()
+            {
+                TabloAdi = "SIPARISLER",
+                TabloID = 21,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_SIPARISLER_00 ON SIPARISLER (sip_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_SIPARISLER_01 ON SIPARISLER (sip_tip,sip_evrakno_seri,sip_evrakno_sira,sip_satirno)",
+                    "CREATE INDEX IF NOT EXISTS NDX_SIPARISLER_02 ON SIPARISLER (sip_musteri_kod,sip_tip,sip_tarih)",
+                },
+                Fieldlar = {
+                    new FieldV16("sip_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sip_RECno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_teslim_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_cins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_evrakno_seri", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_evrakno_sira", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_satirno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_belgeno", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_musteri_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_stok_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_b_fiyat", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_miktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_birim_pntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_teslim_miktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_tutar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_iskonto_1", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_iskonto_2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_iskonto_3", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_iskonto_4", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_iskonto_5", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_iskonto_6", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_vergi_pntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_vergi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_aciklama2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_depono", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_OnaylayanKulNo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_kapat_fl", SqlDbType.Bit, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_doviz_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_doviz_kuru", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sip_opno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_projekodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_stok_sormerk", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_parti_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_lot_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sip_Exp_Imp_Kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sip_teslimturu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun stok hareketleri tablosu -V16 (the stock lines StokHareketleriSqlite and EvrakSqlite read)
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_HAREKETLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_HAREKETLERI",
+                TabloID = 16,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_00 ON STOK_HAREKETLERI (sth_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_01 ON STOK_HAREKETLERI (sth_evrakno_seri,sth_evrakno_sira,sth_cins)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_02 ON STOK_HAREKETLERI (sth_fat_uid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_03 ON STOK_HAREKETLERI (sth_fat_recid_recno)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_HAREKETLERI_04 ON STOK_HAREKETLERI (sth_cari_kodu,sth_evraktip)",
+                },
+                Fieldlar = {
+                    new FieldV16("sth_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sth_RECno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_evraktip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_cins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_normal_iade", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_evrakno_seri", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_evrakno_sira", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_satirno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_belge_no", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_stok_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_cari_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_miktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_miktar2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_birim_pntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_tutar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_iskonto1", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_iskonto2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_iskonto3", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_iskonto4", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_iskonto5", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_iskonto6", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_isk_mas1", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_isk_mas2", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_isk_mas3", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_isk_mas4", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_isk_mas5", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_isk_mas6", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_masraf1", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_masraf2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_masraf3", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_masraf4", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_vergi_pntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_vergi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_masraf_vergi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_otv_vergi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_otvtutari", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_oiv_vergi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_oivtutari", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_giris_depo_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_cikis_depo_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_har_doviz_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_har_doviz_kuru", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sth_parti_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_lot_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sth_proje_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_stok_srm_merkezi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_isemri_gider_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sth_sip_uid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sth_fat_uid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sth_fat_recid_recno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun depolar arası siparişler tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_DEPOLAR_ARASI_SIPARISLER()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "DEPOLAR_ARASI_SIPARISLER",
+                TabloID = 41,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_DEPOLAR_ARASI_SIPARISLER_00 ON DEPOLAR_ARASI_SIPARISLER (ssip_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_DEPOLAR_ARASI_SIPARISLER_01 ON DEPOLAR_ARASI_SIPARISLER (ssip_evrakno_seri,ssip_evrakno_sira,ssip_satirno)",
+                    "CREATE INDEX IF NOT EXISTS NDX_DEPOLAR_ARASI_SIPARISLER_02 ON DEPOLAR_ARASI_SIPARISLER (ssip_cikdepo,ssip_girdepo)",
+                },
+                Fieldlar = {
+                    new FieldV16("ssip_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("ssip_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("ssip_teslim_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("ssip_evrakno_seri", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ssip_evrakno_sira", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ssip_satirno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ssip_stok_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ssip_miktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("ssip_teslim_miktar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("ssip_b_fiyat", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("ssip_tutar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("ssip_birim_pntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ssip_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ssip_girdepo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ssip_cikdepo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ssip_kapat_fl", SqlDbType.Bit, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun kasalar tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_KASALAR()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "KASALAR",
+                TabloID = 56,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_KASALAR_00 ON KASALAR (kas_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("kas_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("kas_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("kas_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("kas_doviz_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("kas_firma_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun bankalar tablosu -V16 (the company's bank accounts)
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_BANKALAR()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "BANKALAR",
+                TabloID = 57,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_BANKALAR_00 ON BANKALAR (ban_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("ban_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ban_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ban_sube", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ban_doviz_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ban_firma_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// The country's banks, their cities and branches, for cheques -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_TCMB_BANKA_SUBELERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "TCMB_BANKA_SUBELERI",
+                TabloID = 58,
+                Indexler = {
+                    "CREATE INDEX IF NOT EXISTS NDX_TCMB_BANKA_SUBELERI_00 ON TCMB_BANKA_SUBELERI (tcmb_banka_kodu,tcmb_il_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("tcmb_banka_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("tcmb_banka_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("tcmb_il_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("tcmb_il_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("tcmb_sube_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("tcmb_sube_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun projeler tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_PROJELER()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "PROJELER",
+                TabloID = 59,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_PROJELER_00 ON PROJELER (pro_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("pro_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("pro_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("pro_musterikodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun sorumluluk merkezleri tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_SORUMLULUK_MERKEZLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "SORUMLULUK_MERKEZLERI",
+                TabloID = 60,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_SORUMLULUK_MERKEZLERI_00 ON SORUMLULUK_MERKEZLERI (som_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("som_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("som_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun şubeler tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_SUBELER()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "SUBELER",
+                TabloID = 61,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_SUBELER_00 ON SUBELER (Sube_no)",
+                },
+                Fieldlar = {
+                    new FieldV16("Sube_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Sube_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun firmalar tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_FIRMALAR()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "FIRMALAR",
+                TabloID = 62,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_FIRMALAR_00 ON FIRMALAR (fir_sirano)",
+                },
+                Fieldlar = {
+                    new FieldV16("fir_sirano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("fir_unvan", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun ödeme planları tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_ODEME_PLANLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "ODEME_PLANLARI",
+                TabloID = 63,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_ODEME_PLANLARI_00 ON ODEME_PLANLARI (odp_no)",
+                },
+                Fieldlar = {
+                    new FieldV16("odp_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("odp_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun hizmet (masraf) hesapları tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_HIZMET_HESAPLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "HIZMET_HESAPLARI",
+                TabloID = 64,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_HIZMET_HESAPLARI_00 ON HIZMET_HESAPLARI (hiz_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("hiz_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("hiz_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("hiz_tip", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("hiz_sinif_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("hiz_grup_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun ihracat dosyaları tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_IHRACAT_DOSYALARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "IHRACAT_DOSYALARI",
+                TabloID = 65,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_IHRACAT_DOSYALARI_00 ON IHRACAT_DOSYALARI (ihr_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("ihr_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ihr_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ihr_Satici", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun ithalat dosyaları tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_ITHALAT_DOSYALARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "ITHALAT_DOSYALARI",
+                TabloID = 66,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_ITHALAT_DOSYALARI_00 ON ITHALAT_DOSYALARI (ith_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("ith_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ith_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Mikro'nun teslim türleri tablosu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_TESLIM_TURLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "TESLIM_TURLERI",
+                TabloID = 67,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_TESLIM_TURLERI_00 ON TESLIM_TURLERI (tslt_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("tslt_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("tslt_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
         /// Same layout as the account summary: a unique so_RECno and a lookup index led by so_Tipi,
         /// then so_Kodu, so_Depo and so_HareketCins. A query on so_Kodu without so_Tipi cannot seek
         /// on it.
