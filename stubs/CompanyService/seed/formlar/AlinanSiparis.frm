@@ -1,0 +1,11 @@
+[Form]
+Ad=Alınan Sipariş
+Genislik=80
+[Baslik]
+1={firma_adi}
+2=SİPARİŞ {evrak_seri}-{evrak_sira}  {evrak_tarihi}
+3={cari_unvan1}
+[Satir]
+1={sto_isim,30} {miktar,8} {birim_fiyat,10} {tutar,12}
+[Alt]
+1=GENEL TOPLAM {genel_toplam,12}

@@ -1,0 +1,45 @@
+-- The Mikro tables that the app copies, with Mikro's column names; run for every Mikro database of servis.sql.
+CREATE TABLE CARI_HESAPLAR (cari_Guid BLOB, cari_kod TEXT, cari_unvan1 TEXT, cari_unvan2 TEXT, cari_doviz_cinsi INTEGER,
+    cari_doviz_cinsi1 INTEGER, cari_doviz_cinsi2 INTEGER, cari_vdaire_adi TEXT, cari_vdaire_no TEXT, cari_VergiKimlikNo TEXT,
+    cari_temsilci_kodu TEXT, cari_grup_kodu TEXT, cari_bolge_kodu TEXT, cari_sektor_kodu TEXT, cari_satis_fk INTEGER,
+    cari_satis_isk_kod TEXT, cari_odemeplan_no INTEGER, cari_CepTel TEXT, cari_EMail TEXT, cari_wwwadresi TEXT,
+    cari_Ana_cari_kodu TEXT, cari_hareket_tipi INTEGER, cari_baglanti_tipi INTEGER, cari_iptal INTEGER,
+    cari_create_date TEXT, cari_lastup_date TEXT);
+CREATE TABLE CARI_HESAP_ADRESLERI (adr_Guid BLOB, adr_cari_kod TEXT, adr_adres_no INTEGER, adr_cadde TEXT, adr_sokak TEXT,
+    adr_ilce TEXT, adr_il TEXT, adr_posta_kodu TEXT, adr_ulke TEXT, adr_tel_bolge_kodu TEXT, adr_tel_no1 TEXT, adr_tel_no2 TEXT,
+    adr_tel_faxno TEXT, adr_gps_enlem REAL, adr_gps_boylam REAL, adr_ozel_not TEXT);
+CREATE TABLE CARI_PERSONEL_TANIMLARI (cari_per_Guid BLOB, cari_per_kod TEXT, cari_per_adi TEXT, cari_per_soyadi TEXT, cari_per_tip INTEGER);
+CREATE TABLE CARI_HESAP_HAREKETLERI (cha_Guid BLOB, cha_RECno INTEGER, cha_tarihi TEXT, cha_evrakno_seri TEXT, cha_evrakno_sira INTEGER,
+    cha_belge_no TEXT, cha_evrak_tip INTEGER, cha_cinsi INTEGER, cha_tip INTEGER, cha_normal_Iade INTEGER, cha_cari_cins INTEGER,
+    cha_kod TEXT, cha_grupno INTEGER, cha_karsidgrupno INTEGER, cha_kasa_hizmet INTEGER, cha_kasa_hizkod TEXT, cha_trefno TEXT,
+    cha_vade TEXT, cha_aciklama TEXT, cha_srmrkkodu TEXT, cha_karsisrmrkkodu TEXT, cha_projekodu TEXT, cha_meblag REAL,
+    cha_d_cins INTEGER, cha_d_kur REAL, cha_ciro_cari_kodu TEXT, cha_firmano INTEGER, cha_subeno INTEGER);
+CREATE TABLE STOKLAR (sto_Guid BLOB, sto_kod TEXT, sto_isim TEXT, sto_kisa_ismi TEXT, sto_yabanci_isim TEXT,
+    sto_birim1_ad TEXT, sto_birim1_katsayi REAL, sto_birim2_ad TEXT, sto_birim2_katsayi REAL, sto_birim3_ad TEXT, sto_birim3_katsayi REAL,
+    sto_birim4_ad TEXT, sto_birim4_katsayi REAL, sto_perakende_vergi INTEGER, sto_toptan_vergi INTEGER, sto_anagrup_kod TEXT,
+    sto_altgrup_kod TEXT, sto_marka_kodu TEXT, sto_reyon_kodu TEXT, sto_sektor_kodu TEXT, sto_renk_kodu TEXT, sto_beden_kodu TEXT,
+    sto_detay_takip INTEGER, sto_bedenli_takip INTEGER, sto_renkDetayli INTEGER, sto_al_sip_birim INTEGER, sto_iptal INTEGER,
+    sto_pasif_fl INTEGER, sto_create_date TEXT, sto_lastup_date TEXT);
+CREATE TABLE STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_Guid BLOB, sfl_sirano INTEGER, sfl_aciklama TEXT, sfl_kdvdahil INTEGER);
+CREATE TABLE STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid BLOB, sfiyat_stokkod TEXT, sfiyat_listesirano INTEGER, sfiyat_deposirano INTEGER,
+    sfiyat_odemeplan INTEGER, sfiyat_birim_pntr INTEGER, sfiyat_fiyati REAL, sfiyat_doviz INTEGER, sfiyat_iskontokod TEXT);
+CREATE TABLE BARKOD_TANIMLARI (bar_Guid BLOB, bar_kodu TEXT, bar_stokkodu TEXT, bar_birimpntr INTEGER, bar_barkodtipi INTEGER,
+    bar_partikodu TEXT, bar_lotno INTEGER, bar_renkpntr INTEGER, bar_bedenpntr INTEGER);
+CREATE TABLE DEPOLAR (dep_Guid BLOB, dep_no INTEGER, dep_adi TEXT, dep_tipi INTEGER);
+CREATE TABLE STOK_HAREKETLERI_OZET (sho_RECno INTEGER, sho_StokKodu TEXT, sho_SrmMerkezi TEXT, sho_ProjeKodu TEXT,
+    sho_GirisNormal REAL, sho_GirisIade REAL, sho_CikisNormal REAL, sho_CikisIade REAL, sho_firmano INTEGER, sho_subeno INTEGER,
+    sho_Depo INTEGER, sho_MaliYil INTEGER, sho_Donem INTEGER, sho_HareketCins INTEGER);
+CREATE TABLE SIPARISLER (sip_Guid BLOB, sip_RECno INTEGER, sip_tarih TEXT, sip_teslim_tarih TEXT, sip_tip INTEGER, sip_cins INTEGER,
+    sip_evrakno_seri TEXT, sip_evrakno_sira INTEGER, sip_satirno INTEGER, sip_belgeno TEXT, sip_satici_kod TEXT, sip_musteri_kod TEXT,
+    sip_stok_kod TEXT, sip_b_fiyat REAL, sip_miktar REAL, sip_birim_pntr INTEGER, sip_teslim_miktar REAL, sip_tutar REAL,
+    sip_iskonto_1 REAL, sip_iskonto_2 REAL, sip_iskonto_3 REAL, sip_iskonto_4 REAL, sip_iskonto_5 REAL, sip_iskonto_6 REAL,
+    sip_masraf_1 REAL, sip_vergi_pntr INTEGER, sip_vergi REAL, sip_aciklama TEXT, sip_aciklama2 TEXT, sip_depono INTEGER,
+    sip_OnaylayanKulNo INTEGER, sip_kapat_fl INTEGER, sip_kapatmanedenkod TEXT, sip_doviz_cinsi INTEGER, sip_projekodu TEXT,
+    sip_stok_sormerk TEXT, sip_teslimturu TEXT);
+CREATE TABLE KASALAR (kas_Guid BLOB, kas_kod TEXT, kas_isim TEXT, kas_tip INTEGER, kas_doviz_cinsi INTEGER);
+CREATE TABLE BANKALAR (ban_Guid BLOB, ban_kod TEXT, ban_ismi TEXT, ban_sube TEXT, ban_doviz_cinsi INTEGER, ban_hesapno TEXT);
+CREATE TABLE KUR_ISIMLERI (Kur_No INTEGER, Kur_adi TEXT, Kur_sembol TEXT);
+CREATE TABLE DOVIZ_KURLARI (dov_no INTEGER, dov_tarih TEXT, dov_fiyat1 REAL, dov_fiyat2 REAL, dov_fiyat3 REAL, dov_fiyat4 REAL);
+CREATE TABLE KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid BLOB, Kpm_kod TEXT, Kpm_ismi TEXT, Kpm_aciklama TEXT);
+CREATE TABLE _FENVELIA_PARAMETRELER (ID BLOB, ParametreProgram TEXT, ParametreUser TEXT, ParametreAnaGrubu TEXT, ParametreAltGrubu TEXT,
+    ParametreAdi TEXT, ParametreDegeri TEXT, ParametreID INTEGER);
