@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.Envanter;
 using System;
 using Xamarin.Forms;
 

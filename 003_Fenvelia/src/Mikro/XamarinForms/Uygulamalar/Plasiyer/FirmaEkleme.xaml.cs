@@ -10,17 +10,6 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 
 using Acr.UserDialogs;
-using Fenvelia.Mikro.Database.FenveliaSettings;
-using Fenvelia.Mikro.FenveliaGelirGider;
-using Fenvelia.Mikro.FenveliaBankaKasa;
-using Fenvelia.Mikro.FenveliaDovizKurlari;
-using Fenvelia.Mikro.FenveliaOdemePlani;
-using Fenvelia.Mikro.FenveliaMusteri;
-using Fenvelia.Mikro.FenveliaStok;
-using Fenvelia.Mikro.FenveliaSync.Get;
-using Fenvelia.Mikro.FenveliaSync.Post;
-using Fenvelia.Mikro.Gorunumler;
-using Fenvelia.Mikro.FenveliaEnum;
 
 
 
@@ -30,15 +19,11 @@ using FFImageLoading.Forms;
 using FFImageLoading.Config;
 
 using Fenvelia.Mikro.Database;
-using Fenvelia.Mikro.Database.PlatformServices;
 
-using Fenvelia.Mikro.ExceptionHandling;
 using Newtonsoft.Json;
 using System.IO;
 using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.FenveliaFirmaBilgileri;
-using Fenvelia.Mikro.FenveliaUser;
-using Fenvelia.Mikro.Common.TokenFonksiyonlari;
 using Fenvelia.Mikro.Utility;
 
 namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
