@@ -69,15 +69,29 @@ namespace Xamarin.Forms.Platform.Android
         {
             var page = CurrentPage;
             if (page == null) return;
+            // Each element on screen has its native view now (pages run what waited for that, e.g. DisplayAlert).
+            for (Element e = page; e != null; e = e.Parent)
+                if (e is VisualElement visual) visual.IsPlatformEnabled = true;
+            EnablePlatform(page);
             if (page != shown)
             {
                 shown?.SendDisappearing();
                 shown = page;
                 page.SendAppearing();
             }
+            // The page at the root of what is on screen (the top modal page, else the main page) fills the screen.
+            var modals = application.MainPage.Navigation.ModalStack;
+            Page root = modals.Count > 0 ? modals[modals.Count - 1] : application.MainPage;
             var screen = Device.Info.ScaledScreenSize;
-            if (page.Bounds.Size != screen)
-                page.Layout(new Rectangle(0, 0, screen.Width, screen.Height));
+            if (root.Bounds.Size != screen)
+                root.Layout(new Rectangle(0, 0, screen.Width, screen.Height));
+        }
+
+        static void EnablePlatform(Element element)
+        {
+            if (element is VisualElement visual && !visual.IsPlatformEnabled) visual.IsPlatformEnabled = true;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                EnablePlatform(child);
         }
     }
 }

@@ -11,6 +11,9 @@ namespace Android.App
         /// <summary>What Android does to start an activity: OnCreate, OnStart, OnResume.</summary>
         public void Launch(Android.OS.Bundle savedInstanceState)
         {
+            // Android loads the app's resource table (its Resource designer class) before the first activity.
+            var designer = GetType().Assembly.GetType(GetType().Namespace + ".Resource");
+            if (designer != null) System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(designer.TypeHandle);
             OnCreate(savedInstanceState);
             OnStart();
             OnResume();

@@ -11,6 +11,7 @@ namespace Fenvelia.Mikro.Platform {
     using Android.Provider;
     using Mono.Data.Sqlite;
     using Fenvelia.Mikro.Interface;
+    using Fenvelia.Mikro.XamarinForms;
     using System.Collections.Generic;
     using System.Web;
     using System.Runtime.Serialization.Formatters.Binary;

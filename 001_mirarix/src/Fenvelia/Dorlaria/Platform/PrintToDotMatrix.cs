@@ -2,6 +2,7 @@ using Acr.UserDialogs;
 using Android.Bluetooth;
 using Android.Content;
 using Fenvelia.Mikro.Interface;
+using Fenvelia.Mikro.Locale.Resx;
 using Java.Util;
 using System;
 using System.Collections.Generic;
