@@ -30,6 +30,6 @@ TabloUclari.Ekle(app, vt);
 DosyaUclari.Ekle(app, vt);
 CariUclari.Ekle(app, vt);
 EvrakUclari.Ekle(app, vt);
-SiparisUclari.Ekle(app, vt);
+EvrakServisUclari.Ekle(app, vt);
 PashaBankUclari.Ekle(app, vt);
 app.Run();

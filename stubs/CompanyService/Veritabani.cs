@@ -43,7 +43,7 @@ namespace CompanyService
             string tablolar = File.ReadAllText(Path.Combine(SeedFolder, "mikro_tablolar.sql"));
             using var servis = Ac(ServisDosyasi);
             using var cmd = servis.CreateCommand();
-            cmd.CommandText = "SELECT mikro_db_adlari FROM FIRMALAR";
+            cmd.CommandText = "SELECT mikro_db_adlari FROM SERVIS_FIRMALARI";
             using var r = cmd.ExecuteReader();
             while (r.Read())
             {
@@ -80,7 +80,7 @@ namespace CompanyService
         {
             using var con = Ac(ServisDosyasi);
             using var cmd = con.CreateCommand();
-            cmd.CommandText = "SELECT mikro_db_adlari FROM FIRMALAR WHERE firma_id = @firma";
+            cmd.CommandText = "SELECT mikro_db_adlari FROM SERVIS_FIRMALARI WHERE firma_id = @firma";
             cmd.Parameters.AddWithValue("@firma", firma ?? "");
             object deger = cmd.ExecuteScalar();
             if (deger == null || deger is DBNull)
@@ -140,7 +140,11 @@ namespace CompanyService
         {
             using var tdes = TripleDES.Create();
             tdes.Key = MD5.HashData(Encoding.UTF8.GetBytes(SifrelemeAnahtari));
-            return Convert.ToBase64String(tdes.EncryptEcb(Encoding.UTF8.GetBytes(metin), PaddingMode.PKCS7));
+            tdes.Mode = CipherMode.ECB;
+            tdes.Padding = PaddingMode.PKCS7;
+            byte[] acik = Encoding.UTF8.GetBytes(metin);
+            using var sifreleyici = tdes.CreateEncryptor();
+            return Convert.ToBase64String(sifreleyici.TransformFinalBlock(acik, 0, acik.Length));
         }
 
         /// <summary>Keeps what the app sent, for a test to read back at /Gelenler.</summary>

@@ -44,20 +44,42 @@ INSERT INTO STOK_HAREKETLERI_OZET VALUES
  (5, 'ST003', '', '', 10, 0, 0, 0, 0, 0, 2, 2025, 6, 0);
 
 -- Open orders: 0 = received order (sip_tip), not closed, not approved.
-INSERT INTO SIPARISLER (sip_Guid, sip_RECno, sip_tarih, sip_teslim_tarih, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno,
+INSERT INTO SIPARISLER (sip_Guid, sip_RECno, sip_firmano, sip_subeno, sip_tarih, sip_teslim_tarih, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno,
     sip_belgeno, sip_satici_kod, sip_musteri_kod, sip_stok_kod, sip_b_fiyat, sip_miktar, sip_birim_pntr, sip_teslim_miktar, sip_tutar,
     sip_iskonto_1, sip_iskonto_2, sip_iskonto_3, sip_iskonto_4, sip_iskonto_5, sip_iskonto_6, sip_masraf_1, sip_vergi_pntr, sip_vergi,
-    sip_aciklama, sip_aciklama2, sip_depono, sip_OnaylayanKulNo, sip_kapat_fl, sip_kapatmanedenkod, sip_doviz_cinsi, sip_projekodu,
-    sip_stok_sormerk, sip_teslimturu) VALUES
- (randomblob(16), 1, '2025-06-10 00:00:00', '2025-06-12 00:00:00', 0, 0, 'A', 101, 0, '', 'P01', '120.01.001', 'ST001', 245.00, 10, 1, 0, 2450.00,
-    0, 0, 0, 0, 0, 0, 0, 2, 245.00, '', '', 1, 0, 0, '', 0, '', '', ''),
- (randomblob(16), 2, '2025-06-10 00:00:00', '2025-06-12 00:00:00', 0, 0, 'A', 101, 1, '', 'P01', '120.01.001', 'ST002', 55.00, 20, 1, 5, 1100.00,
-    50, 0, 0, 0, 0, 0, 0, 1, 10.50, '', '', 1, 0, 0, '', 0, '', '', ''),
- (randomblob(16), 3, '2025-06-11 00:00:00', '2025-06-13 00:00:00', 0, 0, 'A', 102, 0, '', 'P01', '120.01.002', 'ST003', 180.00, 5, 1, 0, 900.00,
-    0, 0, 0, 0, 0, 0, 0, 2, 90.00, '', '', 1, 0, 0, '', 0, '', '', '');
+    sip_aciklama, sip_aciklama2, sip_depono, sip_OnaylayanKulNo, sip_kapat_fl, sip_kapatmanedenkod, sip_doviz_cinsi, sip_doviz_kuru, sip_opno, sip_projekodu,
+    sip_stok_sormerk, sip_parti_kodu, sip_lot_no, sip_Exp_Imp_Kodu, sip_teslimturu) VALUES
+ (randomblob(16), 1, 0, 0, '2025-06-10 00:00:00', '2025-06-12 00:00:00', 0, 0, 'A', 101, 0, '', 'P01', '120.01.001', 'ST001', 245.00, 10, 1, 0, 2450.00,
+    0, 0, 0, 0, 0, 0, 0, 2, 245.00, '', '', 1, 0, 0, '', 0, 1, 0, '', '', '', 0, '', ''),
+ (randomblob(16), 2, 0, 0, '2025-06-10 00:00:00', '2025-06-12 00:00:00', 0, 0, 'A', 101, 1, '', 'P01', '120.01.001', 'ST002', 55.00, 20, 1, 5, 1100.00,
+    50, 0, 0, 0, 0, 0, 0, 1, 10.50, '', '', 1, 0, 0, '', 0, 1, 0, '', '', '', 0, '', ''),
+ (randomblob(16), 3, 0, 0, '2025-06-11 00:00:00', '2025-06-13 00:00:00', 0, 0, 'A', 102, 0, '', 'P01', '120.01.002', 'ST003', 180.00, 5, 1, 0, 900.00,
+    0, 0, 0, 0, 0, 0, 0, 2, 90.00, '', '', 1, 0, 0, '', 0, 1, 0, '', '', '', 0, '', '');
 
-INSERT INTO KASALAR VALUES (randomblob(16), '100.01', 'Merkez Kasa TL', 0, 0), (randomblob(16), '100.02', 'Döviz Kasa USD', 0, 1);
-INSERT INTO BANKALAR VALUES (randomblob(16), '102.01', 'Ziraat Bankası', 'Kadıköy', 0, 'TR000000000000000000000001');
+INSERT INTO KASALAR VALUES (randomblob(16), '100.01', 'Merkez Kasa TL', 0, 0, 0), (randomblob(16), '100.02', 'Döviz Kasa USD', 0, 1, 0);
+INSERT INTO BANKALAR VALUES (randomblob(16), '102.01', 'Ziraat Bankası', 'Kadıköy', 0, 'TR000000000000000000000001', 0);
+-- A sales invoice's stock lines (belongs to cha F-502) and a transfer in transit from the vehicle warehouse (2) to the main one (1).
+INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_RECno, sth_firmano, sth_subeno, sth_tarih, sth_evraktip, sth_cins, sth_normal_iade, sth_tip,
+    sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_belge_no, sth_stok_kod, sth_cari_kodu, sth_miktar, sth_miktar2, sth_birim_pntr,
+    sth_tutar, sth_iskonto1, sth_iskonto2, sth_iskonto3, sth_iskonto4, sth_iskonto5, sth_iskonto6, sth_vergi_pntr, sth_vergi, sth_aciklama,
+    sth_giris_depo_no, sth_cikis_depo_no, sth_nakliye_durumu, sth_har_doviz_cinsi, sth_har_doviz_kuru, sth_parti_kodu, sth_lot_no,
+    sth_fat_uid, sth_fat_recid_recno) VALUES
+ (randomblob(16), 1, 0, 0, '2025-06-01 00:00:00', 4, 0, 0, 1, 'F', 502, 0, '', 'ST001', '120.01.001', 5, 0, 1, 1250.00, 0, 0, 0, 0, 0, 0,
+    2, 250.00, '', 0, 1, 0, 0, 1, '', 0, X'5F0E2C7A9B3D4E1F8A6B7C8D9E0F1A2B', 3),
+ (randomblob(16), 2, 0, 0, '2025-06-09 00:00:00', 17, 0, 0, 2, 'N', 7, 0, '', 'ST003', '', 4, 0, 1, 0, 0, 0, 0, 0, 0, 0,
+    2, 0, 'Araçtan merkeze', 1, 2, 0, 0, 1, '', 0, NULL, 0);
+INSERT INTO DEPOLAR_ARASI_SIPARISLER VALUES
+ (randomblob(16), 1, 0, 0, '2025-06-08 00:00:00', '2025-06-09 00:00:00', 'D', 12, 0, '', 'ST002', 40, 0, 55.00, 2200.00, 1, '', 2, 1, 0);
+INSERT INTO IADE_TALEPLERI (itlp_Guid, itlp_RECno, itlp_firmano, itlp_subeno, itlp_tarihi, itlp_teslim_tarihi, itlp_tip, itlp_evrak_seri,
+    itlp_evrak_sira, itlp_satir_no, itlp_cari_kodu, itlp_satici_Kodu, itlp_stok_kodu, itlp_miktari, itlp_teslim_miktari, itlp_birim_fiyat,
+    itlp_tutar, itlp_doviz_cinsi, itlp_doviz_kuru, itlp_depo_no, itlp_aciklama) VALUES
+ (randomblob(16), 1, 0, 0, '2025-06-05 00:00:00', '2025-06-07 00:00:00', 0, 'I', 3, 0, '120.01.001', 'P01', 'ST002', 2, 0, 55.00, 110.00, 0, 1, 1, 'Yırtık paket');
+INSERT INTO FIRMALAR VALUES (0, 'Deniz Gıda Dağıtım A.Ş.');
+INSERT INTO SUBELER VALUES (0, 'Merkez');
+INSERT INTO ODEME_PLANLARI VALUES (1, '30 gün'), (2, '60 gün');
+INSERT INTO TESLIM_TURLERI VALUES ('ARAC', 'Araçla teslim'), ('KARGO', 'Kargo');
+INSERT INTO PROJELER VALUES ('PRJ1', 'Yaz kampanyası', '');
+INSERT INTO SORUMLULUK_MERKEZLERI VALUES ('SM1', 'İstanbul bölge');
 INSERT INTO KUR_ISIMLERI VALUES (0, 'Türk Lirası', 'TL'), (1, 'Amerikan Doları', 'USD'), (2, 'Euro', 'EUR');
 INSERT INTO DOVIZ_KURLARI VALUES (1, '2025-06-10 00:00:00', 39.10, 39.25, 39.10, 39.25), (2, '2025-06-10 00:00:00', 44.60, 44.80, 44.60, 44.80);
 INSERT INTO KAPAMA_NEDENLERI_TANIMLARI VALUES (randomblob(16), 'K01', 'Stok yok', ''), (randomblob(16), 'K02', 'Müşteri vazgeçti', '');
@@ -68,7 +90,7 @@ INSERT INTO CARI_HESAP_HAREKETLERI VALUES
     '', '', '', 5000.00, 0, 1, '', 0, 0),
  (randomblob(16), 2, '2025-05-20 00:00:00', 'T', 77, '', 1, 0, 1, 0, 0, '120.01.001', 0, 0, 0, '100.01', '', '2025-05-20 00:00:00', 'Nakit tahsilat',
     '', '', '', 2000.00, 0, 1, '', 0, 0),
- (randomblob(16), 3, '2025-06-01 00:00:00', 'F', 502, '', 63, 6, 0, 0, 0, '120.01.001', 0, 0, 0, '', '', '2025-07-01 00:00:00', 'Satış faturası',
+ (X'5F0E2C7A9B3D4E1F8A6B7C8D9E0F1A2B', 3, '2025-06-01 00:00:00', 'F', 502, '', 63, 6, 0, 0, 0, '120.01.001', 0, 0, 0, '', '', '2025-07-01 00:00:00', 'Satış faturası',
     '', '', '', 1250.00, 0, 1, '', 0, 0),
  (randomblob(16), 4, '2025-05-15 00:00:00', 'F', 503, '', 63, 6, 0, 0, 0, '120.01.002', 0, 0, 0, '', '', '2025-06-15 00:00:00', 'Satış faturası',
     '', '', '', 800.00, 0, 1, '', 0, 0);

@@ -11,8 +11,8 @@ INSERT INTO STOK_SATIS_FIYAT_LISTELERI VALUES (randomblob(16), 'ST001', 1, 0, 0,
 INSERT INTO BARKOD_TANIMLARI VALUES (randomblob(16), '8690000000011', 'ST001', 1, 0, '', 0, 0, 0);
 INSERT INTO DEPOLAR VALUES (randomblob(16), 1, 'Merkez Depo', 0);
 INSERT INTO STOK_HAREKETLERI_OZET VALUES (1, 'ST001', '', '', 50, 0, 0, 0, 0, 0, 1, 2025, 1, 0);
-INSERT INTO KASALAR VALUES (randomblob(16), '100.01', 'Merkez Kasa TL', 0, 0);
-INSERT INTO BANKALAR VALUES (randomblob(16), '102.01', 'Ziraat Bankası', 'Kadıköy', 0, 'TR000000000000000000000001');
+INSERT INTO KASALAR VALUES (randomblob(16), '100.01', 'Merkez Kasa TL', 0, 0, 0);
+INSERT INTO BANKALAR VALUES (randomblob(16), '102.01', 'Ziraat Bankası', 'Kadıköy', 0, 'TR000000000000000000000001', 0);
 INSERT INTO KUR_ISIMLERI VALUES (0, 'Türk Lirası', 'TL'), (1, 'Amerikan Doları', 'USD'), (2, 'Euro', 'EUR');
 INSERT INTO _FENVELIA_PARAMETRELER VALUES
  (randomblob(16), 'akilli', 'plasiyer', '', '', 'V3Kullanabilir', '1', 0),

@@ -29,15 +29,41 @@ CREATE TABLE DEPOLAR (dep_Guid BLOB, dep_no INTEGER, dep_adi TEXT, dep_tipi INTE
 CREATE TABLE STOK_HAREKETLERI_OZET (sho_RECno INTEGER, sho_StokKodu TEXT, sho_SrmMerkezi TEXT, sho_ProjeKodu TEXT,
     sho_GirisNormal REAL, sho_GirisIade REAL, sho_CikisNormal REAL, sho_CikisIade REAL, sho_firmano INTEGER, sho_subeno INTEGER,
     sho_Depo INTEGER, sho_MaliYil INTEGER, sho_Donem INTEGER, sho_HareketCins INTEGER);
-CREATE TABLE SIPARISLER (sip_Guid BLOB, sip_RECno INTEGER, sip_tarih TEXT, sip_teslim_tarih TEXT, sip_tip INTEGER, sip_cins INTEGER,
+CREATE TABLE SIPARISLER (sip_Guid BLOB, sip_RECno INTEGER, sip_firmano INTEGER, sip_subeno INTEGER, sip_tarih TEXT, sip_teslim_tarih TEXT, sip_tip INTEGER, sip_cins INTEGER,
     sip_evrakno_seri TEXT, sip_evrakno_sira INTEGER, sip_satirno INTEGER, sip_belgeno TEXT, sip_satici_kod TEXT, sip_musteri_kod TEXT,
     sip_stok_kod TEXT, sip_b_fiyat REAL, sip_miktar REAL, sip_birim_pntr INTEGER, sip_teslim_miktar REAL, sip_tutar REAL,
     sip_iskonto_1 REAL, sip_iskonto_2 REAL, sip_iskonto_3 REAL, sip_iskonto_4 REAL, sip_iskonto_5 REAL, sip_iskonto_6 REAL,
     sip_masraf_1 REAL, sip_vergi_pntr INTEGER, sip_vergi REAL, sip_aciklama TEXT, sip_aciklama2 TEXT, sip_depono INTEGER,
-    sip_OnaylayanKulNo INTEGER, sip_kapat_fl INTEGER, sip_kapatmanedenkod TEXT, sip_doviz_cinsi INTEGER, sip_projekodu TEXT,
-    sip_stok_sormerk TEXT, sip_teslimturu TEXT);
-CREATE TABLE KASALAR (kas_Guid BLOB, kas_kod TEXT, kas_isim TEXT, kas_tip INTEGER, kas_doviz_cinsi INTEGER);
-CREATE TABLE BANKALAR (ban_Guid BLOB, ban_kod TEXT, ban_ismi TEXT, ban_sube TEXT, ban_doviz_cinsi INTEGER, ban_hesapno TEXT);
+    sip_OnaylayanKulNo INTEGER, sip_kapat_fl INTEGER, sip_kapatmanedenkod TEXT, sip_doviz_cinsi INTEGER, sip_doviz_kuru REAL, sip_opno INTEGER, sip_projekodu TEXT,
+    sip_stok_sormerk TEXT, sip_parti_kodu TEXT, sip_lot_no INTEGER, sip_Exp_Imp_Kodu TEXT, sip_teslimturu TEXT);
+CREATE TABLE KASALAR (kas_Guid BLOB, kas_kod TEXT, kas_isim TEXT, kas_tip INTEGER, kas_doviz_cinsi INTEGER, kas_firma_no INTEGER);
+CREATE TABLE BANKALAR (ban_Guid BLOB, ban_kod TEXT, ban_ismi TEXT, ban_sube TEXT, ban_doviz_cinsi INTEGER, ban_hesapno TEXT, ban_firma_no INTEGER);
+CREATE TABLE STOK_HAREKETLERI (sth_Guid BLOB, sth_RECno INTEGER, sth_firmano INTEGER, sth_subeno INTEGER, sth_tarih TEXT, sth_evraktip INTEGER,
+    sth_cins INTEGER, sth_normal_iade INTEGER, sth_tip INTEGER, sth_evrakno_seri TEXT, sth_evrakno_sira INTEGER, sth_satirno INTEGER,
+    sth_belge_no TEXT, sth_stok_kod TEXT, sth_cari_kodu TEXT, sth_miktar REAL, sth_miktar2 REAL, sth_birim_pntr INTEGER, sth_tutar REAL,
+    sth_iskonto1 REAL, sth_iskonto2 REAL, sth_iskonto3 REAL, sth_iskonto4 REAL, sth_iskonto5 REAL, sth_iskonto6 REAL,
+    sth_isk_mas1 INTEGER, sth_isk_mas2 INTEGER, sth_isk_mas3 INTEGER, sth_isk_mas4 INTEGER, sth_isk_mas5 INTEGER, sth_isk_mas6 INTEGER,
+    sth_masraf1 REAL, sth_masraf2 REAL, sth_masraf3 REAL, sth_masraf4 REAL, sth_vergi_pntr INTEGER, sth_vergi REAL, sth_masraf_vergi REAL,
+    sth_otv_vergi REAL, sth_otvtutari REAL, sth_oiv_vergi REAL, sth_oivtutari REAL, sth_aciklama TEXT, sth_giris_depo_no INTEGER,
+    sth_cikis_depo_no INTEGER, sth_nakliye_durumu INTEGER, sth_har_doviz_cinsi INTEGER, sth_har_doviz_kuru REAL, sth_parti_kodu TEXT,
+    sth_lot_no INTEGER, sth_proje_kodu TEXT, sth_stok_srm_merkezi TEXT, sth_isemri_gider_kodu TEXT, sth_sip_uid BLOB, sth_fat_uid BLOB,
+    sth_fat_recid_recno INTEGER);
+CREATE TABLE DEPOLAR_ARASI_SIPARISLER (ssip_Guid BLOB, ssip_RECno INTEGER, ssip_firmano INTEGER, ssip_subeno INTEGER, ssip_tarih TEXT,
+    ssip_teslim_tarih TEXT, ssip_evrakno_seri TEXT, ssip_evrakno_sira INTEGER, ssip_satirno INTEGER, ssip_belgeno TEXT, ssip_stok_kod TEXT,
+    ssip_miktar REAL, ssip_teslim_miktar REAL, ssip_b_fiyat REAL, ssip_tutar REAL, ssip_birim_pntr INTEGER, ssip_aciklama TEXT,
+    ssip_girdepo INTEGER, ssip_cikdepo INTEGER, ssip_kapat_fl INTEGER);
+CREATE TABLE IADE_TALEPLERI (itlp_Guid BLOB, itlp_RECno INTEGER, itlp_firmano INTEGER, itlp_subeno INTEGER, itlp_tarihi TEXT,
+    itlp_teslim_tarihi TEXT, itlp_tip INTEGER, itlp_evrak_seri TEXT, itlp_evrak_sira INTEGER, itlp_satir_no INTEGER, itlp_cari_kodu TEXT,
+    itlp_satici_Kodu TEXT, itlp_stok_kodu TEXT, itlp_miktari REAL, itlp_teslim_miktari REAL, itlp_birim_fiyat REAL, itlp_tutar REAL,
+    itlp_iskonto_1 REAL, itlp_iskonto_2 REAL, itlp_iskonto_3 REAL, itlp_iskonto_4 REAL, itlp_iskonto_5 REAL, itlp_iskonto_6 REAL,
+    itlp_doviz_cinsi INTEGER, itlp_doviz_kuru REAL, itlp_depo_no INTEGER, itlp_fiyat_listeno INTEGER, itlp_opno INTEGER, itlp_projekodu TEXT,
+    itlp_sor_merk_kodu TEXT, itlp_aciklama TEXT, itlp_parti_kodu TEXT, itlp_lot_no INTEGER);
+CREATE TABLE FIRMALAR (fir_sirano INTEGER, fir_unvan TEXT);
+CREATE TABLE SUBELER (Sube_no INTEGER, Sube_adi TEXT);
+CREATE TABLE ODEME_PLANLARI (odp_no INTEGER, odp_adi TEXT);
+CREATE TABLE TESLIM_TURLERI (tslt_kod TEXT, tslt_ismi TEXT);
+CREATE TABLE PROJELER (pro_kodu TEXT, pro_adi TEXT, pro_musterikodu TEXT);
+CREATE TABLE SORUMLULUK_MERKEZLERI (som_kod TEXT, som_isim TEXT);
 CREATE TABLE KUR_ISIMLERI (Kur_No INTEGER, Kur_adi TEXT, Kur_sembol TEXT);
 CREATE TABLE DOVIZ_KURLARI (dov_no INTEGER, dov_tarih TEXT, dov_fiyat1 REAL, dov_fiyat2 REAL, dov_fiyat3 REAL, dov_fiyat4 REAL);
 CREATE TABLE KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid BLOB, Kpm_kod TEXT, Kpm_ismi TEXT, Kpm_aciklama TEXT);
