@@ -132,6 +132,102 @@ namespace CompanyService
                 }
                 return Results.Bytes(BinaryPaket.Paketle(ms.ToArray()), "application/octet-stream");
             });
+
+            // GetCariEkstreFile/FIRMA/KULLANICI/SIFRE/FORMAT/DOSYAISMI, body: CariEkstreButun's bytes (its version, then the
+            // customer's version and cari_kod first). Answer: BinaryPaket of the file (csv, xls or pdf) of that customer's
+            // statement from the company's first database that has the customer; 415 for another format.
+            app.MapPost("/GetCariEkstreFile/{**yol}", async (HttpContext c) =>
+            {
+                string[] p = Yol.Parcalar(c);
+                if (!vt.KullaniciKontrol(Yol.Parca(p, 1), Yol.Parca(p, 2)))
+                    return Results.Text("Hata : Kullanıcı adı veya şifre hatalı", "text/plain", null, 401);
+                string cari_kod = await CariKodu(c);
+                var satirlar = Ekstre(vt, Yol.Parca(p, 0), cari_kod, out string unvan);
+                if (satirlar == null)
+                    return Results.Text("Hata : Cari bulunamadı : " + cari_kod, "text/plain", null, 404);
+                byte[] dosya = EkstreDosyasi.Olustur(Yol.Parca(p, 3), cari_kod + " " + unvan + " - Cari Hesap Ekstresi", satirlar);
+                if (dosya == null)
+                    return Results.Text("Hata : Bu biçimde dosya oluşturulamıyor : " + Yol.Parca(p, 3), "text/plain", null, 415);
+                return Results.Bytes(BinaryPaket.Paketle(dosya), "application/octet-stream");
+            });
+
+            // SendCariEkstreMail/FIRMA/KULLANICI/SIFRE, body: recipients, subject, message, format, CariEkstreButun's bytes.
+            // The service cannot reach a mail server here: it keeps the mail with its statement file at /Gelenler (tur
+            // "ekstre_mail") and answers BinaryPaket of the UTF-8 text that says so.
+            app.MapPost("/SendCariEkstreMail/{**yol}", async (HttpContext c) =>
+            {
+                string[] p = Yol.Parcalar(c);
+                if (!vt.KullaniciKontrol(Yol.Parca(p, 1), Yol.Parca(p, 2)))
+                    return Results.Text("Hata : Kullanıcı adı veya şifre hatalı", "text/plain", null, 401);
+                var ms = new MemoryStream();
+                await c.Request.Body.CopyToAsync(ms);
+                ms.Position = 0;
+                var br = new BinaryReader(ms);
+                string alicilar = br.ReadString(), konu = br.ReadString(), mesaj = br.ReadString(), format = br.ReadString();
+                br.ReadInt32();
+                br.ReadInt32();
+                string cari_kod = br.ReadString();
+                var satirlar = Ekstre(vt, Yol.Parca(p, 0), cari_kod, out string unvan);
+                string cevap;
+                if (satirlar == null)
+                    cevap = "Hata : Cari bulunamadı : " + cari_kod;
+                else
+                {
+                    byte[] dosya = EkstreDosyasi.Olustur(format, cari_kod + " " + unvan + " - Cari Hesap Ekstresi", satirlar) ?? Array.Empty<byte>();
+                    vt.GelenKaydet("ekstre_mail", Yol.Parca(p, 0), "", Yol.Parca(p, 1), 0, alicilar + " | " + konu + " | " + mesaj, dosya);
+                    cevap = "E-posta gönderilmek üzere alındı : " + alicilar;
+                }
+                return Results.Bytes(BinaryPaket.Paketle(System.Text.Encoding.UTF8.GetBytes(cevap)), "application/octet-stream");
+            });
+        }
+
+        static async System.Threading.Tasks.Task<string> CariKodu(HttpContext c)
+        {
+            var ms = new MemoryStream();
+            await c.Request.Body.CopyToAsync(ms);
+            ms.Position = 0;
+            var br = new BinaryReader(ms);
+            try
+            {
+                br.ReadInt32();
+                br.ReadInt32();
+                return br.ReadString();
+            }
+            catch (EndOfStreamException)
+            {
+                return "";
+            }
+        }
+
+        /// <summary>The customer's whole statement (date, due date, document, text, debit, credit, balance), or null when no database of the company has the customer.</summary>
+        static List<object[]> Ekstre(Veritabani vt, string firma, string cari_kod, out string unvan)
+        {
+            unvan = "";
+            foreach (string db in vt.MikroVeritabanlari(firma) ?? new List<string>())
+            {
+                using var con = vt.MikroAc(firma, db);
+                using var cmd = con.CreateCommand();
+                cmd.CommandText = "SELECT cari_unvan1 FROM CARI_HESAPLAR WHERE cari_kod = @kod";
+                cmd.Parameters.AddWithValue("@kod", cari_kod);
+                if (cmd.ExecuteScalar() is not string bulunan)
+                    continue;
+                unvan = bulunan;
+                cmd.CommandText = "SELECT cha_tarihi, cha_vade, cha_evrakno_seri, cha_evrakno_sira, cha_aciklama, cha_tip, cha_meblag " +
+                                  "FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @kod ORDER BY cha_tarihi, cha_RECno";
+                var satirlar = new List<object[]>();
+                double bakiye = 0;
+                using var r = cmd.ExecuteReader();
+                while (r.Read())
+                {
+                    double meblag = r.GetDouble(6);
+                    bool borc = r.GetInt32(5) == 0;
+                    bakiye += borc ? meblag : -meblag;
+                    satirlar.Add(new object[] { Tarih(r.GetValue(0)), Tarih(r.GetValue(1)), Metin(r.GetValue(2)) + "-" + r.GetInt32(3),
+                        Metin(r.GetValue(4)), borc ? meblag : 0.0, borc ? 0.0 : meblag, bakiye });
+                }
+                return satirlar;
+            }
+            return null;
         }
 
         static string Metin(object o) => o == null || o is DBNull ? "" : Convert.ToString(o, CultureInfo.InvariantCulture);

@@ -1,4 +1,4 @@
-// Stands in for the vendor's licence server (server.example, servis.example): FirmaKurulum always refuses; GetServisBilgileri answers the company service's address.
+// Stands in for the vendor's licence server (server.example, servis.example): FirmaKurulum and GetLisansBilgileri always refuse; GetServisBilgileri answers the company service's address.
 using System;
 using System.IO;
 using System.Net;
@@ -48,5 +48,9 @@ app.MapGet("/GetServisBilgileri/{firma}", (string firma) =>
     };
     return Results.Text(JsonSerializer.Serialize(bilgiler), "application/json");
 });
+
+// The login's licence check asks which modules the company may use (a JSON list of module names). This server never
+// grants a licence: it answers the refusal text, which the app reads as no licence.
+app.MapGet("/GetLisansBilgileri/{**yol}", () => Results.Text("Hata : Bu firma için lisans bulunamadı", "text/plain"));
 
 app.Run();
