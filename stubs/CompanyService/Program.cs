@@ -1,7 +1,7 @@
 // Stands in for the company's Fenvelia service in front of its Mikro databases: answers the app's calls from SQLite files built from seed/.
 //
 // Start: dotnet run --project stubs/CompanyService [--urls http://127.0.0.1:PORT] [--DataFolder DIR]  (default 127.0.0.1:5080,
-// DIR the temp folder's fenvelia-companyservice). Every start builds DIR/servis.sqlite and DIR/<MikroDB>.sqlite anew from seed/.
+// DIR the temp folder's fenvelia-companyservice-PORT). Every start builds DIR/servis.sqlite and DIR/<MikroDB>.sqlite anew from seed/.
 // Endpoints (the wire forms are the app's; "pwd" is the password as typed, "enc" as EncryptText(key, pwd, true) sends it,
 // "Paket" is gzip of BinaryFormatter's byte[] record, whose 27 header bytes V16_GetTabloYapisiTopluV2 skips):
 //   GET  IsAlive | GetVersion | GetMikroDBName/F | KullaniciKontroluV2/F/U/pwd | KullaniciKontroluV3/F/U/pwd/DB      (GirisUclari)
@@ -29,9 +29,11 @@ string Klasor(string deger, string varsayilan)
     return Directory.Exists(icerik) || yol != "seed" ? icerik : Path.Combine(AppContext.BaseDirectory, yol);
 }
 
+// One data folder per port, so that services started side by side keep apart.
+string port = new Uri((config["urls"] ?? "http://127.0.0.1:5080").Split(';')[0].Replace("*", "localhost").Replace("+", "localhost")).Port.ToString();
 var vt = new Veritabani(
     Klasor(config["SeedFolder"], "seed"),
-    Klasor(config["DataFolder"], Path.Combine(Path.GetTempPath(), "fenvelia-companyservice")),
+    Klasor(config["DataFolder"], Path.Combine(Path.GetTempPath(), "fenvelia-companyservice-" + port)),
     config.GetValue("Version", 31100));
 vt.Kur();
 Console.WriteLine("CompanyService data: " + vt.DataFolder);
