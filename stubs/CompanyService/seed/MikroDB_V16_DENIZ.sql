@@ -1,22 +1,26 @@
 -- Mikro data of the company's current database.
-INSERT INTO CARI_PERSONEL_TANIMLARI VALUES (randomblob(16), 'P01', 'Ahmet', 'Yılmaz', 0), (randomblob(16), 'P02', 'Elif', 'Kaya', 0);
+INSERT INTO CARI_PERSONEL_TANIMLARI VALUES (randomblob(16), 'P01', 'Ahmet', 'Yılmaz', 0, 'IST'), (randomblob(16), 'P02', 'Elif', 'Kaya', 0, 'IZM');
+INSERT INTO CARI_HESAP_GRUPLARI VALUES ('MARKET', 'Marketler'), ('BAKKAL', 'Bakkallar'), ('TOPTAN', 'Toptancılar');
+INSERT INTO CARI_HESAP_BOLGELERI VALUES ('IST', 'İstanbul'), ('IZM', 'İzmir');
 
 INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_unvan2, cari_doviz_cinsi, cari_doviz_cinsi1, cari_doviz_cinsi2,
     cari_vdaire_adi, cari_vdaire_no, cari_VergiKimlikNo, cari_temsilci_kodu, cari_grup_kodu, cari_bolge_kodu, cari_sektor_kodu,
     cari_satis_fk, cari_satis_isk_kod, cari_odemeplan_no, cari_CepTel, cari_EMail, cari_wwwadresi, cari_Ana_cari_kodu,
-    cari_hareket_tipi, cari_baglanti_tipi, cari_iptal, cari_create_date, cari_lastup_date) VALUES
+    cari_hareket_tipi, cari_baglanti_tipi, cari_iptal, cari_cari_tipi, cari_efatura_fl, cari_eirsaliye_fl, cari_kilitli, cari_sevk_adres_no,
+    cari_VarsayilanGirisDepo, cari_VarsayilanCikisDepo, cari_vade_fark_yuz2, cari_hal_kom_yuzdesi, cari_pos_ongpesyuzde, cari_sifre,
+    cari_yazboz_tahtasi, cari_create_date, cari_lastup_date) VALUES
  (randomblob(16), '120.01.001', 'Güneş Market', 'Ltd. Şti.', 0, 1, 2, 'Kadıköy', '4120011111', '', 'P01', 'MARKET', 'IST', 'GIDA',
-    1, '', 0, '05321110001', 'gunes@example.com', '', '', 0, 0, 0, '2025-01-10 09:00:00', '2025-06-01 10:00:00'),
+    1, '', 0, '05321110001', 'gunes@example.com', '', '', 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 0, 0, 0, '', '', '2025-01-10 09:00:00', '2025-06-01 10:00:00'),
  (randomblob(16), '120.01.002', 'Yıldız Bakkaliyesi', '', 0, 1, 2, 'Üsküdar', '4120022222', '', 'P01', 'BAKKAL', 'IST', 'GIDA',
-    1, '', 0, '05321110002', 'yildiz@example.com', '', '', 0, 0, 0, '2025-02-11 09:00:00', '2025-06-02 10:00:00'),
+    1, '', 0, '05321110002', 'yildiz@example.com', '', '', 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 0, 0, 0, '', '', '2025-02-11 09:00:00', '2025-06-02 10:00:00'),
  (randomblob(16), '120.02.001', 'Ege Toptan Gıda', 'A.Ş.', 0, 1, 2, 'Konak', '4120033333', '', 'P02', 'TOPTAN', 'IZM', 'GIDA',
-    2, '', 0, '05321110003', 'ege@example.com', '', '', 0, 0, 0, '2025-03-12 09:00:00', '2025-06-03 10:00:00');
+    2, '', 0, '05321110003', 'ege@example.com', '', '', 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 0, 0, 0, '', '', '2025-03-12 09:00:00', '2025-06-03 10:00:00');
 
 INSERT INTO CARI_HESAP_ADRESLERI VALUES
- (randomblob(16), '120.01.001', 1, 'Bağdat Cd.', 'Çınar Sk. No 5', 'Kadıköy', 'İstanbul', '34710', 'Türkiye', '216', '3301001', '', '', 40.9780, 29.0580, 'Sabah teslim'),
- (randomblob(16), '120.01.001', 2, 'Moda Cd.', 'No 12', 'Kadıköy', 'İstanbul', '34710', 'Türkiye', '216', '3301002', '', '', 40.9830, 29.0250, ''),
- (randomblob(16), '120.01.002', 1, 'Hakimiyeti Milliye Cd.', 'No 40', 'Üsküdar', 'İstanbul', '34672', 'Türkiye', '216', '3402001', '', '', 41.0250, 29.0150, ''),
- (randomblob(16), '120.02.001', 1, 'Gazi Blv.', 'No 101', 'Konak', 'İzmir', '35210', 'Türkiye', '232', '4403001', '', '', 38.4190, 27.1290, '');
+ (randomblob(16), '120.01.001', 1, 'Bağdat Cd.', 'Çınar Sk. No 5', 'Kadıköy', 'İstanbul', '34710', 'Türkiye', '216', '3301001', '', '', 40.9780, 29.0580, 'Sabah teslim', '90', 'P01', 1, 1),
+ (randomblob(16), '120.01.001', 2, 'Moda Cd.', 'No 12', 'Kadıköy', 'İstanbul', '34710', 'Türkiye', '216', '3301002', '', '', 40.9830, 29.0250, '', '90', 'P01', 1, 1),
+ (randomblob(16), '120.01.002', 1, 'Hakimiyeti Milliye Cd.', 'No 40', 'Üsküdar', 'İstanbul', '34672', 'Türkiye', '216', '3402001', '', '', 41.0250, 29.0150, '', '90', 'P01', 1, 1),
+ (randomblob(16), '120.02.001', 1, 'Gazi Blv.', 'No 101', 'Konak', 'İzmir', '35210', 'Türkiye', '232', '4403001', '', '', 38.4190, 27.1290, '', '90', 'P01', 1, 1);
 
 INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim, sto_kisa_ismi, sto_yabanci_isim, sto_birim1_ad, sto_birim1_katsayi, sto_birim2_ad,
     sto_birim2_katsayi, sto_birim3_ad, sto_birim3_katsayi, sto_birim4_ad, sto_birim4_katsayi, sto_perakende_vergi, sto_toptan_vergi,
@@ -37,7 +41,7 @@ INSERT INTO STOK_SATIS_FIYAT_LISTELERI VALUES
 INSERT INTO BARKOD_TANIMLARI VALUES
  (randomblob(16), '8690000000011', 'ST001', 1, 0, '', 0, 0, 0), (randomblob(16), '8690000000028', 'ST002', 1, 0, '', 0, 0, 0),
  (randomblob(16), '8690000000035', 'ST003', 1, 0, '', 0, 0, 0), (randomblob(16), '8690000000042', 'ST003', 2, 0, '', 0, 0, 0);
-INSERT INTO DEPOLAR VALUES (randomblob(16), 1, 'Merkez Depo', 0), (randomblob(16), 2, 'Araç Depo', 0);
+INSERT INTO DEPOLAR VALUES (randomblob(16), 1, 'Merkez Depo', 0, 0, 0), (randomblob(16), 2, 'Araç Depo', 0, 0, 0);
 INSERT INTO STOK_HAREKETLERI_OZET VALUES
  (1, 'ST001', '', '', 120, 0, 35, 0, 0, 0, 1, 2025, 6, 0), (2, 'ST001', '', '', 20, 0, 4, 0, 0, 0, 2, 2025, 6, 0),
  (3, 'ST002', '', '', 300, 0, 80, 0, 0, 0, 1, 2025, 6, 0), (4, 'ST003', '', '', 60, 0, 12, 0, 0, 0, 1, 2025, 6, 0),
@@ -86,14 +90,22 @@ INSERT INTO KAPAMA_NEDENLERI_TANIMLARI VALUES (randomblob(16), 'K01', 'Stok yok'
 
 -- Customer movements: cha_tip 0 = debit, 1 = credit; cha_evrak_tip 63 = sales invoice, 1 = collection.
 INSERT INTO CARI_HESAP_HAREKETLERI VALUES
- (randomblob(16), 1, '2025-05-02 00:00:00', 'F', 501, '', 63, 6, 0, 0, 0, '120.01.001', 0, 0, 0, '', '', '2025-06-02 00:00:00', 'Satış faturası',
+ (randomblob(16), 1, 1, '2025-05-02 00:00:00', 'F', 501, '', 63, 6, 0, 0, 0, '120.01.001', 0, 0, 0, '', '', '2025-06-02 00:00:00', 'Satış faturası',
     '', '', '', 5000.00, 0, 1, '', 0, 0),
- (randomblob(16), 2, '2025-05-20 00:00:00', 'T', 77, '', 1, 0, 1, 0, 0, '120.01.001', 0, 0, 0, '100.01', '', '2025-05-20 00:00:00', 'Nakit tahsilat',
+ (randomblob(16), 2, 2, '2025-05-20 00:00:00', 'T', 77, '', 1, 0, 1, 0, 0, '120.01.001', 0, 0, 0, '100.01', '', '2025-05-20 00:00:00', 'Nakit tahsilat',
     '', '', '', 2000.00, 0, 1, '', 0, 0),
- (X'5F0E2C7A9B3D4E1F8A6B7C8D9E0F1A2B', 3, '2025-06-01 00:00:00', 'F', 502, '', 63, 6, 0, 0, 0, '120.01.001', 0, 0, 0, '', '', '2025-07-01 00:00:00', 'Satış faturası',
+ (X'5F0E2C7A9B3D4E1F8A6B7C8D9E0F1A2B', 3, 3, '2025-06-01 00:00:00', 'F', 502, '', 63, 6, 0, 0, 0, '120.01.001', 0, 0, 0, '', '', '2025-07-01 00:00:00', 'Satış faturası',
     '', '', '', 1250.00, 0, 1, '', 0, 0),
- (randomblob(16), 4, '2025-05-15 00:00:00', 'F', 503, '', 63, 6, 0, 0, 0, '120.01.002', 0, 0, 0, '', '', '2025-06-15 00:00:00', 'Satış faturası',
+ (randomblob(16), 4, 4, '2025-05-15 00:00:00', 'F', 503, '', 63, 6, 0, 0, 0, '120.01.002', 0, 0, 0, '', '', '2025-06-15 00:00:00', 'Satış faturası',
     '', '', '', 800.00, 0, 1, '', 0, 0);
+
+INSERT INTO CARI_HESAP_HAREKETLERI_OZET VALUES
+ (1, '120.01.001', '', '', 6250.00, 2000.00, 0, 0, 6250.00, 2000.00, 0, 0, 0, 0, 2025, 6, 0),
+ (2, '120.01.002', '', '', 800.00, 0, 0, 0, 800.00, 0, 0, 0, 0, 0, 2025, 5, 0);
+INSERT INTO CARI_HESAP_YETKILILERI VALUES (randomblob(16), '120.01.001', 1, 'Mehmet', 'Güneş', 'Satın alma', 'Bey', '05321110099', 'mehmet@example.com');
+INSERT INTO CARI_HESAP_TEMINATLARI VALUES (randomblob(16), '120.02.001', 0, 0, 10000.00);
+INSERT INTO HIZMET_HESAPLARI VALUES ('770.01', 'Genel yönetim giderleri', 0, '', '');
+INSERT INTO TCMB_BANKA_SUBELERI VALUES ('0010', 'Ziraat Bankası', '34', 'İstanbul', '0123', 'Kadıköy');
 
 -- Mobile user parameters (program "akilli"), read by the app after login.
 INSERT INTO _FENVELIA_PARAMETRELER VALUES

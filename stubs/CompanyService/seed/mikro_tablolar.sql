@@ -4,16 +4,27 @@ CREATE TABLE CARI_HESAPLAR (cari_Guid BLOB, cari_kod TEXT, cari_unvan1 TEXT, car
     cari_temsilci_kodu TEXT, cari_grup_kodu TEXT, cari_bolge_kodu TEXT, cari_sektor_kodu TEXT, cari_satis_fk INTEGER,
     cari_satis_isk_kod TEXT, cari_odemeplan_no INTEGER, cari_CepTel TEXT, cari_EMail TEXT, cari_wwwadresi TEXT,
     cari_Ana_cari_kodu TEXT, cari_hareket_tipi INTEGER, cari_baglanti_tipi INTEGER, cari_iptal INTEGER,
-    cari_create_date TEXT, cari_lastup_date TEXT);
+    cari_cari_tipi INTEGER, cari_efatura_fl INTEGER, cari_eirsaliye_fl INTEGER, cari_kilitli INTEGER, cari_sevk_adres_no INTEGER,
+    cari_VarsayilanGirisDepo INTEGER, cari_VarsayilanCikisDepo INTEGER, cari_vade_fark_yuz2 REAL, cari_hal_kom_yuzdesi REAL,
+    cari_pos_ongpesyuzde REAL, cari_sifre TEXT, cari_yazboz_tahtasi TEXT, cari_create_date TEXT, cari_lastup_date TEXT);
 CREATE TABLE CARI_HESAP_ADRESLERI (adr_Guid BLOB, adr_cari_kod TEXT, adr_adres_no INTEGER, adr_cadde TEXT, adr_sokak TEXT,
     adr_ilce TEXT, adr_il TEXT, adr_posta_kodu TEXT, adr_ulke TEXT, adr_tel_bolge_kodu TEXT, adr_tel_no1 TEXT, adr_tel_no2 TEXT,
-    adr_tel_faxno TEXT, adr_gps_enlem REAL, adr_gps_boylam REAL, adr_ozel_not TEXT);
-CREATE TABLE CARI_PERSONEL_TANIMLARI (cari_per_Guid BLOB, cari_per_kod TEXT, cari_per_adi TEXT, cari_per_soyadi TEXT, cari_per_tip INTEGER);
-CREATE TABLE CARI_HESAP_HAREKETLERI (cha_Guid BLOB, cha_RECno INTEGER, cha_tarihi TEXT, cha_evrakno_seri TEXT, cha_evrakno_sira INTEGER,
+    adr_tel_faxno TEXT, adr_gps_enlem REAL, adr_gps_boylam REAL, adr_ozel_not TEXT, adr_tel_ulke_kodu TEXT, adr_temsilci_kodu TEXT,
+    adr_rota_sirasi INTEGER, adr_ziyaretgunu INTEGER);
+CREATE TABLE CARI_PERSONEL_TANIMLARI (cari_per_Guid BLOB, cari_per_kod TEXT, cari_per_adi TEXT, cari_per_soyadi TEXT, cari_per_tip INTEGER, cari_per_bolge_kodu TEXT);
+CREATE TABLE CARI_HESAP_HAREKETLERI (cha_Guid BLOB, cha_RECno INTEGER, cha_RECid_RECno INTEGER, cha_tarihi TEXT, cha_evrakno_seri TEXT, cha_evrakno_sira INTEGER,
     cha_belge_no TEXT, cha_evrak_tip INTEGER, cha_cinsi INTEGER, cha_tip INTEGER, cha_normal_Iade INTEGER, cha_cari_cins INTEGER,
     cha_kod TEXT, cha_grupno INTEGER, cha_karsidgrupno INTEGER, cha_kasa_hizmet INTEGER, cha_kasa_hizkod TEXT, cha_trefno TEXT,
     cha_vade TEXT, cha_aciklama TEXT, cha_srmrkkodu TEXT, cha_karsisrmrkkodu TEXT, cha_projekodu TEXT, cha_meblag REAL,
     cha_d_cins INTEGER, cha_d_kur REAL, cha_ciro_cari_kodu TEXT, cha_firmano INTEGER, cha_subeno INTEGER);
+CREATE TABLE CARI_HESAP_GRUPLARI (crg_kod TEXT, crg_isim TEXT);
+CREATE TABLE CARI_HESAP_BOLGELERI (bol_kod TEXT, bol_ismi TEXT);
+CREATE TABLE CARI_HESAP_YETKILILERI (mye_Guid BLOB, mye_cari_kod TEXT, mye_adres_no INTEGER, mye_isim TEXT, mye_soyisim TEXT, mye_unvan TEXT,
+    mye_hitap TEXT, mye_cep_telno TEXT, mye_email_adres TEXT);
+CREATE TABLE CARI_HESAP_TEMINATLARI (ctm_Guid BLOB, ctm_cari_kodu TEXT, ctm_firmano INTEGER, ctm_teminat_tipi INTEGER, ctm_tutari REAL);
+CREATE TABLE CARI_HESAP_HAREKETLERI_OZET (cho_RECno INTEGER, cho_CariKodu TEXT, cho_ProjeKodu TEXT, cho_SrmMerkezi TEXT, cho_Ana_Borc REAL,
+    cho_Ana_Alacak REAL, cho_Alt_Borc REAL, cho_Alt_Alacak REAL, cho_Orj_Borc REAL, cho_Orj_Alacak REAL, cho_firmano INTEGER, cho_subeno INTEGER,
+    cho_Cinsi INTEGER, cho_GrupNo INTEGER, cho_MaliYil INTEGER, cho_Donem INTEGER, cho_HareketCins INTEGER);
 CREATE TABLE STOKLAR (sto_Guid BLOB, sto_kod TEXT, sto_isim TEXT, sto_kisa_ismi TEXT, sto_yabanci_isim TEXT,
     sto_birim1_ad TEXT, sto_birim1_katsayi REAL, sto_birim2_ad TEXT, sto_birim2_katsayi REAL, sto_birim3_ad TEXT, sto_birim3_katsayi REAL,
     sto_birim4_ad TEXT, sto_birim4_katsayi REAL, sto_perakende_vergi INTEGER, sto_toptan_vergi INTEGER, sto_anagrup_kod TEXT,
@@ -25,7 +36,7 @@ CREATE TABLE STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid BLOB, sfiyat_stokkod TEXT, 
     sfiyat_odemeplan INTEGER, sfiyat_birim_pntr INTEGER, sfiyat_fiyati REAL, sfiyat_doviz INTEGER, sfiyat_iskontokod TEXT);
 CREATE TABLE BARKOD_TANIMLARI (bar_Guid BLOB, bar_kodu TEXT, bar_stokkodu TEXT, bar_birimpntr INTEGER, bar_barkodtipi INTEGER,
     bar_partikodu TEXT, bar_lotno INTEGER, bar_renkpntr INTEGER, bar_bedenpntr INTEGER);
-CREATE TABLE DEPOLAR (dep_Guid BLOB, dep_no INTEGER, dep_adi TEXT, dep_tipi INTEGER);
+CREATE TABLE DEPOLAR (dep_Guid BLOB, dep_no INTEGER, dep_adi TEXT, dep_tipi INTEGER, dep_firmano INTEGER, dep_subeno INTEGER);
 CREATE TABLE STOK_HAREKETLERI_OZET (sho_RECno INTEGER, sho_StokKodu TEXT, sho_SrmMerkezi TEXT, sho_ProjeKodu TEXT,
     sho_GirisNormal REAL, sho_GirisIade REAL, sho_CikisNormal REAL, sho_CikisIade REAL, sho_firmano INTEGER, sho_subeno INTEGER,
     sho_Depo INTEGER, sho_MaliYil INTEGER, sho_Donem INTEGER, sho_HareketCins INTEGER);
@@ -64,6 +75,8 @@ CREATE TABLE ODEME_PLANLARI (odp_no INTEGER, odp_adi TEXT);
 CREATE TABLE TESLIM_TURLERI (tslt_kod TEXT, tslt_ismi TEXT);
 CREATE TABLE PROJELER (pro_kodu TEXT, pro_adi TEXT, pro_musterikodu TEXT);
 CREATE TABLE SORUMLULUK_MERKEZLERI (som_kod TEXT, som_isim TEXT);
+CREATE TABLE HIZMET_HESAPLARI (hiz_kod TEXT, hiz_isim TEXT, hiz_tip INTEGER, hiz_sinif_kodu TEXT, hiz_grup_kodu TEXT);
+CREATE TABLE TCMB_BANKA_SUBELERI (tcmb_banka_kodu TEXT, tcmb_banka_adi TEXT, tcmb_il_kodu TEXT, tcmb_il_adi TEXT, tcmb_sube_kodu TEXT, tcmb_sube_adi TEXT);
 CREATE TABLE KUR_ISIMLERI (Kur_No INTEGER, Kur_adi TEXT, Kur_sembol TEXT);
 CREATE TABLE DOVIZ_KURLARI (dov_no INTEGER, dov_tarih TEXT, dov_fiyat1 REAL, dov_fiyat2 REAL, dov_fiyat3 REAL, dov_fiyat4 REAL);
 CREATE TABLE KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid BLOB, Kpm_kod TEXT, Kpm_ismi TEXT, Kpm_aciklama TEXT);
