@@ -16,7 +16,7 @@ namespace CompanyService
             // GetCariHesapEkstre/FIRMA/KULLANICI/SIFRE/MIKRODB, body: cari_kod, Int32 cari_cins, group numbers ("0,1" or ""),
             // Int64 start ticks, Int64 end ticks. Answer: BinaryPaket of Int32 count and per movement the fields that
             // CariHesapHareketleriRestclient reads; meblag is positive for debit (cha_tip 0) and negative for credit, bakiye
-            // runs on. Movements before the start make one carried-over line first (cha_evrakno_sira -1).
+            // runs on. The first line carries over the balance before the start (cha_evrakno_sira -1, as the phone's own statement).
             app.MapPost("/GetCariHesapEkstre/{**yol}", async (HttpContext c) =>
             {
                 string[] p = Yol.Parcalar(c);
@@ -46,7 +46,6 @@ namespace CompanyService
                 cmd.Parameters.AddWithValue("@cins", cari_cins);
 
                 double devir = 0;
-                bool devirVar = false;
                 var satirlar = new List<Action<BinaryWriter, double>>();
                 var meblaglar = new List<double>();
                 using (var r = cmd.ExecuteReader())
@@ -62,7 +61,6 @@ namespace CompanyService
                         if (tarih.Date < baslangic.Date)
                         {
                             devir += meblag;
-                            devirVar = true;
                             continue;
                         }
                         object[] d = new object[21];
@@ -98,9 +96,8 @@ namespace CompanyService
                 var ms = new MemoryStream();
                 using (var bw = new BinaryWriter(ms, System.Text.Encoding.UTF8, true))
                 {
-                    bw.Write(satirlar.Count + (devirVar ? 1 : 0));
+                    bw.Write(satirlar.Count + 1);
                     double bakiye = devir;
-                    if (devirVar)
                     {
                         bw.Write(baslangic.Date.Ticks);
                         bw.Write("");
