@@ -51,8 +51,36 @@ namespace CompanyService
                 {
                     string veri = Path.Combine(SeedFolder, db + ".sql");
                     SqlCalistir(MikroDosyasi(db), tablolar + "\n" + (File.Exists(veri) ? File.ReadAllText(veri) : ""));
+                    KullanicilariYaz(servis, MikroDosyasi(db));
                 }
             }
+        }
+
+        /// <summary>
+        /// The database's KULLANICILAR (kullanici_adi, sifre): the service's users with the password as the app encrypts it,
+        /// which is the form the phone's offline login compares once the table is synced.
+        /// </summary>
+        static void KullanicilariYaz(SqliteConnection servis, string dosya)
+        {
+            using var con = Ac(dosya);
+            using var tx = con.BeginTransaction();
+            using var olustur = con.CreateCommand();
+            olustur.Transaction = tx;
+            olustur.CommandText = "CREATE TABLE KULLANICILAR (kullanici_adi TEXT, sifre TEXT)";
+            olustur.ExecuteNonQuery();
+            using var oku = servis.CreateCommand();
+            oku.CommandText = "SELECT kullanici_adi, sifre FROM KULLANICILAR";
+            using var r = oku.ExecuteReader();
+            while (r.Read())
+            {
+                using var ekle = con.CreateCommand();
+                ekle.Transaction = tx;
+                ekle.CommandText = "INSERT INTO KULLANICILAR (kullanici_adi, sifre) VALUES (@k, @s)";
+                ekle.Parameters.AddWithValue("@k", r.GetString(0));
+                ekle.Parameters.AddWithValue("@s", Sifrele(r.GetString(1)));
+                ekle.ExecuteNonQuery();
+            }
+            tx.Commit();
         }
 
         static void SqlCalistir(string dosya, string sql)
