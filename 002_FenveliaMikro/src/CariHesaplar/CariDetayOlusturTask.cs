@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using System;
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.CariHesaplar.CariBolgeleri;

@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
 

@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using System;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;

@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using System.Collections.Generic;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Database.Sqlite.Extension;

@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using System.Collections.Generic;
 
 namespace Fenvelia.Mikro.CariHesaplar.CariEkstresi

@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using System.IO;
 
 namespace Fenvelia.Mikro.CariHesaplar.CariEkstresi
