@@ -25,6 +25,8 @@ namespace Fenvelia.Mikro.Rapor.Genel
         public List<RaporKodIsim> depolar = new List<RaporKodIsim>();
         public List<RaporKodIsim> projeler = new List<RaporKodIsim>();
         public List<RaporKodIsim> sorumluluk_merkezleri = new List<RaporKodIsim>();
+        public List<RaporKodIsim> firmalar = new List<RaporKodIsim>();
+        public List<RaporKodIsim> subeler = new List<RaporKodIsim>();
 
         readonly Dictionary<object, Dictionary<string, int>> _indeksler = new Dictionary<object, Dictionary<string, int>>();
         readonly SqliteConnection _connection;
@@ -150,6 +152,8 @@ namespace Fenvelia.Mikro.Rapor.Genel
             IsimOku(depolar, "SELECT dep_no,dep_adi FROM DEPOLAR");
             IsimOku(projeler, "SELECT pro_kodu,pro_adi FROM PROJELER");
             IsimOku(sorumluluk_merkezleri, "SELECT som_kod,som_isim FROM SORUMLULUK_MERKEZLERI");
+            IsimOku(firmalar, "SELECT fir_sirano,fir_unvan FROM FIRMALAR");
+            IsimOku(subeler, "SELECT Sube_no,Sube_adi FROM SUBELER");
         }
 
         void IsimOku(List<RaporKodIsim> liste, string sorgu)
