@@ -17,7 +17,7 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
     /// date: cha_vade as a date when it holds one (yyyyMMdd), otherwise that many days after the
     /// movement. Receivables due in the options' date range are kept, for customers whose open
     /// balance in that currency reaches MinimumBakiye. The result goes out ungrouped; the report
-    /// page groups it. The answer starts with "Hata" when the movements could not be read.
+    /// page groups it. The customer, project and cost-centre filters apply. The answer starts with "Hata" when the movements could not be read.
     /// </summary>
     public class RaporYapilacakTahsilatlarOlusturTask
     {
@@ -53,8 +53,11 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
                     command.CommandText = @"SELECT cha_kod,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade,cha_projekodu,cha_srmrkkodu,cha_firmano,cha_subeno,
                                                    (SELECT cari_temsilci_kodu FROM CARI_HESAPLAR WHERE cari_kod=cha_kod)
                                             FROM CARI_HESAP_HAREKETLERI
-                                            WHERE IFNULL(cha_cari_cins,0)=0
-                                            ORDER BY julianday(cha_tarihi)";
+                                            WHERE IFNULL(cha_cari_cins,0)=0"
+                        + secenekler.CariFiltresi(command, "cha_kod")
+                        + RaporHelper.KodFiltresi(command, "cha_projekodu", secenekler.proje_kodlari, secenekler.proje_kodlari_secenek)
+                        + RaporHelper.KodFiltresi(command, "cha_srmrkkodu", secenekler.sorumluluk_merkezleri, secenekler.sorumluluk_merkezleri_secenek)
+                        + " ORDER BY julianday(cha_tarihi)";
                     using (SqliteDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
