@@ -7,7 +7,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
     /// <summary>
     /// The lookup lists a report task builds while it reads its rows: every stock, customer and
     /// code a row names gets one position, and the rows keep only positions. Stocks and customers
-    /// are read from STOKLAR and CARI_HESAPLAR when first met; IsimleriOku then names the codes
+    /// are read from STOKLAR and CARI_HESAPLAR when first met (a line's sales rep is its customer's); IsimleriOku then names the codes
     /// from their definition tables. A code with no definition keeps the code as its name.
     /// </summary>
     public class RaporTanimlari
@@ -109,12 +109,12 @@ namespace Fenvelia.Mikro.Rapor.Genel
                 return sira_no;
 
             RaporCariBilgisi cari = new RaporCariBilgisi { kodu = cari_kod, adi = cari_kod };
-            string bolge = "", grup = "";
+            string bolge = "", grup = "", temsilci = "";
             try
             {
                 using (var command = _connection.CreateCommand())
                 {
-                    command.CommandText = "SELECT cari_unvan1,cari_bolge_kodu,cari_grup_kodu FROM CARI_HESAPLAR WHERE cari_kod=@cari_kod";
+                    command.CommandText = "SELECT cari_unvan1,cari_bolge_kodu,cari_grup_kodu,cari_temsilci_kodu FROM CARI_HESAPLAR WHERE cari_kod=@cari_kod";
                     command.Parameters.AddWithValue("@cari_kod", cari_kod);
                     using (SqliteDataReader reader = command.ExecuteReader())
                     {
@@ -123,6 +123,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
                             cari.adi = reader.GetSafeString(0);
                             bolge = reader.GetSafeString(1);
                             grup = reader.GetSafeString(2);
+                            temsilci = reader.GetSafeString(3);
                         }
                     }
                 }
@@ -131,6 +132,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
 
             cari.cari_bolge_sira_no = SiraNo(cari_bolgeleri, bolge);
             cari.cari_grup_sira_no = SiraNo(cari_gruplari, grup);
+            cari.cari_temsilci_sira_no = SiraNo(temsilciler, temsilci);
 
             sira_no = cariler.Count;
             cariler.Add(cari);

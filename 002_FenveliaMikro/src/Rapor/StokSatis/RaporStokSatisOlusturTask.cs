@@ -11,7 +11,10 @@ namespace Fenvelia.Mikro.Rapor.StokSatis
     /// (sth_tip 1, sth_normal_iade 0) as sales and incoming return lines (sth_tip 0,
     /// sth_normal_iade 1) as returns, only lines with a customer. The invoice choice keeps all
     /// lines, only invoiced ones (sth_fat_uid set) or only lines not yet invoiced. Amounts are
-    /// turned into the main currency with the line's rate. The result goes out ungrouped (an empty
+    /// turned into the main currency with the line's rate; a line's cost is its quantity at the
+    /// stock's average entry cost (main-currency entry cost over entry quantity in
+    /// STOK_HAREKETLERI_OZET); its sales rep is its customer's. The lines carry no delivery
+    /// address, so the address count counts customers. The result goes out ungrouped (an empty
     /// item list): the report page groups it. The finished event is raised on every path; its
     /// answer starts with "Hata" when the lines could not be read.
     /// </summary>
@@ -47,8 +50,9 @@ namespace Fenvelia.Mikro.Rapor.StokSatis
                 {
                     string depo = "(CASE WHEN sth_tip=0 THEN sth_giris_depo_no ELSE sth_cikis_depo_no END)";
                     string faturali = "(sth_fat_uid IS NOT NULL AND sth_fat_uid<>'' AND sth_fat_uid<>X'00000000000000000000000000000000' AND sth_fat_uid<>'00000000-0000-0000-0000-000000000000')";
-                    string sorgu = @"SELECT sth_tarih,sth_tip,sth_stok_kod,sth_cari_kodu,sth_plasiyer_kodu," + depo + @",sth_proje_kodu,sth_stok_srm_merkezi,sth_adres_no,
-                                            sth_miktar,sth_tutar,IFNULL(sth_iskonto1,0)+IFNULL(sth_iskonto2,0)+IFNULL(sth_iskonto3,0)+IFNULL(sth_iskonto4,0)+IFNULL(sth_iskonto5,0)+IFNULL(sth_iskonto6,0),sth_vergi,sth_maliyet_ana,
+                    string sorgu = @"SELECT sth_tarih,sth_tip,sth_stok_kod,sth_cari_kodu,," + depo + @",sth_proje_kodu,sth_stok_srm_merkezi,0,
+                                            sth_miktar,sth_tutar,IFNULL(sth_iskonto1,0)+IFNULL(sth_iskonto2,0)+IFNULL(sth_iskonto3,0)+IFNULL(sth_iskonto4,0)+IFNULL(sth_iskonto5,0)+IFNULL(sth_iskonto6,0),sth_vergi,
+                                            sth_miktar*IFNULL((SELECT SUM(sho_Maliyet_Ana_Giris)/NULLIF(SUM(sho_GirisNormal),0) FROM STOK_HAREKETLERI_OZET WHERE sho_StokKodu=sth_stok_kod),0),
                                             sth_har_doviz_cinsi,sth_har_doviz_kuru
                                      FROM STOK_HAREKETLERI
                                      WHERE ((sth_tip=1 AND sth_normal_iade=0) OR (sth_tip=0 AND sth_normal_iade=1)) AND IFNULL(sth_cari_kodu,'')<>''
@@ -79,7 +83,6 @@ namespace Fenvelia.Mikro.Rapor.StokSatis
                                 iade = reader.GetSafeInt(1) == 0,
                                 stok_sira_no = tanimlar.StokSiraNo(reader.GetSafeString(2)),
                                 cari_sira_no = tanimlar.CariSiraNo(reader.GetSafeString(3)),
-                                plasiyer_sira_no = tanimlar.SiraNo(tanimlar.temsilciler, reader.GetSafeString(4)),
                                 depo_sira_no = tanimlar.SiraNo(tanimlar.depolar, reader.GetSafeString(5)),
                                 proje_sira_no = tanimlar.SiraNo(tanimlar.projeler, reader.GetSafeString(6)),
                                 sorumluluk_merkezi_sira_no = tanimlar.SiraNo(tanimlar.sorumluluk_merkezleri, reader.GetSafeString(7)),
@@ -90,6 +93,7 @@ namespace Fenvelia.Mikro.Rapor.StokSatis
                                 vergi_tutari = RaporHelper.AnaDovizeCevir(reader.GetSafeDouble(12), doviz_cinsi, doviz_kuru, AppBase._ana_doviz_cinsi),
                                 maliyet = reader.GetSafeDouble(13),
                             };
+                            satir.plasiyer_sira_no = tanimlar.cariler[satir.cari_sira_no].cari_temsilci_sira_no;
                             ham.sonuc_ham.Add(satir);
                         }
                     }

@@ -11,7 +11,7 @@ namespace Fenvelia.Mikro.Rapor.StokSiparis
     /// undelivered rest is waiting while the line is open and cancelled once it is closed
     /// (sip_kapat_fl). The delivery choice keeps all lines, fully delivered ones, lines with a
     /// waiting rest or closed lines with a cancelled rest. Amounts are turned into the main
-    /// currency with the line's rate. The result goes out ungrouped; the report page groups it.
+    /// currency with the line's rate; a line's sales rep is its customer's. The result goes out ungrouped; the report page groups it.
     /// The answer starts with "Hata" when the lines could not be read.
     /// </summary>
     public class RaporStokSiparisOlusturTask
@@ -43,7 +43,7 @@ namespace Fenvelia.Mikro.Rapor.StokSiparis
                 RaporTanimlari tanimlar = new RaporTanimlari(connection);
                 using (var command = connection.CreateCommand())
                 {
-                    string sorgu = @"SELECT sip_tarih,sip_stok_kod,sip_musteri_kod,sip_satici_kod,sip_depono,sip_projekodu,sip_stok_sormerk,
+                    string sorgu = @"SELECT sip_tarih,sip_stok_kod,sip_musteri_kod,'',sip_depono,sip_projekodu,sip_stok_sormerk,
                                             sip_miktar,sip_teslim_miktar,sip_kapat_fl,sip_tutar,
                                             IFNULL(sip_iskonto_1,0)+IFNULL(sip_iskonto_2,0)+IFNULL(sip_iskonto_3,0)+IFNULL(sip_iskonto_4,0)+IFNULL(sip_iskonto_5,0)+IFNULL(sip_iskonto_6,0),
                                             sip_vergi,sip_doviz_cinsi,sip_doviz_kuru
@@ -81,12 +81,11 @@ namespace Fenvelia.Mikro.Rapor.StokSiparis
                             bool kapali = reader.GetSafeInt(9) != 0;
                             int doviz_cinsi = reader.GetSafeInt(13);
                             double doviz_kuru = reader.GetSafeDouble(14);
-                            ham.sonuc_ham.Add(new RaporStokSiparisSatir
+                            RaporStokSiparisSatir satir = new RaporStokSiparisSatir
                             {
                                 tarih = reader.GetSafeDateTime(0),
                                 stok_sira_no = tanimlar.StokSiraNo(reader.GetSafeString(1)),
                                 cari_sira_no = tanimlar.CariSiraNo(reader.GetSafeString(2)),
-                                plasiyer_sira_no = tanimlar.SiraNo(tanimlar.temsilciler, reader.GetSafeString(3)),
                                 depo_sira_no = tanimlar.SiraNo(tanimlar.depolar, reader.GetSafeString(4)),
                                 proje_sira_no = tanimlar.SiraNo(tanimlar.projeler, reader.GetSafeString(5)),
                                 sorumluluk_merkezi_sira_no = tanimlar.SiraNo(tanimlar.sorumluluk_merkezleri, reader.GetSafeString(6)),
@@ -97,7 +96,9 @@ namespace Fenvelia.Mikro.Rapor.StokSiparis
                                 brut_tutar = RaporHelper.AnaDovizeCevir(reader.GetSafeDouble(10), doviz_cinsi, doviz_kuru, AppBase._ana_doviz_cinsi),
                                 iskonto_tutari = RaporHelper.AnaDovizeCevir(reader.GetSafeDouble(11), doviz_cinsi, doviz_kuru, AppBase._ana_doviz_cinsi),
                                 vergi_tutari = RaporHelper.AnaDovizeCevir(reader.GetSafeDouble(12), doviz_cinsi, doviz_kuru, AppBase._ana_doviz_cinsi),
-                            });
+                            };
+                            satir.plasiyer_sira_no = tanimlar.cariler[satir.cari_sira_no].cari_temsilci_sira_no;
+                            ham.sonuc_ham.Add(satir);
                         }
                     }
                 }

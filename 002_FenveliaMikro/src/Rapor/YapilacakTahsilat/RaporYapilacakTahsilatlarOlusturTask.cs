@@ -50,8 +50,7 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
                 Dictionary<string, Hesap> hesaplar = new Dictionary<string, Hesap>();
                 using (var command = connection.CreateCommand())
                 {
-                    command.CommandText = @"SELECT cha_kod,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade,cha_projekodu,cha_srmrkkodu,cha_firmano,cha_subeno,
-                                                   (SELECT cari_temsilci_kodu FROM CARI_HESAPLAR WHERE cari_kod=cha_kod)
+                    command.CommandText = @"SELECT cha_kod,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade,cha_projekodu,cha_srmrkkodu,cha_firmano,cha_subeno
                                             FROM CARI_HESAP_HAREKETLERI
                                             WHERE IFNULL(cha_cari_cins,0)=0"
                         + secenekler.CariFiltresi(command, "cha_kod")
@@ -77,13 +76,13 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
                                     {
                                         doviz_cinsi = doviz_cinsi,
                                         cari_sira_no = tanimlar.CariSiraNo(cari_kod),
-                                        plasiyer_sira_no = tanimlar.SiraNo(tanimlar.temsilciler, reader.GetSafeString(10)),
                                         proje_sira_no = tanimlar.SiraNo(tanimlar.projeler, proje),
                                         sorumluluk_merkezi_sira_no = tanimlar.SiraNo(tanimlar.sorumluluk_merkezleri, srm),
                                         firma_sira_no = tanimlar.SiraNo(tanimlar.firmalar, firma),
                                         sube_sira_no = tanimlar.SiraNo(tanimlar.subeler, sube),
                                     }
                                 };
+                                hesap.ornek.plasiyer_sira_no = tanimlar.cariler[hesap.ornek.cari_sira_no].cari_temsilci_sira_no;
                                 hesaplar.Add(anahtar, hesap);
                             }
 
