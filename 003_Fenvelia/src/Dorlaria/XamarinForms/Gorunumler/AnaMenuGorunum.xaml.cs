@@ -10,6 +10,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler
 	public partial class AnaMenuGorunum : ContentView
 	{
 		#region Events
+		public delegate void AnaMenuHandler(Secim.MenuSecimi sender, Fenvelia.Mikro.FenveliaMobil.AnaMenuItem item);
 		public event AnaMenuHandler OnClicked;
 		public event AnaMenuHandler OnFavoriClicked;
 		#endregion
@@ -51,6 +52,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler
 		}
 
 		#endregion
+
+		Fenvelia.Mikro.FenveliaMobil.AnaMenuItem _item;
 
 		/// <summary>
 		/// Builds one menu tile from the item; the item is stored before InitializeComponent, and

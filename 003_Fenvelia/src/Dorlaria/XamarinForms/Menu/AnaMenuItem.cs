@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-namespace Fenvelia.Mikro.XamarinForms.Menu
+namespace Fenvelia.Mikro.FenveliaMobil
 {
     /// <summary>
     /// A menu entry that may own nested sub-entries through _Items; each instance gets its own
@@ -33,7 +33,11 @@ namespace Fenvelia.Mikro.XamarinForms.Menu
         {
             AnaMenu,
             EvrakGirisi,
-            Rapor
+            Rapor,
+            Anaekran,
+            Kayit,
+            Liste,
+            Islem
         }
 
         public AnaMenuItem()

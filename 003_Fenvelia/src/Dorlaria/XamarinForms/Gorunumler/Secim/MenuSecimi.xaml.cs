@@ -2,14 +2,14 @@ using CarouselView.FormsPlugin.Abstractions;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.FenveliaMobil;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Genel.Grafikler;
+// using Fenvelia.Mikro.XamarinForms.Genel.Grafikler; (names no namespace of the tree)
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Fenvelia.Mikro.XamarinForms.Menu;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Mikro.Parametreler;
+// using Fenvelia.Mikro.Parametreler; (names no namespace of the tree)
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
@@ -17,6 +17,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
     {
         public event AnaMenuGorunum.AnaMenuHandler OnClicked;
         MenuSecimiSettings _settings;
+        List<AnaMenuItem> _AnaMenu;
         public event AnaMenuGorunum.AnaMenuHandler OnFavoriClicked;
 
         /// <summary>
