@@ -1,17 +1,18 @@
 using System;
 using System.Collections.Generic;
-using Fenvelia.Mikro.Evrak;
+// using Fenvelia.Mikro.Evrak; (names no namespace of the tree)
 using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.FenveliaMobil;
 using Acr.UserDialogs;
 using CarouselView.FormsPlugin.Abstractions;
 using Fenvelia.Mikro.XamarinForms.Gorunumler;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Icerik;
+// using Fenvelia.Mikro.XamarinForms.Icerik; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Menu;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.Rapor;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Bilgiler;
+// using Fenvelia.Mikro.XamarinForms.Uygulamalar.Bilgiler; (names no namespace of the tree)
 
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.Siparis;
@@ -20,12 +21,12 @@ using Xamarin.Essentials;
 using System.IO;
 
 using Xamarin.Forms;
-using Fenvelia.Model;
+// using Fenvelia.Model; (names no namespace of the tree)
 using Environment = System.Environment;
 using Xamarin.Forms.Xaml;
 using Mono.Data.Sqlite;
 using FFImageLoading.Forms;
-using Fenvelia.BarkodOkuyucu;
+// using Fenvelia.BarkodOkuyucu; (names no namespace of the tree)
 using Xamarin.CommunityToolkit.Extensions;
 
 namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
@@ -38,7 +39,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
         /// entry screen, a pushed page or a data update. The sender is the popup that raised the
         /// click, or null when the call does not come from a popup.
         /// </summary>
-        private async void Anamenu_OnClicked(object sender, ItemEventArgs item)
+        private async void anamenu_OnClicked(MenuSecimi sender, AnaMenuItem item)
         {
             // A non-null sender is the popup view the choice came from. It is taken out of the
             // layout and the Popup reference cleared before anything else opens, so the next popup
@@ -524,7 +525,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                     // "EvrakGirisiYapmadanOnceGuncelle" and has no visit gate.
                     case "muhur_ve_palet_ile_mal_kabulu":
                         {
-                            EvrakDetayAc(enum_GenelEvrakTipleri.MuhurVePaletIleMalKabulu, false, false, false);
+                            EvrakDetayAc(enum_GenelEvrakTipleri.MuhurIleMalKabulu, false, false, false);
                             break;
                         }
 
@@ -532,12 +533,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         {
                             if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                             {
-                                EvrakDetayAc(enum_GenelEvrakTipleri.StokEtiketiYazdirma, false, false, false);
+                                EvrakDetayAc(enum_GenelEvrakTipleri.StokFiyatEtiketiYazdirma, false, false, false);
                             }
                             else
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
-                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.StokEtiketiYazdirma;
+                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.StokFiyatEtiketiYazdirma;
                                 GuncellemeSonrasiVerilenTeklifMi = false;
                                 SatisKontrolluIadeAlisFaturasiMi = false;
                                 RafTransferiMi = false;
@@ -568,12 +569,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         {
                             if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                             {
-                                EvrakDetayAc(enum_GenelEvrakTipleri.SatinAlmaTalebi, false, false, false);
+                                EvrakDetayAc(enum_GenelEvrakTipleri.SatinAlmaTalep, false, false, false);
                             }
                             else
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
-                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.SatinAlmaTalebi;
+                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.SatinAlmaTalep;
                                 GuncellemeSonrasiVerilenTeklifMi = false;
                                 SatisKontrolluIadeAlisFaturasiMi = false;
                                 RafTransferiMi = false;
@@ -642,12 +643,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                             {
                                 if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                                 {
-                                    EvrakDetayAc(enum_GenelEvrakTipleri.AlisIadeTalep, false, false, false);
+                                    EvrakDetayAc(enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi, false, false, false);
                                 }
                                 else
                                 {
                                     GuncellemeSonrasiIslem = "EvrakAc";
-                                    GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.AlisIadeTalep;
+                                    GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi;
                                     GuncellemeSonrasiVerilenTeklifMi = false;
                                     SatisKontrolluIadeAlisFaturasiMi = false;
                                     RafTransferiMi = false;
@@ -667,12 +668,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                             {
                                 if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                                 {
-                                    EvrakDetayAc(enum_GenelEvrakTipleri.SatisIadeTalep, false, false, false);
+                                    EvrakDetayAc(enum_GenelEvrakTipleri.SatisIadeTalepFisiAlisinIadesi, false, false, false);
                                 }
                                 else
                                 {
                                     GuncellemeSonrasiIslem = "EvrakAc";
-                                    GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.SatisIadeTalep;
+                                    GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.SatisIadeTalepFisiAlisinIadesi;
                                     GuncellemeSonrasiVerilenTeklifMi = false;
                                     SatisKontrolluIadeAlisFaturasiMi = false;
                                     RafTransferiMi = false;
@@ -810,12 +811,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         {
                             if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                             {
-                                EvrakDetayAc(enum_GenelEvrakTipleri.DepolararasiSevk, false, false, false);
+                                EvrakDetayAc(enum_GenelEvrakTipleri.DepolarArasiSevk, false, false, false);
                             }
                             else
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
-                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.DepolararasiSevk;
+                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.DepolarArasiSevk;
                                 GuncellemeSonrasiVerilenTeklifMi = false;
                                 SatisKontrolluIadeAlisFaturasiMi = false;
                                 RafTransferiMi = false;
@@ -902,12 +903,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         {
                             if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                             {
-                                EvrakDetayAc(enum_GenelEvrakTipleri.DepolarArasiNakliye, false, false, false);
+                                EvrakDetayAc(enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi, false, false, false);
                             }
                             else
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
-                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.DepolarArasiNakliye;
+                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi;
                                 GuncellemeSonrasiVerilenTeklifMi = false;
                                 SatisKontrolluIadeAlisFaturasiMi = false;
                                 RafTransferiMi = false;
@@ -980,12 +981,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                             {
                                 if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                                 {
-                                    EvrakDetayAc(enum_GenelEvrakTipleri.TahsilatMakbuzu, false, false, false);
+                                    EvrakDetayAc(enum_GenelEvrakTipleri.Tahsilat, false, false, false);
                                 }
                                 else
                                 {
                                     GuncellemeSonrasiIslem = "EvrakAc";
-                                    GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.TahsilatMakbuzu;
+                                    GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.Tahsilat;
                                     GuncellemeSonrasiVerilenTeklifMi = false;
                                     SatisKontrolluIadeAlisFaturasiMi = false;
                                     RafTransferiMi = false;
@@ -995,17 +996,17 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                             break;
                         }
 
-                    // The tag "tediye_makbuzu" opens the OdemeMakbuzu document type.
+                    // The tag "tediye_makbuzu" opens the Tediye (payment) document type.
                     case "tediye_makbuzu":
                         {
                             if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                             {
-                                EvrakDetayAc(enum_GenelEvrakTipleri.OdemeMakbuzu, false, false, false);
+                                EvrakDetayAc(enum_GenelEvrakTipleri.Tediye, false, false, false);
                             }
                             else
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
-                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.OdemeMakbuzu;
+                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.Tediye;
                                 GuncellemeSonrasiVerilenTeklifMi = false;
                                 SatisKontrolluIadeAlisFaturasiMi = false;
                                 RafTransferiMi = false;
@@ -1018,12 +1019,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         {
                             if (!AppBase.KullaniciParametreleri._GetParametre("EvrakGirisiYapmadanOnceGuncelle")._GetBoolean)
                             {
-                                EvrakDetayAc(enum_GenelEvrakTipleri.MasrafFisi, false, false, false);
+                                EvrakDetayAc(enum_GenelEvrakTipleri.Masraf, false, false, false);
                             }
                             else
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
-                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.MasrafFisi;
+                                GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.Masraf;
                                 GuncellemeSonrasiVerilenTeklifMi = false;
                                 SatisKontrolluIadeAlisFaturasiMi = false;
                                 RafTransferiMi = false;
