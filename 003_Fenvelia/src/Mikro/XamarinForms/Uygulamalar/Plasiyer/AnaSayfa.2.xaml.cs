@@ -64,7 +64,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                 string DosyaAdi = "anamenufavoriler.menu";
 
                 if (File.Exists(AppBase.FenveliaPlatformTools.GetFileNameWithPath(DosyaAdi)))
-                    File.Delete(DosyaAdi);
+                    File.Delete(AppBase.FenveliaPlatformTools.GetFileNameWithPath(DosyaAdi));
 
                 File.WriteAllText(AppBase.FenveliaPlatformTools.GetFileNameWithPath(DosyaAdi), Yaz);
             }

@@ -19,21 +19,21 @@ using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Kurlar;
-using Fenvelia.Mikro.Reports;
+// using Fenvelia.Mikro.Reports; (names no namespace of the tree)
 using Fenvelia.Mikro.Siparis;
 using Fenvelia.Mikro.Stoklar;
 
-using Fenvelia.Mikro.Stoklar.BarKodlar;
+// using Fenvelia.Mikro.Stoklar.BarKodlar; (names no namespace of the tree)
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
-using Fenvelia.Mikro.XamarinForms.Controller;
+// using Fenvelia.Mikro.XamarinForms.Controller; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Utilities;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.AktarimZamanlariSayfalari;
-using Fenvelia.Mikro.Configuration;
+// using Fenvelia.Mikro.XamarinForms.Utilities; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.AktarimZamanlariSayfalari; (names no namespace of the tree)
+// using Fenvelia.Mikro.Configuration; (names no namespace of the tree)
 using Fenvelia.Mikro.Database;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.DokumanSayfalari;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.EvrakSecimSayfalari;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.RaporSayfalari;
+// using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.DokumanSayfalari; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.EvrakSecimSayfalari; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.RaporSayfalari; (names no namespace of the tree)
 
 namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 {

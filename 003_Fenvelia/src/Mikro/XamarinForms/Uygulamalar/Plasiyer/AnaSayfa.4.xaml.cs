@@ -12,7 +12,7 @@ using ZXing.Client;
 using ZXing.Common;
 using ZXing.Mobile;
 
-using MessageBar;
+// using MessageBar; (names no namespace of the tree)
 using FFImageLoading.Forms;
 
 using Fenvelia.Mikro.CariHesaplar;
@@ -20,16 +20,16 @@ using Fenvelia.Mikro.Depolar;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Firmalar;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.Stoklar.Barkodlar;
-using Fenvelia.Mikro.Stoklar.BirimSetleri;
+// using Fenvelia.Mikro.Stoklar.Barkodlar; (names no namespace of the tree)
+// using Fenvelia.Mikro.Stoklar.BirimSetleri; (names no namespace of the tree)
 using Fenvelia.Mikro.SorumlulukMerkezleri;
-using Fenvelia.Mikro.Sube;
+// using Fenvelia.Mikro.Sube; (names no namespace of the tree)
 using Fenvelia.Mikro.Subeler;
 using Fenvelia.Mikro.Kurlar;
 using Fenvelia.Mikro.Projeler;
-using Fenvelia.Mikro.Soforler;
+// using Fenvelia.Mikro.Soforler; (names no namespace of the tree)
 
-using Fenvelia.Mikro.XamarinForms.Cs;
+// using Fenvelia.Mikro.XamarinForms.Cs; (names no namespace of the tree)
 
 namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 {

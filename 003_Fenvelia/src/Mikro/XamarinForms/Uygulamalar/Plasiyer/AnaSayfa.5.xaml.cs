@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Acr.UserDialogs;
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.CariHesaplar.GetAllByStokHizmetKod;
+// using Fenvelia.Mikro.CariHesaplar.GetAllByStokHizmetKod; (names no namespace of the tree)
 using Fenvelia.Mikro.Depolar;
 using Fenvelia.Mikro.Temsilciler;
 using Fenvelia.Mikro.Evraklar;
@@ -15,7 +15,7 @@ using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Grafikler;
+// using Fenvelia.Mikro.XamarinForms.Grafikler; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Projeler;
@@ -24,16 +24,16 @@ using Mono.Data.Sqlite;
 using Newtonsoft.Json;
 using Fenvelia.Mikro.Rapor.StokSatis;
 using Fenvelia.Mikro.Rapor.StokSiparis;
-using Fenvelia.Mikro.Rapor.YapilacakTahsilatlar;
+using Fenvelia.Mikro.Rapor.YapilacakTahsilat;
 using Fenvelia.Mikro.Rapor.StokEnvanter;
-using Fenvelia.Mikro.Recete;
-using Fenvelia.Mikro.UretimEmirleri;
+// using Fenvelia.Mikro.Recete; (names no namespace of the tree)
+// using Fenvelia.Mikro.UretimEmirleri; (names no namespace of the tree)
 using Xamarin.Forms;
-using Fenvelia.Mikro.CariHesaplar.GetAll;
-using Fenvelia.Mikro.Temsilciler.TemsilciEkUzeriGetir;
-using Fenvelia.Mikro.XamarinForms.TavsiyeEdilenUrunSetiGoster;
-using Fenvelia.Mikro.XamarinForms.KapaliPerakendeNebimAktar;
-using Fenvelia.Mikro.KapaliPerakende.KapaliPerakendeEvrakTipleriGetir;
+// using Fenvelia.Mikro.CariHesaplar.GetAll; (names no namespace of the tree)
+// using Fenvelia.Mikro.Temsilciler.TemsilciEkUzeriGetir; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.TavsiyeEdilenUrunSetiGoster; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.KapaliPerakendeNebimAktar; (names no namespace of the tree)
+// using Fenvelia.Mikro.KapaliPerakende.KapaliPerakendeEvrakTipleriGetir; (names no namespace of the tree)
 using Fenvelia.Mikro.IadeTalepleri;
 using static Fenvelia.Mikro.XamarinForms.Gorunumler.Secim.IadeTalepEvrakSecimi;
 

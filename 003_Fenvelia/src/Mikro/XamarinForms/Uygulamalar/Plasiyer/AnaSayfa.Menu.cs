@@ -14,7 +14,6 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
     /// </summary>
     public partial class AnaSayfa : ContentPage
     {
-        PopupGorunumBase Popup;
         double width = 0;
         double height = 0;
 
