@@ -100,7 +100,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
             return new List<string>
             {
                 AppResource.enum_siparis_teslim_durumu_secenekleri_Hepsi, AppResource.enum_siparis_teslim_durumu_secenekleri_Tamamlanan,
-                AppResource.enum_siparis_teslim_durumu_secenekleri_Bekleyen, AppResource.enum_siparis_teslim_durumu_secenekleri_Vazge,
+                AppResource.enum_siparis_teslim_durumu_secenekleri_Bekleyen, AppResource.enum_siparis_teslim_durumu_secenekleri_Vazgeçilen,
             };
         }
 

@@ -69,7 +69,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 count = 0;
 
                 //db kopyası çıkar
-                string destinationPath = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), AppBase._DorlariaDBName);
+                string destinationPath = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), AppBase._MikroDBName);
 
                 // File.Copy without overwrite throws when the target exists, so any earlier copy
                 // is deleted first.
@@ -78,9 +78,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     File.Delete(destinationPath);
                 }
 
-                // This copies the file from GetDorlariaDBNameWithPath, not the offline records
+                // This copies the file from GetMikroDBNameWithPath, not the offline records
                 // store this page reads.
-                File.Copy(AppBase.GetDorlariaDBNameWithPath(), destinationPath);
+                File.Copy(AppBase.GetMikroDBNameWithPath(), destinationPath);
                 UserDialogs.Instance.Toast("Dosya kopyalandı : " + destinationPath, TimeSpan.FromTicks(1000));
             }          
         }

@@ -577,9 +577,9 @@ namespace Fenvelia.Mikro.Locale.Resx
             get { return ResourceManager.GetString("enum_siparis_teslim_durumu_secenekleri_Tamamlanan", resourceCulture); }
         }
 
-        public static string enum_siparis_teslim_durumu_secenekleri_Vazge
+        public static string enum_siparis_teslim_durumu_secenekleri_Vazgeçilen
         {
-            get { return ResourceManager.GetString("enum_siparis_teslim_durumu_secenekleri_Vazge", resourceCulture); }
+            get { return ResourceManager.GetString("enum_siparis_teslim_durumu_secenekleri_Vazgeçilen", resourceCulture); }
         }
 
         public static string enum_siparis_tutar_secenekleri_BekleyenBrutTutari

@@ -55,6 +55,29 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar
             this.Popup = null;
         }
 
+        /// <summary>
+        /// Set by the pop-up when the person answers; PopupGoster clears it.
+        /// </summary>
+        public Boolean YanitVerildi;
+        public Boolean Yanit;
+
+        /// <summary>
+        /// Shows the pop-up over the whole parent layout and waits for a new answer.
+        /// </summary>
+        public void PopupGoster()
+        {
+            YanitVerildi = false;
+            _parent_view.Children.Add(this, new Rectangle(0, 0, 1, 1), AbsoluteLayoutFlags.All);
+        }
+
+        /// <summary>
+        /// One short wait of a caller that polls YanitVerildi.
+        /// </summary>
+        public System.Threading.Tasks.Task BekleAsync()
+        {
+            return System.Threading.Tasks.Task.Delay(100);
+        }
+
 
     }
 }
