@@ -39,6 +39,784 @@ namespace Fenvelia.Mikro.TablolarV16
             };
         }
         /// <summary>
+        /// Cari hesap kartlari; cari secimi, cari detayi ve evrak basliklari okur -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAPLAR()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAPLAR",
+                TabloID = 1,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAPLAR_00 ON CARI_HESAPLAR (cari_kod)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAPLAR_01 ON CARI_HESAPLAR (cari_unvan1)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAPLAR_02 ON CARI_HESAPLAR (cari_temsilci_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("cari_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_unvan1", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_unvan2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_vdaire_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_vdaire_no", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_VergiKimlikNo", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_satis_isk_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_sektor_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_bolge_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_grup_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_temsilci_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_CepTel", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_EMail", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_wwwadresi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_Ana_cari_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_sifre", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_yazboz_tahtasi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_hareket_tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_cari_tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_doviz_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_doviz_cinsi1", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_doviz_cinsi2", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_satis_fk", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_odemeplan_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_sevk_adres_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_VarsayilanGirisDepo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_VarsayilanCikisDepo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_kilitli", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_efatura_fl", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_eirsaliye_fl", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cari_vade_fark_yuz2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cari_hal_kom_yuzdesi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("cari_pos_ongpesyuzde", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
+        /// Cari adresleri; temsilci rotasi adr_temsilci_kodu ve adr_ziyaretgunu (1 pazartesi ... 7 pazar) ile secilir -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_ADRESLERI",
+                TabloID = 2,
+                Indexler = {
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAP_ADRESLERI_00 ON CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAP_ADRESLERI_01 ON CARI_HESAP_ADRESLERI (adr_temsilci_kodu,adr_ziyaretgunu)",
+                },
+                Fieldlar = {
+                    new FieldV16("adr_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("adr_cari_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_cadde", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_sokak", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_posta_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_ilce", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_il", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_ulke", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_tel_ulke_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_tel_bolge_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_tel_no1", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_tel_no2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_tel_faxno", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_ozel_not", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_temsilci_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("adr_adres_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("adr_ziyaretgunu", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("adr_rota_sirasi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("adr_gps_enlem", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("adr_gps_boylam", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
+        /// Cari yetkilileri -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_YETKILILERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_YETKILILERI",
+                TabloID = 3,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAP_YETKILILERI_00 ON CARI_HESAP_YETKILILERI (mye_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAP_YETKILILERI_01 ON CARI_HESAP_YETKILILERI (mye_cari_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("mye_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("mye_cari_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("mye_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("mye_soyisim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("mye_cep_telno", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("mye_email_adres", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("mye_adres_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("mye_unvan", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("mye_hitap", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Cari, kasa ve banka hareketleri; cha_tip 0 borc, 1 alacak -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_HAREKETLERI",
+                TabloID = 4,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAP_HAREKETLERI_00 ON CARI_HESAP_HAREKETLERI (cha_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAP_HAREKETLERI_01 ON CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_grupno,cha_tarihi)",
+                },
+                Fieldlar = {
+                    new FieldV16("cha_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("cha_tarihi", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_vade", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_evrakno_seri", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_belge_no", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_trefno", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_kasa_hizkod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_srmrkkodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_karsisrmrkkodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_projekodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_ciro_cari_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cha_evrakno_sira", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_evrak_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_normal_Iade", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_grupno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_cari_cins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_karsidgrupno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_kasa_hizmet", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_d_cins", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("cha_meblag", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
+        /// Cari teminatlari; ctm_teminat_tipi enum_cari_teminat_tipleri -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_TEMINATLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_TEMINATLARI",
+                TabloID = 5,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAP_TEMINATLARI_00 ON CARI_HESAP_TEMINATLARI (ctm_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_CARI_HESAP_TEMINATLARI_01 ON CARI_HESAP_TEMINATLARI (ctm_cari_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("ctm_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("ctm_cari_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ctm_teminat_tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ctm_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("ctm_tutari", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
+        /// Cari grup tanimlari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_GRUPLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_GRUPLARI",
+                TabloID = 6,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAP_GRUPLARI_00 ON CARI_HESAP_GRUPLARI (crg_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("crg_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("crg_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Cari bolge tanimlari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_HESAP_BOLGELERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_HESAP_BOLGELERI",
+                TabloID = 7,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_HESAP_BOLGELERI_00 ON CARI_HESAP_BOLGELERI (bol_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("bol_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bol_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Temsilciler (cari personel) -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "CARI_PERSONEL_TANIMLARI",
+                TabloID = 8,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_CARI_PERSONEL_TANIMLARI_00 ON CARI_PERSONEL_TANIMLARI (cari_per_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("cari_per_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_per_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_per_soyadi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_per_bolge_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("cari_per_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Cek ve senetler; sck_tip 0 cek, sck_imza enum_sck_imza -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_ODEME_EMIRLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "ODEME_EMIRLERI",
+                TabloID = 9,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_ODEME_EMIRLERI_00 ON ODEME_EMIRLERI (sck_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_ODEME_EMIRLERI_01 ON ODEME_EMIRLERI (sck_sahip_cari_kodu,sck_tip)",
+                },
+                Fieldlar = {
+                    new FieldV16("sck_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sck_sahip_cari_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sck_tip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sck_imza", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sck_vade", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("sck_tutar", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sck_odenen", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok kartlari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOKLAR()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOKLAR",
+                TabloID = 13,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOKLAR_00 ON STOKLAR (sto_kod)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOKLAR_01 ON STOKLAR (sto_isim)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOKLAR_02 ON STOKLAR (sto_anagrup_kod,sto_altgrup_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("sto_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_kisa_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_yabanci_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_birim1_ad", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_birim2_ad", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_birim3_ad", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_birim4_ad", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_renk_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_beden_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_anagrup_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_altgrup_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_yer_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_uretici_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_reyon_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_marka_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_sektor_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_kategori_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_mensei", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_siparis_gunleri", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sto_birim1_katsayi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim1_agirlik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim1_en", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim1_boy", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim1_yukseklik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim1_dara", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim2_katsayi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim2_agirlik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim2_en", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim2_boy", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim2_yukseklik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim2_dara", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim3_katsayi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim3_agirlik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim3_en", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim3_boy", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim3_yukseklik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim3_dara", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim4_katsayi", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim4_agirlik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim4_en", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim4_boy", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim4_yukseklik", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_birim4_dara", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_standartmaliyet", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sto_detay_takip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_toptan_vergi_yeni", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_perakende_vergi_yeni", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_bedenli_takip", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_renkDetayli", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_malkabul_dursun", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_satis_dursun", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_siparis_dursun", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_KasadaTaksitlenebilir_fl", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_al_sip_birim", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_webe_gonderilecek_fl", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_yerli_yabanci", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_tasfiyede", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sto_franchise_siparis_dursun", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Satis fiyat listesi tanimlari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_SATIS_FIYAT_LISTE_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_SATIS_FIYAT_LISTE_TANIMLARI",
+                TabloID = 17,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_SATIS_FIYAT_LISTE_TANIMLARI_00 ON STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano)",
+                },
+                Fieldlar = {
+                    new FieldV16("sfl_sirano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sfl_aciklama", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sfl_kdvdahil", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Fiyat listelerindeki fiyatlar; depo ve odeme plani 0 ise hepsi icin -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_SATIS_FIYAT_LISTELERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_SATIS_FIYAT_LISTELERI",
+                TabloID = 18,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_SATIS_FIYAT_LISTELERI_00 ON STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_SATIS_FIYAT_LISTELERI_01 ON STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod,sfiyat_listesirano,sfiyat_deposirano,sfiyat_odemeplan)",
+                },
+                Fieldlar = {
+                    new FieldV16("sfiyat_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sfiyat_stokkod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sfiyat_iskontokod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sfiyat_listesirano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sfiyat_deposirano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sfiyat_odemeplan", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sfiyat_birim_pntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sfiyat_doviz", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sfiyat_fiyati", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("sfiyat_lastup_date", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Alis sartlari; sas_cari_kod bos ise tum cariler, sas_depo_no 0 ise tum depolar -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_ALIS_SARTLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_ALIS_SARTLARI",
+                TabloID = 19,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_ALIS_SARTLARI_00 ON STOK_ALIS_SARTLARI (sas_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_ALIS_SARTLARI_01 ON STOK_ALIS_SARTLARI (sas_stok_kod,sas_cari_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("sas_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("sas_stok_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sas_cari_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sas_depo_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sas_doviz_cinsi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("sas_basla_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("sas_bitis_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("sas_brut_fiyat", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
+        /// Beden tanimlari, 40 kirilim -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_BEDEN_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_BEDEN_TANIMLARI",
+                TabloID = 20,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_BEDEN_TANIMLARI_00 ON STOK_BEDEN_TANIMLARI (bdn_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("bdn_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_1", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_3", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_4", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_5", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_6", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_7", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_8", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_9", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_10", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_11", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_12", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_13", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_14", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_15", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_16", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_17", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_18", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_19", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_20", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_21", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_22", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_23", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_24", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_25", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_26", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_27", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_28", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_29", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_30", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_31", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_32", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_33", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_34", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_35", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_36", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_37", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_38", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_39", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bdn_kirilim_40", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Renk tanimlari, 60 kirilim -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_RENK_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_RENK_TANIMLARI",
+                TabloID = 22,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_RENK_TANIMLARI_00 ON STOK_RENK_TANIMLARI (rnk_kodu)",
+                },
+                Fieldlar = {
+                    new FieldV16("rnk_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_1", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_2", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_3", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_4", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_5", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_6", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_7", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_8", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_9", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_10", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_11", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_12", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_13", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_14", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_15", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_16", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_17", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_18", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_19", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_20", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_21", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_22", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_23", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_24", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_25", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_26", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_27", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_28", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_29", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_30", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_31", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_32", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_33", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_34", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_35", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_36", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_37", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_38", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_39", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_40", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_41", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_42", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_43", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_44", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_45", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_46", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_47", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_48", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_49", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_50", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_51", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_52", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_53", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_54", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_55", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_56", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_57", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_58", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_59", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("rnk_kirilim_60", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok ana gruplari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_ANA_GRUPLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_ANA_GRUPLARI",
+                TabloID = 23,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_ANA_GRUPLARI_00 ON STOK_ANA_GRUPLARI (san_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("san_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("san_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok alt gruplari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_ALT_GRUPLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_ALT_GRUPLARI",
+                TabloID = 24,
+                Indexler = {
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_ALT_GRUPLARI_00 ON STOK_ALT_GRUPLARI (sta_ana_grup_kod,sta_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("sta_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sta_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sta_ana_grup_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok markalari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_MARKALARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_MARKALARI",
+                TabloID = 25,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_MARKALARI_00 ON STOK_MARKALARI (mrk_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("mrk_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("mrk_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok reyonlari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_REYONLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_REYONLARI",
+                TabloID = 26,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_REYONLARI_00 ON STOK_REYONLARI (ryn_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("ryn_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ryn_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok ureticileri -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_URETICILERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_URETICILERI",
+                TabloID = 27,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_URETICILERI_00 ON STOK_URETICILERI (urt_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("urt_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("urt_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Stok kategorileri -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_KATEGORILERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_KATEGORILERI",
+                TabloID = 28,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_KATEGORILERI_00 ON STOK_KATEGORILERI (ktg_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("ktg_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("ktg_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Sektorler -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_SEKTORLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_SEKTORLERI",
+                TabloID = 29,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_SEKTORLERI_00 ON STOK_SEKTORLERI (sktr_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("sktr_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("sktr_ismi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Seri numarasi hareketleri; giris ve cikis depolari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_STOK_SERINO_HAREKETLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "STOK_SERINO_HAREKETLERI",
+                TabloID = 31,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_STOK_SERINO_HAREKETLERI_00 ON STOK_SERINO_HAREKETLERI (chh_Guid)",
+                    "CREATE INDEX IF NOT EXISTS NDX_STOK_SERINO_HAREKETLERI_01 ON STOK_SERINO_HAREKETLERI (chh_stok_kodu,chh_serino)",
+                },
+                Fieldlar = {
+                    new FieldV16("chh_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("chh_stok_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("chh_serino", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("chh_giris_depo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("chh_cikis_depo", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("chh_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Barkodlar; birim, renk ve beden pointer'lari ile -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_BARKOD_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "BARKOD_TANIMLARI",
+                TabloID = 32,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_BARKOD_TANIMLARI_00 ON BARKOD_TANIMLARI (bar_kodu)",
+                    "CREATE INDEX IF NOT EXISTS NDX_BARKOD_TANIMLARI_01 ON BARKOD_TANIMLARI (bar_stokkodu,bar_birimpntr)",
+                },
+                Fieldlar = {
+                    new FieldV16("bar_kodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bar_stokkodu", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("bar_birimpntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("bar_renkpntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("bar_bedenpntr", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Depolar; dep_tipi 3 nakliye deposu -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_DEPOLAR()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "DEPOLAR",
+                TabloID = 33,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_DEPOLAR_00 ON DEPOLAR (dep_no)",
+                },
+                Fieldlar = {
+                    new FieldV16("dep_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("dep_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("dep_firmano", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("dep_subeno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("dep_tipi", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                },
+            };
+        }
+        /// <summary>
+        /// Doviz cinsleri -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_KUR_ISIMLERI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "KUR_ISIMLERI",
+                TabloID = 34,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_KUR_ISIMLERI_00 ON KUR_ISIMLERI (Kur_No)",
+                },
+                Fieldlar = {
+                    new FieldV16("Kur_No", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("Kur_sembol", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("Kur_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
+        /// Gunluk doviz kurlari; dov_fiyat1..4 DovizFiyatNo parametresinin sectigi kurlar -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_DOVIZ_KURLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "DOVIZ_KURLARI",
+                TabloID = 35,
+                Indexler = {
+                    "CREATE INDEX IF NOT EXISTS NDX_DOVIZ_KURLARI_00 ON DOVIZ_KURLARI (dov_no,dov_tarih)",
+                },
+                Fieldlar = {
+                    new FieldV16("dov_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("dov_tarih", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
+                    new FieldV16("dov_fiyat1", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("dov_fiyat2", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("dov_fiyat3", SqlDbType.Float, enum_SqliteDataType.REAL),
+                    new FieldV16("dov_fiyat4", SqlDbType.Float, enum_SqliteDataType.REAL),
+                },
+            };
+        }
+        /// <summary>
         /// The four-column index is not unique: one program, user, main group and subgroup can hold
         /// many parameters. ParametreAdi lies outside the index and is filtered after the seek.
         /// </summary>
