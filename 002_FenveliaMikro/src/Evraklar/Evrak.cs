@@ -925,7 +925,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// <summary>
         /// Adding details of basket line index (null for a line without a stock).
         /// </summary>
-        public StokSepeteEklemeBilgileri GetStokEklemeBilgileri(int index)
+        public StokEklemeBilgileri GetStokEklemeBilgileri(int index)
         {
             return _sepet[index].IlgiliStok?.ekleme_bilgileri;
         }

@@ -4,6 +4,7 @@ using System.Text;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Senkronizasyon;
 using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Evraklar
 {

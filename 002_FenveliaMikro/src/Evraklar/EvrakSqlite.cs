@@ -7,6 +7,7 @@ using Fenvelia.Mikro.StokHareket;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Evraklar
 {

@@ -3,6 +3,7 @@ using System;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Fatura;
 using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Evraklar
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Firmalar
 {

@@ -1,5 +1,6 @@
 using System.Linq;
 using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Promosyon
 {

@@ -5,6 +5,7 @@ using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Siparis
 {
