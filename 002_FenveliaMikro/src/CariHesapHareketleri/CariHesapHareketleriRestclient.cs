@@ -1,3 +1,4 @@
+using Fenvelia.Mikro.XamarinForms;
 using System;
 using System.Collections.Generic;
 

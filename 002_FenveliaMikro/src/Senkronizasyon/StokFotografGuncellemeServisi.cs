@@ -1,5 +1,6 @@
 using Fenvelia.Mikro.Database.Sqlite;
 using Newtonsoft.Json;
+using Fenvelia.Mikro.XamarinForms;
 using System;
 using System.Collections.Generic;
 using System.Data;
