@@ -50,7 +50,7 @@ namespace Fenvelia.Mikro.Rapor.StokSatis
                 {
                     string depo = "(CASE WHEN sth_tip=0 THEN sth_giris_depo_no ELSE sth_cikis_depo_no END)";
                     string faturali = "(sth_fat_uid IS NOT NULL AND sth_fat_uid<>'' AND sth_fat_uid<>X'00000000000000000000000000000000' AND sth_fat_uid<>'00000000-0000-0000-0000-000000000000')";
-                    string sorgu = @"SELECT sth_tarih,sth_tip,sth_stok_kod,sth_cari_kodu,," + depo + @",sth_proje_kodu,sth_stok_srm_merkezi,0,
+                    string sorgu = @"SELECT sth_tarih,sth_tip,sth_stok_kod,sth_cari_kodu,''," + depo + @",sth_proje_kodu,sth_stok_srm_merkezi,0,
                                             sth_miktar,sth_tutar,IFNULL(sth_iskonto1,0)+IFNULL(sth_iskonto2,0)+IFNULL(sth_iskonto3,0)+IFNULL(sth_iskonto4,0)+IFNULL(sth_iskonto5,0)+IFNULL(sth_iskonto6,0),sth_vergi,
                                             sth_miktar*IFNULL((SELECT SUM(sho_Maliyet_Ana_Giris)/NULLIF(SUM(sho_GirisNormal),0) FROM STOK_HAREKETLERI_OZET WHERE sho_StokKodu=sth_stok_kod),0),
                                             sth_har_doviz_cinsi,sth_har_doviz_kuru
