@@ -39,5 +39,6 @@ namespace Fenvelia.Mikro.RestServisleri
         RestReturnStringList GetServisBilgileri(string FirmaID, TimeSpan Timeout);
         RestReturnStringList V16_GetTabloYapisiTopluV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> V16_guncellenecektablolar, TimeSpan Timeout);
         RestReturnString GetStringResponse(string uri_string, TimeSpan timeout);
+        RestReturnTabloVerileri V16_GetTabloVerileriV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, TabloV16 tablo, TimeSpan Timeout);
     }
 }

@@ -168,6 +168,73 @@ namespace Fenvelia.Mikro.RestServisleri
             return ret;
         }
 
+        /// <summary>
+        /// The rows of a table, asked for the device's own columns of it. Same envelope as
+        /// V16_GetTabloYapisiTopluV2 (gzip, 27 bytes to skip, then a boolean); the rows follow as an
+        /// Int32 count and per row one tagged value per column: 0 null, 1 Int64, 2 Double, 3 String,
+        /// 4 Int32 length and bytes.
+        /// </summary>
+        public RestReturnTabloVerileri V16_GetTabloVerileriV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, TabloV16 tablo, TimeSpan Timeout)
+        {
+            RestReturnTabloVerileri ret = new RestReturnTabloVerileri();
+
+            Uri uri = new Uri("http://" + servis_adresi + "/V16_GetTabloVerileriV2/" + FirmaID + "/" + MikroDBName);
+
+            MemoryStream requestMS = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(requestMS);
+            bw.Write(KullaniciAdi);
+            bw.Write(EncryptedSifre);
+            bw.Write(tablo.TabloAdi);
+            bw.Write(tablo.Fieldlar.Count); foreach (var item in tablo.Fieldlar) bw.Write(item.FieldAdi);
+
+            try
+            {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                cts.CancelAfter(Timeout);
+                HttpResponseMessage response = _client.PostAsync(uri, new ByteArrayContent(requestMS.ToArray()), cts.Token).Result;
+                if (!response.IsSuccessStatusCode)
+                {
+                    ret.HasError = true;
+                    ret.ErrorMessage = response.StatusCode.ToString();
+                    return ret;
+                }
+                using (Stream decompressedStream = new GZipStream(response.Content.ReadAsStreamAsync().Result, CompressionMode.Decompress))
+                {
+                    byte[] data = UseStreamDotReadMethod(decompressedStream);
+                    BinaryReader br = new BinaryReader(new MemoryStream(data, 27, data.Length - 27));
+                    if (!br.ReadBoolean())
+                    {
+                        ret.HasError = true;
+                        return ret;
+                    }
+                    int satir_sayisi = br.ReadInt32();
+                    for (int i = 0; i < satir_sayisi; i++)
+                    {
+                        object[] satir = new object[tablo.Fieldlar.Count];
+                        for (int j = 0; j < satir.Length; j++)
+                        {
+                            switch (br.ReadByte())
+                            {
+                                case 1: satir[j] = br.ReadInt64(); break;
+                                case 2: satir[j] = br.ReadDouble(); break;
+                                case 3: satir[j] = br.ReadString(); break;
+                                case 4: satir[j] = br.ReadBytes(br.ReadInt32()); break;
+                                default: satir[j] = null; break;
+                            }
+                        }
+                        ret.Satirlar.Add(satir);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+
+            return ret;
+        }
+
         public RestReturnString GetStringResponse(string uri_string, TimeSpan timeout)
         {
             RestReturnString rets = new RestReturnString();
