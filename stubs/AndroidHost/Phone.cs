@@ -20,6 +20,9 @@ namespace AndroidHost
 
         int toastsShown;
 
+        /// <summary>How long a touch waits for its control or dialog to come on the screen.</summary>
+        public TimeSpan TouchWait { get; set; } = TimeSpan.FromSeconds(10);
+
         /// <summary>
         /// Lays out the phone's storage under one folder, as Android does for an app: HOME (and XDG_DOCUMENTS_DIR, which .NET
         /// reads for Environment.SpecialFolder.Personal) is the app's files folder, ANDROID_DATA its data folder, EXTERNAL_STORAGE the shared one.
@@ -116,8 +119,10 @@ namespace AndroidHost
         /// <summary>The visible element of that name; throws when there is none.</summary>
         public Element Find(string name)
         {
-            foreach (var (element, elementName) in Elements())
-                if (elementName == name) return element;
+            Element found = null;
+            // What a person means to touch may still be on its way (a page opening, a list loading): wait for it a while.
+            Looper.MainLooper.RunUntil(() => (found = Elements().FirstOrDefault(e => e.name == name).element) != null, TouchWait);
+            if (found != null) return found;
             throw new TouchException("nothing named \"" + name + "\" on the screen (" + (Page?.GetType().Name ?? "no page") + ")");
         }
 
@@ -129,6 +134,7 @@ namespace AndroidHost
 
         /// <summary>Whether a visible element of that name is on the screen.</summary>
         public bool Shows(string name) { return Elements().Any(e => e.name == name); }
+
 
         // ---- the screen as text ----
 
@@ -357,6 +363,7 @@ namespace AndroidHost
         /// <summary>Taps the button of that text on the dialog on top.</summary>
         public void Answer(string text)
         {
+            Looper.MainLooper.RunUntil(() => Dialogs.Count > 0, TouchWait);
             var dialogs = Dialogs;
             if (dialogs.Count == 0) throw new TouchException("no dialog on the screen");
             var dialog = dialogs[dialogs.Count - 1];
