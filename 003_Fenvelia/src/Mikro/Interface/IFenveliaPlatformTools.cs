@@ -12,7 +12,7 @@ namespace Fenvelia.Mikro.Interface
         bool Delete(string filename);
         bool Exists(string filename);
         string GetFileNameWithPath(string filename);
-        string GetFiyatEtiketiFileNameWithPath(string filename);
+        string GetFiyatEtiketiFileNameWithPath(string firmaid, string filename);
         string GetDeviceID();
         string GetPath();
         string GetPicturePath();

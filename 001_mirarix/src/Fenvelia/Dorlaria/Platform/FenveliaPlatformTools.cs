@@ -49,9 +49,9 @@ namespace Fenvelia.Mikro.Platform {
         public string GetFileNameWithPath(string filename) {
             return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), filename);
         }
-        public string GetFiyatEtiketiFileNameWithPath(string filename)
+        public string GetFiyatEtiketiFileNameWithPath(string firmaid, string filename)
         {
-            return Android.OS.Environment.GetExternalStoragePublicDirectory("Fenvelia/FiyatEtiketi/")?.ToString()  + "/"+ filename;
+            return Android.OS.Environment.GetExternalStoragePublicDirectory("Fenvelia/FiyatEtiketi/" + firmaid)?.ToString()  + "/"+ filename;
         }
         public string GetDeviceID() {
             return Android.Provider.Settings.Secure.GetString(Android.App.Application.Context.ContentResolver, Android.Provider.Settings.Secure.AndroidId);
