@@ -49,6 +49,8 @@ namespace AndroidHost
         {
             activity = activity ?? MainLauncher(Assembly.Load(AppAssembly));
             Boot(dataFolder);
+            // A new start of the app: what an earlier run left on the screen is gone.
+            foreach (var dialog in Android.App.AlertDialog.Showing) dialog.Dismiss();
             Looper.PrepareMainLooper();
             Android.App.Application.Context = new Android.App.Application();
             var phone = new Phone { Activity = (Xamarin.Forms.Platform.Android.FormsAppCompatActivity)Activator.CreateInstance(activity) };
