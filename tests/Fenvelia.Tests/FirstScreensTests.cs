@@ -225,13 +225,15 @@ namespace Fenvelia.Tests
 
         public void Dispose()
         {
+            VendorServer.Durdur();
             foreach (var dialog in Android.App.AlertDialog.Showing) dialog.Dismiss();
             try { Directory.Delete(dataFolder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
         }
 
         /// <summary>
-        /// The vendor's licence server stand-in (stubs/VendorServer) on 127.0.0.1, started once when not yet
-        /// listening; server.example reaches it by the hosts entry, its certificate by stubs/VendorServer/trust-cert.sh.
+        /// The vendor's licence server stand-in (stubs/VendorServer) on 127.0.0.1, started for a test when not yet
+        /// listening and stopped after it; server.example reaches it by the hosts entry, its certificate by
+        /// stubs/VendorServer/trust-cert.sh.
         /// </summary>
         static class VendorServer
         {
@@ -248,10 +250,17 @@ namespace Fenvelia.Tests
                 process = Process.Start(psi);
                 process.OutputDataReceived += (s, e) => { };
                 process.BeginOutputReadLine();
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(true); } catch { } };
                 var watch = Stopwatch.StartNew();
                 while (!Dinliyor() && watch.Elapsed < TimeSpan.FromSeconds(120)) System.Threading.Thread.Sleep(250);
                 Assert.True(Dinliyor(), "the vendor server stand-in did not start");
+            }
+
+            public static void Durdur()
+            {
+                if (process == null) return;
+                try { process.Kill(true); process.WaitForExit(10000); } catch (InvalidOperationException) { }
+                process.Dispose();
+                process = null;
             }
 
             static bool Dinliyor()
