@@ -16,8 +16,13 @@ namespace AndroidHost
         {
             string data = System.Environment.GetEnvironmentVariable("ANDROIDHOST_DATA")
                 ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "AndroidHost");
+            Type activity = null;
             for (int i = 0; i + 1 < args.Length; i++)
+            {
                 if (args[i] == "--data") data = args[i + 1];
+                // Another activity to start than the app's MainLauncher ("Namespace.Type, Assembly").
+                if (args[i] == "--activity") activity = Type.GetType(args[i + 1], true);
+            }
 
             Console.OutputEncoding = System.Text.Encoding.UTF8;
             Console.WriteLine("phone data: " + Path.GetFullPath(data));
@@ -26,7 +31,7 @@ namespace AndroidHost
             Phone phone;
             try
             {
-                phone = Phone.Start(data);
+                phone = Phone.Start(data, activity);
             }
             catch (Exception e)
             {
