@@ -33,8 +33,13 @@ INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim, sto_kisa_ismi, sto_yabanci_isi
  (randomblob(16), 'ST003', 'Çay 1 kg', 'Çay 1kg', '', 'ADET', 1, 'KOLİ', -12, '', 0, '', 0, 2, 2, 'ICECEK', '', 'RIZE', 'R3', 'GIDA',
     '', '', 0, 0, 0, 1, 0, 0, '2025-01-05 08:00:00', '2025-06-01 08:00:00');
 
+INSERT INTO STOK_ANA_GRUPLARI VALUES ('YAG', 'Yağlar'), ('BAKLIYAT', 'Bakliyat'), ('ICECEK', 'İçecekler');
+INSERT INTO STOK_MARKALARI VALUES ('ALTIN', 'Altın'), ('ANADOLU', 'Anadolu'), ('RIZE', 'Rize');
+INSERT INTO STOK_REYONLARI VALUES ('R1', 'Reyon 1'), ('R2', 'Reyon 2'), ('R3', 'Reyon 3');
+INSERT INTO STOK_SEKTORLERI VALUES ('GIDA', 'Gıda');
 INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI VALUES (randomblob(16), 1, 'Perakende', 1), (randomblob(16), 2, 'Toptan', 0);
-INSERT INTO STOK_SATIS_FIYAT_LISTELERI VALUES
+INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid, sfiyat_stokkod, sfiyat_listesirano, sfiyat_deposirano, sfiyat_odemeplan,
+    sfiyat_birim_pntr, sfiyat_fiyati, sfiyat_doviz, sfiyat_iskontokod) VALUES
  (randomblob(16), 'ST001', 1, 0, 0, 1, 289.90, 0, ''), (randomblob(16), 'ST001', 2, 0, 0, 1, 245.00, 0, ''),
  (randomblob(16), 'ST002', 1, 0, 0, 1, 64.50, 0, ''),  (randomblob(16), 'ST002', 2, 0, 0, 1, 55.00, 0, ''),
  (randomblob(16), 'ST003', 1, 0, 0, 1, 210.00, 0, ''), (randomblob(16), 'ST003', 2, 0, 0, 1, 180.00, 0, '');
@@ -42,7 +47,8 @@ INSERT INTO BARKOD_TANIMLARI VALUES
  (randomblob(16), '8690000000011', 'ST001', 1, 0, '', 0, 0, 0), (randomblob(16), '8690000000028', 'ST002', 1, 0, '', 0, 0, 0),
  (randomblob(16), '8690000000035', 'ST003', 1, 0, '', 0, 0, 0), (randomblob(16), '8690000000042', 'ST003', 2, 0, '', 0, 0, 0);
 INSERT INTO DEPOLAR VALUES (randomblob(16), 1, 'Merkez Depo', 0, 0, 0), (randomblob(16), 2, 'Araç Depo', 0, 0, 0);
-INSERT INTO STOK_HAREKETLERI_OZET VALUES
+INSERT INTO STOK_HAREKETLERI_OZET (sho_RECno, sho_StokKodu, sho_SrmMerkezi, sho_ProjeKodu, sho_GirisNormal, sho_GirisIade,
+    sho_CikisNormal, sho_CikisIade, sho_firmano, sho_subeno, sho_Depo, sho_MaliYil, sho_Donem, sho_HareketCins) VALUES
  (1, 'ST001', '', '', 120, 0, 35, 0, 0, 0, 1, 2025, 6, 0), (2, 'ST001', '', '', 20, 0, 4, 0, 0, 0, 2, 2025, 6, 0),
  (3, 'ST002', '', '', 300, 0, 80, 0, 0, 0, 1, 2025, 6, 0), (4, 'ST003', '', '', 60, 0, 12, 0, 0, 0, 1, 2025, 6, 0),
  (5, 'ST003', '', '', 10, 0, 0, 0, 0, 0, 2, 2025, 6, 0);
@@ -59,6 +65,10 @@ INSERT INTO SIPARISLER (sip_Guid, sip_RECno, sip_firmano, sip_subeno, sip_tarih,
     50, 0, 0, 0, 0, 0, 0, 1, 10.50, '', '', 1, 0, 0, '', 0, 1, 0, '', '', '', 0, '', ''),
  (randomblob(16), 3, 0, 0, '2025-06-11 00:00:00', '2025-06-13 00:00:00', 0, 0, 'A', 102, 0, '', 'P01', '120.01.002', 'ST003', 180.00, 5, 1, 0, 900.00,
     0, 0, 0, 0, 0, 0, 0, 2, 90.00, '', '', 1, 0, 0, '', 0, 1, 0, '', '', '', 0, '', '');
+
+-- Order totals per stock (so_Tipi 0 = received): asked, delivered, closed.
+INSERT INTO SIPARISLER_OZET VALUES (1, 'ST001', '', '', 10, 0, 0, 0, 0, 0, 0, 0, 0, 1, 2025, 6, 0), (2, 'ST002', '', '', 20, 5, 0, 0, 0, 0, 0, 0, 0, 1, 2025, 6, 0),
+ (3, 'ST003', '', '', 5, 0, 0, 0, 0, 0, 0, 0, 0, 1, 2025, 6, 0);
 
 INSERT INTO KASALAR VALUES (randomblob(16), '100.01', 'Merkez Kasa TL', 0, 0, 0), (randomblob(16), '100.02', 'Döviz Kasa USD', 0, 1, 0);
 INSERT INTO BANKALAR VALUES (randomblob(16), '102.01', 'Ziraat Bankası', 'Kadıköy', 0, 'TR000000000000000000000001', 0);

@@ -30,16 +30,49 @@ CREATE TABLE STOKLAR (sto_Guid BLOB, sto_kod TEXT, sto_isim TEXT, sto_kisa_ismi 
     sto_birim4_ad TEXT, sto_birim4_katsayi REAL, sto_perakende_vergi INTEGER, sto_toptan_vergi INTEGER, sto_anagrup_kod TEXT,
     sto_altgrup_kod TEXT, sto_marka_kodu TEXT, sto_reyon_kodu TEXT, sto_sektor_kodu TEXT, sto_renk_kodu TEXT, sto_beden_kodu TEXT,
     sto_detay_takip INTEGER, sto_bedenli_takip INTEGER, sto_renkDetayli INTEGER, sto_al_sip_birim INTEGER, sto_iptal INTEGER,
-    sto_pasif_fl INTEGER, sto_create_date TEXT, sto_lastup_date TEXT);
+    sto_pasif_fl INTEGER, sto_create_date TEXT, sto_lastup_date TEXT, sto_yer_kod TEXT DEFAULT '',
+    sto_uretici_kodu TEXT DEFAULT '', sto_kategori_kodu TEXT DEFAULT '', sto_mensei TEXT DEFAULT '',
+    sto_siparis_gunleri TEXT DEFAULT '', sto_birim1_agirlik REAL DEFAULT 0, sto_birim1_en REAL DEFAULT 0,
+    sto_birim1_boy REAL DEFAULT 0, sto_birim1_yukseklik REAL DEFAULT 0, sto_birim1_dara REAL DEFAULT 0,
+    sto_birim2_agirlik REAL DEFAULT 0, sto_birim2_en REAL DEFAULT 0, sto_birim2_boy REAL DEFAULT 0,
+    sto_birim2_yukseklik REAL DEFAULT 0, sto_birim2_dara REAL DEFAULT 0, sto_birim3_agirlik REAL DEFAULT 0,
+    sto_birim3_en REAL DEFAULT 0, sto_birim3_boy REAL DEFAULT 0, sto_birim3_yukseklik REAL DEFAULT 0,
+    sto_birim3_dara REAL DEFAULT 0, sto_birim4_agirlik REAL DEFAULT 0, sto_birim4_en REAL DEFAULT 0, sto_birim4_boy REAL DEFAULT 0,
+    sto_birim4_yukseklik REAL DEFAULT 0, sto_birim4_dara REAL DEFAULT 0, sto_standartmaliyet REAL DEFAULT 0,
+    sto_toptan_vergi_yeni INTEGER DEFAULT 0, sto_perakende_vergi_yeni INTEGER DEFAULT 0, sto_malkabul_dursun INTEGER DEFAULT 0,
+    sto_satis_dursun INTEGER DEFAULT 0, sto_siparis_dursun INTEGER DEFAULT 0, sto_KasadaTaksitlenebilir_fl INTEGER DEFAULT 0,
+    sto_webe_gonderilecek_fl INTEGER DEFAULT 0, sto_yerli_yabanci INTEGER DEFAULT 0, sto_tasfiyede INTEGER DEFAULT 0,
+    sto_franchise_siparis_dursun INTEGER DEFAULT 0);
+CREATE TABLE STOK_ANA_GRUPLARI (san_kod TEXT, san_isim TEXT);
+CREATE TABLE STOK_ALT_GRUPLARI (sta_kod TEXT, sta_isim TEXT, sta_ana_grup_kod TEXT);
+CREATE TABLE STOK_MARKALARI (mrk_kod TEXT, mrk_ismi TEXT);
+CREATE TABLE STOK_REYONLARI (ryn_kod TEXT, ryn_ismi TEXT);
+CREATE TABLE STOK_SEKTORLERI (sktr_kod TEXT, sktr_ismi TEXT);
+CREATE TABLE STOK_KATEGORILERI (ktg_kod TEXT, ktg_isim TEXT);
+CREATE TABLE STOK_URETICILERI (urt_kod TEXT, urt_ismi TEXT);
+CREATE TABLE STOK_PAKET_TANIMLARI (pak_Guid BLOB, pak_kod TEXT, pak_stokkod TEXT, pak_aciklama TEXT, pak_ismi TEXT, pak_miktar REAL, pak_fiyat REAL,
+    pak_satirno INTEGER, pak_vergidahilfl INTEGER, pak_master_tip INTEGER, pak_detay_tip INTEGER, pak_doviz_cins INTEGER, pak_ve_veya INTEGER);
+CREATE TABLE STOK_ALIS_SARTLARI (sas_Guid BLOB, sas_stok_kod TEXT, sas_cari_kod TEXT, sas_depo_no INTEGER, sas_doviz_cinsi INTEGER,
+    sas_basla_tarih TEXT, sas_bitis_tarih TEXT, sas_brut_fiyat REAL);
+CREATE TABLE STOK_SERINO_HAREKETLERI (chh_Guid BLOB, chh_stok_kodu TEXT, chh_serino TEXT, chh_giris_depo INTEGER, chh_cikis_depo INTEGER, chh_tarih TEXT);
 CREATE TABLE STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_Guid BLOB, sfl_sirano INTEGER, sfl_aciklama TEXT, sfl_kdvdahil INTEGER);
 CREATE TABLE STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid BLOB, sfiyat_stokkod TEXT, sfiyat_listesirano INTEGER, sfiyat_deposirano INTEGER,
-    sfiyat_odemeplan INTEGER, sfiyat_birim_pntr INTEGER, sfiyat_fiyati REAL, sfiyat_doviz INTEGER, sfiyat_iskontokod TEXT);
+    sfiyat_odemeplan INTEGER, sfiyat_birim_pntr INTEGER, sfiyat_fiyati REAL, sfiyat_doviz INTEGER, sfiyat_iskontokod TEXT, sfiyat_lastup_date TEXT);
 CREATE TABLE BARKOD_TANIMLARI (bar_Guid BLOB, bar_kodu TEXT, bar_stokkodu TEXT, bar_birimpntr INTEGER, bar_barkodtipi INTEGER,
     bar_partikodu TEXT, bar_lotno INTEGER, bar_renkpntr INTEGER, bar_bedenpntr INTEGER);
 CREATE TABLE DEPOLAR (dep_Guid BLOB, dep_no INTEGER, dep_adi TEXT, dep_tipi INTEGER, dep_firmano INTEGER, dep_subeno INTEGER);
 CREATE TABLE STOK_HAREKETLERI_OZET (sho_RECno INTEGER, sho_StokKodu TEXT, sho_SrmMerkezi TEXT, sho_ProjeKodu TEXT,
     sho_GirisNormal REAL, sho_GirisIade REAL, sho_CikisNormal REAL, sho_CikisIade REAL, sho_firmano INTEGER, sho_subeno INTEGER,
-    sho_Depo INTEGER, sho_MaliYil INTEGER, sho_Donem INTEGER, sho_HareketCins INTEGER);
+    sho_Depo INTEGER, sho_MaliYil INTEGER, sho_Donem INTEGER, sho_HareketCins INTEGER, sho_GirisNormal_2 REAL DEFAULT 0,
+    sho_GirisIade_2 REAL DEFAULT 0, sho_CikisNormal_2 REAL DEFAULT 0, sho_CikisIade_2 REAL DEFAULT 0,
+    sho_Maliyet_Ana_Giris REAL DEFAULT 0, sho_Maliyet_Ana_GirisIade REAL DEFAULT 0, sho_Maliyet_Ana_Cikis REAL DEFAULT 0,
+    sho_Maliyet_Ana_CikisIade REAL DEFAULT 0, sho_Maliyet_Alt_Giris REAL DEFAULT 0, sho_Maliyet_Alt_GirisIade REAL DEFAULT 0,
+    sho_Maliyet_Alt_Cikis REAL DEFAULT 0, sho_Maliyet_Alt_CikisIade REAL DEFAULT 0, sho_Maliyet_Orj_Giris REAL DEFAULT 0,
+    sho_Maliyet_Orj_GirisIade REAL DEFAULT 0, sho_Maliyet_Orj_Cikis REAL DEFAULT 0, sho_Maliyet_Orj_CikisIade REAL DEFAULT 0,
+    sho_Belge_Ana_Giris REAL DEFAULT 0, sho_Belge_Ana_GirisIade REAL DEFAULT 0, sho_Belge_Ana_Cikis REAL DEFAULT 0,
+    sho_Belge_Ana_CikisIade REAL DEFAULT 0, sho_Belge_Alt_Giris REAL DEFAULT 0, sho_Belge_Alt_GirisIade REAL DEFAULT 0,
+    sho_Belge_Alt_Cikis REAL DEFAULT 0, sho_Belge_Alt_CikisIade REAL DEFAULT 0, sho_Belge_Orj_Giris REAL DEFAULT 0,
+    sho_Belge_Orj_GirisIade REAL DEFAULT 0, sho_Belge_Orj_Cikis REAL DEFAULT 0, sho_Belge_Orj_CikisIade REAL DEFAULT 0);
 CREATE TABLE SIPARISLER (sip_Guid BLOB, sip_RECno INTEGER, sip_firmano INTEGER, sip_subeno INTEGER, sip_tarih TEXT, sip_teslim_tarih TEXT, sip_tip INTEGER, sip_cins INTEGER,
     sip_evrakno_seri TEXT, sip_evrakno_sira INTEGER, sip_satirno INTEGER, sip_belgeno TEXT, sip_satici_kod TEXT, sip_musteri_kod TEXT,
     sip_stok_kod TEXT, sip_b_fiyat REAL, sip_miktar REAL, sip_birim_pntr INTEGER, sip_teslim_miktar REAL, sip_tutar REAL,
@@ -49,6 +82,12 @@ CREATE TABLE SIPARISLER (sip_Guid BLOB, sip_RECno INTEGER, sip_firmano INTEGER, 
     sip_stok_sormerk TEXT, sip_parti_kodu TEXT, sip_lot_no INTEGER, sip_Exp_Imp_Kodu TEXT, sip_teslimturu TEXT);
 CREATE TABLE KASALAR (kas_Guid BLOB, kas_kod TEXT, kas_isim TEXT, kas_tip INTEGER, kas_doviz_cinsi INTEGER, kas_firma_no INTEGER);
 CREATE TABLE BANKALAR (ban_Guid BLOB, ban_kod TEXT, ban_ismi TEXT, ban_sube TEXT, ban_doviz_cinsi INTEGER, ban_hesapno TEXT, ban_firma_no INTEGER);
+CREATE TABLE SIPARISLER_OZET (so_RECno INTEGER, so_Kodu TEXT, so_SrmMerkezi TEXT, so_ProjeKodu TEXT, so_TalepMiktar REAL,
+    so_TalepKarsilanan REAL, so_TalepKapanan REAL, so_TeminMiktar REAL, so_TeminKarsilanan REAL, so_TeminKapanan REAL, so_firmano INTEGER,
+    so_subeno INTEGER, so_Tipi INTEGER, so_Depo INTEGER, so_MaliYil INTEGER, so_Donem INTEGER, so_HareketCins INTEGER);
+CREATE TABLE ODEME_EMIRLERI (sck_Guid BLOB, sck_sahip_cari_kodu TEXT, sck_tip INTEGER, sck_imza INTEGER, sck_vade TEXT, sck_tutar REAL, sck_odenen REAL);
+CREATE TABLE IHRACAT_DOSYALARI (ihr_kodu TEXT, ihr_ismi TEXT, ihr_Satici TEXT);
+CREATE TABLE ITHALAT_DOSYALARI (ith_kodu TEXT, ith_ismi TEXT);
 CREATE TABLE STOK_HAREKETLERI (sth_Guid BLOB, sth_RECno INTEGER, sth_firmano INTEGER, sth_subeno INTEGER, sth_tarih TEXT, sth_evraktip INTEGER,
     sth_cins INTEGER, sth_normal_iade INTEGER, sth_tip INTEGER, sth_evrakno_seri TEXT, sth_evrakno_sira INTEGER, sth_satirno INTEGER,
     sth_belge_no TEXT, sth_stok_kod TEXT, sth_cari_kodu TEXT, sth_miktar REAL, sth_miktar2 REAL, sth_birim_pntr INTEGER, sth_tutar REAL,
