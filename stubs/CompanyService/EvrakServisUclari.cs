@@ -14,7 +14,8 @@ namespace CompanyService
     /// <summary>
     /// POST /ISLEM with the JSON body {KullaniciAdi, Sifre (as typed), MikroDBName, FirmaID, Istek: {...}} that the document
     /// tasks send (EvrakServisIstemcisi). Lists answer a JSON list of rows named by their Mikro columns; a wrong user or
-    /// password answers 401, an unknown database 404. Approve and reject answer a JSON string, "Hata : ..." on failure.
+    /// password answers 401, an unknown database 404. Approve and reject answer a JSON string, "Hata : ..." on failure;
+    /// GenelEvrakIndir answers a file.
     /// </summary>
     public static class EvrakServisUclari
     {
@@ -100,6 +101,28 @@ namespace CompanyService
                                   "AND sth_nakliye_durumu = 0 ORDER BY sth_evrakno_seri, sth_evrakno_sira, sth_satirno";
                 cmd.Parameters.AddWithValue("@nakliye", ServisBilgileri.Sayi(istek, "NakliyeDepo"));
                 cmd.Parameters.AddWithValue("@hedef", ServisBilgileri.Sayi(istek, "HedefDepo"));
+            });
+
+            // Istek: DosyaTuru (pdf or txt), FormDosyaAdi, EvrakTipi, EvrakSeri, EvrakSira, VerilenTeklifMi. Answers the file's
+            // bytes: the saved document filled into the form (EvrakFormu); 404 when no document has that series and number,
+            // 415 for another file type.
+            app.MapPost("/GenelEvrakIndir", async (HttpContext c) =>
+            {
+                var (istek, b, con, hata) = await Ac(c, vt);
+                if (hata != null)
+                    return hata;
+                using (con)
+                {
+                    string tur = ServisBilgileri.Metin(istek, "DosyaTuru").ToLowerInvariant();
+                    if (tur != "pdf" && tur != "txt")
+                        return Results.Text("Hata : Bu biçimde dosya oluşturulamıyor : " + tur, "text/plain", null, 415);
+                    var satirlar = EvrakFormu.Yaz(con, vt.FirmaAdi(b.FirmaID), vt.FormKlasoru, ServisBilgileri.Metin(istek, "FormDosyaAdi"),
+                        ServisBilgileri.Metin(istek, "EvrakSeri"), ServisBilgileri.Sayi(istek, "EvrakSira"));
+                    if (satirlar == null)
+                        return Results.Text("Hata : Evrak bulunamadı", "text/plain", null, 404);
+                    byte[] dosya = tur == "pdf" ? PdfYazici.Yaz(satirlar) : System.Text.Encoding.UTF8.GetBytes(string.Join("\n", satirlar) + "\n");
+                    return Results.Bytes(dosya, tur == "pdf" ? "application/pdf" : "text/plain");
+                }
             });
 
             // Istek: EvrakSeri, EvrakSira, ProformaSiparis, SiparisTipi. Marks the open order approved by the user.

@@ -9,7 +9,7 @@
 //   GET  GetStokFotoListV3/F, GetStokFoto/F/NAME, GetFormDosyasiListV3/F, GetFormDosyasi/F/NAME                  (DosyaUclari)
 //   POST GetCariHesapEkstre/F/U/pwd/DB, GetCariEkstreFile/F/U/pwd/FORMAT/NAME, SendCariEkstreMail/F/U/pwd         (CariUclari)
 //   POST GetGenelEvrakList (JSON), EvrakGonderV2/F/DB (binary), GET Gelenler: what the app sent                  (EvrakUclari)
-//   POST GetSiparisOnaylamaList, SiparisOnaylamaOnayla, SiparisOnaylamaReddet, GetSiparisSatirlari, ...  (JSON)  (EvrakServisUclari)
+//   POST GetSiparisOnaylamaList, SiparisOnaylamaOnayla, SiparisOnaylamaReddet, GetSiparisSatirlari, GenelEvrakIndir ... (JSON) (EvrakServisUclari)
 //   POST PashaBankOdemeIste/F/DB, PashaBankOdemeSorgula/F/DB: payments stay unpaid                               (PashaBankUclari)
 using System;
 using System.IO;

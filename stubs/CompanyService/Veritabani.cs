@@ -116,6 +116,15 @@ namespace CompanyService
             return ((string)deger).Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).ToList();
         }
 
+        public string FirmaAdi(string firma)
+        {
+            using var con = Ac(ServisDosyasi);
+            using var cmd = con.CreateCommand();
+            cmd.CommandText = "SELECT firma_adi FROM SERVIS_FIRMALARI WHERE firma_id = @firma";
+            cmd.Parameters.AddWithValue("@firma", firma ?? "");
+            return cmd.ExecuteScalar() as string ?? "";
+        }
+
         /// <summary>Opens the Mikro database when the company has it, else null.</summary>
         public SqliteConnection MikroAc(string firma, string db)
         {
