@@ -7,7 +7,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
     /// <summary>
     /// The lookup lists a report task builds while it reads its rows: every stock, customer and
     /// code a row names gets one position, and the rows keep only positions. Stocks and customers
-    /// are read from STOKLAR and CARI_HESAPLAR when first met; IsimleriOku then names the codes
+    /// are read from STOKLAR and CARI_HESAPLAR when first met (a line's sales rep is its customer's); IsimleriOku then names the codes
     /// from their definition tables. A code with no definition keeps the code as its name.
     /// </summary>
     public class RaporTanimlari
@@ -25,6 +25,8 @@ namespace Fenvelia.Mikro.Rapor.Genel
         public List<RaporKodIsim> depolar = new List<RaporKodIsim>();
         public List<RaporKodIsim> projeler = new List<RaporKodIsim>();
         public List<RaporKodIsim> sorumluluk_merkezleri = new List<RaporKodIsim>();
+        public List<RaporKodIsim> firmalar = new List<RaporKodIsim>();
+        public List<RaporKodIsim> subeler = new List<RaporKodIsim>();
 
         readonly Dictionary<object, Dictionary<string, int>> _indeksler = new Dictionary<object, Dictionary<string, int>>();
         readonly SqliteConnection _connection;
@@ -107,12 +109,12 @@ namespace Fenvelia.Mikro.Rapor.Genel
                 return sira_no;
 
             RaporCariBilgisi cari = new RaporCariBilgisi { kodu = cari_kod, adi = cari_kod };
-            string bolge = "", grup = "";
+            string bolge = "", grup = "", temsilci = "";
             try
             {
                 using (var command = _connection.CreateCommand())
                 {
-                    command.CommandText = "SELECT cari_unvan1,cari_bolge_kodu,cari_grup_kodu FROM CARI_HESAPLAR WHERE cari_kod=@cari_kod";
+                    command.CommandText = "SELECT cari_unvan1,cari_bolge_kodu,cari_grup_kodu,cari_temsilci_kodu FROM CARI_HESAPLAR WHERE cari_kod=@cari_kod";
                     command.Parameters.AddWithValue("@cari_kod", cari_kod);
                     using (SqliteDataReader reader = command.ExecuteReader())
                     {
@@ -121,6 +123,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
                             cari.adi = reader.GetSafeString(0);
                             bolge = reader.GetSafeString(1);
                             grup = reader.GetSafeString(2);
+                            temsilci = reader.GetSafeString(3);
                         }
                     }
                 }
@@ -129,6 +132,7 @@ namespace Fenvelia.Mikro.Rapor.Genel
 
             cari.cari_bolge_sira_no = SiraNo(cari_bolgeleri, bolge);
             cari.cari_grup_sira_no = SiraNo(cari_gruplari, grup);
+            cari.cari_temsilci_sira_no = SiraNo(temsilciler, temsilci);
 
             sira_no = cariler.Count;
             cariler.Add(cari);
@@ -150,6 +154,8 @@ namespace Fenvelia.Mikro.Rapor.Genel
             IsimOku(depolar, "SELECT dep_no,dep_adi FROM DEPOLAR");
             IsimOku(projeler, "SELECT pro_kodu,pro_adi FROM PROJELER");
             IsimOku(sorumluluk_merkezleri, "SELECT som_kod,som_isim FROM SORUMLULUK_MERKEZLERI");
+            IsimOku(firmalar, "SELECT fir_sirano,fir_unvan FROM FIRMALAR");
+            IsimOku(subeler, "SELECT Sube_no,Sube_adi FROM SUBELER");
         }
 
         void IsimOku(List<RaporKodIsim> liste, string sorgu)
