@@ -8,6 +8,7 @@ using Fenvelia.Mikro.CariHesaplar.CariEkstresi;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Kurlar;
+using Fenvelia.Mikro.Rapor.TemsilciGunluk;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.Stoklar.StokSerino;
@@ -206,6 +207,46 @@ namespace Fenvelia.Tests
             Assert.Equal(new[] { "C2", "C1" }, rota.Select(r => r.cari_kod));
             Assert.Equal(new[] { "B", "A" }, rota.Select(r => r.CariAdres.adr_il));
             Assert.Equal(new[] { "C" }, TemsilciSqlite.GetCariRotaListItems("T1", pazar.AddDays(1), CariSiralamaSekli.CariKodu, false).Select(r => r.CariAdres.adr_il));
+        }
+    }
+
+    [Collection("AppBase")]
+    public class TemsilciGunlukRaporTests
+    {
+        [Fact]
+        public void The_daily_report_sums_each_representatives_customers_by_payment_kind_within_the_dates()
+        {
+            var db = CariStokVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER());
+            CariStokVeritabani.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod,cari_temsilci_kodu) VALUES ('C1','T1'),('C2','T2')");
+            string sip = "INSERT INTO SIPARISLER (sip_Guid,sip_musteri_kod,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_tarih,sip_tutar,sip_iskonto_1,sip_iskonto_2,sip_iskonto_3,sip_iskonto_4,sip_iskonto_5,sip_iskonto_6,sip_vergi) VALUES (randomblob(16),";
+            // Two lines of one order, a proforma, another representative's order and one of the day before.
+            CariStokVeritabani.Calistir(db, sip + "'C1',0,0,'S',1,'2026-03-02 10:00:00',100,10,0,0,0,0,0,18)");
+            CariStokVeritabani.Calistir(db, sip + "'C1',0,0,'S',1,'2026-03-02 10:00:00',50,0,0,0,0,0,0,9)");
+            CariStokVeritabani.Calistir(db, sip + "'C1',0,1,'P',7,'2026-03-02 11:00:00',40,0,0,0,0,0,0,0)");
+            CariStokVeritabani.Calistir(db, sip + "'C2',0,0,'S',2,'2026-03-02 12:00:00',999,0,0,0,0,0,0,0)");
+            CariStokVeritabani.Calistir(db, sip + "'C1',0,0,'S',3,'2026-03-01 12:00:00',999,0,0,0,0,0,0,0)");
+            string cha = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_tarihi,cha_evrakno_seri,cha_evrakno_sira,cha_evrak_tip,cha_cinsi,cha_tip,cha_meblag) VALUES (0,";
+            CariStokVeritabani.Calistir(db, cha + "'C1','2026-03-02 00:00:00','T',1,0,0,1,30)");
+            CariStokVeritabani.Calistir(db, cha + "'C1','2026-03-02 00:00:00','T',1,0,1,1,20)");
+            CariStokVeritabani.Calistir(db, cha + "'C1','2026-03-02 00:00:00','F',5,2,6,0,200)");
+
+            var rapor = new TemsilciGunlukRapor { Baslangic_tarihi = new DateTime(2026, 3, 2), Bitis_tarihi = new DateTime(2026, 3, 2) };
+            rapor.Temsilciler.Add(new Fenvelia.Mikro.CariHesaplar.CariPersoneller.CariPersonel { cari_per_kod = "T1", cari_per_adi = "Ali" });
+            TemsilciGunlukRapor sonuc = null;
+            var task = new TemsilciGunlukRaporTask();
+            task.OnTemsilciGunlukRaporBitti += (s, r) => sonuc = r;
+            task.Baslat(rapor);
+
+            var satir = sonuc.Satirlar.Single();
+            Assert.Equal(167, satir.Siparis_toplami, 6);
+            Assert.Equal(1, satir.Siparis_adeti);
+            Assert.Equal(40, satir.Proforma_siparis_toplami, 6);
+            Assert.Equal(200, satir.Satis_faturasi_toplami, 6);
+            Assert.Equal(30, satir.Nakit_tahsilat_toplami, 6);
+            Assert.Equal(20, satir.Cek_tahsilat_toplami, 6);
+            // One receipt holding two payment lines.
+            Assert.Equal(50, satir.Tahsilat_genel_toplami, 6);
+            Assert.Equal(1, satir.Tahsilat_genel_adeti);
         }
     }
 

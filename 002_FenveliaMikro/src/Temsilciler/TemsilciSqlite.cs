@@ -1,7 +1,9 @@
 using Fenvelia.Mikro.XamarinForms;
 using System;
 using System.Collections.Generic;
+using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.Rapor.TemsilciGunluk;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
 
@@ -90,6 +92,79 @@ namespace Fenvelia.Mikro.Temsilciler
             catch { }
 
             return result;
+        }
+
+        /// <summary>
+        /// Temsilcinin (carilerinin cari_temsilci_kodu) iki tarih arasindaki siparisleri (sip_cins 0 normal, 1 proforma;
+        /// iptal edilmemis satis siparisleri), satis faturalari ve tahsilatlari (nakit, cek, senet, kredi karti).
+        /// Tutarlar vergili, adetler evrak (seri-sira) veya tahsilat satiri sayisidir.
+        /// </summary>
+        public static TemsilciGunlukRaporSatir GetGunlukRaporSatiri(string cari_per_kod, DateTime baslangic, DateTime bitis)
+        {
+            TemsilciGunlukRaporSatir satir = new TemsilciGunlukRaporSatir();
+            satir.Temsilci_kodu = cari_per_kod ?? "";
+            try
+            {
+                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+                {
+                    command.CommandText = "SELECT sip_cins,IFNULL(SUM(sip_tutar-sip_iskonto_1-sip_iskonto_2-sip_iskonto_3-sip_iskonto_4-sip_iskonto_5-sip_iskonto_6+sip_vergi),0),COUNT(DISTINCT sip_evrakno_seri || '-' || sip_evrakno_sira)" +
+                        " FROM SIPARISLER INNER JOIN CARI_HESAPLAR ON cari_kod=sip_musteri_kod WHERE cari_temsilci_kodu=@temsilci AND sip_tip=0 AND sip_cins IN (0,1)" +
+                        " AND date(sip_tarih) BETWEEN date(@baslangic) AND date(@bitis) GROUP BY sip_cins";
+                    Parametreler(command, cari_per_kod, baslangic, bitis);
+                    SqliteDataReader r = command.ExecuteReader();
+                    while (r.Read())
+                    {
+                        if (r.GetSafeInt(0) == 0) { satir.Siparis_toplami = r.GetSafeDouble(1); satir.Siparis_adeti = r.GetSafeInt(2); }
+                        else { satir.Proforma_siparis_toplami = r.GetSafeDouble(1); satir.Proforma_siparis_adeti = r.GetSafeInt(2); }
+                    }
+                    r.Close();
+                }
+
+                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+                {
+                    command.CommandText = "SELECT cha_evrak_tip,cha_cinsi,cha_meblag,cha_evrakno_seri || '-' || cha_evrakno_sira" +
+                        " FROM CARI_HESAP_HAREKETLERI INNER JOIN CARI_HESAPLAR ON cari_kod=cha_kod WHERE cha_cari_cins=0 AND cari_temsilci_kodu=@temsilci" +
+                        " AND cha_evrak_tip IN (@fatura,@tahsilat) AND date(cha_tarihi) BETWEEN date(@baslangic) AND date(@bitis)";
+                    Parametreler(command, cari_per_kod, baslangic, bitis);
+                    command.Parameters.AddWithValue("@fatura", (int)enum_cha_evrak_tip.Satis_Faturasi);
+                    command.Parameters.AddWithValue("@tahsilat", (int)enum_cha_evrak_tip.Tahsilat);
+                    HashSet<string> faturalar = new HashSet<string>();
+                    HashSet<string> makbuzlar = new HashSet<string>();
+                    SqliteDataReader r = command.ExecuteReader();
+                    while (r.Read())
+                    {
+                        double tutar = r.GetSafeDouble(2);
+                        string evrak = r.GetSafeString(3);
+                        if ((enum_cha_evrak_tip)r.GetSafeInt(0) == enum_cha_evrak_tip.Satis_Faturasi)
+                        {
+                            satir.Satis_faturasi_toplami += tutar;
+                            faturalar.Add(evrak);
+                            continue;
+                        }
+                        switch ((enum_cha_cinsi)r.GetSafeInt(1))
+                        {
+                            case enum_cha_cinsi.nakit: satir.Nakit_tahsilat_toplami += tutar; satir.Nakit_tahsilat_adeti++; break;
+                            case enum_cha_cinsi.Cek: satir.Cek_tahsilat_toplami += tutar; satir.Cek_tahsilat_adeti++; break;
+                            case enum_cha_cinsi.Senet: satir.Senet_tahsilat_toplami += tutar; satir.Senet_tahsilat_adeti++; break;
+                            case enum_cha_cinsi.KrediKarti: satir.Kredi_karti_tahsilat_toplami += tutar; satir.Kredi_karti_tahsilat_adeti++; break;
+                        }
+                        satir.Tahsilat_genel_toplami += tutar;
+                        makbuzlar.Add(evrak);
+                    }
+                    satir.Satis_faturasi_adeti = faturalar.Count;
+                    satir.Tahsilat_genel_adeti = makbuzlar.Count;
+                    r.Close();
+                }
+            }
+            catch { }
+            return satir;
+        }
+
+        private static void Parametreler(SqliteCommand command, string temsilci, DateTime baslangic, DateTime bitis)
+        {
+            command.Parameters.AddWithValue("@temsilci", temsilci ?? "");
+            command.Parameters.AddWithValue("@baslangic", baslangic.ToString("yyyy-MM-dd"));
+            command.Parameters.AddWithValue("@bitis", bitis.ToString("yyyy-MM-dd"));
         }
     }
 }
