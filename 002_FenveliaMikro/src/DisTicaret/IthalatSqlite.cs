@@ -3,7 +3,6 @@ using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.DepolarArasiSiparisler;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
-using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.DisTicaret
 {
