@@ -27,7 +27,7 @@ namespace Fenvelia.Mikro.Evraklar
 			// call.
 			settings.CariKodu = cari_kodu;
 			var content = Newtonsoft.Json.JsonConvert.SerializeObject(settings);
-			var res = Fenvelia.Mikro.Utility.HttpWebUtility.GetWebResponsePost(req_url, content, false, "gzip, deflate", 120000, 120000, "application");
+			var res = Fenvelia.Mikro.Utility.HttpWebUtility.GetWebResponsePost(req_url, System.Text.Encoding.UTF8.GetBytes(content), false, "gzip, deflate", 120000, 120000, "application");
 			if (res != null)
 			{
 				if (res.StatusCode == System.Net.HttpStatusCode.OK)
