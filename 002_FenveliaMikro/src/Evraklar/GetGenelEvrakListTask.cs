@@ -3,7 +3,6 @@ using System;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Fatura;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Evraklar
 {
