@@ -43,7 +43,7 @@ namespace CompanyService
             string tablolar = File.ReadAllText(Path.Combine(SeedFolder, "mikro_tablolar.sql"));
             using var servis = Ac(ServisDosyasi);
             using var cmd = servis.CreateCommand();
-            cmd.CommandText = "SELECT mikro_db_adlari FROM FIRMALAR";
+            cmd.CommandText = "SELECT mikro_db_adlari FROM SERVIS_FIRMALARI";
             using var r = cmd.ExecuteReader();
             while (r.Read())
             {
@@ -51,8 +51,36 @@ namespace CompanyService
                 {
                     string veri = Path.Combine(SeedFolder, db + ".sql");
                     SqlCalistir(MikroDosyasi(db), tablolar + "\n" + (File.Exists(veri) ? File.ReadAllText(veri) : ""));
+                    KullanicilariYaz(servis, MikroDosyasi(db));
                 }
             }
+        }
+
+        /// <summary>
+        /// The database's KULLANICILAR (kullanici_adi, sifre): the service's users with the password as the app encrypts it,
+        /// which is the form the phone's offline login compares once the table is synced.
+        /// </summary>
+        static void KullanicilariYaz(SqliteConnection servis, string dosya)
+        {
+            using var con = Ac(dosya);
+            using var tx = con.BeginTransaction();
+            using var olustur = con.CreateCommand();
+            olustur.Transaction = tx;
+            olustur.CommandText = "CREATE TABLE KULLANICILAR (kullanici_adi TEXT, sifre TEXT)";
+            olustur.ExecuteNonQuery();
+            using var oku = servis.CreateCommand();
+            oku.CommandText = "SELECT kullanici_adi, sifre FROM KULLANICILAR";
+            using var r = oku.ExecuteReader();
+            while (r.Read())
+            {
+                using var ekle = con.CreateCommand();
+                ekle.Transaction = tx;
+                ekle.CommandText = "INSERT INTO KULLANICILAR (kullanici_adi, sifre) VALUES (@k, @s)";
+                ekle.Parameters.AddWithValue("@k", r.GetString(0));
+                ekle.Parameters.AddWithValue("@s", Sifrele(r.GetString(1)));
+                ekle.ExecuteNonQuery();
+            }
+            tx.Commit();
         }
 
         static void SqlCalistir(string dosya, string sql)
@@ -80,7 +108,7 @@ namespace CompanyService
         {
             using var con = Ac(ServisDosyasi);
             using var cmd = con.CreateCommand();
-            cmd.CommandText = "SELECT mikro_db_adlari FROM FIRMALAR WHERE firma_id = @firma";
+            cmd.CommandText = "SELECT mikro_db_adlari FROM SERVIS_FIRMALARI WHERE firma_id = @firma";
             cmd.Parameters.AddWithValue("@firma", firma ?? "");
             object deger = cmd.ExecuteScalar();
             if (deger == null || deger is DBNull)
@@ -140,7 +168,11 @@ namespace CompanyService
         {
             using var tdes = TripleDES.Create();
             tdes.Key = MD5.HashData(Encoding.UTF8.GetBytes(SifrelemeAnahtari));
-            return Convert.ToBase64String(tdes.EncryptEcb(Encoding.UTF8.GetBytes(metin), PaddingMode.PKCS7));
+            tdes.Mode = CipherMode.ECB;
+            tdes.Padding = PaddingMode.PKCS7;
+            byte[] acik = Encoding.UTF8.GetBytes(metin);
+            using var sifreleyici = tdes.CreateEncryptor();
+            return Convert.ToBase64String(sifreleyici.TransformFinalBlock(acik, 0, acik.Length));
         }
 
         /// <summary>Keeps what the app sent, for a test to read back at /Gelenler.</summary>
