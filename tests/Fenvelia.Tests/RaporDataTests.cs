@@ -3,6 +3,8 @@ using Fenvelia.Mikro.Rapor.Genel;
 using Fenvelia.Mikro.Rapor.StokEnvanter;
 using Fenvelia.Mikro.Rapor.StokSatis;
 using Fenvelia.Mikro.Rapor.StokSiparis;
+using Fenvelia.Mikro.Rapor.YapilacakTahsilat;
+using Fenvelia.Mikro.Dovizler;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Mono.Data.Sqlite;
@@ -225,6 +227,37 @@ namespace Fenvelia.Tests
             Assert.Equal(3500, items[0].tutar1, 6);
             Assert.Equal(82, sonuc.Toplam_Miktar1);
             Assert.DoesNotContain(ham.stoklar, s => s.kodu == "B");
+        }
+    }
+
+    public class RaporYapilacakTahsilatlarGruplandirTests
+    {
+        [Fact]
+        public void One_row_per_customer_and_currency_with_the_weighted_due_date()
+        {
+            var ham = new RaporYapilacakTahsilatlarSonucHam();
+            ham.cariler.Add(new RaporCariBilgisi { kodu = "C1", adi = "Bir" });
+            ham.sonuc_ham.Add(new RaporYapilacakTahsilatlarSatir { cari_sira_no = 0, doviz_cinsi = 0, meblag = 100, vade_tarihi = DateTime.Today.AddDays(10) });
+            ham.sonuc_ham.Add(new RaporYapilacakTahsilatlarSatir { cari_sira_no = 0, doviz_cinsi = 0, meblag = 300, vade_tarihi = DateTime.Today.AddDays(30) });
+            ham.sonuc_ham.Add(new RaporYapilacakTahsilatlarSatir { cari_sira_no = 0, doviz_cinsi = 1, meblag = 50, vade_tarihi = DateTime.Today.AddDays(-4) });
+            var dovizler = new DovizCinsiTanimlari();
+            dovizler._doviz_cinsi_tanimlari.Add(new DovizCinsiTanimi { Kur_No = 0, Kur_sembol = "TL" });
+            dovizler._doviz_cinsi_tanimlari.Add(new DovizCinsiTanimi { Kur_No = 1, Kur_sembol = "$" });
+            var sonuc = new RaporYapilacakTahsilatlarSonuc { gruplandirma_secenegi = enum_yapilacak_tahsilatlar_gruplandirma_secenekleri.Cari, siralama_secenegi = enum_yapilacak_tahsilatlar_siralama_secenekleri.Tutar };
+
+            List<RaporYapilacakTahsilatlarListItem> items = null;
+            var grupla = new RaporYapilacakTahsilatlarGruplandirTask();
+            grupla.OnRaporYapilacakTahsilatlarGruplandirTaskBitti += (o, i) => items = i;
+            grupla.Baslat(sonuc, ham, dovizler);
+
+            Assert.Equal(2, items.Count);
+            Assert.Equal(400, items[0].ToplamMeblag);
+            Assert.Equal("TL", items[0].DovizKodu);
+            Assert.Equal(25, items[0].OrtalamaVadeGunSayisi);        // (100*10 + 300*30) / 400
+            Assert.Equal(DateTime.Today.AddDays(25), items[0].OrtalamaVade);
+            Assert.Equal("$", items[1].DovizKodu);
+            Assert.Equal(-4, items[1].OrtalamaVadeGunSayisi);         // overdue
+            Assert.All(items, i => Assert.Equal("C1", i.kodu));
         }
     }
 
