@@ -578,17 +578,17 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             // list. Every selected item is treated that way. An empty selection throws here.
             if (SelectedItem[0].sip_tip == enum_sip_tip.SIP_TIP_ALIS)
             {
-                EvrakTipi = enum_GenelEvrakTipleri._ALINANIRSALIYE;
+                EvrakTipi = enum_GenelEvrakTipleri.AlisIrsaliyesi;
                 // A parameter value of 1 turns the target from a waybill into an invoice. Any
                 // other value keeps the waybill.
                 if (AppBase.KullaniciParametreleri._GetParametre("AlinanSiparisKarsilamaEvrakTipi")._GetInt == 1)
-                    EvrakTipi = enum_GenelEvrakTipleri._ALINANFATURA;
+                    EvrakTipi = enum_GenelEvrakTipleri.AlisFaturasi;
             }
             else
             {
-                EvrakTipi = enum_GenelEvrakTipleri._VERILENIRSALIYE;
+                EvrakTipi = enum_GenelEvrakTipleri.SatisIrsaliyesi;
                 if (AppBase.KullaniciParametreleri._GetParametre("VerilenSiparisKarsilamaEvrakTipi")._GetInt == 1)
-                    EvrakTipi = enum_GenelEvrakTipleri._VERILENFATURA;
+                    EvrakTipi = enum_GenelEvrakTipleri.SatisFaturasi;
             }
 
             Evrak EvrakimYeni = YeniGenelEvrakOlustur(EvrakTipi,
@@ -617,8 +617,8 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
             // Orders are fetched with the _FATURA type when the new document is a sales waybill or
             // invoice, and with _SIPARIS otherwise.
-            if (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri._VERILENIRSALIYE ||
-                EvrakimYeni.evraktipi == enum_GenelEvrakTipleri._VERILENFATURA)
+            if (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri.SatisIrsaliyesi ||
+                EvrakimYeni.evraktipi == enum_GenelEvrakTipleri.SatisFaturasi)
                 enumEvrakTipi = enum_GenelEvrakTipleri._FATURA;
 
             bool _UyariOnaylanmamisSiparisVardi = false;
@@ -878,21 +878,21 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             // A purchase waybill for an e-invoice customer gets the e-invoice series. When
             // e-invoice customers may not be invoiced, the document is also blocked even if the
             // check passed.
-            if (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri._ALINANIRSALIYE &&
+            if (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi &&
                 AppBase.KullaniciParametreleri._GetParametre("EFaturaAktif")._GetBoolean &&
                 CariSqlite.GetEFaturaCarisiMi(EvrakimYeni.cari.cari_kod))
             {
                 EvrakimYeni.SetEvrakNoSeri(AppBase.KullaniciParametreleri._GetParametre("EFaturaEvrakSeri")._GetString);
 
                 if (AppBase.KullaniciParametreleri._GetParametre("EFaturaCarilerineFaturaKesilemez")._GetBoolean &&
-                    (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri._ALINANIRSALIYE))
+                    (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi))
                 {
                     enum_evrak_Cari_seciriliyor_sonuc = enum_evrak_cari_secilebilir_sonuc.E_FATURA_CARISI_OLDUGU_ICIN_FATURA_KESEMEZSINIZ;
                 }
             }
 
             // A purchase invoice for an e-waybill customer gets the e-waybill series.
-            if (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri._ALINANFATURA &&
+            if (EvrakimYeni.evraktipi == enum_GenelEvrakTipleri.AlisFaturasi &&
                 AppBase.KullaniciParametreleri._GetParametre("EIrsaliyeAktif")._GetBoolean &&
                 CariSqlite.GetEIrsaliyeCarisiMi(EvrakimYeni.cari.cari_kod))
             {

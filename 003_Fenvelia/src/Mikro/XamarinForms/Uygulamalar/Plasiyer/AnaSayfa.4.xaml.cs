@@ -339,7 +339,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             // here keep an empty series.
             switch (e.evraktipi)
             {
-                case enum_GenelEvrakTipleri.ALINAN_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.AlinanSiparis:
 
                     // The customer order type also serves given quotes, and the VerilenTeklifMi
                     // flag decides which series parameter applies.
@@ -354,55 +354,55 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATIS_FATURASI:
+                case enum_GenelEvrakTipleri.SatisFaturasi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_SatisFaturasi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATIS_IRSALIYESI:
+                case enum_GenelEvrakTipleri.SatisIrsaliyesi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_SatisIrsaliyesi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATIS_IADE_TALEP_FISI:
+                case enum_GenelEvrakTipleri.SatisIadeTalepFisiAlisinIadesi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_SatisIadeTalep")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.ALIS_FATURASI:
+                case enum_GenelEvrakTipleri.AlisFaturasi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_AlisFaturasi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.ALIS_IRSALIYESI:
+                case enum_GenelEvrakTipleri.AlisIrsaliyesi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_AlisIrsaliyesi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.ALIS_IADE_TALEP_FISI:
+                case enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_AlisIadeTalep")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.VERILEN_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.VerilenSiparis:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_VerilenSiparis")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.DEPOLARARASI_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.DepolarArasiSiparis:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_DepolarArasiSiparis")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.DEPOLARARASI_SEVK_FISI:
+                case enum_GenelEvrakTipleri.DepolarArasiSevk:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_DepolarArasiSevk")._GetString;
 
@@ -416,26 +416,26 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.DEPOLARARASI_NAKLIYE_FISI:
+                case enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_DepolarArasiNakliye")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.SARF_CIKIS_DEPO_FISI:
+                case enum_GenelEvrakTipleri.SarfCikisiDepoFisi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_SarfCikisiDepoFisi")._GetString;
 
                     break;
 
                 // Count result entry always gets an empty series, whatever the user settings hold.
-                case enum_GenelEvrakTipleri.SAYIM_SONUCLARI_GIRIS_FISI:
+                case enum_GenelEvrakTipleri.SayimSonuclariGirisFisi:
 
                     evrakseri = "";
 
                     break;
 
-                case enum_GenelEvrakTipleri.SAYIM_GIRISI_DEPO_FISI:
+                case enum_GenelEvrakTipleri.SayimGirisiDepoFisi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_SayimGirisiDepoFisi")._GetString;
 
@@ -443,55 +443,55 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                 // The debit note takes its series from the collection setting, and the credit note
                 // below takes it from the payment setting.
-                case enum_GenelEvrakTipleri.FIRMA_FINANS_BORC_DEKONTU:
+                case enum_GenelEvrakTipleri.Tahsilat:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_Tahsilat")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.FIRMA_FINANS_ALACAK_DEKONTU:
+                case enum_GenelEvrakTipleri.Tediye:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_Tediye")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.MASRAF_DAGITIM_FATURASI:
+                case enum_GenelEvrakTipleri.Masraf:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_Masraf")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.STOK_ETIKET_BASIMI:
+                case enum_GenelEvrakTipleri.StokEtiketBasimi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_StokEtiketBasimi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.STOK_VIRMANI:
+                case enum_GenelEvrakTipleri.StokVirmanFisi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_StokVirmanFisi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.KONSINYEDEN_IADE_IRSALIYESI:
+                case enum_GenelEvrakTipleri.KonsinyedenIadeIrsaliyesi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_KonsinyedenIadeIrsaliyesi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.KONSINYE_IRSALIYESI:
+                case enum_GenelEvrakTipleri.KonsinyeIrsaliyesi:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_KonsinyeIrsaliyesi")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI:
+                case enum_GenelEvrakTipleri.SatinAlmaTalep:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_SatinAlmaTalep")._GetString;
 
                     break;
 
-                case enum_GenelEvrakTipleri.PROFORMA_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.ProformaSiparis:
 
                     evrakseri = AppBase.KullaniciParametreleri._GetParametre("EvrakSeri_ProformaSiparis")._GetString;
 
@@ -556,7 +556,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             // the e-dispatch transfer and consignment types, keep the general defaults.
             switch (e.evraktipi)
             {
-                case enum_GenelEvrakTipleri.ALINAN_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.AlinanSiparis:
 
                     // For the customer order type, the source depot comes from the quote setting
                     // when VerilenTeklifMi is true and from the order setting otherwise.
@@ -577,7 +577,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATIS_FATURASI:
+                case enum_GenelEvrakTipleri.SatisFaturasi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SatisFaturasiKaynakDepoNo")._GetInt != 0)
                     {
@@ -586,7 +586,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATIS_IRSALIYESI:
+                case enum_GenelEvrakTipleri.SatisIrsaliyesi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SatisIrsaliyesiKaynakDepoNo")._GetInt != 0)
                     {
@@ -595,7 +595,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATIS_IADE_TALEP_FISI:
+                case enum_GenelEvrakTipleri.SatisIadeTalepFisiAlisinIadesi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SatisIadeTalepFisiAlisinIadesiKaynakDepoNo")._GetInt != 0)
                     {
@@ -604,7 +604,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.ALIS_FATURASI:
+                case enum_GenelEvrakTipleri.AlisFaturasi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("AlisFaturasiKaynakDepoNo")._GetInt != 0)
                     {
@@ -613,7 +613,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.ALIS_IRSALIYESI:
+                case enum_GenelEvrakTipleri.AlisIrsaliyesi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiKaynakDepoNo")._GetInt != 0)
                     {
@@ -622,7 +622,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.ALIS_IADE_TALEP_FISI:
+                case enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("AlisIadeTalepFisiSatisinIadesiKaynakDepoNo")._GetInt != 0)
                     {
@@ -631,7 +631,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.DEPOLARARASI_SEVK_FISI:
+                case enum_GenelEvrakTipleri.DepolarArasiSevk:
 
                     // For transfers, the target depot is set before the source depot. Keep this
                     // order if either setter reacts to the other depot already on e.
@@ -647,7 +647,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.DEPOLARARASI_NAKLIYE_FISI:
+                case enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("DepolarArasiNakliyeHedefDepoNo")._GetInt != 0)
                     {
@@ -668,7 +668,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SARF_CIKIS_DEPO_FISI:
+                case enum_GenelEvrakTipleri.SarfCikisiDepoFisi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SarfCikisiKaynakDepoNo")._GetInt != 0)
                     {
@@ -677,7 +677,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SAYIM_SONUCLARI_GIRIS_FISI:
+                case enum_GenelEvrakTipleri.SayimSonuclariGirisFisi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SayimSonuclariGirisFisiKaynakDepoNo")._GetInt != 0)
                     {
@@ -686,7 +686,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SAYIM_GIRISI_DEPO_FISI:
+                case enum_GenelEvrakTipleri.SayimGirisiDepoFisi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SayimGirisiDepoFisiKaynakDepoNo")._GetInt != 0)
                     {
@@ -695,7 +695,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.STOK_ETIKET_BASIMI:
+                case enum_GenelEvrakTipleri.StokEtiketBasimi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("StokEtiketBasimiKaynakDepoNo")._GetInt != 0)
                     {
@@ -720,7 +720,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                                                 
                     break;
 
-                case enum_GenelEvrakTipleri.STOK_VIRMANI:
+                case enum_GenelEvrakTipleri.StokVirmanFisi:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("StokVirmanFisiKaynakDepoNo")._GetInt != 0)
                     {
@@ -729,7 +729,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.VERILEN_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.VerilenSiparis:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("VerilenSiparisKaynakDepoNo")._GetInt != 0)
                     {
@@ -738,7 +738,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.DEPOLARARASI_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.DepolarArasiSiparis:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("DepolarArasiSiparisHedefDepoNo")._GetInt != 0)
                     {
@@ -752,7 +752,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI:
+                case enum_GenelEvrakTipleri.SatinAlmaTalep:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepKaynakDepoNo")._GetInt != 0)
                     {
@@ -761,7 +761,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
                     break;
 
-                case enum_GenelEvrakTipleri.PROFORMA_SIPARIS_FISI:
+                case enum_GenelEvrakTipleri.ProformaSiparis:
 
                     if (AppBase.KullaniciParametreleri._GetParametre("ProformaSiparisKaynakDepoNo")._GetInt != 0)
                     {
@@ -794,7 +794,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             // A purchase invoice is forced to the return direction when either automatic return is
             // on or the caller asked for a sales-checked return. This check must come after the
             // default on the line above, or the default would undo it.
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_FATURASI)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisFaturasi)
             {
                 if (AppBase.KullaniciParametreleri._GetParametre("AlisFaturasindaOtomatikIadeYap")._GetBoolean)
                 {
@@ -923,13 +923,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             }
 
             // Alış İrsaliyesinde Belge No, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 e.SetBelgeNo(AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiBelgeNoVarsayilanDeger")._GetString);
             }
 
             // Satın Alma Talebinde Belge No, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 e.SetBelgeNo(AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepBelgeNoVarsayilanDeger")._GetString);
             }
@@ -941,13 +941,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             string tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama1")._GetString;
 
             // Alış İrsaliyesinde Açıklama1, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama1VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama1, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama1VarsayilanDeger")._GetString;
             }
@@ -962,13 +962,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama2")._GetString;
 
             // Alış İrsaliyesinde Açıklama2, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama2VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama2, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama2VarsayilanDeger")._GetString;
             }
@@ -978,13 +978,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama3")._GetString;
 
             // Alış İrsaliyesinde Açıklama3, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama3VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama3, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama3VarsayilanDeger")._GetString;
             }
@@ -994,13 +994,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama4")._GetString;
 
             // Alış İrsaliyesinde Açıklama4, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama4VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama4, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama4VarsayilanDeger")._GetString;
             }
@@ -1010,13 +1010,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama5")._GetString;
 
             // Alış İrsaliyesinde Açıklama5, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama5VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama5, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama5VarsayilanDeger")._GetString;
             }
@@ -1026,13 +1026,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama6")._GetString;
 
             // Alış İrsaliyesinde Açıklama6, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama6VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama6, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama6VarsayilanDeger")._GetString;
             }
@@ -1042,13 +1042,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama7")._GetString;
 
             // Alış İrsaliyesinde Açıklama7, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama7VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama7, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama7VarsayilanDeger")._GetString;
             }
@@ -1058,13 +1058,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama8")._GetString;
 
             // Alış İrsaliyesinde Açıklama8, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama8VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama8, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama8VarsayilanDeger")._GetString;
             }
@@ -1074,13 +1074,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama9")._GetString;
 
             // Alış İrsaliyesinde Açıklama9, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama9VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama9, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama9VarsayilanDeger")._GetString;
             }
@@ -1090,13 +1090,13 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("DefaultAciklama10")._GetString;
 
             // Alış İrsaliyesinde Açıklama10, eğer Özelleştirilmiş Alan Gruplarından "Alış İrsaliyesi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.ALIS_IRSALIYESI && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.AlisIrsaliyesi && AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("AlisIrsaliyesiAciklama10VarsayilanDeger")._GetString;
             }
 
             // Satın Alma Talebinde Açıklama10, eğer Özelleştirilmiş Alan Gruplarından "Satın Alma Talebi" seçilmiş ise güncellenir
-            if (e.evraktipi == enum_GenelEvrakTipleri.SATINALMA_TALEP_FISI && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
+            if (e.evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep && AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepEvrakBazliAlanOzellikleriniKullan")._GetBoolean)
             {
                 tmpAciklamaVarsayilanDeger = AppBase.KullaniciParametreleri._GetParametre("SatinAlmaTalepAciklama10VarsayilanDeger")._GetString;
             }
