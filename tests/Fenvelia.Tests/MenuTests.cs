@@ -1,0 +1,169 @@
+using System.Collections.Generic;
+using System.Linq;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Gorunumler;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The main page and its menu (AnaSayfa, MenuSecimi, the favourites), behind the licence check: the setup
+    /// writes the company row and the logged-in state as FirmaEkleme and Giris write them, then opens AnaSayfa
+    /// through Giris.AnaSayfaAc.
+    /// </summary>
+    public class MenuTests
+    {
+        const string Firma = "4711";
+        const string DbAdi = "MikroDB_V16_DEMO";
+        const string Kullanici = "SRV";
+
+        [Fact]
+        public void The_menu_shows_the_entries_the_parameters_turn_on()
+        {
+            using (var host = AnaSayfaAc(("Goster_AnaMenu_Cari", "0"), ("Goster_AnaMenu_Hareket_Gormeyen_Cariler", "0"),
+                ("Goster_AnaMenu_Satis_Faturasi", "0")))
+            {
+                // No customer entry is on, so the customer group is not shown at all.
+                Assert.Equal(new[] { "Stok", AppResource.anamenu_temsilci, "Evrak Girişi", AppResource.genel_rapor, "Diğer İşlemler" },
+                    Basliklar(AnaMenu(host)));
+
+                Dokun(host, AnaMenu(host), "Evrak Girişi");
+
+                var evraklar = Basliklar(AltMenu(host));
+                Assert.Contains(AppBase.GetEvrakIsmi(enum_GenelEvrakTipleri.AlinanSiparis, false, false, false), evraklar);
+                Assert.DoesNotContain(AppBase.GetEvrakIsmi(enum_GenelEvrakTipleri.SatisFaturasi, false, false, false), evraklar);
+            }
+        }
+
+        [Fact]
+        public void A_tap_on_a_menu_entry_opens_its_screen()
+        {
+            using (var host = AnaSayfaAc())
+            {
+                Dokun(host, AnaMenu(host), "Diğer İşlemler");
+                Dokun(host, AltMenu(host), AppResource.anamenu_kayit_hikayesi);
+
+                host.WaitForPage<KayitHikayesi>();
+            }
+        }
+
+        [Fact]
+        public void A_favourite_stays_on_the_main_menu_when_AnaSayfa_opens_again()
+        {
+            using (var host = AnaSayfaAc())
+            {
+                Dokun(host, AnaMenu(host), "Stok");
+                Dokun(host, AltMenu(host), AppResource.anamenu_stok_detayi, "i_favori");
+                host.WaitForDialog();
+                host.Answer(AppResource.genel_evet);
+
+                Assert.Equal(AppResource.anamenu_stok_detayi, Basliklar(AnaMenu(host)).First());
+
+                // The person leaves the main page and opens it again from the login page.
+                host.Back();
+                host.WaitForDialog();
+                host.Answer(AppResource.genel_evet);
+                var giris = host.WaitForPage<Giris>();
+                Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
+                host.WaitForPage<AnaSayfa>();
+
+                Assert.Equal(AppResource.anamenu_stok_detayi, Basliklar(AnaMenu(host)).First());
+            }
+        }
+
+        /// <summary>
+        /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it); on
+        /// the login page the state Giris writes after a successful login (company, database, user, the user's
+        /// parameters from the company database), then Giris opens AnaSayfa.
+        /// </summary>
+        static AppHost AnaSayfaAc(params (string Ad, string Deger)[] parametreler)
+        {
+            var host = AppHost.Start();
+            host.WaitForPage<FirmaEkleme>();
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
+            }
+            host.Restart();
+            var giris = host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            // The user's settings as the update stores them in the company database.
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            foreach (var (ad, deger) in parametreler)
+                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+                {
+                    command.CommandText = "INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                        "VALUES (@id,'akilli',@kullanici,'','',@ad,@deger)";
+                    command.Parameters.AddWithValue("@id", System.Guid.NewGuid());
+                    command.Parameters.AddWithValue("@kullanici", Kullanici);
+                    command.Parameters.AddWithValue("@ad", ad);
+                    command.Parameters.AddWithValue("@deger", deger);
+                    command.ExecuteNonQuery();
+                }
+            AppBase._KullaniciAdi = Kullanici;
+            AppBase._Sifre = "1";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+
+            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
+            host.WaitForPage<AnaSayfa>();
+            return host;
+        }
+
+        static List<AnaMenuGorunum> AnaMenu(AppHost host) => Karolar(host.Page.FindByName<Grid>("grid_anamenu"));
+
+        /// <summary>The tiles of the menu pop-up open on the page (the innermost one).</summary>
+        static List<AnaMenuGorunum> AltMenu(AppHost host)
+        {
+            var acik = new List<MenuSecimi>();
+            void Ara(Element e)
+            {
+                if (e is MenuSecimi m) acik.Add(m);
+                foreach (var c in ((IElementController)e).LogicalChildren) Ara(c);
+            }
+            Ara(host.Page);
+            Assert.NotEmpty(acik);
+            return Karolar(acik.Last());
+        }
+
+        static List<AnaMenuGorunum> Karolar(Element kok)
+        {
+            var karolar = new List<AnaMenuGorunum>();
+            void Ara(Element e)
+            {
+                if (e is AnaMenuGorunum k) { karolar.Add(k); return; }
+                foreach (var c in ((IElementController)e).LogicalChildren) Ara(c);
+            }
+            Ara(kok);
+            return karolar;
+        }
+
+        static List<string> Basliklar(List<AnaMenuGorunum> karolar) => karolar.Select(k => k.BaslikText).ToList();
+
+        /// <summary>The person taps a tile (or its favourite star).</summary>
+        static void Dokun(AppHost host, List<AnaMenuGorunum> karolar, string baslik, string parca = "s_butun")
+        {
+            var karo = karolar.First(k => k.BaslikText == baslik);
+            var view = karo.FindByName<View>(parca);
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                tap.SendTapped(view);
+            host.Phone.RunUntilIdle();
+        }
+    }
+}
