@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
+using Fenvelia.Mikro.XamarinForms;
 using Mono.Data.Sqlite;
 
 namespace Fenvelia.Mikro.Bankalar

@@ -1,3 +1,5 @@
+using Fenvelia.Mikro.Enumler;
+
 namespace Fenvelia.Mikro.Kasalar
 {
     /// <summary>
@@ -7,7 +9,7 @@ namespace Fenvelia.Mikro.Kasalar
     {
         public string kas_kod { get; set; }
         public string kas_isim { get; set; }
-        public int kas_tip { get; set; }
+        public enum_kas_tip kas_tip { get; set; }
         public int kas_doviz_cinsi { get; set; }
         public int kas_firma_no { get; set; }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
+using Fenvelia.Mikro.XamarinForms;
 using Mono.Data.Sqlite;
 
 namespace Fenvelia.Mikro.Kasalar
@@ -78,7 +79,7 @@ namespace Fenvelia.Mikro.Kasalar
         {
             kasa.kas_kod = sqliteReader.GetSafeString(0);
             kasa.kas_isim = sqliteReader.GetSafeString(1);
-            kasa.kas_tip = sqliteReader.IsDBNull(2) ? 0 : Convert.ToInt32(sqliteReader[2]);
+            kasa.kas_tip = (enum_kas_tip)(sqliteReader.IsDBNull(2) ? 0 : Convert.ToInt32(sqliteReader[2]));
             kasa.kas_doviz_cinsi = sqliteReader.IsDBNull(3) ? 0 : Convert.ToInt32(sqliteReader[3]);
             kasa.kas_firma_no = sqliteReader.IsDBNull(4) ? 0 : Convert.ToInt32(sqliteReader[4]);
         }

@@ -1,7 +1,6 @@
 using CarouselView.FormsPlugin.Abstractions;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Kasalar;
-using Fenvelia.Mikro.Parametreler;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;

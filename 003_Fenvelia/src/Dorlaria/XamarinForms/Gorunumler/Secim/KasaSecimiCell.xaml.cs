@@ -1,7 +1,6 @@
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Kasalar;
-using Fenvelia.Mikro.Parametreler;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
