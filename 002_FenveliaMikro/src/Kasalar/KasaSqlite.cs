@@ -4,6 +4,7 @@ using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Fenvelia.Mikro.XamarinForms;
 using Mono.Data.Sqlite;
+using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Kasalar
 {
