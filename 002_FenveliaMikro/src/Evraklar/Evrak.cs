@@ -433,7 +433,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// </summary>
         public List<CARI_HESAP_HAREKETLERI> GetTahsilatHareketleri()
         {
-            return GetGenelCariHesapHareketleri().Where(c => c.cha_cinsi != enum_cha_cinsi.Hizmet).ToList();
+            return GetGenelCariHesapHareketleri().Where(c => c.cha_cinsi != enum_cha_cinsi.HizmetFaturasi).ToList();
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// </summary>
         public List<CARI_HESAP_HAREKETLERI> GetHizmetHareketleri()
         {
-            return GetGenelCariHesapHareketleri().Where(c => c.cha_cinsi == enum_cha_cinsi.Hizmet).ToList();
+            return GetGenelCariHesapHareketleri().Where(c => c.cha_cinsi == enum_cha_cinsi.HizmetFaturasi).ToList();
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace Fenvelia.Mikro.Evraklar
                 case enum_tahsilat_cinsi.cek: return enum_cha_cinsi.Cek;
                 case enum_tahsilat_cinsi.senet: return enum_cha_cinsi.Senet;
                 case enum_tahsilat_cinsi.krediKarti: return enum_cha_cinsi.KrediKarti;
-                default: return enum_cha_cinsi.Nakit;
+                default: return enum_cha_cinsi.nakit;
             }
         }
 
@@ -568,7 +568,7 @@ namespace Fenvelia.Mikro.Evraklar
             double net = masraf.kdvdahil ? masraf.tutar / (1 + oran / 100.0) : masraf.tutar;
             CARI_HESAP_HAREKETLERI cha = new CARI_HESAP_HAREKETLERI();
             cha.cha_Guid = Guid.NewGuid();
-            cha.cha_cinsi = enum_cha_cinsi.Hizmet;
+            cha.cha_cinsi = enum_cha_cinsi.HizmetFaturasi;
             cha.cha_d_cins = dovizcinsi;
             cha.cha_d_kur = kur.dov_fiyat;
             cha.cha_kasa_hizkod = masraf.his_kod;
@@ -810,22 +810,22 @@ namespace Fenvelia.Mikro.Evraklar
             double miktar = eb.Miktar;
             double brut = bf.FiyatBrut * miktar;
             double[] iskonto = new double[6];
-            int[] iskSekli = { bf.Iskonto_1_UygulamaSekli, bf.Iskonto_2_UygulamaSekli, bf.Iskonto_3_UygulamaSekli, bf.Iskonto_4_UygulamaSekli, bf.Iskonto_5_UygulamaSekli, bf.Iskonto_6_UygulamaSekli };
+            int[] iskSekli = { (int)bf.Iskonto_1_UygulamaSekli, (int)bf.Iskonto_2_UygulamaSekli, (int)bf.Iskonto_3_UygulamaSekli, (int)bf.Iskonto_4_UygulamaSekli, (int)bf.Iskonto_5_UygulamaSekli, (int)bf.Iskonto_6_UygulamaSekli };
             double[] iskDeger = { bf.Iskonto_1_YuzdeVeyaMiktar, bf.Iskonto_2_YuzdeVeyaMiktar, bf.Iskonto_3_YuzdeVeyaMiktar, bf.Iskonto_4_YuzdeVeyaMiktar, bf.Iskonto_5_YuzdeVeyaMiktar, bf.Iskonto_6_YuzdeVeyaMiktar };
             double kalan = brut;
             for (int i = 0; i < 6; i++)
             {
-                iskonto[i] = Uygula(iskSekli[i], iskDeger[i], brut, kalan, miktar);
+                iskonto[i] = Uygula((enum_IskontoMasrafUygulamaSekli)iskSekli[i], iskDeger[i], brut, kalan, miktar);
                 kalan -= iskonto[i];
             }
             double[] masraf = new double[4];
-            int[] msrSekli = { bf.Masraf_1_UygulamaSekli, bf.Masraf_2_UygulamaSekli, bf.Masraf_3_UygulamaSekli, bf.Masraf_4_UygulamaSekli };
+            int[] msrSekli = { (int)bf.Masraf_1_UygulamaSekli, (int)bf.Masraf_2_UygulamaSekli, (int)bf.Masraf_3_UygulamaSekli, (int)bf.Masraf_4_UygulamaSekli };
             double[] msrDeger = { bf.Masraf_1_YuzdeVeyaMiktar, bf.Masraf_2_YuzdeVeyaMiktar, bf.Masraf_3_YuzdeVeyaMiktar, bf.Masraf_4_YuzdeVeyaMiktar };
             double net = kalan;
             double masrafli = net;
             for (int i = 0; i < 4; i++)
             {
-                masraf[i] = Uygula(msrSekli[i], msrDeger[i], net, masrafli, miktar);
+                masraf[i] = Uygula((enum_IskontoMasrafUygulamaSekli)msrSekli[i], msrDeger[i], net, masrafli, miktar);
                 masrafli += masraf[i];
             }
             double vergi = masrafli * VergiYuzdesi(eb.vergi_pntr) / 100.0;
@@ -885,13 +885,14 @@ namespace Fenvelia.Mikro.Evraklar
                 item.EtiketBasHareketi.Etkb_BasilacakMiktar = miktar;
         }
 
-        static double Uygula(int sekli, double deger, double tam, double kalan, double miktar)
+        static double Uygula(enum_IskontoMasrafUygulamaSekli sekli, double deger, double tam, double kalan, double miktar)
         {
             switch (sekli)
             {
-                case 0: return tam * deger / 100.0;
-                case 1: return kalan * deger / 100.0;
-                default: return deger * miktar;
+                case enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde: return tam * deger / 100.0;
+                case enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde: return kalan * deger / 100.0;
+                case enum_IskontoMasrafUygulamaSekli.BirimTutar: return deger * miktar;
+                default: return deger;
             }
         }
 

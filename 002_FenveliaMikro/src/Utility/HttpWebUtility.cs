@@ -27,6 +27,11 @@ namespace Fenvelia.Mikro.Utility
             return GetResponse(request);
         }
 
+        public static HttpWebResponse GetWebResponsePost(string url, string data, bool keepAlive, string acceptEncoding, int timeout, int readWriteTimeout, string contentType = "application/octet-stream")
+        {
+            return GetWebResponsePost(url, System.Text.Encoding.UTF8.GetBytes(data), keepAlive, acceptEncoding, timeout, readWriteTimeout, contentType);
+        }
+
         private static HttpWebRequest CreateRequest(string url, string method, bool keepAlive, string acceptEncoding, int timeout, int readWriteTimeout)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
