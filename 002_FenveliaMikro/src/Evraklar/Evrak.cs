@@ -799,9 +799,10 @@ namespace Fenvelia.Mikro.Evraklar
 
         /// <summary>
         /// Writes a stock line's quantity, gross amount, discounts, expenses and tax from the
-        /// stock's adding details. Discount and expense kinds 0 and 1 are percentages (0 of the
-        /// gross amount, 1 of what is left after the earlier ones); any other kind is an amount per
-        /// unit. Tax is the tax pointer's rate on the amount after discounts and expenses.
+        /// stock's adding details. Each discount or expense is a percentage of the gross amount
+        /// (BrutToplamdanYuzde), a percentage of what the earlier ones left (AraToplamdanYuzde),
+        /// an amount per unit (BirimTutar) or an amount for the whole line (ToplamTutar). Tax is
+        /// the tax pointer's rate on the amount after discounts and expenses.
         /// </summary>
         void SatirTutarlari(SepetListItem item)
         {
@@ -887,7 +888,7 @@ namespace Fenvelia.Mikro.Evraklar
 
         static double Uygula(enum_IskontoMasrafUygulamaSekli sekli, double deger, double tam, double kalan, double miktar)
         {
-            switch (sekli)
+            switch ((enum_IskontoMasrafUygulamaSekli)sekli)
             {
                 case enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde: return tam * deger / 100.0;
                 case enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde: return kalan * deger / 100.0;
