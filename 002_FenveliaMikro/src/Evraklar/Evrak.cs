@@ -816,7 +816,7 @@ namespace Fenvelia.Mikro.Evraklar
             double kalan = brut;
             for (int i = 0; i < 6; i++)
             {
-                iskonto[i] = Uygula(iskSekli[i], iskDeger[i], brut, kalan, miktar);
+                iskonto[i] = Uygula((enum_IskontoMasrafUygulamaSekli)iskSekli[i], iskDeger[i], brut, kalan, miktar);
                 kalan -= iskonto[i];
             }
             double[] masraf = new double[4];
@@ -826,7 +826,7 @@ namespace Fenvelia.Mikro.Evraklar
             double masrafli = net;
             for (int i = 0; i < 4; i++)
             {
-                masraf[i] = Uygula(msrSekli[i], msrDeger[i], net, masrafli, miktar);
+                masraf[i] = Uygula((enum_IskontoMasrafUygulamaSekli)msrSekli[i], msrDeger[i], net, masrafli, miktar);
                 masrafli += masraf[i];
             }
             double vergi = masrafli * VergiYuzdesi(eb.vergi_pntr) / 100.0;
@@ -886,7 +886,7 @@ namespace Fenvelia.Mikro.Evraklar
                 item.EtiketBasHareketi.Etkb_BasilacakMiktar = miktar;
         }
 
-        static double Uygula(int sekli, double deger, double tam, double kalan, double miktar)
+        static double Uygula(enum_IskontoMasrafUygulamaSekli sekli, double deger, double tam, double kalan, double miktar)
         {
             switch ((enum_IskontoMasrafUygulamaSekli)sekli)
             {
