@@ -100,6 +100,32 @@ namespace Fenvelia.Tests
     }
 
     [Collection("AppBase")]
+    public class GenelEvrakSqliteTests
+    {
+        [Fact]
+        public void ConvertEvrak_sums_lines_per_stock_or_per_the_stocks_brand()
+        {
+            var db = EvrakTestVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
+            EvrakTestVeritabani.Calistir(db, "INSERT INTO STOKLAR (sto_kod,sto_isim,sto_marka_kodu) VALUES ('S1','Cay','M1'),('S2','Seker','M1'),('S3','Tuz','M2')");
+            Evrak evrak = new Evrak(enum_GenelEvrakTipleri.SatisIrsaliyesi, true, false, enum_KapamaSekli.AcikHesap, (enum_cha_normal_Iade)0, (enum_cha_ticaret_turu)0);
+            foreach (var (kod, miktar) in new[] { ("S1", 2.0), ("S2", 3.0), ("S1", 1.0), ("S3", 4.0) })
+            {
+                Stok stok = new Stok { sto_kod = kod, sto_isim = kod };
+                stok.ekleme_bilgileri.Miktar = miktar;
+                stok.ekleme_bilgileri.BirimFiyat.FiyatBrut = 10;
+                evrak.AddUrun(stok, evrak.KaynakDepo);
+            }
+
+            var stokBazinda = GenelEvrakSqlite.ConvertEvrak(evrak, Fenvelia.Mikro.Enumler.enum_satir_gruplandirma_secenekleri.StokKodu);
+            Assert.Equal(new[] { ("S1", 3.0), ("S2", 3.0), ("S3", 4.0) }, stokBazinda.Satirlar.Select(s => (s.Kod, s.Miktar)));
+
+            var markaBazinda = GenelEvrakSqlite.ConvertEvrak(evrak, Fenvelia.Mikro.Enumler.enum_satir_gruplandirma_secenekleri.Marka);
+            Assert.Equal(new[] { ("M1", 60.0), ("M2", 40.0) }, markaBazinda.Satirlar.Select(s => (s.Kod, s.Tutar)));
+            Assert.Equal(100, markaBazinda.yekun, 6);
+        }
+    }
+
+    [Collection("AppBase")]
     public class SiparislerSqliteTests
     {
         static void Satir(Mono.Data.Sqlite.SqliteConnection db, string seri, int sira, int satir, string cari, double miktar, double teslim, bool kapali, string teslimTarihi, int tip = 0)
