@@ -4,6 +4,7 @@ using Fenvelia.Mikro.Rapor.StokEnvanter;
 using Fenvelia.Mikro.Rapor.StokSatis;
 using Fenvelia.Mikro.Rapor.StokSiparis;
 using Fenvelia.Mikro.Rapor.YapilacakTahsilat;
+using Fenvelia.Mikro.Rapor.HareketsizCariler;
 using Fenvelia.Mikro.Dovizler;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
@@ -144,6 +145,28 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void Grouping_by_rep_and_stock_group_follows_the_definitions()
+        {
+            SqliteConnection c = Doldur();
+            foreach (TabloV16 tablo in new[] { TabloHelperV16.Get_MikroV16_Tablo_STOKLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(),
+                TabloHelperV16.Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI(), TabloHelperV16.Get_MikroV16_Tablo_STOK_ANA_GRUPLARI() })
+                tablo.TabloOlustur(c);
+            RaporVeritabani.Calistir(c, "INSERT INTO STOKLAR (sto_kod,sto_isim,sto_anagrup_kod) VALUES ('A','Elma','G1'),('B','Armut','G1')");
+            RaporVeritabani.Calistir(c, "INSERT INTO STOK_ANA_GRUPLARI (san_kod,san_isim) VALUES ('G1','Meyve')");
+            RaporVeritabani.Calistir(c, "INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('C1','Bir','P1'),('C2','İki','P2')");
+            RaporVeritabani.Calistir(c, "INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
+
+            RaporStokSatisSecenekleri secenekler = Secenekler();
+            secenekler.gruplandirma_secenegi = enum_gruplandirma_secenekleri.Temsilci;
+            List<RaporStokSatisListItem> items = Olustur(secenekler, out _);
+            Assert.Equal(new[] { ("P1", "Ali Kaya", 700.0), ("P2", "P2", 600.0) }, items.Select(i => (i.kodu, i.adi, Math.Round(i.tutar1, 6))));
+
+            secenekler.gruplandirma_secenegi = enum_gruplandirma_secenekleri.StokAnaGrubu;
+            RaporStokSatisListItem grup = Assert.Single(Olustur(secenekler, out _));
+            Assert.Equal(("G1", "Meyve", 1300.0), (grup.kodu, grup.adi, Math.Round(grup.tutar1, 6)));
+        }
+
+        [Fact]
         public void Month_grouping_codes_give_the_drill_down_number()
         {
             Doldur();
@@ -227,6 +250,54 @@ namespace Fenvelia.Tests
             Assert.Equal(3500, items[0].tutar1, 6);
             Assert.Equal(82, sonuc.Toplam_Miktar1);
             Assert.DoesNotContain(ham.stoklar, s => s.kodu == "B");
+        }
+    }
+
+    [Collection("AppBase")]
+    public class RaporYapilacakTahsilatlarTests
+    {
+        [Fact]
+        public void Credits_close_the_oldest_debits_per_customer_and_currency()
+        {
+            SqliteConnection c = RaporVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
+            string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");        // due 31 Jan
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");  // due 15 Mar
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");         // a payment of 150
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,40,1,'2024-02-01 00:00:00',0)");          // 40 USD, not closed by the TL payment
+            RaporVeritabani.Calistir(c, ekle + "('C2',0,0,10,0,'2024-02-01 00:00:00',0)");          // below the minimum balance
+
+            var secenekler = new RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20 };
+            RaporYapilacakTahsilatlarSonucHam ham = null; string cevap = null;
+            var olustur = new RaporYapilacakTahsilatlarOlusturTask();
+            olustur.OnRaporYapilacakTahsilatlarOlusturTaskBitti += (o, rs, rh, sec, ce) => { ham = rh; cevap = ce; };
+            olustur.Baslat(secenekler);
+
+            Assert.Equal("", cevap);
+            Assert.Equal(2, ham.sonuc_ham.Count);
+            RaporYapilacakTahsilatlarSatir tl = Assert.Single(ham.sonuc_ham, s => s.doviz_cinsi == 0);
+            Assert.Equal(150, tl.meblag, 6);                            // 100 + 200 - 150, left on the later debit
+            Assert.Equal(new DateTime(2024, 3, 15), tl.vade_tarihi);
+            Assert.Equal(40, Assert.Single(ham.sonuc_ham, s => s.doviz_cinsi == 1).meblag, 6);
+            Assert.All(ham.sonuc_ham, s => Assert.Equal("C1", ham.cariler[s.cari_sira_no].kodu));
+        }
+    }
+
+    [Collection("AppBase")]
+    public class RaporHareketsizCarilerSqliteTests
+    {
+        [Fact]
+        public void Only_the_reps_customers_with_no_movement()
+        {
+            SqliteConnection c = RaporVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI());
+            RaporVeritabani.Calistir(c, "INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
+            RaporVeritabani.Calistir(c, "INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('C1','Bir','P1'),('C2','İki','P1'),('C3','Üç','P2')");
+            RaporVeritabani.Calistir(c, "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag) VALUES ('C1',0,0,10)");
+
+            RaporHareketsizCariler c2 = Assert.Single(RaporHareketsizCarilerSqlite.GetHareketsizCariler("P1"));
+            Assert.Equal("C2", c2.cari_kodu);
+            Assert.Equal("Ali Kaya", c2.cari_plasiyer_adi_soyadi);
+            Assert.Equal(new[] { "C2", "C3" }, RaporHareketsizCarilerSqlite.GetHareketsizCariler("").Select(x => x.cari_kodu));
         }
     }
 
