@@ -88,7 +88,7 @@ namespace Fenvelia.Tests
         static AppHost AnaSayfaAc(params (string Ad, string Deger)[] parametreler)
         {
             var host = AppHost.Start();
-            host.WaitForPage<FirmaEkleme>();
+            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
             using (var sqlite = new SqliteHelper())
             {
                 sqlite.Open(AppBase.GetFirmalarDbPath(), false);
