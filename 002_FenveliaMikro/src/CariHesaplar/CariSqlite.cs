@@ -8,6 +8,7 @@ using Fenvelia.Mikro.CariHesaplar.CariTeminatBilgileri;
 using Fenvelia.Mikro.CariHesaplar.CariYetkilileri;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Utility;
 using Mono.Data.Sqlite;
 
 namespace Fenvelia.Mikro.CariHesaplar
@@ -189,6 +190,33 @@ namespace Fenvelia.Mikro.CariHesaplar
             }
             catch { }
             return bakiye;
+        }
+
+        /// <summary>
+        /// Carilere verilebilecek satis iskonto kodlari (ISKONTO_TANIMLARI), KOD/TEXT olarak
+        /// </summary>
+        public static GenelListArray GetCariIskontoGruplari()
+        {
+            GenelListArray result = new GenelListArray();
+            try
+            {
+                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+                {
+                    command.CommandText = "SELECT isk_kod,isk_isim FROM ISKONTO_TANIMLARI ORDER BY isk_kod";
+
+                    SqliteDataReader sqliteReader = command.ExecuteReader();
+                    while (sqliteReader.Read())
+                    {
+                        GenelList item = new GenelList();
+                        item.Kod = sqliteReader.GetSafeString(0);
+                        item.Text = sqliteReader.GetSafeString(1);
+                        result.genel_list.Add(item);
+                    }
+                    sqliteReader.Close();
+                }
+            }
+            catch { }
+            return result;
         }
 
         /// <summary>

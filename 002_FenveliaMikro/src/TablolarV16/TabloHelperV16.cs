@@ -299,6 +299,24 @@ namespace Fenvelia.Mikro.TablolarV16
             };
         }
         /// <summary>
+        /// Cari satis iskonto kodlari -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_ISKONTO_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "ISKONTO_TANIMLARI",
+                TabloID = 10,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_ISKONTO_TANIMLARI_00 ON ISKONTO_TANIMLARI (isk_kod)",
+                },
+                Fieldlar = {
+                    new FieldV16("isk_kod", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                    new FieldV16("isk_isim", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
         /// Stok kartlari -V16
         /// </summary>
         public static TabloV16 Get_MikroV16_Tablo_STOKLAR()
