@@ -18,9 +18,17 @@ namespace Xamarin.Forms.Platform.Android
                 if (application?.MainPage == null) return null;
                 var modals = application.MainPage.Navigation.ModalStack;
                 Page page = modals.Count > 0 ? modals[modals.Count - 1] : application.MainPage;
-                while (page is IPageContainer<Page> container && container.CurrentPage != null)
-                    page = container.CurrentPage;
-                return page;
+                while (true)
+                {
+                    // A navigation page's renderer shows the top of its stack (pages pushed before the
+                    // navigation page was built are on the stack too).
+                    if (page is NavigationPage navigation && navigation.Navigation.NavigationStack.Count > 0)
+                        page = navigation.Navigation.NavigationStack[navigation.Navigation.NavigationStack.Count - 1];
+                    else if (page is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != page)
+                        page = container.CurrentPage;
+                    else
+                        return page;
+                }
             }
         }
 
