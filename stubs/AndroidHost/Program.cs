@@ -17,9 +17,12 @@ namespace AndroidHost
             string data = System.Environment.GetEnvironmentVariable("ANDROIDHOST_DATA")
                 ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "AndroidHost");
             Type activity = null;
+            var pairs = new System.Collections.Generic.List<string>();
             for (int i = 0; i + 1 < args.Length; i++)
             {
                 if (args[i] == "--data") data = args[i + 1];
+                // The person pairs a Bluetooth device in the phone's settings: NAME=HOST:PORT (e.g. the printer stand-in).
+                if (args[i] == "--pair") pairs.Add(args[i + 1]);
                 // Another activity to start than the app's MainLauncher ("Namespace.Type, Assembly").
                 if (args[i] == "--activity") activity = Type.GetType(args[i + 1], true);
             }
@@ -27,6 +30,17 @@ namespace AndroidHost
             Console.OutputEncoding = System.Text.Encoding.UTF8;
             Console.WriteLine("phone data: " + Path.GetFullPath(data));
             Console.WriteLine(Help);
+
+            if (pairs.Count > 0)
+            {
+                Phone.Boot(data);
+                foreach (var pair in pairs)
+                {
+                    int eq = pair.IndexOf('=');
+                    if (eq <= 0) { Console.WriteLine("--pair NAME=HOST:PORT"); return 2; }
+                    Android.Bluetooth.BluetoothAdapter.Pair(pair.Substring(0, eq), pair.Substring(eq + 1));
+                }
+            }
 
             Phone phone;
             try
