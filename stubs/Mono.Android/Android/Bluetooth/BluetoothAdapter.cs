@@ -33,7 +33,12 @@ namespace Android.Bluetooth
         public static void Pair(string name, string address)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(BondedFile));
-            File.AppendAllLines(BondedFile, new[] { name + "\t" + address });
+            var lines = new List<string>();
+            if (File.Exists(BondedFile))
+                foreach (var line in File.ReadAllLines(BondedFile))
+                    if (!line.StartsWith(name + "\t")) lines.Add(line);
+            lines.Add(name + "\t" + address);
+            File.WriteAllLines(BondedFile, lines);
         }
     }
 }
