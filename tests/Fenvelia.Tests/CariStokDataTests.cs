@@ -359,13 +359,13 @@ namespace Fenvelia.Tests
         public void Discounts_cascade_on_the_running_subtotal_and_expenses_come_on_top()
         {
             var fiyat = new FiyatTanimlamasi { FiyatBrut = 200, Miktar = 4 };
-            fiyat.Iskonto_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
+            fiyat.Iskonto_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
             fiyat.Iskonto_1_YuzdeVeyaMiktar = 10;
-            fiyat.Iskonto_2_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde;
+            fiyat.Iskonto_2_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde;
             fiyat.Iskonto_2_YuzdeVeyaMiktar = 10;
-            fiyat.Iskonto_3_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.ToplamTutar;
+            fiyat.Iskonto_3_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.ToplamTutar;
             fiyat.Iskonto_3_YuzdeVeyaMiktar = 8;
-            fiyat.Masraf_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BirimTutar;
+            fiyat.Masraf_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BirimTutar;
             fiyat.Masraf_1_YuzdeVeyaMiktar = 5;
 
             // 20 of the gross, 18 of the 180 left, 8 over 4 units: 40 off, 5 on.

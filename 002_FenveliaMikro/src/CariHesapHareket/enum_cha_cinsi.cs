@@ -14,6 +14,8 @@ namespace Fenvelia.Mikro.CariHesapHareket
         ToptanFatura = 6,
         PerakendeFatura = 7,
         HizmetFaturasi = 8,
-        KrediKarti = 9
+        KrediKarti = 9,
+        Nakit = nakit,
+        Hizmet = HizmetFaturasi
     }
 }

@@ -6,7 +6,8 @@ using Fenvelia.Mikro.Kurlar;
 namespace Fenvelia.Mikro.Stoklar.FiyatListeleri
 {
     /// <summary>
-    /// Bir satirin birim fiyati: brut fiyat, 6 iskonto ve 4 masraf. Iskonto ve masraflar sirayla uygulanir:
+    /// Bir satirin birim fiyati: brut fiyat, 6 iskonto ve 4 masraf. Uygulama sekilleri enum_IskontoMasrafUygulamaSekli
+    /// numaralaridir (satir kayitlarindaki sth_isk_mas gibi). Iskonto ve masraflar sirayla uygulanir:
     /// BrutToplamdanYuzde brut fiyatin yuzdesi, AraToplamdanYuzde o ana kadarki ara toplamin yuzdesi, BirimTutar
     /// birim basina tutar, ToplamTutar Miktar'a bolunen satir tutaridir.
     /// </summary>
@@ -23,25 +24,25 @@ namespace Fenvelia.Mikro.Stoklar.FiyatListeleri
         /// </summary>
         public double Miktar { get; set; }
 
-        public enum_IskontoMasrafUygulamaSekli Iskonto_1_UygulamaSekli { get; set; }
+        public int Iskonto_1_UygulamaSekli { get; set; }
         public double Iskonto_1_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Iskonto_2_UygulamaSekli { get; set; }
+        public int Iskonto_2_UygulamaSekli { get; set; }
         public double Iskonto_2_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Iskonto_3_UygulamaSekli { get; set; }
+        public int Iskonto_3_UygulamaSekli { get; set; }
         public double Iskonto_3_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Iskonto_4_UygulamaSekli { get; set; }
+        public int Iskonto_4_UygulamaSekli { get; set; }
         public double Iskonto_4_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Iskonto_5_UygulamaSekli { get; set; }
+        public int Iskonto_5_UygulamaSekli { get; set; }
         public double Iskonto_5_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Iskonto_6_UygulamaSekli { get; set; }
+        public int Iskonto_6_UygulamaSekli { get; set; }
         public double Iskonto_6_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Masraf_1_UygulamaSekli { get; set; }
+        public int Masraf_1_UygulamaSekli { get; set; }
         public double Masraf_1_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Masraf_2_UygulamaSekli { get; set; }
+        public int Masraf_2_UygulamaSekli { get; set; }
         public double Masraf_2_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Masraf_3_UygulamaSekli { get; set; }
+        public int Masraf_3_UygulamaSekli { get; set; }
         public double Masraf_3_YuzdeVeyaMiktar { get; set; }
-        public enum_IskontoMasrafUygulamaSekli Masraf_4_UygulamaSekli { get; set; }
+        public int Masraf_4_UygulamaSekli { get; set; }
         public double Masraf_4_YuzdeVeyaMiktar { get; set; }
 
         private bool _init;
@@ -62,9 +63,9 @@ namespace Fenvelia.Mikro.Stoklar.FiyatListeleri
 
         public bool InitDevamEdiyor { get { return _init; } }
 
-        private double Uygula(enum_IskontoMasrafUygulamaSekli sekil, double deger, double ara_toplam)
+        private double Uygula(int sekil, double deger, double ara_toplam)
         {
-            switch (sekil)
+            switch ((enum_IskontoMasrafUygulamaSekli)sekil)
             {
                 case enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde: return FiyatBrut * deger / 100;
                 case enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde: return ara_toplam * deger / 100;
@@ -123,25 +124,25 @@ namespace Fenvelia.Mikro.Stoklar.FiyatListeleri
             w.Write(toWrite.BirimPntr);
             w.Write((int)toWrite.FiyatKaynagi);
             w.Write(toWrite.Miktar);
-            w.Write((int)toWrite.Iskonto_1_UygulamaSekli);
+            w.Write(toWrite.Iskonto_1_UygulamaSekli);
             w.Write(toWrite.Iskonto_1_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Iskonto_2_UygulamaSekli);
+            w.Write(toWrite.Iskonto_2_UygulamaSekli);
             w.Write(toWrite.Iskonto_2_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Iskonto_3_UygulamaSekli);
+            w.Write(toWrite.Iskonto_3_UygulamaSekli);
             w.Write(toWrite.Iskonto_3_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Iskonto_4_UygulamaSekli);
+            w.Write(toWrite.Iskonto_4_UygulamaSekli);
             w.Write(toWrite.Iskonto_4_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Iskonto_5_UygulamaSekli);
+            w.Write(toWrite.Iskonto_5_UygulamaSekli);
             w.Write(toWrite.Iskonto_5_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Iskonto_6_UygulamaSekli);
+            w.Write(toWrite.Iskonto_6_UygulamaSekli);
             w.Write(toWrite.Iskonto_6_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Masraf_1_UygulamaSekli);
+            w.Write(toWrite.Masraf_1_UygulamaSekli);
             w.Write(toWrite.Masraf_1_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Masraf_2_UygulamaSekli);
+            w.Write(toWrite.Masraf_2_UygulamaSekli);
             w.Write(toWrite.Masraf_2_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Masraf_3_UygulamaSekli);
+            w.Write(toWrite.Masraf_3_UygulamaSekli);
             w.Write(toWrite.Masraf_3_YuzdeVeyaMiktar);
-            w.Write((int)toWrite.Masraf_4_UygulamaSekli);
+            w.Write(toWrite.Masraf_4_UygulamaSekli);
             w.Write(toWrite.Masraf_4_YuzdeVeyaMiktar);
         }
 
@@ -157,25 +158,25 @@ namespace Fenvelia.Mikro.Stoklar.FiyatListeleri
             f.BirimPntr = r.ReadInt32();
             f.FiyatKaynagi = (enum_Fiyat_Kaynagi)r.ReadInt32();
             f.Miktar = r.ReadDouble();
-            f.Iskonto_1_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Iskonto_1_UygulamaSekli = r.ReadInt32();
             f.Iskonto_1_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Iskonto_2_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Iskonto_2_UygulamaSekli = r.ReadInt32();
             f.Iskonto_2_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Iskonto_3_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Iskonto_3_UygulamaSekli = r.ReadInt32();
             f.Iskonto_3_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Iskonto_4_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Iskonto_4_UygulamaSekli = r.ReadInt32();
             f.Iskonto_4_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Iskonto_5_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Iskonto_5_UygulamaSekli = r.ReadInt32();
             f.Iskonto_5_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Iskonto_6_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Iskonto_6_UygulamaSekli = r.ReadInt32();
             f.Iskonto_6_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Masraf_1_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Masraf_1_UygulamaSekli = r.ReadInt32();
             f.Masraf_1_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Masraf_2_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Masraf_2_UygulamaSekli = r.ReadInt32();
             f.Masraf_2_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Masraf_3_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Masraf_3_UygulamaSekli = r.ReadInt32();
             f.Masraf_3_YuzdeVeyaMiktar = r.ReadDouble();
-            f.Masraf_4_UygulamaSekli = (enum_IskontoMasrafUygulamaSekli)r.ReadInt32();
+            f.Masraf_4_UygulamaSekli = r.ReadInt32();
             f.Masraf_4_YuzdeVeyaMiktar = r.ReadDouble();
             return f;
         }
