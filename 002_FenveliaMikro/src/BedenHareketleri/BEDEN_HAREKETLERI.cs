@@ -63,6 +63,10 @@ namespace Fenvelia.Mikro.BedenHareketleri
         /// </summary>
         public int BedenSirasi { get { return BdnHar_BedenNo < 1 ? 1 : (BdnHar_BedenNo - 1) % RenkBasinaBeden + 1; } }
 
+        public int GetRenkNo() { return RenkNo; }
+
+        public int GetBedenNo() { return BedenSirasi; }
+
         public string GetBedenAdi(STOK_BEDEN_TANIMLARI beden_tanimi)
         {
             return GetBedenAdi(beden_tanimi, BedenSirasi);
