@@ -211,6 +211,35 @@ namespace Fenvelia.Tests
     }
 
     [Collection("AppBase")]
+    public class ZiyaretSqliteTests
+    {
+        [Fact]
+        public void A_finished_visit_is_queued_for_the_service_and_marks_the_address_visited_that_day()
+        {
+            CariStokVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo__ZIYARET_HAREKETLERI());
+            var ziyaret = new Ziyaret { zyrt_Temsilci_Kodu = "T1", zyrt_Cari_Kodu = "C1", zyrt_Cari_Adres_No = 2, zyrt_Tarihi = new DateTime(2026, 3, 2, 14, 30, 0), zyrt_Temsilci_Ozel_07_Metin = "raf dolu" };
+            ziyaret.zyrt_Temsilci_Ozel_02_Fotograf = new byte[] { 1, 2, 3 };
+
+            using (var offline = new SqliteConnection("Data Source=" + Path.Combine(AppBase.DbPath, "offline.db")))
+            {
+                offline.Open();
+                Assert.True(ZiyaretSqlite.ZiyaretBitir(offline, ziyaret));
+
+                var kayit = OfflineEvrakSqlite.GetOfflineEvraklarV2(offline).Single();
+                Assert.Equal(enum_AndroidAktarimTipi.Ziyaret, kayit.Tipi);
+                Ziyaret okunan = Ziyaret.ReadFromStream(new MemoryStream(kayit.Evrak));
+                Assert.True(okunan.zyrt_Tamamlandi);
+                Assert.Equal("raf dolu", okunan.zyrt_Temsilci_Ozel_07_Metin);
+                Assert.Equal(new byte[] { 1, 2, 3 }, okunan.zyrt_Temsilci_Ozel_02_Fotograf);
+            }
+
+            Assert.True(CariSqlite.GetZiyaretEdilmisMi("T1", "C1", 2, new DateTime(2026, 3, 2, 9, 0, 0)));
+            Assert.False(CariSqlite.GetZiyaretEdilmisMi("T1", "C1", 1, new DateTime(2026, 3, 2)));
+            Assert.False(CariSqlite.GetZiyaretEdilmisMi("T1", "C1", 2, new DateTime(2026, 3, 3)));
+        }
+    }
+
+    [Collection("AppBase")]
     public class TemsilciGunlukRaporTests
     {
         [Fact]
