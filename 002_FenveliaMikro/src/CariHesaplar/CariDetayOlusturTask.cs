@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using System;
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.CariHesaplar.CariBolgeleri;

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using System.Collections.Generic;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Database.Sqlite.Extension;

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
 

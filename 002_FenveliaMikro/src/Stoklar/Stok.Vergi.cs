@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Fenvelia.Mikro.Vergiler;
-using Fenvelia.Mikro.XamarinForms;
 
 namespace Fenvelia.Mikro.Stoklar
 {

@@ -8,7 +8,6 @@ using Fenvelia.Mikro.Stoklar.StokBedenTanimlari;
 using Fenvelia.Mikro.Stoklar.StokRenkleri;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Vergiler;
-using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
 

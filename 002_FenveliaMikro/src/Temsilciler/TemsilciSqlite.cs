@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using System;
 using System.Collections.Generic;
 using Fenvelia.Mikro.CariHesapHareket;

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using System;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;

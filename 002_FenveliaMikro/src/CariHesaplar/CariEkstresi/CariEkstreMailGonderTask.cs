@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using System.Collections.Generic;
 
 namespace Fenvelia.Mikro.CariHesaplar.CariEkstresi

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms;
 using System.IO;
 
 namespace Fenvelia.Mikro.CariHesaplar.CariEkstresi

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.Database.Sqlite.Extension;
 using Mono.Data.Sqlite;
 
