@@ -773,6 +773,24 @@ namespace Fenvelia.Mikro.TablolarV16
             };
         }
         /// <summary>
+        /// Barkod etiketi basim tipleri -V16
+        /// </summary>
+        public static TabloV16 Get_MikroV16_Tablo_BARKOD_ETIKET_TANIMLARI()
+        {
+            return new TabloV16()
+            {
+                TabloAdi = "BARKOD_ETIKET_TANIMLARI",
+                TabloID = 36,
+                Indexler = {
+                    "CREATE UNIQUE INDEX IF NOT EXISTS NDX_BARKOD_ETIKET_TANIMLARI_00 ON BARKOD_ETIKET_TANIMLARI (etk_no)",
+                },
+                Fieldlar = {
+                    new FieldV16("etk_no", SqlDbType.Int, enum_SqliteDataType.INTEGER),
+                    new FieldV16("etk_adi", SqlDbType.Text, enum_SqliteDataType.TEXT),
+                },
+            };
+        }
+        /// <summary>
         /// Depolar; dep_tipi 3 nakliye deposu -V16
         /// </summary>
         public static TabloV16 Get_MikroV16_Tablo_DEPOLAR()
