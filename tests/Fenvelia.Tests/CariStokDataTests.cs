@@ -211,6 +211,35 @@ namespace Fenvelia.Tests
     }
 
     [Collection("AppBase")]
+    public class ZiyaretSqliteTests
+    {
+        [Fact]
+        public void A_finished_visit_is_queued_for_the_service_and_marks_the_address_visited_that_day()
+        {
+            CariStokVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo__ZIYARET_HAREKETLERI());
+            var ziyaret = new Ziyaret { zyrt_Temsilci_Kodu = "T1", zyrt_Cari_Kodu = "C1", zyrt_Cari_Adres_No = 2, zyrt_Tarihi = new DateTime(2026, 3, 2, 14, 30, 0), zyrt_Temsilci_Ozel_07_Metin = "raf dolu" };
+            ziyaret.zyrt_Temsilci_Ozel_02_Fotograf = new byte[] { 1, 2, 3 };
+
+            using (var offline = new SqliteConnection("Data Source=" + Path.Combine(AppBase.DbPath, "offline.db")))
+            {
+                offline.Open();
+                Assert.True(ZiyaretSqlite.ZiyaretBitir(offline, ziyaret));
+
+                var kayit = OfflineEvrakSqlite.GetOfflineEvraklarV2(offline).Single();
+                Assert.Equal(enum_AndroidAktarimTipi.Ziyaret, kayit.Tipi);
+                Ziyaret okunan = Ziyaret.ReadFromStream(new MemoryStream(kayit.Evrak));
+                Assert.True(okunan.zyrt_Tamamlandi);
+                Assert.Equal("raf dolu", okunan.zyrt_Temsilci_Ozel_07_Metin);
+                Assert.Equal(new byte[] { 1, 2, 3 }, okunan.zyrt_Temsilci_Ozel_02_Fotograf);
+            }
+
+            Assert.True(CariSqlite.GetZiyaretEdilmisMi("T1", "C1", 2, new DateTime(2026, 3, 2, 9, 0, 0)));
+            Assert.False(CariSqlite.GetZiyaretEdilmisMi("T1", "C1", 1, new DateTime(2026, 3, 2)));
+            Assert.False(CariSqlite.GetZiyaretEdilmisMi("T1", "C1", 2, new DateTime(2026, 3, 3)));
+        }
+    }
+
+    [Collection("AppBase")]
     public class TemsilciGunlukRaporTests
     {
         [Fact]
@@ -359,13 +388,13 @@ namespace Fenvelia.Tests
         public void Discounts_cascade_on_the_running_subtotal_and_expenses_come_on_top()
         {
             var fiyat = new FiyatTanimlamasi { FiyatBrut = 200, Miktar = 4 };
-            fiyat.Iskonto_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
+            fiyat.Iskonto_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
             fiyat.Iskonto_1_YuzdeVeyaMiktar = 10;
-            fiyat.Iskonto_2_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde;
+            fiyat.Iskonto_2_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde;
             fiyat.Iskonto_2_YuzdeVeyaMiktar = 10;
-            fiyat.Iskonto_3_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.ToplamTutar;
+            fiyat.Iskonto_3_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.ToplamTutar;
             fiyat.Iskonto_3_YuzdeVeyaMiktar = 8;
-            fiyat.Masraf_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BirimTutar;
+            fiyat.Masraf_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BirimTutar;
             fiyat.Masraf_1_YuzdeVeyaMiktar = 5;
 
             // 20 of the gross, 18 of the 180 left, 8 over 4 units: 40 off, 5 on.
