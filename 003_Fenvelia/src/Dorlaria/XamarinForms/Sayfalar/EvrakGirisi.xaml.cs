@@ -2,19 +2,13 @@ using Acr.UserDialogs;
 using CarouselView.FormsPlugin.Abstractions;
 using Fenvelia.Mikro.Barkodlar;
 using Fenvelia.Mikro.BedenHareketleri;
-using Fenvelia.Mikro.Cariler.CariListeleri;
-using Fenvelia.Mikro.Enums;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Interface;
-using Fenvelia.Mikro.LokalSipGelenVeri;
 using Fenvelia.Mikro.StokHareket;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.Stoklar.StokBedenTanimlari;
-using Fenvelia.Mikro.Stoklar.StokMensei;
 using Fenvelia.Mikro.Stoklar.StokRenkleri;
-using Fenvelia.Mikro.XamarinForms.Airdrop;
-using Fenvelia.Mikro.XamarinForms.Depolar;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using System;
@@ -28,7 +22,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.StyleSheets;
 using Xamarin.Forms.Xaml;
 using ZXing.Net.Mobile.Forms;
-using Fenvelia.Mikro.XamarinForms.Sayfalar.Liste;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

@@ -1,9 +1,6 @@
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Interface;
-using Fenvelia.Mikro.XamarinForms.Core;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.ListeGorunum;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Ufak;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using System;
 using System.IO;

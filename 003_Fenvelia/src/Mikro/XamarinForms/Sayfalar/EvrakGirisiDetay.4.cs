@@ -8,8 +8,6 @@ using Fenvelia.Mikro;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Utility;
 using AppBase = Fenvelia.Mikro.AppBase;
-using Fenvelia.Mikro.XamarinForms.Renkler;
-using Fenvelia.Mikro.XamarinForms.Utils;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

@@ -8,10 +8,7 @@ using AppBase;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.TumEvraklar;
 using Fenvelia.Mikro.XamarinForms;
-using Fenvelia.Mikro.Autofac;
-using Fenvelia.Mikro.Ayarlar;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

@@ -1,7 +1,6 @@
 using Fenvelia.Mikro.CariHesaplar.CariEkstresi;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Evraklar;
-using Fenvelia.Mikro.MobilExtensions;
 using Acr.UserDialogs;
 using System;
 using System.Globalization;

@@ -5,8 +5,6 @@ using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.Extensions;
 using System.Collections.Generic;
 using System.Linq;
-using Fenvelia.Mikro.Cihazlar.Yazicilar;
-using Fenvelia.Mikro.FenveliaGenel;
 using Xamarin.CommunityToolkit.UI.Views;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Depo;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 
 using Fenvelia.Mikro;
-using Fenvelia.Mikro.Cariler;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.ModelBase;
 
 using Xamarin.Forms;
 

@@ -4,15 +4,8 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Fenvelia.Mikro.Ortak;
-using Fenvelia.Mikro.Raporlar.Liste;
-using Fenvelia.Mikro.Cari_Hesaplar;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Listeler;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Formlar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Ortak;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Servisler;
 
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme

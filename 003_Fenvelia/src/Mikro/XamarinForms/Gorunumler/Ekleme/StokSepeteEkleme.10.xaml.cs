@@ -3,9 +3,7 @@ using Xamarin.Forms.Xaml;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.Veritabani;
 using Fenvelia.Mikro.Veritabanı.Sonuc;
-using Fenvelia.Mikro.Gorunumler;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Tarama;
 using Plugin.SimpleAudioPlayer;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme

@@ -2,8 +2,6 @@ using Fenvelia.Mikro.Depolar;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms.Droid._Ozel._Servisler.Interfaces;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Barkod;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using FFImageLoading;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.XamarinForms.Depolar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Yardimcilar;
 using Plugin.SimpleAudioPlayer;
 using Xamarin.Essentials;
 using Xamarin.Forms;

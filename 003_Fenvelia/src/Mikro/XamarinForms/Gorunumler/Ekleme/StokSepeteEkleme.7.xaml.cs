@@ -1,14 +1,5 @@
-using Fenvelia.Mikro.AppFormBase;
-using Fenvelia.Mikro.AppFormBase.Utils;
 using Fenvelia.Mikro.Evraklar;
-using Fenvelia.Mikro.Fiyatlandirma;
-using Fenvelia.Mikro.Genel;
-using Fenvelia.Mikro.MasaRestoran;
-using Fenvelia.Mikro.Metodlar.MetodKontrolleri;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Alanlar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Popuplar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Rapor;
 using Plugin.SimpleAudioPlayer;
 using System;
 using System.Globalization;
