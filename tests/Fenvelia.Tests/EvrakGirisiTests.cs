@@ -123,5 +123,17 @@ namespace Fenvelia.Tests
             Assert.Equal(3, evrak.GetSiparisler()[0].sip_miktar, 6);
             Assert.Equal(360, evrak.GetYekun(), 6);
         }
+        [Fact]
+        public void A_document_with_a_line_limit_refuses_the_line_past_it_and_keeps_its_totals()
+        {
+            Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.SatisFaturasi);
+            evrak.Parametreler.MaksimumSatirSayisi = 1;
+            Assert.Equal(enum_evrak_siparis_ekleme_sonuc.Basarili, evrak.AddUrun(new List<Stok> { Satir("S6", 1, 50, 0) }, false, null));
+
+            Assert.Equal(enum_evrak_siparis_ekleme_sonuc.maksimum_satir_sayisina_ulasildi, evrak.AddUrun(new List<Stok> { Satir("S7", 1, 70, 0) }, true, null));
+
+            Assert.Equal(new[] { "S6" }, evrak.GetStokHareketleri().Select(h => h.sth_stok_kod));
+            Assert.Equal(50, evrak.GetYekun(), 6);
+        }
     }
 }
