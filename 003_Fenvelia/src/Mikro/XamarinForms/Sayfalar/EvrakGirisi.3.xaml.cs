@@ -11,6 +11,15 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class EvrakGirisi : ContentPage
     {
+        /// <summary>
+        /// The beep of a refused scan; StokSepeteEkleme takes the same player from CrossSimpleAudioPlayer.Current.
+        /// </summary>
+        Plugin.SimpleAudioPlayer.ISimpleAudioPlayer player = Plugin.SimpleAudioPlayer.CrossSimpleAudioPlayer.Current;
+        /// <summary>
+        /// Whether the unified barcode picker is scanning for this page; then it is started again after each add.
+        /// </summary>
+        bool ScanditAcik;
+
         public string GetAutosaveFileNameWithPath()
         {
             string EvrakTip = ((int)(_evrak.evraktipi)).ToString();

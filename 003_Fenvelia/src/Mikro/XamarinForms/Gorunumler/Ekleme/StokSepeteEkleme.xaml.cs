@@ -21,6 +21,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
     public partial class StokSepeteEkleme : PopupGorunumBase
     {
         public event StokSecimiHandler OnStokSepeteEkle;
+        Stoklar.StokSepeteEklemeSettings _settings;
+        Fenvelia.Mikro.Evraklar.Evrak _evrak;
+        Stok _stok;
+        bool _gizligoster;
+        string KurusHaneSayisi;
+        ISimpleAudioPlayer player;
         public StokSepeteEkleme(ContentPage parent_page, AbsoluteLayout parent_view, Stoklar.StokSepeteEklemeSettings settings, Fenvelia.Mikro.Evraklar.Evrak evrak, string stokkodu, int birim_pntr,
             List<BEDEN_HAREKETLERI> renk_beden_hareketleri, string parti_kodu, int lot_no, List<STOK_SERINO_TANIMLARI> seri_nolari, double Miktar, string barkod)
         {
