@@ -54,4 +54,54 @@ namespace Fenvelia.Tests
             Assert.Equal("Sube Kasa", secilen.Single().kas_isim);
         }
     }
+    /// <summary>
+    /// A quantity entered by formula (StokSepeteEkleme opens it for a stock whose quantity is measured): the user's
+    /// settings say which measures show and how each one joins the running result.
+    /// </summary>
+    [Collection("AppBase")]
+    public class FormulleMiktarGirisiPageTests
+    {
+        static T Alan<T>(object gorunum, string isim)
+        {
+            return (T)gorunum.GetType().GetField(isim, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(gorunum);
+        }
+
+        [Fact]
+        public void The_measures_typed_join_by_the_user_settings_and_confirming_hands_back_the_quantity()
+        {
+            Android.OS.Looper.PrepareMainLooper();
+            Forms.Init(new Android.App.Activity(), null);
+            // The phone is Turkish: the page reads a typed "1.5" as 1,5.
+            var kultur = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici("ali");
+                // Length times width, less the waste: measure 2 multiplies, measure 3 subtracts, 4 and 5 stay out.
+                AppBase.KullaniciParametreleri._GetParametre("FormulMiktarIslem2").Deger = ((int)Mikro.Enumler.enum_formul_miktar_islem_tipi.Carpma).ToString();
+                AppBase.KullaniciParametreleri._GetParametre("FormulMiktarIslem3").Deger = ((int)Mikro.Enumler.enum_formul_miktar_islem_tipi.Cikarma).ToString();
+
+                var anayapi = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = anayapi };
+                var giris = new FormulleMiktarGirisi(sayfa, anayapi, new FormulleMiktarGirisiSettings { Tag = "miktar" }, 2, 1, 0, 9, 9);
+                double sonuc = -1;
+                string tag = null;
+                giris.OnChanged += (sender, t, o1, o2, o3, o4, o5, miktar) => { tag = t; sonuc = miktar; };
+                giris.Show();
+                Assert.Equal("2", Alan<Label>(giris, "l_miktar_sonuc").Text);
+
+                Alan<Entry>(giris, "e_olcu2").Text = "1.5";
+                Alan<Entry>(giris, "e_olcu3").Text = "0.25";
+                Assert.Equal("2,75", Alan<Label>(giris, "l_miktar_sonuc").Text);
+
+                ((IButtonController)Alan<Button>(giris, "b_onayla")).SendClicked();
+                Assert.Equal("miktar", tag);
+                Assert.Equal(2.75, sonuc, 6);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = kultur;
+            }
+        }
+    }
 }
