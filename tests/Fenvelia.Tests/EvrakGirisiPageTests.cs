@@ -104,4 +104,53 @@ namespace Fenvelia.Tests
             }
         }
     }
+    /// <summary>
+    /// The invoice a return belongs to, picked from the phone's own records of the customer (FaturaSecimi offline).
+    /// </summary>
+    [Collection("AppBase")]
+    public class FaturaSecimiPageTests
+    {
+        static T Alan<T>(object gorunum, string isim)
+        {
+            return (T)gorunum.GetType().GetField(isim, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(gorunum);
+        }
+
+        [Fact]
+        public void Picking_the_invoice_of_a_return_lists_the_customers_invoices_newest_first_and_hands_back_the_ticked_one()
+        {
+            Android.OS.Looper.PrepareMainLooper();
+            Forms.Init(new Android.App.Activity(), null);
+            var db = EvrakTestVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici("ali");
+            EvrakTestVeritabani.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2) VALUES ('120.01','Yildiz Market',''),('120.02','Deniz Gida','')");
+            foreach (var (no, seri, sira, tarih, tip, cari) in new[] {
+                (1, "A", 1, "2026-11-02", 2, "120.01"), (2, "A", 2, "2026-12-01", 2, "120.01"),
+                (3, "A", 3, "2026-12-05", 2, "120.02"), (4, "T", 1, "2026-12-06", 0, "120.01") })
+                EvrakTestVeritabani.Calistir(db, "INSERT INTO CARI_HESAP_HAREKETLERI (cha_RECid_RECno,cha_evrakno_seri,cha_evrakno_sira,cha_tarihi,cha_evrak_tip,cha_kod) VALUES (@no,@seri,@sira,@tarih,@tip,@cari)",
+                    ("@no", no), ("@seri", seri), ("@sira", sira), ("@tarih", tarih), ("@tip", tip), ("@cari", cari));
+
+            var anayapi = new AbsoluteLayout();
+            var sayfa = new ContentPage { Content = anayapi };
+            var ayarlar = new Mikro.Fatura.FaturaSecimiSettings { evrak_tip = Mikro.CariHesapHareket.enum_cha_evrak_tip.Satis_Faturasi, MultiSelect = true, Tag = "iade" };
+            var secim = new FaturaSecimi(sayfa, anayapi, ayarlar, "120.01");
+            List<Mikro.Evraklar.GenelEvrakListItem> secilen = null;
+            secim.OnFaturaSelected += (sender, tag, liste) => secilen = liste;
+            secim.Show();
+
+            var lv_liste = Alan<ListView>(secim, "lv_liste");
+            var satirlar = lv_liste.ItemsSource.Cast<Mikro.Evraklar.GenelEvrakListItem>().ToList();
+            Assert.Equal(new[] { 2, 1 }, satirlar.Select(f => f.cha_evrakno_sira));
+            Assert.Equal("Yildiz Market", satirlar[0].cari_unvan1);
+
+            // The person ticks the older invoice, then taps the picker's confirm mark.
+            lv_liste.SelectedItem = satirlar[1];
+            Assert.Null(lv_liste.SelectedItem);
+            var onayla = Alan<Image>(Alan<object>(secim, "v_navigasyon"), "i_onayla");
+            Assert.True(onayla.IsVisible);
+            foreach (var tap in onayla.GestureRecognizers.OfType<TapGestureRecognizer>())
+                tap.SendTapped(onayla);
+
+            Assert.Equal(new[] { 1 }, secilen.Select(f => f.cha_evrakno_sira));
+        }
+    }
 }

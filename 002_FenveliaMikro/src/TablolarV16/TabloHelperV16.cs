@@ -167,6 +167,7 @@ namespace Fenvelia.Mikro.TablolarV16
                 },
                 Fieldlar = {
                     new FieldV16("cha_Guid", SqlDbType.UniqueIdentifier, enum_SqliteDataType.BLOB),
+                    new FieldV16("cha_RECid_RECno", SqlDbType.Int, enum_SqliteDataType.INTEGER),
                     new FieldV16("cha_tarihi", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
                     new FieldV16("cha_vade", SqlDbType.DateTime, enum_SqliteDataType.TEXT),
                     new FieldV16("cha_evrakno_seri", SqlDbType.Text, enum_SqliteDataType.TEXT),
