@@ -39,10 +39,10 @@ namespace Fenvelia.Tests
             Evrak evrak = SatisFaturasi(1, 30);
             Stok stok = Urun("S1", 4, 50);
             var bf = stok.ekleme_bilgileri.BirimFiyat;
-            bf.Iskonto_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde; bf.Iskonto_1_YuzdeVeyaMiktar = 10; // 200 * 10% = 20
-            bf.Iskonto_2_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde; bf.Iskonto_2_YuzdeVeyaMiktar = 10;  // 180 * 10% = 18
-            bf.Iskonto_3_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BirimTutar; bf.Iskonto_3_YuzdeVeyaMiktar = 1;           // 4 * 1 = 4
-            bf.Iskonto_4_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.ToplamTutar; bf.Iskonto_4_YuzdeVeyaMiktar = 8;          // 8 for the line
+            bf.Iskonto_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde; bf.Iskonto_1_YuzdeVeyaMiktar = 10; // 200 * 10% = 20
+            bf.Iskonto_2_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde; bf.Iskonto_2_YuzdeVeyaMiktar = 10;  // 180 * 10% = 18
+            bf.Iskonto_3_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BirimTutar; bf.Iskonto_3_YuzdeVeyaMiktar = 1;           // 4 * 1 = 4
+            bf.Iskonto_4_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.ToplamTutar; bf.Iskonto_4_YuzdeVeyaMiktar = 8;          // 8 for the line
 
             Assert.Equal(enum_evrak_siparis_ekleme_sonuc.Basarili, evrak.AddUrun(stok, evrak.KaynakDepo));
 

@@ -12,7 +12,8 @@ namespace Fenvelia.Tests
     /// <summary>
     /// The document's basket totals as the entry pages show them (EvrakGirisiKayit reads GetAraToplam,
     /// GetIskontoTutari, GetKdvTutari and GetYekun): each line's discounts in order, then its expenses,
-    /// then tax by the line's tax pointer, and the document's currency turned into the main one.
+    /// then tax by the line's tax pointer. (EvrakBelgeTests has the four discount kinds on an invoice, the
+    /// currency, merged lines and the line limit.)
     /// </summary>
     public class EvrakToplamTests
     {
@@ -40,9 +41,9 @@ namespace Fenvelia.Tests
             Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.AlinanSiparis);
             Stok stok = Satir("S1", 2, 100, 1);
             var bf = stok.ekleme_bilgileri.BirimFiyat;
-            bf.Iskonto_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
+            bf.Iskonto_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
             bf.Iskonto_1_YuzdeVeyaMiktar = 10;
-            bf.Iskonto_2_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde;
+            bf.Iskonto_2_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde;
             bf.Iskonto_2_YuzdeVeyaMiktar = 10;
 
             Assert.Equal(enum_evrak_siparis_ekleme_sonuc.Basarili, evrak.AddUrun(stok, new Depo { dep_no = 1 }));
@@ -57,23 +58,13 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
-        public void Amount_discounts_count_per_unit_or_once_for_the_line_and_an_unknown_tax_pointer_taxes_nothing()
+        public void A_line_whose_tax_pointer_is_not_in_the_tax_table_is_not_taxed()
         {
             Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.SatisFaturasi);
-            Stok stok = Satir("S2", 2, 100, 7);
-            var bf = stok.ekleme_bilgileri.BirimFiyat;
-            bf.Iskonto_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BirimTutar;
-            bf.Iskonto_1_YuzdeVeyaMiktar = 5;
-            bf.Iskonto_2_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.ToplamTutar;
-            bf.Iskonto_2_YuzdeVeyaMiktar = 7;
+            evrak.AddUrun(Satir("S2", 2, 100, 7), null);
 
-            evrak.AddUrun(stok, null);
-
-            var satir = evrak.GetStokHareketleri().Single();
-            Assert.Equal(10, satir.sth_iskonto1, 6);    // 5 for each of the 2 units
-            Assert.Equal(7, satir.sth_iskonto2, 6);     // 7 for the whole line
             Assert.Equal(0, evrak.GetKdvTutari(), 6);
-            Assert.Equal(183, evrak.GetYekun(), 6);
+            Assert.Equal(200, evrak.GetYekun(), 6);
         }
 
         [Fact]
@@ -82,9 +73,9 @@ namespace Fenvelia.Tests
             Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.SatisFaturasi);
             Stok stok = Satir("S3", 1, 100, 1);
             var bf = stok.ekleme_bilgileri.BirimFiyat;
-            bf.Iskonto_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
+            bf.Iskonto_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
             bf.Iskonto_1_YuzdeVeyaMiktar = 50;
-            bf.Masraf_1_UygulamaSekli = enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
+            bf.Masraf_1_UygulamaSekli = (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde;
             bf.Masraf_1_YuzdeVeyaMiktar = 10;
 
             evrak.AddUrun(stok, null);
@@ -92,48 +83,6 @@ namespace Fenvelia.Tests
             Assert.Equal(5, evrak.GetMasrafTutari(), 6);   // 10 % of the discounted 50
             Assert.Equal(11, evrak.GetKdvTutari(), 6);     // 20 % of 55
             Assert.Equal(66, evrak.GetYekun(), 6);
-        }
-
-        [Fact]
-        public void A_foreign_currency_document_shows_its_totals_in_the_main_currency_by_its_rate()
-        {
-            Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.AlinanSiparis);
-            evrak.dovizcinsi = 1;
-            evrak.kur.dov_fiyat = 30;
-            evrak.AddUrun(Satir("S4", 1, 10, 0), null);
-
-            Assert.Equal(10, evrak.GetYekunDovizli(), 6);
-            Assert.Equal(300, evrak.GetYekun(), 6);
-
-            evrak.dovizcinsi = 0;
-            Assert.Equal(10, evrak.GetYekun(), 6);
-        }
-
-        [Fact]
-        public void A_stock_marked_to_merge_adds_to_its_line_and_the_line_is_totalled_again()
-        {
-            Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.AlinanSiparis);
-            evrak.AddUrun(Satir("S5", 1, 100, 1), null);
-            Stok tekrar = Satir("S5", 2, 100, 1);
-            tekrar.ekleme_bilgileri.SatirBirlestir = true;
-
-            evrak.AddUrun(tekrar, null);
-
-            Assert.Single(evrak.GetSiparisler());
-            Assert.Equal(3, evrak.GetSiparisler()[0].sip_miktar, 6);
-            Assert.Equal(360, evrak.GetYekun(), 6);
-        }
-        [Fact]
-        public void A_document_with_a_line_limit_refuses_the_line_past_it_and_keeps_its_totals()
-        {
-            Evrak evrak = YeniEvrak(enum_GenelEvrakTipleri.SatisFaturasi);
-            evrak.Parametreler.MaksimumSatirSayisi = 1;
-            Assert.Equal(enum_evrak_siparis_ekleme_sonuc.Basarili, evrak.AddUrun(new List<Stok> { Satir("S6", 1, 50, 0) }, false, null));
-
-            Assert.Equal(enum_evrak_siparis_ekleme_sonuc.maksimum_satir_sayisina_ulasildi, evrak.AddUrun(new List<Stok> { Satir("S7", 1, 70, 0) }, true, null));
-
-            Assert.Equal(new[] { "S6" }, evrak.GetStokHareketleri().Select(h => h.sth_stok_kod));
-            Assert.Equal(50, evrak.GetYekun(), 6);
         }
     }
 }
