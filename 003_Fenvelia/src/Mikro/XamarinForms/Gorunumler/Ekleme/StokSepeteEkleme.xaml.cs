@@ -3,18 +3,9 @@ using Fenvelia.Mikro.BedenHareketleri;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
-using Fenvelia.Mikro.Evraklar.AnaEvrakBaglama;
-using Fenvelia.Mikro.Evraklar.EvrakToolbar;
-using Fenvelia.Mikro.Evraklar.Evrakmikroaktarma;
-using Fenvelia.Mikro.JsonObjects;
-using Fenvelia.Mikro.JsonObjects.FS;
-using Fenvelia.Mikro.JsonObjects.fuji;
-using Fenvelia.Mikro.Roots;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
-using Fenvelia.Mikro.Stoklar.StokParti;
 using Fenvelia.Mikro.Stoklar.StokSerino;
-using Fenvelia.Mikro.Utilities;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Newtonsoft.Json;
 using Plugin.SimpleAudioPlayer;
@@ -30,6 +21,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
     public partial class StokSepeteEkleme : PopupGorunumBase
     {
         public event StokSecimiHandler OnStokSepeteEkle;
+        Stoklar.StokSepeteEklemeSettings _settings;
+        Fenvelia.Mikro.Evraklar.Evrak _evrak;
+        Stok _stok;
+        bool _gizligoster;
+        string KurusHaneSayisi;
+        ISimpleAudioPlayer player;
         public StokSepeteEkleme(ContentPage parent_page, AbsoluteLayout parent_view, Stoklar.StokSepeteEklemeSettings settings, Fenvelia.Mikro.Evraklar.Evrak evrak, string stokkodu, int birim_pntr,
             List<BEDEN_HAREKETLERI> renk_beden_hareketleri, string parti_kodu, int lot_no, List<STOK_SERINO_TANIMLARI> seri_nolari, double Miktar, string barkod)
         {
