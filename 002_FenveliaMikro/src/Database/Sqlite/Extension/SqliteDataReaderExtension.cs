@@ -21,7 +21,7 @@ namespace Fenvelia.Mikro.Database.Sqlite.Extension
 
         public static double GetSafeDouble(this SqliteDataReader reader, int index)
         {
-            return reader.IsDBNull(index) ? 0 : Convert.ToDouble(reader.GetValue(index), CultureInfo.InvariantCulture);
+            return reader.IsDBNull(index) ? 0 : reader.GetDouble(index);
         }
 
         public static DateTime GetSafeDateTime(this SqliteDataReader reader, int index)
