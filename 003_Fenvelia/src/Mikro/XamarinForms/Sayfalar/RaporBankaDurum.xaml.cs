@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Fenvelia.Mikro.Bankalar;
-using Fenvelia.Mikro.CariHesap;
+// using Fenvelia.Mikro.CariHesap; (names no namespace of the tree)
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.Enumler;
-using Fenvelia.Mikro.Erisim;
+// using Fenvelia.Mikro.Erisim; (names no namespace of the tree)
 using Fenvelia.Mikro.Rapor.Genel;
 using Fenvelia.Mikro.Senkronizasyon;
-using Fenvelia.Mikro.Sifredegistir;
+// using Fenvelia.Mikro.Sifredegistir; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;

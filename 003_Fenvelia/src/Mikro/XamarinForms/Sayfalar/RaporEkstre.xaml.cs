@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Fenvelia.Mikro.CariHesapHareket;
-using Fenvelia.Mikro.Erisim;
+// using Fenvelia.Mikro.Erisim; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;

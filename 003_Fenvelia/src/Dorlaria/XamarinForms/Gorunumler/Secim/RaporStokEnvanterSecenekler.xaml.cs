@@ -1,9 +1,9 @@
 using Fenvelia.Mikro.Rapor.Genel;
-using Fenvelia.Mikro.Rapor.KarZarar;
+// using Fenvelia.Mikro.Rapor.KarZarar; (names no namespace of the tree)
 using Fenvelia.Mikro.Rapor.StokEnvanter;
-using Fenvelia.Mikro.Services;
+// using Fenvelia.Mikro.Services; (names no namespace of the tree)
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Liste.ItemTemplate;
+// using Fenvelia.Mikro.XamarinForms.Gorunumler.Liste.ItemTemplate; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Acr.UserDialogs;
 using System;
