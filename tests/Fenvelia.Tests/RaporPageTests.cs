@@ -158,5 +158,183 @@ namespace Fenvelia.Tests
                 Assert.StartsWith("1.550,00", host.Text("l_tutar1"));   // (1000 - 100) + 400 + 250
             }
         }
+
+        [Fact]
+        public void Stock_sales_of_a_period_without_movements_show_an_empty_report()
+        {
+            using (var host = Oturum(("RaporStokSatisToplamTutar1Goster", "1")))
+            {
+                SatisHareketleri();
+                StokSatisAc(host, SatisSecenekleri(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31, 23, 59, 59)));
+
+                host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
+                Assert.Empty(host.Rows("lv_liste"));
+                Assert.StartsWith("0,00", host.Text("l_tutar1"));
+                Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "0"), host.Text("l_toplamlar"));
+            }
+        }
+
+        [Fact]
+        public void A_stock_row_opens_its_sales_grouped_by_customer()
+        {
+            using (var host = Oturum(("RaporStokSatisGruplandirabilir", "1"), ("RaporStokSatisToplamTutar1Goster", "1")))
+            {
+                SatisHareketleri();
+                var ilk = StokSatisAc(host, SatisSecenekleri(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59)));
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
+
+                host.Row("lv_liste", 0);   // Elma
+                PopupSatiri(host, Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(enum_gruplandirma_secenekleri.Cari));
+
+                host.WaitFor(() => host.Page != ilk && host.Page is RaporStokSatis, "the drill-down page");
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the customers of Elma");
+                Assert.Equal(" / Elma", host.Text("l_path"));
+                var satirlar = host.Rows("lv_liste");
+                Assert.Contains("Bir", satirlar[0]);
+                Assert.Contains("İki", satirlar[1]);
+                Assert.StartsWith("1.300,00", host.Text("l_tutar1"));   // Armut's 250 stays out
+            }
+        }
+
+        [Fact]
+        public void A_report_is_shared_as_a_file()
+        {
+            using (var host = Oturum())
+            {
+                SatisHareketleri();
+                StokSatisAc(host, SatisSecenekleri(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59)));
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
+
+                host.Tap("i_ayarlar");
+                PopupSatiri(host, AppResource.genel_csv_paylas);
+
+                string dosya = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_stok_satis.csv");
+                host.WaitFor(() => File.Exists(dosya), "the shared file");
+                string icerik = File.ReadAllText(dosya);
+                Assert.Contains("Elma", icerik);
+                Assert.Contains("Armut", icerik);
+            }
+        }
+
+        // ---- stock inventory, orders, collections ----
+
+        [Fact]
+        public void Stock_inventory_lists_the_stock_on_hand_per_warehouse()
+        {
+            using (var host = Oturum(("RaporStokEnvanterToplamMiktar1Goster", "1")))
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_STOK_HAREKETLERI_OZET(), TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
+                Sql("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
+                string ekle = "INSERT INTO STOK_HAREKETLERI_OZET (sho_RECno,sho_StokKodu,sho_Depo,sho_GirisNormal,sho_GirisIade,sho_CikisNormal,sho_CikisIade,sho_Maliyet_Ana_Giris,sho_Maliyet_Ana_Cikis) VALUES ";
+                Sql(ekle + "(1,'A',1,100,2,30,0,5000,1500)");
+                Sql(ekle + "(2,'A',2,10,0,0,0,600,0)");
+                Sql(ekle + "(3,'B',1,5,0,5,0,100,100)");
+
+                var secenekler = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri
+                {
+                    gruplandirma_secenegi = enum_stok_envanter_gruplandirma_secenekleri.Stok,
+                };
+                Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonuc sonuc = null; Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonucHam ham = null;
+                var rapor = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterOlusturTask();
+                rapor.OnRaporStokEnvanterOlusturTaskBitti += (o, s, h, sec, c) => { Assert.Equal("", c); sonuc = s; ham = h; };
+                rapor.Baslat(secenekler);
+                Ac(host, () => new RaporStokEnvanter(sonuc, ham, secenekler, ""));
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the report rows");
+                Assert.Contains("Elma", host.Rows("lv_liste")[0]);   // Armut is sold out
+                Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "1"), host.Text("l_toplamlar"));
+            }
+        }
+
+        [Fact]
+        public void Stock_orders_list_what_still_waits_for_delivery()
+        {
+            using (var host = Oturum())
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER(), TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
+                Sql("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
+                string ekle = "INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_stok_kod,sip_musteri_kod,sip_depono,sip_miktar,sip_teslim_miktar,sip_kapat_fl,sip_tutar,sip_iskonto_1,sip_vergi,sip_doviz_cinsi,sip_doviz_kuru) VALUES ";
+                Sql(ekle + "('2024-03-01 00:00:00',0,'A','C1',1,10,4,0,1000,100,0,0,1)");  // 6 waiting
+                Sql(ekle + "('2024-03-03 00:00:00',0,'B','C1',1,3,3,0,300,0,0,0,1)");      // delivered
+
+                var secenekler = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri
+                {
+                    tarih_cinsi = enum_tarih_cinsi.OzelTarih,
+                    baslangic_tarihi = new DateTime(2024, 3, 1),
+                    bitis_tarihi = new DateTime(2024, 3, 31),
+                    teslim_durumu = enum_siparis_teslim_durumu_secenekleri.Bekleyen,
+                    miktar1_secenek = enum_siparis_miktar_secenekleri.BekleyenMiktar,
+                    tutar1_secenek = enum_siparis_tutar_secenekleri.Bekleyen_NetTutar,
+                };
+                Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSonuc sonuc = null; Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSonucHam ham = null;
+                var rapor = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisOlusturTask();
+                rapor.OnRaporStokSiparisOlusturTaskBitti += (o, s, h, sec, c) => { Assert.Equal("", c); sonuc = s; ham = h; };
+                rapor.Baslat(secenekler);
+                Ac(host, () => new RaporStokSiparis(sonuc, ham, secenekler, ""));
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the report rows");
+                Assert.Contains("Elma", host.Rows("lv_liste")[0]);
+                Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "1"), host.Text("l_toplamlar"));
+            }
+        }
+
+        [Fact]
+        public void Collections_due_list_each_customer_with_what_is_left_to_collect()
+        {
+            using (var host = Oturum())
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
+                Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
+                string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
+                Sql(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");
+                Sql(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");
+                Sql(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");   // a payment of 150
+                Sql(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',0)");
+
+                var secenekler = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20 };
+                Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc sonuc = null; Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam ham = null;
+                var rapor = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask();
+                rapor.OnRaporYapilacakTahsilatlarOlusturTaskBitti += (o, s, h, sec, c) => { Assert.Equal("", c); sonuc = s; ham = h; };
+                rapor.Baslat(secenekler);
+                Ac(host, () => new RaporYapilacakTahsilatlar(sonuc, ham, secenekler, ""));
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
+                var satirlar = host.Rows("lv_liste");
+                Assert.Contains("Bir", satirlar[0]);
+                Assert.Contains("150,00", satirlar[0]);   // 100 + 200 - 150
+                Assert.Contains("İki", satirlar[1]);
+                Assert.StartsWith("230,00", host.Text("l_tutar1"));
+            }
+        }
+
+        // ---- the representative's day ----
+
+        [Fact]
+        public void The_representatives_day_is_printed_on_the_dot_matrix_printer()
+        {
+            using (var yazici = new Printer.DotMatrixPrinter(0))
+            using (var host = Oturum(("CariPersonelKodu", "P1"), ("YazdirmaTemsilciGunlukRaporuBluetoothAygitIsmi", "Yazici")))
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(),
+                    TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
+                Sql("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
+                Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('C1','Bir','P1')");
+                Sql("INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_stok_kod,sip_musteri_kod,sip_miktar,sip_tutar,sip_vergi) " +
+                    "VALUES ('" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:00:00',0,0,'A',1,'S','C1',1,500,90)");
+                Android.Bluetooth.BluetoothAdapter.Pair("Yazici", yazici.Address);
+
+                Ac(host, () => new RaporTemsilciGunluk());
+                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the representative's row");
+                Assert.Contains("Ali", host.Rows("lv_liste")[0]);
+
+                host.Tap("i_ayarlar");
+                PopupSatiri(host, AppResource.genel_yazdir_nokta_vuruslu);
+
+                host.WaitFor(() => yazici.Jobs > 0 && yazici.Received.Length > 0, "the printout");
+                string cikti = System.Text.Encoding.Latin1.GetString(yazici.Received);
+                Assert.Contains("Ali", cikti);
+                Assert.Contains("590", cikti);
+            }
+        }
     }
 }
