@@ -319,8 +319,8 @@ namespace Fenvelia.Tests
                     TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
                 Sql("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
                 Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('C1','Bir','P1')");
-                Sql("INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_stok_kod,sip_musteri_kod,sip_miktar,sip_tutar,sip_vergi) " +
-                    "VALUES ('" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:00:00',0,0,'A',1,'S','C1',1,500,90)");
+                Sql("INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_stok_kod,sip_musteri_kod,sip_miktar,sip_tutar,sip_iskonto_1,sip_iskonto_2,sip_iskonto_3,sip_iskonto_4,sip_iskonto_5,sip_iskonto_6,sip_vergi) " +
+                    "VALUES ('" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:00:00',0,0,'A',1,'S','C1',1,500,0,0,0,0,0,0,90)");
                 Android.Bluetooth.BluetoothAdapter.Pair("Yazici", yazici.Address);
 
                 Ac(host, () => new RaporTemsilciGunluk());
@@ -330,10 +330,10 @@ namespace Fenvelia.Tests
                 host.Tap("i_ayarlar");
                 PopupSatiri(host, AppResource.genel_yazdir_nokta_vuruslu);
 
-                host.WaitFor(() => yazici.Jobs > 0 && yazici.Received.Length > 0, "the printout");
-                string cikti = System.Text.Encoding.Latin1.GetString(yazici.Received);
-                Assert.Contains("Ali", cikti);
-                Assert.Contains("590", cikti);
+                string Cikti() => System.Text.Encoding.Latin1.GetString(yazici.Received);
+                host.WaitFor(() => Cikti().Contains("Siparis"), "the printout");
+                Assert.Contains("(P1) Ali Kaya", Cikti());
+                Assert.Matches(@"Siparis \(1\) +590,00", Cikti());   // 500 and its 90 tax
             }
         }
     }
