@@ -197,6 +197,32 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void The_report_options_regroup_the_stock_sales_by_customer()
+        {
+            using (var host = Oturum(("RaporStokSatisToplamTutar1Goster", "1"), ("RaporStokSatisSatirTutar1Goster", "1")))
+            {
+                SatisHareketleri();
+                var secenekler = SatisSecenekleri(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59));
+                secenekler.degistirebilir_gruplandirma_secenegi = true;
+                StokSatisAc(host, secenekler);
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
+
+                host.Tap("i_ayarlar");
+                PopupSatiri(host, AppResource.genel_ayarlar);
+                host.Tap("l_gruplama");
+                PopupSatiri(host, AppResource.enum_gruplandirma_secenekleri_Cari);
+                Assert.Equal(AppResource.enum_gruplandirma_secenekleri_Cari, host.Text("l_gruplama"));
+                host.Tap("b_rapor_olustur");
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2 && host.Rows("lv_liste")[0].Contains("Bir"), "the rows per customer");
+                Assert.Contains("İki", host.Rows("lv_liste")[1]);
+                Assert.Contains("900,00", host.Rows("lv_liste")[0]);   // Bir: 1000 less 100 discount
+                Assert.Contains("650,00", host.Rows("lv_liste")[1]);   // İki: 400 + 250
+                Assert.StartsWith("1.550,00", host.Text("l_tutar1"));
+            }
+        }
+
+        [Fact]
         public void A_report_is_shared_as_a_file()
         {
             using (var host = Oturum())
