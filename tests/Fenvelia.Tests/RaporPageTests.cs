@@ -304,31 +304,59 @@ namespace Fenvelia.Tests
             }
         }
 
+        static RaporYapilacakTahsilatlar TahsilatlarAc(AppHost host)
+        {
+            Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
+            Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
+            string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
+            Sql(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");
+            Sql(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");
+            Sql(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");   // a payment of 150
+            Sql(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',0)");
+
+            var secenekler = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20, degistirebilir_gruplandirma_secenegi = true };
+            Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc sonuc = null; Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam ham = null;
+            var rapor = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask();
+            rapor.OnRaporYapilacakTahsilatlarOlusturTaskBitti += (o, s, h, sec, c) => { Assert.Equal("", c); sonuc = s; ham = h; };
+            rapor.Baslat(secenekler);
+            var sayfa = Ac(host, () => new RaporYapilacakTahsilatlar(sonuc, ham, secenekler, ""));
+            host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
+            return sayfa;
+        }
+
         [Fact]
         public void Collections_due_list_each_customer_with_what_is_left_to_collect()
         {
             using (var host = Oturum())
             {
-                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
-                Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
-                string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
-                Sql(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");
-                Sql(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");
-                Sql(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");   // a payment of 150
-                Sql(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',0)");
+                TahsilatlarAc(host);
 
-                var secenekler = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20 };
-                Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc sonuc = null; Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam ham = null;
-                var rapor = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarOlusturTask();
-                rapor.OnRaporYapilacakTahsilatlarOlusturTaskBitti += (o, s, h, sec, c) => { Assert.Equal("", c); sonuc = s; ham = h; };
-                rapor.Baslat(secenekler);
-                Ac(host, () => new RaporYapilacakTahsilatlar(sonuc, ham, secenekler, ""));
-
-                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
                 var satirlar = host.Rows("lv_liste");
                 Assert.Contains("Bir", satirlar[0]);
                 Assert.Contains("150,00", satirlar[0]);   // 100 + 200 - 150
                 Assert.Contains("İki", satirlar[1]);
+                Assert.StartsWith("230,00", host.Text("l_tutar1"));
+            }
+        }
+
+        [Fact]
+        public void The_collection_options_regroup_what_is_due_by_month()
+        {
+            using (var host = Oturum())
+            {
+                TahsilatlarAc(host);
+
+                host.Tap("i_ayarlar");
+                PopupSatiri(host, AppResource.genel_ayarlar);
+                host.Tap("l_gruplama");
+                PopupSatiri(host, RaporHelper.GetTahsilatGruplamaSecenekleriList()[1]);
+                host.Tap("b_rapor_olustur");
+
+                // C2's 80 falls due on 1 February, C1's 150 is left on the debit due on 15 March.
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2 && host.Rows("lv_liste")[0].Contains("2024"), "the rows per month");
+                var satirlar = host.Rows("lv_liste");
+                Assert.Contains("80,00", Assert.Single(satirlar, r => r.Contains("(2024.02)")));
+                Assert.Contains("150,00", Assert.Single(satirlar, r => r.Contains("(2024.03)")));
                 Assert.StartsWith("230,00", host.Text("l_tutar1"));
             }
         }
