@@ -392,3 +392,25 @@ namespace Fenvelia.Tests
         }
     }
 }
+
+namespace Fenvelia.Tests
+{
+    /// <summary>The date presets of the collections options (GenelUtility.GetTarihCinsi).</summary>
+    public class RaporTarihCinsiTests
+    {
+        [Fact]
+        public void Last_week_runs_from_Monday_to_Sunday_and_coming_days_count_today()
+        {
+            DateTime bugun = DateTime.Today;
+            DateTime pazartesi = Fenvelia.Mikro.Utility.GenelUtility.GetTarihCinsi(enum_tarih_cinsi.GecenHafta, true);
+            DateTime pazar = Fenvelia.Mikro.Utility.GenelUtility.GetTarihCinsi(enum_tarih_cinsi.GecenHafta, false);
+            Assert.Equal(DayOfWeek.Monday, pazartesi.DayOfWeek);
+            Assert.Equal(DayOfWeek.Sunday, pazar.DayOfWeek);
+            Assert.Equal(pazartesi.AddDays(6), pazar.Date);
+            Assert.True(pazar < bugun && bugun <= pazar.AddDays(7), "last week ends before this week's Monday");
+
+            Assert.Equal(bugun, Fenvelia.Mikro.Utility.GenelUtility.GetTarihCinsi(enum_tarih_cinsi.Gelecek30Gun, true));
+            Assert.Equal(bugun.AddDays(29), Fenvelia.Mikro.Utility.GenelUtility.GetTarihCinsi(enum_tarih_cinsi.Gelecek30Gun, false).Date);
+        }
+    }
+}
