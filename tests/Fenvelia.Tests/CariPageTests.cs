@@ -1,0 +1,124 @@
+using System.Linq;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.TablolarV16;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The customer screens (issue 7), behind the licence check: the setup writes the company row and the
+    /// logged-in state as FirmaEkleme and Giris write them, creates the company's customer tables with the
+    /// code's own schemas (TabloHelperV16) and fills them as the update does, then Giris stays open.
+    /// </summary>
+    public class CariPageTests
+    {
+        const string Firma = "4711";
+        const string DbAdi = "MikroDB_V16_DEMO";
+        const string Kullanici = "SRV";
+
+        [Fact]
+        public void The_customer_list_shows_the_customers_and_a_search_narrows_it()
+        {
+            using (var host = OturumAc())
+            {
+                CariSecimiAc(host);
+                Assert.Equal(3, host.Rows("lv_liste").Count);
+
+                host.Type("e_arama", "market");
+                var satirlar = host.Rows("lv_liste");
+                Assert.Single(satirlar);
+                Assert.True(satirlar[0].Contains("Alfa Market"), satirlar[0]);
+
+                host.Type("e_arama", "");
+                Assert.Equal(3, host.Rows("lv_liste").Count);
+            }
+        }
+
+        /// <summary>
+        /// The person opens the customer choice, as AnaSayfa's customer entry does (AnaSayfa.2, not in the build
+        /// yet: the pop-up is shown on a page laid out as AnaSayfa's, an AbsoluteLayout "anayapi").
+        /// </summary>
+        internal static CariSecimi CariSecimiAc(AppHost host)
+        {
+            CariSecimi secim = null;
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                var anayapi = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = anayapi };
+                await host.Page.Navigation.PushAsync(sayfa, false);
+                // The settings as AnaSayfa.2 builds them from the user's parameters.
+                var ayarlar = new CariSecimiSettings();
+                ayarlar._ListelemeCariKoduGoster = AppBase.KullaniciParametreleri._GetParametre("ListelemeCariKoduGoster")._GetBoolean;
+                ayarlar._ListelemeCariIsmiGoster = AppBase.KullaniciParametreleri._GetParametre("ListelemeCariIsmiGoster")._GetBoolean;
+                ayarlar.SiralamaSekli = (CariSiralamaSekli)AppBase.KullaniciParametreleri._GetParametre("ListelemeCariSiralamaSekli")._GetInt;
+                ayarlar.GenislikYuzdesi = 95;
+                ayarlar.YukseklikYuzdesi = 95;
+                var acilan = new CariSecimi(sayfa, anayapi, ayarlar);
+                acilan.Show();
+                secim = acilan;
+            });
+            host.WaitFor(() => secim != null, "the customer list");
+            return secim;
+        }
+
+        /// <summary>
+        /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it); the
+        /// state Giris writes after a successful login; the company's customers.
+        /// </summary>
+        internal static AppHost OturumAc()
+        {
+            var host = AppHost.Start();
+            host.WaitForPage<Page>();
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
+            }
+            host.Restart();
+            var giris = host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            var db = AppBase.GetDbConnectionSync();
+            foreach (TabloV16 tablo in new[] { TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
+                TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER() })
+                tablo.TabloOlustur(db);
+            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES " +
+                "('120.01','Zeta Gida','','SRV'),('120.02','Alfa Market','','SRV'),('120.03','Beta Ltd','','SRV')");
+            Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES " +
+                "('120.01',1,'Izmir','SRV'),('120.02',1,'Ankara','SRV'),('120.03',1,'Bursa','SRV')");
+
+            // The user's settings as the update stores them: customer codes and names are shown in the lists.
+            foreach (string ad in new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" })
+                Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                    "VALUES ('" + System.Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','1')");
+            AppBase._KullaniciAdi = Kullanici;
+            AppBase._Sifre = "1";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+
+            return host;
+        }
+
+        internal static void Calistir(string sql)
+        {
+            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+}
