@@ -10,7 +10,7 @@ namespace Fenvelia.Mikro.Enumler
         /// "&lt;enum type&gt;_&lt;member&gt;" (as the pages read them, e.g. enum_tarih_cinsi_BuAy). A
         /// value with no entry shows its member name.
         /// </summary>
-        public static string EnumToLocalizedString(Enum deger)
+        public static string EnumToLocalizedString(this Enum deger)
         {
             if (deger == null)
                 return "";

@@ -52,6 +52,8 @@ namespace Fenvelia.Mikro.Evraklar
         /// Append new types after this member (40) to keep every stored number unchanged.
         /// </summary>
         SayimGirisiDepoFisi,
+        AlisTeklifi,
+        SatisTeklifi,
         /// <summary>
         /// The names the main menu (AnaSayfa) passes to AppBase.GetEvrakIsmi. Each names one of
         /// the types above and keeps its number.
@@ -80,6 +82,11 @@ namespace Fenvelia.Mikro.Evraklar
         sayim_sonuclari_giris_fisi = SayimSonuclariGirisFisi,
         firma_kasa_tahsilat_makbuzu = Tahsilat,
         firma_kasa_odeme_makbuzu = Tediye,
-        muhasebe_masraf_fisi = Masraf
+        muhasebe_masraf_fisi = Masraf,
+        // the names the customer statement (CariDetayiEkstreYeni) gives the kinds of its rows
+        Siparis = AlinanSiparis,
+        SatisSiparisi = AlinanSiparis,
+        AlisSiparit = VerilenSiparis,
+        Irsaliye = SatisIrsaliyesi
     }
 }

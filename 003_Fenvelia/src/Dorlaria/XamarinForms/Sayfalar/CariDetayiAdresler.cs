@@ -1,10 +1,8 @@
 using System.Linq;
 using Xamarin.Forms;
-using Fenvelia.Mikro.Kasiyer;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.Enums;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

@@ -4,7 +4,6 @@ using System.IO;
 
 using Acr.UserDialogs;
 
-using AppBase;
 
 using Fenvelia.Mikro.CariHesaplar.CariEkstresi;
 using Fenvelia.Mikro.CariHesapHareket;
@@ -16,11 +15,11 @@ using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Resources;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using static Fenvelia.Mikro.XamarinForms.AppBase;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
@@ -58,12 +57,12 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             settings.liste = new System.Collections.Generic.List<GenelList>();
             settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.BaslangicTarihiniDegistir).ToString(), AppResource.genel_baslangic_tarihini_degistir));
             settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.BitisTarihiniDegistir).ToString(), AppResource.genel_bitis_tarihini_degistir));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EPostaGonder).ToString(), AppResource.genel_eposta_gonder));            
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.YazdirirNoktaVurusluText).ToString(), "Yazdır (Nokta vuruşlu)"));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasPDF).ToString(), AppResource.genel_pdf_paylas));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasXLS).ToString(), AppResource.genel_xls_paylas));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasJPG).ToString(), AppResource.genel_jpg_paylas));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasCSV).ToString(), AppResource.genel_csv_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EpostaGonder).ToString(), AppResource.genel_eposta_gonder));            
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.NoktaVurusluYazdir).ToString(), "Yazdır (Nokta vuruşlu)"));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.pdf_paylas).ToString(), AppResource.genel_pdf_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.xls_paylas).ToString(), AppResource.genel_xls_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.jpg_paylas).ToString(), AppResource.genel_jpg_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.csv_paylas).ToString(), AppResource.genel_csv_paylas));
             settings.GenislikYuzdesi = 95;
             settings.YukseklikYuzdesi = 95;
             settings.AramaGoster = false;
@@ -95,22 +94,22 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 case enum_cari_ekstre_menu_secenekleri.BitisTarihiniDegistir:
                     _mainpage.CariEkstreBitisTarihiAc();
                     break;
-                case enum_cari_ekstre_menu_secenekleri.EPostaGonder:
+                case enum_cari_ekstre_menu_secenekleri.EpostaGonder:
                     EkstreMailGonder();
                     break;                
-                case enum_cari_ekstre_menu_secenekleri.YazdirirNoktaVurusluText:
+                case enum_cari_ekstre_menu_secenekleri.NoktaVurusluYazdir:
                     NoktaVurusluYazdir();
                     break;
-                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasPDF:
+                case enum_cari_ekstre_menu_secenekleri.pdf_paylas:
                     EkstrePaylas("pdf");
                     break;
-                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasXLS:
+                case enum_cari_ekstre_menu_secenekleri.xls_paylas:
                     EkstrePaylas("xls");
                     break;
-                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasJPG:
+                case enum_cari_ekstre_menu_secenekleri.jpg_paylas:
                     EkstrePaylas("jpg");
                     break;
-                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasCSV:
+                case enum_cari_ekstre_menu_secenekleri.csv_paylas:
                     EkstrePaylas("csv");
                     break;
                 default:
@@ -247,7 +246,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 }
                 // The document is marked as not yet sent to the server, so that edits made in the
                 // form are uploaded again.
-                evrakbilgileri.aktarimdurumu = enum_EvrakAktarimDurumu.SunucuyaHenuzGonderilmedi;
+                evrakbilgileri.aktarimdurumu = enum_EvrakAktarimDurumu.Aktarilacak;
                 // A sequence number of 0 means the record cannot be opened as a real document, so
                 // the form is not shown.
                 if (evrakbilgileri.EvrakNoSira == 0)

@@ -3,11 +3,9 @@ using Xamarin.Forms;
 using Newtonsoft.Json;
 
 using Fenvelia.Mikro;
-using Fenvelia.Mikro.Mesajlar;
 
 using Fenvelia.Mikro.XamarinForms.Gorunumler;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Mesajlar;
 using Acr.UserDialogs;
 using FFImageLoading.Forms;
 

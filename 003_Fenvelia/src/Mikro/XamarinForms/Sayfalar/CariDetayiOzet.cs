@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
+using CariTeminatBilgileri = Fenvelia.Mikro.CariHesaplar.CariTeminatBilgileri;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
@@ -3555,7 +3556,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         {
             OfflineEvrakV2 evrak = new OfflineEvrakV2();
 
-            evrak.AktarimDurumu = enum_EvrakAktarimDurumu.UPLOAD_EDILECEK;
+            evrak.AktarimDurumu = enum_EvrakAktarimDurumu.Aktarilacak;
             evrak.Tipi = Enumler.enum_AndroidAktarimTipi.CARI_YAZ_BOZ_TAHTASI;
 
             System.IO.MemoryStream ms = new System.IO.MemoryStream();

@@ -180,7 +180,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 AdresGuncelle.adr_gps_boylam = (float)position.Longitude;
 
                 OfflineEvrakV2 offlineevrak = new OfflineEvrakV2();
-                offlineevrak.AktarimDurumu = Evraklar.enum_EvrakAktarimDurumu.AktarimBekliyor;
+                offlineevrak.AktarimDurumu = Evraklar.enum_EvrakAktarimDurumu.Aktarilacak;
                 offlineevrak.Tipi = Enumler.enum_AndroidAktarimTipi.Cari_LokasyonGuncelle;
                 // The queued document holds the serialized address with the new coordinates, not
                 // just the coordinates.

@@ -7,9 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.CariHesaplar.CariYetkilileri;
-using Fenvelia.Mikro.CariHesaplarAdresler;
 using Xamarin.Forms.Maps;
-using Fenvelia.Mikro.ErpHesaplar.Adresler;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar
 {

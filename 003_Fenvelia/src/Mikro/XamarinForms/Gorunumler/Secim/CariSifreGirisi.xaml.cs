@@ -4,8 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Fenvelia.Mikro;
-using Fenvelia.Mikro.API;
-using Fenvelia.Mikro.API.Controller;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.CariHesaplar;
 
