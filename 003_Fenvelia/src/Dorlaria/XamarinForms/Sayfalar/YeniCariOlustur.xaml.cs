@@ -5,6 +5,7 @@ using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
+using CariYetkilileri = Fenvelia.Mikro.CariHesaplar.CariYetkilileri;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

@@ -1,13 +1,7 @@
 using Acr.UserDialogs;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
-using Fenvelia.Mikro.CariHesaplar.CariKasaHareketleri;
 using Fenvelia.Mikro.CariHesaplar.CariYetkilileri;
-using Fenvelia.Mikro.DepoHesaplar;
-using Fenvelia.Mikro.Enums;
-using Fenvelia.Mikro.OdemeHesaplar;
-using Fenvelia.Mikro.SiparisHesaplar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Popuplar;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;

@@ -15,7 +15,6 @@ using Xamarin.CommunityToolkit.Core;
 using Fenvelia.Mikro.CariHesaplar.CariBolgeleri;
 using Fenvelia.Mikro.Stoklar;
 using ZXing.Net.Mobile.Forms;
-using Fenvelia.Mikro.Evraklar.EvrakStandartlari;
 using Fenvelia.Mikro.Temsilciler;
 using Fenvelia.Mikro.OdemePlanlari;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
@@ -364,7 +363,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             // other writers of this document type if it ever changes.
             offlineevrak.Evrak = CariHesaplar.Cari.WriteToByteArray(_yeni_cari, 999);
             offlineevrak.YeniKayit = true;
-            offlineevrak.AktarimDurumu = enum_EvrakAktarimDurumu.YaziliyorKaydediliyor;
+            offlineevrak.AktarimDurumu = enum_EvrakAktarimDurumu.Aktarilacak;
             // A fresh connection is opened just for this write and closed again before navigating.
             // If the save throws, Close and Dispose are skipped, because they are not in a finally
             // block.

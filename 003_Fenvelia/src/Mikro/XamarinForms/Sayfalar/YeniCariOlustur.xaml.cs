@@ -1,8 +1,5 @@
 using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.DovizIslemleri;
-using Fenvelia.Mikro.FiyatIskontolar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.YardimciSiniflar;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -56,6 +53,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         Label l_sektor;
         Button b_onay;
 
+#if YENICARI_ESKI_KURUCU // repeats YeniCariOlustur.2's constructor, which builds the same form (prefix picker, currency labels) from the user's parameters
         public YeniCariOlustur()
         {
             InitializeComponent();
@@ -67,7 +65,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             l_dovizcinsi2.Text = Sabitler.SISTEM_PARA_BIRIMI;
             l_dovizcinsi3.Text = Sabitler.SISTEM_PARA_BIRIMI;
         }
+#endif
 
+#if YENICARI_ESKI_SURUM // another version of the page: OnSizeAllocated, OnAppearing, AlanlariDuzenle, Entry_TextChanged, OnDisappearing, b_onay_Clicked use Cihazlar, Tamsayilar, Sabitler, App and Cari fields (vergi_no, cari_adres1 ...) that stand nowhere; YeniCariOlustur.3's B_onay_Clicked saves the form
         double width, height;
         protected override void OnSizeAllocated(double width, double height)
         {
@@ -248,5 +248,6 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             }
             catch (Exception ex) { Cihazlar.Bildirim.Cikti("YeniCariOlustur OnDisappearing Hatası! <" + ex.Message + ">"); }
         }
+#endif
     }
 }
