@@ -1,4 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.FenveliaFirmaBilgileri;
@@ -41,6 +46,43 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void A_new_customer_without_its_required_title_is_refused_and_in_full_is_queued_for_the_company()
+        {
+            using (var host = OturumAc("YeniCariGormeCariKod", "YeniCariDegistirmeCariKod", "YeniCariGormeCariUnvan1", "YeniCariDegistirmeCariUnvan1",
+                "YeniCariZorunluCariKod", "YeniCariZorunluCariUnvan1"))
+            {
+                // The menu's "new customer" entry (AnaSayfa.7, cari_yeni_cari_olustur) opens the page.
+                Device.BeginInvokeOnMainThread(async () => await host.Page.Navigation.PushAsync(new YeniCariOlustur(), false));
+                host.WaitForPage<YeniCariOlustur>();
+
+                host.Type("e_kod", "120.09");
+                host.Tap("b_onay");
+                var dialog = host.WaitForDialog();
+                Assert.Contains("Ünvan 1 girilmek zorunda!", dialog.Message);
+                host.Answer(AppResource.genel_tamam);
+                Assert.Empty(Kuyruk());
+
+                host.Type("e_unvan1", "Gama Insaat");
+                host.Tap("b_onay");
+                host.WaitFor(() => !(host.Page is YeniCariOlustur), "the page to close");
+
+                var kayit = Kuyruk().Single();
+                Assert.Equal(enum_AndroidAktarimTipi.CariHesap, kayit.Tipi);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
+            }
+        }
+
+        /// <summary>The records waiting on the phone to be sent to the company (the offline queue).</summary>
+        static List<OfflineEvrakV2> Kuyruk()
+        {
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
+                return OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection());
+            }
+        }
+
         /// <summary>
         /// The person opens the customer choice, as AnaSayfa's customer entry does (AnaSayfa.2, not in the build
         /// yet: the pop-up is shown on a page laid out as AnaSayfa's, an AbsoluteLayout "anayapi").
@@ -72,7 +114,7 @@ namespace Fenvelia.Tests
         /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it); the
         /// state Giris writes after a successful login; the company's customers.
         /// </summary>
-        internal static AppHost OturumAc()
+        internal static AppHost OturumAc(params string[] acikParametreler)
         {
             var host = AppHost.Start();
             host.WaitForPage<Page>();
@@ -101,7 +143,7 @@ namespace Fenvelia.Tests
                 "('120.01',1,'Izmir','SRV'),('120.02',1,'Ankara','SRV'),('120.03',1,'Bursa','SRV')");
 
             // The user's settings as the update stores them: customer codes and names are shown in the lists.
-            foreach (string ad in new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" })
+            foreach (string ad in new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" }.Concat(acikParametreler))
                 Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
                     "VALUES ('" + System.Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','1')");
             AppBase._KullaniciAdi = Kullanici;
