@@ -6,13 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 
-using Fenvelia.Mikro.XamarinForms.Siniflar.Sqlite;
-using Fenvelia.Mikro.XamarinForms.Connector;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Utils;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.XamarinForms.Model;
-using Fenvelia.Mikro.Ortak.Enum_Classes;
 using Acr.UserDialogs;
 using Xamarin.CommunityToolkit.UI.Views;
 using CarouselView.FormsPlugin.Abstractions;

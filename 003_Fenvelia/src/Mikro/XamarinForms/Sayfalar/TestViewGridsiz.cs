@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.XamarinForms.Kodlar;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
