@@ -47,6 +47,25 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void Only_customers_with_open_orders_shows_those_whose_orders_are_not_all_delivered()
+        {
+            using (var host = OturumAc())
+            {
+                // 120.01's order is fully delivered, 120.03's is not.
+                string sip = "INSERT INTO SIPARISLER (sip_Guid,sip_musteri_kod,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_tarih,sip_miktar,sip_teslim_miktar,sip_kapat_fl) VALUES (randomblob(16),";
+                Calistir(sip + "'120.01',0,0,'S',1,'2026-12-01 00:00:00',5,5,0)");
+                Calistir(sip + "'120.03',0,0,'S',2,'2026-12-01 00:00:00',5,2,0)");
+                CariSecimiAc(host);
+
+                host.Tap("switch_sadece_acik_siparisi_olanlar");
+
+                var satirlar = host.Rows("lv_liste");
+                Assert.Single(satirlar);
+                Assert.Contains("Beta Ltd", satirlar[0]);
+            }
+        }
+
+        [Fact]
         public void A_new_customer_without_its_required_title_is_refused_and_in_full_is_queued_for_the_company()
         {
             using (var host = OturumAc("YeniCariGormeCariKod", "YeniCariDegistirmeCariKod", "YeniCariGormeCariUnvan1", "YeniCariDegistirmeCariUnvan1",
