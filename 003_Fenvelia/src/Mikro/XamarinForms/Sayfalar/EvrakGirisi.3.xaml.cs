@@ -1,9 +1,6 @@
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Interface;
-using Fenvelia.Mikro.XamarinForms.Core;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.ListeGorunum;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Ufak;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using System;
 using System.IO;
@@ -14,6 +11,15 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class EvrakGirisi : ContentPage
     {
+        /// <summary>
+        /// The beep of a refused scan; StokSepeteEkleme takes the same player from CrossSimpleAudioPlayer.Current.
+        /// </summary>
+        Plugin.SimpleAudioPlayer.ISimpleAudioPlayer player = Plugin.SimpleAudioPlayer.CrossSimpleAudioPlayer.Current;
+        /// <summary>
+        /// Whether the unified barcode picker is scanning for this page; then it is started again after each add.
+        /// </summary>
+        bool ScanditAcik;
+
         public string GetAutosaveFileNameWithPath()
         {
             string EvrakTip = ((int)(_evrak.evraktipi)).ToString();
