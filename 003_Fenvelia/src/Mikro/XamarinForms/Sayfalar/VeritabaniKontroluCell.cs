@@ -1,7 +1,5 @@
 using Xamarin.Forms;
-using Fenvelia.Mikro.Businesss;
 using Fenvelia.Mikro.Tablolar;
-using Fenvelia.Mikro.TablolarEntity;
 using Fenvelia.Mikro.TablolarV16;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.PlatformHelperlar;
 using Fenvelia.Mikro.Senkronizasyon;
 using System;
 using System.Threading;
