@@ -37,6 +37,7 @@ namespace Fenvelia.Mikro.RestServisleri
     {
         RestReturnStringList FirmaKurulum(string FirmaID, string KurulumSifresi, string DeviceID, TimeSpan Timeout);
         RestReturnStringList GetServisBilgileri(string FirmaID, TimeSpan Timeout);
+        RestReturnString V16_GetTabloKayitSayilariV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> tablolar, TimeSpan Timeout);
         RestReturnStringList V16_GetTabloYapisiTopluV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> V16_guncellenecektablolar, TimeSpan Timeout);
         RestReturnString GetStringResponse(string uri_string, TimeSpan timeout);
         RestReturnTabloVerileri V16_GetTabloVerileriV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, TabloV16 tablo, TimeSpan Timeout);

@@ -169,6 +169,53 @@ namespace Fenvelia.Mikro.RestServisleri
         }
 
         /// <summary>
+        /// The service's row count of each table, written into its OnlineKayitSayisi. Same
+        /// envelope as V16_GetTabloYapisiTopluV2; one Int32 per table follows the boolean.
+        /// </summary>
+        public RestReturnString V16_GetTabloKayitSayilariV2(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> tablolar, TimeSpan Timeout)
+        {
+            RestReturnString ret = new RestReturnString();
+
+            Uri uri = new Uri("http://" + servis_adresi + "/V16_GetTabloKayitSayilariV2/" + FirmaID + "/" + MikroDBName);
+
+            MemoryStream responseMS = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(responseMS);
+            bw.Write(KullaniciAdi);
+            bw.Write(EncryptedSifre);
+            bw.Write(tablolar.Count); foreach (var item in tablolar) bw.Write(item.TabloAdi);
+
+            ByteArrayContent content = new ByteArrayContent(responseMS.ToArray());
+            try
+            {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                cts.CancelAfter(Timeout);
+                HttpResponseMessage response = _client.PostAsync(uri, content, cts.Token).Result;
+                if (response.IsSuccessStatusCode)
+                {
+                    using (Stream decompressedStream = new GZipStream(response.Content.ReadAsStreamAsync().Result, CompressionMode.Decompress))
+                    {
+                        byte[] data = UseStreamDotReadMethod(decompressedStream);
+                        BinaryReader br = new BinaryReader(new MemoryStream(data, 27, data.Length - 27));
+                        if (br.ReadBoolean())
+                            foreach (var item in tablolar)
+                                item.OnlineKayitSayisi = br.ReadInt32();
+                        else
+                            ret.HasError = true;
+                    }
+                }
+                else
+                    ret.HasError = true;
+            }
+            catch (Exception ex)
+            {
+                ret.HasError = true;
+                ret.ErrorMessage = ex.Message;
+            }
+
+            return ret;
+        }
+
+        /// <summary>
         /// The rows of a table, asked for the device's own columns of it. Same envelope as
         /// V16_GetTabloYapisiTopluV2 (gzip, 27 bytes to skip, then a boolean); the rows follow as an
         /// Int32 count and per row one tagged value per column: 0 null, 1 Int64, 2 Double, 3 String,
