@@ -1,0 +1,148 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.TablolarV16;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The data update and the database check against the company service stand-in (stubs/CompanyService, started
+    /// here on its own port). The tests begin behind the licence check: the company row as FirmaEkleme stores it and
+    /// the logged-in state as Giris writes it.
+    /// </summary>
+    public class LoginUpdateTests : IDisposable
+    {
+        const string Firma = "1234567890";
+        const string DbAdi = "MikroDB_V16_DENIZ";
+        const int Port = 5093;
+        Process servis;
+
+        [Fact]
+        public void Guncelleme_stops_at_the_licence_refusal_and_says_so()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var layout = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = layout };
+                bool? lisans_hatasi = null;
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Application.Current.MainPage.Navigation.PushAsync(sayfa, false);
+                    var guncelleme = new Guncelleme(sayfa, layout, null);
+                    guncelleme.OnGuncellemeBitti += hata => lisans_hatasi = hata;
+                    guncelleme.StartGuncelleme(false, true, false);
+                });
+
+                var dialog = host.WaitForDialog(60);
+                Assert.Equal(AppResource.guncelleme_lisans_hatasi, dialog.Message);
+                host.WaitFor(() => lisans_hatasi != null, "the end of the update", 30);
+                Assert.True(lisans_hatasi);
+                Assert.Empty(layout.Children);
+            }
+        }
+
+        [Fact]
+        public void VeritabaniKontrolu_shows_the_service_and_device_counts_of_each_table()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var sayfa = new VeritabaniKontrolu();
+                Device.BeginInvokeOnMainThread(() => Application.Current.MainPage.Navigation.PushAsync(sayfa, false));
+                var liste = (ListView)sayfa.Content;
+                host.WaitFor(() => liste.ItemsSource != null, "the table counts", 60);
+
+                Assert.Empty(host.Dialogs);
+                var tablolar = liste.ItemsSource.Cast<TabloV16>().ToList();
+                var cariler = tablolar.Single(t => t.TabloAdi == "CARI_HESAPLAR");
+                Assert.True(cariler.OnlineKayitSayisi > 0);
+                Assert.Equal(0, cariler.OfflineKayitSayisi);
+            }
+        }
+
+        /// <summary>The company row FirmaEkleme stores and the state Giris writes after a login that the licence let pass.</summary>
+        AppHost GirisSonrasi()
+        {
+            ServisCalistir();
+            var host = AppHost.Start();
+            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:" + Port, "127.0.0.1:" + Port, DbAdi);
+            }
+            host.Restart();
+            host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+            {
+                command.CommandText = "INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                    "VALUES (@id,'akilli','plasiyer','','','SenkronizasyondaLokasyonKaydet','0')";
+                command.Parameters.AddWithValue("@id", Guid.NewGuid());
+                command.ExecuteNonQuery();
+            }
+            AppBase._KullaniciAdi = "plasiyer";
+            AppBase._Sifre = "1234";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+            return host;
+        }
+
+        void ServisCalistir()
+        {
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Fenvelia.sln"))) root = Path.GetDirectoryName(root);
+            string project = Path.Combine(root, "stubs", "CompanyService");
+            string dll = Path.Combine(project, "bin", "Debug", "net10.0", "CompanyService.dll");
+            string veri = Path.Combine(Path.GetTempPath(), "fenvelia-servis-" + Guid.NewGuid().ToString("N"));
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:" + Port + " --DataFolder \"" + veri + "\"")
+            { WorkingDirectory = project, UseShellExecute = false, RedirectStandardOutput = true };
+            servis = Process.Start(psi);
+            servis.OutputDataReceived += (s, e) => { };
+            servis.BeginOutputReadLine();
+            var watch = Stopwatch.StartNew();
+            while (!Dinliyor() && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
+            Assert.True(Dinliyor(), "the company service stand-in did not start");
+        }
+
+        static bool Dinliyor()
+        {
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect("127.0.0.1", Port);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (servis == null) return;
+            try { servis.Kill(true); servis.WaitForExit(10000); } catch (InvalidOperationException) { }
+            servis.Dispose();
+        }
+    }
+}
