@@ -70,6 +70,50 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void FormDosyasiGuncelleme_brings_the_company_form_files_into_the_form_folder()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var layout = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = layout };
+                bool bitti = false;
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Application.Current.MainPage.Navigation.PushAsync(sayfa, false);
+                    var guncelleme = new FormDosyasiGuncelleme(sayfa, layout);
+                    guncelleme.OnGuncellemeBitti += () => bitti = true;
+                    guncelleme.StartGuncelleme(true, true, true);
+                });
+
+                host.WaitFor(() => bitti, "the end of the form-file update", 60);
+                Assert.Empty(host.Dialogs);
+                string klasor = Path.Combine(AppBase.FenveliaPlatformTools.GetPath(), "Fenvelia", Firma, "formlar");
+                Assert.True(File.Exists(Path.Combine(klasor, "SatisFaturasi.frm")));
+                Assert.Empty(layout.Children);
+            }
+        }
+
+        [Fact]
+        public void StokFotografGuncelleme_stops_at_the_licence_refusal_and_brings_no_photo()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var layout = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = layout };
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Application.Current.MainPage.Navigation.PushAsync(sayfa, false);
+                    new StokFotografGuncelleme(sayfa, layout).StartGuncelleme(true, true, true);
+                });
+
+                var dialog = host.WaitForDialog(60);
+                Assert.Equal(AppResource.guncelleme_lisans_hatasi, dialog.Message);
+                string klasor = AppBase.FenveliaPlatformTools.GetPicturePath();
+                Assert.False(Directory.Exists(klasor) && Directory.EnumerateFiles(klasor, "*", SearchOption.AllDirectories).Any());
+            }
+        }
+
         /// <summary>The company row FirmaEkleme stores and the state Giris writes after a login that the licence let pass.</summary>
         AppHost GirisSonrasi()
         {
