@@ -27,6 +27,7 @@ namespace Fenvelia.Tests
         const string DbAdi = "MikroDB_V16_DENIZ";
         const int Port = 5093;
         Process servis;
+        Process vendor;
 
         [Fact]
         public void Guncelleme_stops_at_the_licence_refusal_and_says_so()
@@ -114,6 +115,51 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void Giris_goes_up_to_the_licence_check_which_refuses()
+        {
+            ServisCalistir();
+            VendorCalistir();
+            using (var host = AppHost.Start())
+            {
+                host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+                using (var sqlite = new SqliteHelper())
+                {
+                    sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                    FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:" + Port, "127.0.0.1:" + Port, DbAdi);
+                }
+                host.Restart();
+                host.WaitForPage<Giris>();
+
+                host.Type("e_kullanici_adi", "plasiyer");
+                host.Type("e_sifre", "1234");
+                host.Tap("b_kullanici_girisi");
+
+                var dialog = host.WaitForDialog(90);
+                Assert.Equal(AppResource.guncelleme_lisans_hatasi, dialog.Message);
+                // The steps before the licence ran: the service's database names were read.
+                Assert.Contains(DbAdi, AppBase._MikroDBName);
+                Assert.IsType<Giris>(host.Page);
+            }
+        }
+
+        /// <summary>The vendor's licence server stand-in (stubs/VendorServer) on 127.0.0.1:443, as FirstScreensTests starts it.</summary>
+        void VendorCalistir()
+        {
+            if (Dinliyor(443)) return;
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Fenvelia.sln"))) root = Path.GetDirectoryName(root);
+            string project = Path.Combine(root, "stubs", "VendorServer");
+            var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(project, "bin", "Debug", "net10.0", "VendorServer.dll") + "\"")
+            { WorkingDirectory = project, UseShellExecute = false, RedirectStandardOutput = true };
+            vendor = Process.Start(psi);
+            vendor.OutputDataReceived += (s, e) => { };
+            vendor.BeginOutputReadLine();
+            var watch = Stopwatch.StartNew();
+            while (!Dinliyor(443) && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
+            Assert.True(Dinliyor(443), "the vendor server stand-in did not start");
+        }
+
         /// <summary>The company row FirmaEkleme stores and the state Giris writes after a login that the licence let pass.</summary>
         AppHost GirisSonrasi()
         {
@@ -162,17 +208,17 @@ namespace Fenvelia.Tests
             servis.OutputDataReceived += (s, e) => { };
             servis.BeginOutputReadLine();
             var watch = Stopwatch.StartNew();
-            while (!Dinliyor() && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
-            Assert.True(Dinliyor(), "the company service stand-in did not start");
+            while (!Dinliyor(Port) && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
+            Assert.True(Dinliyor(Port), "the company service stand-in did not start");
         }
 
-        static bool Dinliyor()
+        static bool Dinliyor(int port)
         {
             try
             {
                 using (var client = new TcpClient())
                 {
-                    client.Connect("127.0.0.1", Port);
+                    client.Connect("127.0.0.1", port);
                     return true;
                 }
             }
@@ -184,9 +230,13 @@ namespace Fenvelia.Tests
 
         public void Dispose()
         {
-            if (servis == null) return;
-            try { servis.Kill(true); servis.WaitForExit(10000); } catch (InvalidOperationException) { }
-            servis.Dispose();
+            foreach (var dialog in Android.App.AlertDialog.Showing) dialog.Dismiss();
+            foreach (var process in new[] { servis, vendor })
+            {
+                if (process == null) continue;
+                try { process.Kill(true); process.WaitForExit(10000); } catch (InvalidOperationException) { }
+                process.Dispose();
+            }
         }
     }
 }
