@@ -1,0 +1,242 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.TablolarV16;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The data update and the database check against the company service stand-in (stubs/CompanyService, started
+    /// here on its own port). The tests begin behind the licence check: the company row as FirmaEkleme stores it and
+    /// the logged-in state as Giris writes it.
+    /// </summary>
+    public class LoginUpdateTests : IDisposable
+    {
+        const string Firma = "1234567890";
+        const string DbAdi = "MikroDB_V16_DENIZ";
+        const int Port = 5093;
+        Process servis;
+        Process vendor;
+
+        [Fact]
+        public void Guncelleme_stops_at_the_licence_refusal_and_says_so()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var layout = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = layout };
+                bool? lisans_hatasi = null;
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Application.Current.MainPage.Navigation.PushAsync(sayfa, false);
+                    var guncelleme = new Guncelleme(sayfa, layout, null);
+                    guncelleme.OnGuncellemeBitti += hata => lisans_hatasi = hata;
+                    guncelleme.StartGuncelleme(false, true, false);
+                });
+
+                var dialog = host.WaitForDialog(60);
+                Assert.Equal(AppResource.guncelleme_lisans_hatasi, dialog.Message);
+                host.WaitFor(() => lisans_hatasi != null, "the end of the update", 30);
+                Assert.True(lisans_hatasi);
+                Assert.Empty(layout.Children);
+            }
+        }
+
+        [Fact]
+        public void VeritabaniKontrolu_shows_the_service_and_device_counts_of_each_table()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var sayfa = new VeritabaniKontrolu();
+                Device.BeginInvokeOnMainThread(() => Application.Current.MainPage.Navigation.PushAsync(sayfa, false));
+                var liste = (ListView)sayfa.Content;
+                host.WaitFor(() => liste.ItemsSource != null, "the table counts", 60);
+
+                Assert.Empty(host.Dialogs);
+                var tablolar = liste.ItemsSource.Cast<TabloV16>().ToList();
+                var cariler = tablolar.Single(t => t.TabloAdi == "CARI_HESAPLAR");
+                Assert.True(cariler.OnlineKayitSayisi > 0);
+                Assert.Equal(0, cariler.OfflineKayitSayisi);
+            }
+        }
+
+        [Fact]
+        public void FormDosyasiGuncelleme_brings_the_company_form_files_into_the_form_folder()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var layout = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = layout };
+                bool bitti = false;
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Application.Current.MainPage.Navigation.PushAsync(sayfa, false);
+                    var guncelleme = new FormDosyasiGuncelleme(sayfa, layout);
+                    guncelleme.OnGuncellemeBitti += () => bitti = true;
+                    guncelleme.StartGuncelleme(true, true, true);
+                });
+
+                host.WaitFor(() => bitti, "the end of the form-file update", 60);
+                Assert.Empty(host.Dialogs);
+                string klasor = Path.Combine(AppBase.FenveliaPlatformTools.GetPath(), "Fenvelia", Firma, "formlar");
+                Assert.True(File.Exists(Path.Combine(klasor, "SatisFaturasi.frm")));
+                Assert.Empty(layout.Children);
+            }
+        }
+
+        [Fact]
+        public void StokFotografGuncelleme_stops_at_the_licence_refusal_and_brings_no_photo()
+        {
+            using (var host = GirisSonrasi())
+            {
+                var layout = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = layout };
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Application.Current.MainPage.Navigation.PushAsync(sayfa, false);
+                    new StokFotografGuncelleme(sayfa, layout).StartGuncelleme(true, true, true);
+                });
+
+                var dialog = host.WaitForDialog(60);
+                Assert.Equal(AppResource.guncelleme_lisans_hatasi, dialog.Message);
+                string klasor = AppBase.FenveliaPlatformTools.GetPicturePath();
+                Assert.False(Directory.Exists(klasor) && Directory.EnumerateFiles(klasor, "*", SearchOption.AllDirectories).Any());
+            }
+        }
+
+        [Fact]
+        public void Giris_goes_up_to_the_licence_check_which_refuses()
+        {
+            ServisCalistir();
+            VendorCalistir();
+            using (var host = AppHost.Start())
+            {
+                host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+                using (var sqlite = new SqliteHelper())
+                {
+                    sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                    FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:" + Port, "127.0.0.1:" + Port, DbAdi);
+                }
+                host.Restart();
+                host.WaitForPage<Giris>();
+
+                host.Type("e_kullanici_adi", "plasiyer");
+                host.Type("e_sifre", "1234");
+                host.Tap("b_kullanici_girisi");
+
+                var dialog = host.WaitForDialog(90);
+                Assert.Equal(AppResource.guncelleme_lisans_hatasi, dialog.Message);
+                // The steps before the licence ran: the service's database names were read.
+                Assert.Contains(DbAdi, AppBase._MikroDBName);
+                Assert.IsType<Giris>(host.Page);
+            }
+        }
+
+        /// <summary>The vendor's licence server stand-in (stubs/VendorServer) on 127.0.0.1:443, as FirstScreensTests starts it.</summary>
+        void VendorCalistir()
+        {
+            if (Dinliyor(443)) return;
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Fenvelia.sln"))) root = Path.GetDirectoryName(root);
+            string project = Path.Combine(root, "stubs", "VendorServer");
+            var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(project, "bin", "Debug", "net10.0", "VendorServer.dll") + "\"")
+            { WorkingDirectory = project, UseShellExecute = false, RedirectStandardOutput = true };
+            vendor = Process.Start(psi);
+            vendor.OutputDataReceived += (s, e) => { };
+            vendor.BeginOutputReadLine();
+            var watch = Stopwatch.StartNew();
+            while (!Dinliyor(443) && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
+            Assert.True(Dinliyor(443), "the vendor server stand-in did not start");
+        }
+
+        /// <summary>The company row FirmaEkleme stores and the state Giris writes after a login that the licence let pass.</summary>
+        AppHost GirisSonrasi()
+        {
+            ServisCalistir();
+            var host = AppHost.Start();
+            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:" + Port, "127.0.0.1:" + Port, DbAdi);
+            }
+            host.Restart();
+            host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+            {
+                command.CommandText = "INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                    "VALUES (@id,'akilli','plasiyer','','','SenkronizasyondaLokasyonKaydet','0')";
+                command.Parameters.AddWithValue("@id", Guid.NewGuid());
+                command.ExecuteNonQuery();
+            }
+            AppBase._KullaniciAdi = "plasiyer";
+            AppBase._Sifre = "1234";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+            return host;
+        }
+
+        void ServisCalistir()
+        {
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Fenvelia.sln"))) root = Path.GetDirectoryName(root);
+            string project = Path.Combine(root, "stubs", "CompanyService");
+            string dll = Path.Combine(project, "bin", "Debug", "net10.0", "CompanyService.dll");
+            string veri = Path.Combine(Path.GetTempPath(), "fenvelia-servis-" + Guid.NewGuid().ToString("N"));
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:" + Port + " --DataFolder \"" + veri + "\"")
+            { WorkingDirectory = project, UseShellExecute = false, RedirectStandardOutput = true };
+            servis = Process.Start(psi);
+            servis.OutputDataReceived += (s, e) => { };
+            servis.BeginOutputReadLine();
+            var watch = Stopwatch.StartNew();
+            while (!Dinliyor(Port) && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
+            Assert.True(Dinliyor(Port), "the company service stand-in did not start");
+        }
+
+        static bool Dinliyor(int port)
+        {
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect("127.0.0.1", port);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var dialog in Android.App.AlertDialog.Showing) dialog.Dismiss();
+            foreach (var process in new[] { servis, vendor })
+            {
+                if (process == null) continue;
+                try { process.Kill(true); process.WaitForExit(10000); } catch (InvalidOperationException) { }
+                process.Dispose();
+            }
+        }
+    }
+}
