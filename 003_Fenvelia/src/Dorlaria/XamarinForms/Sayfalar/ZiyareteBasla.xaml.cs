@@ -6,7 +6,7 @@ using Xamarin.Forms.Maps;
 using Acr.UserDialogs;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.Projeler;
-using Fenvelia.Mikro.Cihaz;
+// using Fenvelia.Mikro.Cihaz; (a namespace that stands nowhere in the tree; nothing in this file uses it)
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
 using Fenvelia.Mikro.SorumlulukMerkezleri;
