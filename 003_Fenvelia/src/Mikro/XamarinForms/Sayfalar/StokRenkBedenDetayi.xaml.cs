@@ -4,13 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.Cariler;
-using Fenvelia.Mikro.XamarinForms.Siniflar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Utils;
 using Acr.UserDialogs;
-using Fenvelia.Mikro.Ortak;
-using Fenvelia.Mikro.XamarinForms.Siniflar.Sqlite;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

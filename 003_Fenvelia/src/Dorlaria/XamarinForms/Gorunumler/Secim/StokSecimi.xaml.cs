@@ -3,14 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Mikro.XamarinForms.Service;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms.Validation;
 using Fenvelia.Mikro.XamarinForms;
-using Fenvelia.Mikro.Moduller;
-using Fenvelia.Mikro.XamarinForms.Ortak;
+using StokAnaGruplari = Fenvelia.Mikro.Stoklar.StokAnaGruplari;
+using StokAltGruplari = Fenvelia.Mikro.Stoklar.StokAltGruplari;
+using StokMarkalari = Fenvelia.Mikro.Stoklar.StokMarkalari;
+using StokReyonlari = Fenvelia.Mikro.Stoklar.StokReyonlari;
+using StokUreticileri = Fenvelia.Mikro.Stoklar.StokUreticileri;
+using StokKategorileri = Fenvelia.Mikro.Stoklar.StokKategorileri;
+using StokSektorleri = Fenvelia.Mikro.Stoklar.StokSektorleri;
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]

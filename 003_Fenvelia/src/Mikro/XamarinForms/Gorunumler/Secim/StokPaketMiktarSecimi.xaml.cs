@@ -4,10 +4,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.Extensions;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Cariler;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.Cariler;
-using Fenvelia.Mikro.Utility.Tables;
 using FFImageLoading.Config;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim

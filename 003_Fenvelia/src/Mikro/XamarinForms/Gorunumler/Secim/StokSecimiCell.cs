@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Fenvelia.Mikro.Carikartlar;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Stoklar;
 using Xamarin.Forms;
@@ -61,7 +60,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 case enum_SatisAlis.Satis:
                     fiyat_kaynaklari = _settings.SatisFiyatKaynaklari;
                     break;
-                case enum_SatisAlis.Diger_Hareket:
+                case enum_SatisAlis.Diger:
                     fiyat_kaynaklari = _settings.DigerFiyatKaynaklari;
                     break;
             }
@@ -571,7 +570,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 {
                     // The line with the converted price only shows for foreign currency. For TRL
                     // it is hidden so that a reused cell does not show the previous item's value.
-                    if (data.BirimFiyat.DovizCinsi != enum_Doviz_Cinsi.TRL)
+                    if (data.BirimFiyat.DovizCinsi != 0)
                     {
                         l_fiyat_tl.IsVisible = true;
 
@@ -595,8 +594,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                         // is price times dov_fiyat. For example, 10 at 32,50 shows 325,00.
                         kur_Yeni = KurSqlite.GetKur(data.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
 
-                        tl_yazi = (tlaf * kur_Yeni.dov_fiyat).ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " " + mayken_mOK_Bilgi;
-                        tl_yazi += " Kur (1 " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " = " + kur_Yeni.dov_fiyat.ToString("N", CultureInfo.CreateSpecificCulture("tr-TR")) + ")";
+                        tl_yazi = (tlaf * kur_Yeni.dov_fiyat).ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(0).Kur_sembol + " " + mayken_mOK_Bilgi;
+                        tl_yazi += " Kur (1 " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(0).Kur_sembol + " = " + kur_Yeni.dov_fiyat.ToString("N", CultureInfo.CreateSpecificCulture("tr-TR")) + ")";
 
                         l_fiyat_tl.Text = tl_yazi;
                     }
@@ -680,7 +679,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                     if (data.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar != 0)
                     {
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_1_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_T || data.BirimFiyat.Iskonto_1_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_V)
+                        if (data.BirimFiyat.Iskonto_1_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_1_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar.ToString();
                         }
@@ -696,7 +695,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_2_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_T || data.BirimFiyat.Iskonto_2_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_V)
+                        if (data.BirimFiyat.Iskonto_2_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_2_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar.ToString();
                         }
@@ -712,7 +711,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_3_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_T || data.BirimFiyat.Iskonto_3_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_V)
+                        if (data.BirimFiyat.Iskonto_3_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_3_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar.ToString();
                         }
@@ -728,7 +727,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_4_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_T || data.BirimFiyat.Iskonto_4_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_V)
+                        if (data.BirimFiyat.Iskonto_4_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_4_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar.ToString();
                         }
@@ -744,7 +743,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_5_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_T || data.BirimFiyat.Iskonto_5_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_V)
+                        if (data.BirimFiyat.Iskonto_5_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_5_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar.ToString();
                         }
@@ -760,7 +759,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_6_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_T || data.BirimFiyat.Iskonto_6_UygulamaSekli == enum_Iskonto_Sekli.YuzdeOlarak_V)
+                        if (data.BirimFiyat.Iskonto_6_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_6_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar.ToString();
                         }
