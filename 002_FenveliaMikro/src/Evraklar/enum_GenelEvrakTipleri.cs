@@ -52,6 +52,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// Append new types after this member (40) to keep every stored number unchanged.
         /// </summary>
         SayimGirisiDepoFisi,
+        HarcamaTalebi,
         /// <summary>
         /// The names the main menu (AnaSayfa) passes to AppBase.GetEvrakIsmi. Each names one of
         /// the types above and keeps its number.
