@@ -1,0 +1,178 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.Enumler;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.Stoklar;
+using Fenvelia.Mikro.Stoklar.FiyatListeleri;
+using Fenvelia.Mikro.TablolarV16;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The stock screens (issue 8), behind the licence check: the setup writes the company row and the
+    /// logged-in state as FirmaEkleme and Giris write them, creates the company's tables with the code's own
+    /// schemas (TabloHelperV16) and fills them as the update does. AnaSayfa (which opens these screens) is not
+    /// in the build yet, so the test opens them the way AnaSayfa.2 does.
+    /// </summary>
+    public class StokPageTests
+    {
+        const string Firma = "4712";
+        const string DbAdi = "MikroDB_V16_STOK";
+        const string Kullanici = "SRV";
+
+        [Fact]
+        public void The_stock_list_shows_the_stocks_with_their_prices_and_an_unknown_search_shows_none()
+        {
+            using (var host = OturumAc())
+            {
+                StokSecimiAc(host);
+                host.WaitFor(() => host.Rows("lv_liste").Count == 3, "three stocks");
+                var satirlar = host.Rows("lv_liste");
+                var cay = satirlar.Single(s => s.Contains("Cay 1 kg"));
+                Assert.True(cay.Contains("100"), cay);
+
+                host.Type("e_arama", "yokboyle");
+                host.WaitFor(() => host.Rows("lv_liste").Count == 0, "no stock for an unknown search");
+
+                host.Type("e_arama", "seker");
+                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "one stock for its name");
+            }
+        }
+
+        [Fact]
+        public void A_stock_detail_shows_its_warehouse_amounts_and_its_price()
+        {
+            using (var host = OturumAc())
+            {
+                StokDetayi sayfa = null;
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    // As AnaSayfa.2 StokDetayiAc: no customer, the user's price list and warehouse.
+                    sayfa = new StokDetayi("S1", "", 1, 1, 0, AppBase.StokDetayAktifTab, 0, 0);
+                    await host.Page.Navigation.PushAsync(sayfa, false);
+                });
+                host.WaitFor(() => sayfa != null && host.Rows("lv_depolar").Count == 3, "the total and two warehouses");
+                var depolar = host.Rows("lv_depolar");
+                Assert.True(depolar[0].Contains("30"), depolar[0]);
+                Assert.True(depolar.Any(d => d.Contains("Merkez") && d.Contains("20")), string.Join(" | ", depolar));
+                Assert.True(depolar.Any(d => d.Contains("Sube") && d.Contains("10")), string.Join(" | ", depolar));
+                Assert.Contains("Cay 1 kg", host.Screen);
+                Assert.Contains("100", host.Screen);
+            }
+        }
+
+        /// <summary>
+        /// The settings as AnaSayfa.2 StokDetayiAc builds them from the user's parameters.
+        /// </summary>
+        static void StokSecimiAc(AppHost host)
+        {
+            StokSecimi secim = null;
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                var anayapi = new AbsoluteLayout();
+                var sayfa = new ContentPage { Content = anayapi };
+                await host.Page.Navigation.PushAsync(sayfa, false);
+                AppBase.StokListelemeSecenek = enum_StokListelemeSecenekleri.Tumu;
+                AppBase.StokListelemeAktifGrup = "";
+                AppBase.StokListelemeAktifAltGrup = "";
+                var ayarlar = new StokSecimiSettings();
+                ayarlar.GenislikYuzdesi = 95;
+                ayarlar.YukseklikYuzdesi = 95;
+                ayarlar.SatisFiyatKaynaklari = AppBase.KullaniciParametreleri._GetParametre("SatisFiyatKaynaklari")._GetString;
+                ayarlar.ListelemeStokKoduGoster = true;
+                ayarlar.ListelemeStokIsmiGoster = true;
+                ayarlar.StokListelemeDepoMiktarGoster = true;
+                ayarlar.depono = 1;
+                ayarlar.fiyatlistesi = FiyatListesiSqlite.GetFiyatListesi(1);
+                ayarlar.cari = new Cari();
+                ayarlar.fiyattarih = DateTime.Now.AddYears(-10);
+                ayarlar.evraksatisalis = enum_SatisAlis.Satis;
+                ayarlar.toptan_perakende = enum_toptan_perakende.Perakende;
+                var acilan = new StokSecimi(sayfa, anayapi, ayarlar);
+                acilan.Show();
+                secim = acilan;
+            });
+            host.WaitFor(() => secim != null, "the stock list");
+        }
+
+        /// <summary>
+        /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it);
+        /// the state Giris writes after a successful login; the company's stocks, prices and warehouses.
+        /// </summary>
+        static AppHost OturumAc()
+        {
+            var host = AppHost.Start();
+            host.WaitForPage<Page>();
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
+            }
+            host.Restart();
+            host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            var db = AppBase.GetDbConnectionSync();
+            // Every company table, with the code's own schemas, as the update creates them.
+            foreach (MethodInfo m in typeof(TabloHelperV16).GetMethods(BindingFlags.Public | BindingFlags.Static)
+                .Where(m => m.Name.StartsWith("Get_MikroV16_Tablo_") && m.GetParameters().Length == 0 && m.Name != "Get_MikroV16_Tablo__FENVELIA_PARAMETRELER"))
+                ((TabloV16)m.Invoke(null, null)).TabloOlustur(db);
+
+            Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim,sto_kisa_ismi,sto_birim1_ad,sto_anagrup_kod) VALUES " +
+                "('S1','Cay 1 kg','Cay','Adet','ICECEK'),('S2','Seker 5 kg','Seker','Adet','GIDA'),('S3','Kahve 250 g','Kahve','Adet','ICECEK')");
+            Calistir("INSERT INTO STOK_ANA_GRUPLARI (san_kod,san_isim) VALUES ('ICECEK','Icecekler'),('GIDA','Gida')");
+            Calistir("INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano,sfl_aciklama,sfl_kdvdahil) VALUES (1,'Liste 1',0)");
+            Calistir("INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod,sfiyat_listesirano,sfiyat_deposirano,sfiyat_odemeplan,sfiyat_birim_pntr,sfiyat_fiyati,sfiyat_doviz) VALUES " +
+                "('S1',1,0,0,1,100,0),('S2',1,0,0,1,250,0),('S3',1,0,0,1,80,0)");
+            Calistir("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Turk Lirasi')");
+            Calistir("INSERT INTO DEPOLAR (dep_no,dep_adi,dep_firmano) VALUES (1,'Merkez',0),(2,'Sube',0)");
+            Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid,sth_stok_kod,sth_tip,sth_giris_depo_no,sth_cikis_depo_no,sth_miktar,sth_normal_iade) VALUES " +
+                "(randomblob(16),'S1',0,1,1,20,0),(randomblob(16),'S1',0,2,2,10,0)");
+
+            // The user's settings as the update stores them: sale prices come from the price list.
+            Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','SatisFiyatKaynaklari','" + (int)enum_Fiyat_Kaynagi.FiyatListesi + "')");
+            AppBase._KullaniciAdi = Kullanici;
+            AppBase._Sifre = "1";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+            // The tax and currency definitions, as Giris reads them after the login.
+            AppBase._vergitanimlari = new System.Collections.Generic.List<Fenvelia.Mikro.Vergiler.VergiTanimi>();
+            for (int i = 0; i < 21; i++)
+                AppBase._vergitanimlari.Add(new Fenvelia.Mikro.Vergiler.VergiTanimi
+                {
+                    KisaAdi = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "KisaAdi")._GetString,
+                    UzunAdi = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "UzunAdi")._GetString,
+                    Yuzde = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "Yuzde")._GetDouble
+                });
+            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
+            return host;
+        }
+
+        static void Calistir(string sql)
+        {
+            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+}
