@@ -51,6 +51,56 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void A_group_filter_narrows_the_stock_list_to_that_group()
+        {
+            using (var host = OturumAc())
+            {
+                StokSecimiAc(host);
+                host.WaitFor(() => host.Rows("lv_liste").Count == 3, "three stocks");
+
+                // Filter, "by main and sub group", tick "Icecekler", confirm.
+                host.Tap("i_filitrele");
+                SecimListesindeDokun(host, "1");
+                SecimListesindeDokun(host, "ICECEK");
+                Onayla(host);
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the two drinks");
+                Assert.DoesNotContain(host.Rows("lv_liste"), s => s.Contains("Seker"));
+            }
+        }
+
+        /// <summary>A tap on the row with that code in the open selection pop-up (GenelListSecimi).</summary>
+        static void SecimListesindeDokun(AppHost host, string kod)
+        {
+            host.WaitFor(() => AcikSecim(host) != null, "the selection pop-up");
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                var liste = (ListView)typeof(GenelListSecimi).GetField("lv_liste", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AcikSecim(host));
+                var satirlar = liste.ItemsSource.Cast<Fenvelia.Mikro.Utility.GenelList>().ToList();
+                liste.NotifyRowTapped(satirlar.FindIndex(g => g.Kod == kod), null);
+            });
+            host.Phone.RunUntilIdle();
+        }
+
+        /// <summary>A tap on the confirm mark of the open selection pop-up.</summary>
+        static void Onayla(AppHost host)
+        {
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                var nav = typeof(GenelListSecimi).GetField("v_navigasyon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AcikSecim(host));
+                var onay = (View)nav.GetType().GetField("i_onayla", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(nav);
+                foreach (var g in onay.GestureRecognizers.OfType<TapGestureRecognizer>())
+                    g.SendTapped(onay);
+            });
+            host.Phone.RunUntilIdle();
+        }
+
+        static GenelListSecimi AcikSecim(AppHost host)
+        {
+            return host.Phone.Elements().Select(e => e.element).OfType<GenelListSecimi>().LastOrDefault();
+        }
+
+        [Fact]
         public void A_stock_detail_shows_its_warehouse_amounts_and_its_price()
         {
             using (var host = OturumAc())
@@ -149,6 +199,9 @@ namespace Fenvelia.Tests
             // The user's settings as the update stores them: sale prices come from the price list.
             Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
                 "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','SatisFiyatKaynaklari','" + (int)enum_Fiyat_Kaynagi.FiyatListesi + "')");
+            // and the user may list stocks by group.
+            Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','HakListelemeStokAnaGrup','1')");
             AppBase._KullaniciAdi = Kullanici;
             AppBase._Sifre = "1";
             AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
