@@ -122,6 +122,28 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void A_scanned_barcode_shows_that_stocks_price_and_an_unknown_one_is_not_found()
+        {
+            using (var host = OturumAc())
+            {
+                // As the menu's "stok_fiyat_gor_kamera" entry (AnaSayfa.7) opens it.
+                Device.BeginInvokeOnMainThread(async () => await host.Page.Navigation.PushAsync(new StokFiyatGorKamera(), false));
+                host.WaitForPage<StokFiyatGorKamera>();
+                host.Phone.RunUntilIdle();
+
+                host.Scan("8690000000011");
+                host.WaitFor(() => host.Text("l_stok_ismi") == "Seker 5 kg", "the scanned stock");
+                Assert.Contains("250", host.Text("l_fiyat"));
+
+                host.Tap("b_tara");
+                host.Phone.RunUntilIdle();
+                host.Scan("0000");
+                host.WaitFor(() => host.Text("l_mesaj").Contains("0000"), "not found");
+                Assert.Equal("", host.Text("l_fiyat"));
+            }
+        }
+
         /// <summary>
         /// The settings as AnaSayfa.2 StokDetayiAc builds them from the user's parameters.
         /// </summary>
@@ -191,17 +213,17 @@ namespace Fenvelia.Tests
             Calistir("INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano,sfl_aciklama,sfl_kdvdahil) VALUES (1,'Liste 1',0)");
             Calistir("INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod,sfiyat_listesirano,sfiyat_deposirano,sfiyat_odemeplan,sfiyat_birim_pntr,sfiyat_fiyati,sfiyat_doviz) VALUES " +
                 "('S1',1,0,0,1,100,0),('S2',1,0,0,1,250,0),('S3',1,0,0,1,80,0)");
+            Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu,bar_stokkodu,bar_birimpntr) VALUES ('8690000000011','S2',1)");
             Calistir("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Turk Lirasi')");
             Calistir("INSERT INTO DEPOLAR (dep_no,dep_adi,dep_firmano) VALUES (1,'Merkez',0),(2,'Sube',0)");
             Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid,sth_stok_kod,sth_tip,sth_giris_depo_no,sth_cikis_depo_no,sth_miktar,sth_normal_iade) VALUES " +
                 "(randomblob(16),'S1',0,1,1,20,0),(randomblob(16),'S1',0,2,2,10,0)");
 
-            // The user's settings as the update stores them: sale prices come from the price list.
-            Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','SatisFiyatKaynaklari','" + (int)enum_Fiyat_Kaynagi.FiyatListesi + "')");
-            // and the user may list stocks by group.
-            Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','HakListelemeStokAnaGrup','1')");
+            // The user's settings as the update stores them: sale prices come from price list 1, and the user may
+            // list stocks by group.
+            foreach (var (ad, deger) in new[] { ("SatisFiyatKaynaklari", ((int)enum_Fiyat_Kaynagi.FiyatListesi).ToString()), ("DefaultFiyatListeNo", "1"), ("HakListelemeStokAnaGrup", "1") })
+                Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                    "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','" + deger + "')");
             AppBase._KullaniciAdi = Kullanici;
             AppBase._Sifre = "1";
             AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);

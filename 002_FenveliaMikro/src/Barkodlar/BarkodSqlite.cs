@@ -35,6 +35,28 @@ namespace Fenvelia.Mikro.Barkodlar
         }
 
         /// <summary>
+        /// Barkodun ait oldugu stok kodu; barkod tanimli degilse bos.
+        /// </summary>
+        public static string GetStokKodu(string bar_kodu)
+        {
+            string sto_kod = "";
+            try
+            {
+                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+                {
+                    command.CommandText = "SELECT bar_stokkodu FROM BARKOD_TANIMLARI WHERE bar_kodu=@bar_kodu LIMIT 1";
+                    command.Parameters.AddWithValue("@bar_kodu", bar_kodu ?? "");
+
+                    SqliteDataReader r = command.ExecuteReader();
+                    if (r.Read()) sto_kod = r.GetSafeString(0);
+                    r.Close();
+                }
+            }
+            catch { }
+            return sto_kod;
+        }
+
+        /// <summary>
         /// KOD (barkod) / TEXT (barkod) olarak stogun barkodlari
         /// </summary>
         public static List<GenelList> GetBarkodList(string sto_kod)

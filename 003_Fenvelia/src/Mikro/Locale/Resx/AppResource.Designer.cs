@@ -2357,6 +2357,11 @@ namespace Fenvelia.Mikro.Locale.Resx
             get { return ResourceManager.GetString("genel_yetkiniz_yok", resourceCulture); }
         }
 
+        public static string stok_barkod_bulunamadi
+        {
+            get { return ResourceManager.GetString("stok_barkod_bulunamadi", resourceCulture); }
+        }
+
         public static string genel_yok
         {
             get { return ResourceManager.GetString("genel_yok", resourceCulture); }
