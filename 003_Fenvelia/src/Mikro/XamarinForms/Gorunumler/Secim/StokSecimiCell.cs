@@ -679,7 +679,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                     if (data.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar != 0)
                     {
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_1_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_1_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
+                        if (data.BirimFiyat.Iskonto_1_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_1_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar.ToString();
                         }
@@ -695,7 +695,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_2_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_2_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
+                        if (data.BirimFiyat.Iskonto_2_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_2_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar.ToString();
                         }
@@ -711,7 +711,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_3_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_3_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
+                        if (data.BirimFiyat.Iskonto_3_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_3_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar.ToString();
                         }
@@ -727,7 +727,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_4_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_4_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
+                        if (data.BirimFiyat.Iskonto_4_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_4_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar.ToString();
                         }
@@ -743,7 +743,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_5_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_5_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
+                        if (data.BirimFiyat.Iskonto_5_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_5_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar.ToString();
                         }
@@ -759,7 +759,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                             iskontoprefix += " + ";
                         }
                         ekleme = true;
-                        if (data.BirimFiyat.Iskonto_6_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_6_UygulamaSekli == enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
+                        if (data.BirimFiyat.Iskonto_6_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde || data.BirimFiyat.Iskonto_6_UygulamaSekli == (int)enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde)
                         {
                             iskontoprefix += "%" + data.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar.ToString();
                         }
