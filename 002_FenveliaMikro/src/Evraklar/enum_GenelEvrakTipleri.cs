@@ -54,6 +54,7 @@ namespace Fenvelia.Mikro.Evraklar
         SayimGirisiDepoFisi,
         AlisTeklifi,
         SatisTeklifi,
+        HarcamaTalebi,
         /// <summary>
         /// The names the main menu (AnaSayfa) passes to AppBase.GetEvrakIsmi. Each names one of
         /// the types above and keeps its number.
