@@ -80,6 +80,10 @@ namespace Fenvelia.Mikro.Evraklar
         sayim_sonuclari_giris_fisi = SayimSonuclariGirisFisi,
         firma_kasa_tahsilat_makbuzu = Tahsilat,
         firma_kasa_odeme_makbuzu = Tediye,
-        muhasebe_masraf_fisi = Masraf
+        muhasebe_masraf_fisi = Masraf,
+        /// <summary>
+        /// The name the collection pop-up (TahsilatEkleme) compares a document's type with.
+        /// </summary>
+        tahsilat = Tahsilat
     }
 }
