@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using System.Linq;
+using Fenvelia.Mikro.CariHesapHareket;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.Tahsilatlar;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The collection pop-up (TahsilatEkleme) behind the licence check: the setup writes the company row and the
+    /// logged-in state as FirmaEkleme and Giris write them and opens AnaSayfa through Giris.AnaSayfaAc. The page
+    /// that opens the pop-up in the program (EvrakGirisiSepet, issue 9) is not in the build yet, so the test opens
+    /// it on a page of its own the way EvrakGirisiSepet does, with the cash box it fills in.
+    /// </summary>
+    public class TahsilatPageTests
+    {
+        const string Firma = "4711";
+        const string DbAdi = "MikroDB_V16_DEMO";
+        const string Kullanici = "SRV";
+
+        [Fact]
+        public void A_collection_of_zero_is_refused_and_one_with_an_amount_is_raised()
+        {
+            using (var host = AnaSayfaAc())
+            {
+                var evrak = new Evrak(enum_GenelEvrakTipleri.tahsilat, true, false, enum_KapamaSekli.AcikHesap, enum_cha_normal_Iade.Normal, enum_cha_ticaret_turu.Normal_Alis_Satis);
+                evrak.cari.cari_kod = "120.01";
+                var tahsilat = new Tahsilat { kasa_banka_kodu = "100" };
+                var eklenen = new List<Tahsilat>();
+                TahsilatEkleme popup = null;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    // EvrakGirisi's page and its full-screen AbsoluteLayout, where EvrakGirisiSepet places the pop-up.
+                    var sayfa = new ContentPage { Content = new AbsoluteLayout() };
+                    popup = new TahsilatEkleme(sayfa, (AbsoluteLayout)sayfa.Content, AppResource.evrakgirisi_tahsilat_girisi, evrak, tahsilat);
+                    popup.OnTahsilatEkleEkle += (s, t) => eklenen.Add(t);
+                    popup.Show();
+                });
+                host.Phone.RunUntilIdle();
+
+                Ekle(host, popup);
+                Assert.Contains(AppResource.evrakgirisi_tahsilat_tutari_girilmek_zorunda, host.Toasts);
+                Assert.Empty(eklenen);
+
+                tahsilat.tutar = 150;
+                Ekle(host, popup);
+                Assert.Equal(150, Assert.Single(eklenen).tutar);
+            }
+        }
+
+        /// <summary>The person taps the pop-up's add button.</summary>
+        static void Ekle(AppHost host, Element popup)
+        {
+            Button ara(Element e)
+            {
+                if (e is Button b && b.Text == AppResource.evrakgirisi_tahsilat_ekle) return b;
+                foreach (var c in ((IElementController)e).LogicalChildren) { var r = ara(c); if (r != null) return r; }
+                return null;
+            }
+            var buton = ara(popup);
+            Device.BeginInvokeOnMainThread(() => ((IButtonController)buton).SendClicked());
+            host.Phone.RunUntilIdle();
+        }
+
+        /// <summary>
+        /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it); on
+        /// the login page the state Giris writes after a successful login, then Giris opens AnaSayfa.
+        /// </summary>
+        static AppHost AnaSayfaAc()
+        {
+            var host = AppHost.Start();
+            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
+            }
+            host.Restart();
+            var giris = host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            AppBase._KullaniciAdi = Kullanici;
+            AppBase._Sifre = "1";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
+
+            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
+            host.WaitForPage<AnaSayfa>();
+            return host;
+        }
+    }
+}
