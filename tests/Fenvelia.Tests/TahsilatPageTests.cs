@@ -16,7 +16,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The collection pop-up (TahsilatEkleme) behind the licence check: the setup writes the company row and the
+    /// The collection and expense pop-ups (TahsilatEkleme, MasrafEkleme) behind the licence check: the setup writes the company row and the
     /// logged-in state as FirmaEkleme and Giris write them and opens AnaSayfa through Giris.AnaSayfaAc. The page
     /// that opens the pop-up in the program (EvrakGirisiSepet, issue 9) is not in the build yet, so the test opens
     /// it on a page of its own the way EvrakGirisiSepet does, with the cash box it fills in.
@@ -47,22 +47,53 @@ namespace Fenvelia.Tests
                 });
                 host.Phone.RunUntilIdle();
 
-                Ekle(host, popup);
+                Ekle(host, popup, AppResource.evrakgirisi_tahsilat_ekle);
                 Assert.Contains(AppResource.evrakgirisi_tahsilat_tutari_girilmek_zorunda, host.Toasts);
                 Assert.Empty(eklenen);
 
                 tahsilat.tutar = 150;
-                Ekle(host, popup);
+                Ekle(host, popup, AppResource.evrakgirisi_tahsilat_ekle);
                 Assert.Equal(150, Assert.Single(eklenen).tutar);
             }
         }
 
+        [Fact]
+        public void An_expense_needs_its_code_and_an_amount_before_it_is_raised()
+        {
+            using (var host = AnaSayfaAc())
+            {
+                var masraf = new Fenvelia.Mikro.Masraflar.Masraf();
+                var eklenen = new List<Fenvelia.Mikro.Masraflar.Masraf>();
+                MasrafEkleme popup = null;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    var sayfa = new ContentPage { Content = new AbsoluteLayout() };
+                    popup = new MasrafEkleme(sayfa, (AbsoluteLayout)sayfa.Content, AppResource.evrakgirisi_masraf_girisi, masraf);
+                    popup.OnMasrafEkle += (s, m) => eklenen.Add(m);
+                    popup.Show();
+                });
+                host.Phone.RunUntilIdle();
+
+                Ekle(host, popup, AppResource.evrakgirisi_masraf_ekle);
+                Assert.Contains(AppResource.evrakgirisi_masraf_kodu_girilmek_zorunda, host.Toasts);
+
+                masraf.his_kod = "770.01";
+                Ekle(host, popup, AppResource.evrakgirisi_masraf_ekle);
+                Assert.Contains(AppResource.evrakgirisi_masraf_tutari_girilmek_zorunda, host.Toasts);
+                Assert.Empty(eklenen);
+
+                masraf.tutar = 40;
+                Ekle(host, popup, AppResource.evrakgirisi_masraf_ekle);
+                Assert.Equal("770.01", Assert.Single(eklenen).his_kod);
+            }
+        }
+
         /// <summary>The person taps the pop-up's add button.</summary>
-        static void Ekle(AppHost host, Element popup)
+        static void Ekle(AppHost host, Element popup, string metin)
         {
             Button ara(Element e)
             {
-                if (e is Button b && b.Text == AppResource.evrakgirisi_tahsilat_ekle) return b;
+                if (e is Button b && b.Text == metin) return b;
                 foreach (var c in ((IElementController)e).LogicalChildren) { var r = ara(c); if (r != null) return r; }
                 return null;
             }
