@@ -88,6 +88,10 @@ namespace Fenvelia.Mikro.Evraklar
         Siparis = AlinanSiparis,
         SatisSiparisi = AlinanSiparis,
         AlisSiparit = VerilenSiparis,
-        Irsaliye = SatisIrsaliyesi
+        Irsaliye = SatisIrsaliyesi,
+        /// <summary>
+        /// The name the collection pop-up (TahsilatEkleme) compares a document's type with.
+        /// </summary>
+        tahsilat = Tahsilat
     }
 }
