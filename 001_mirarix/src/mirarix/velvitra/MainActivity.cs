@@ -26,6 +26,8 @@ namespace mirarix.velvitra
             DependencyService.Register<IFenveliaPlatformTools, FenveliaPlatformTools>();
             DependencyService.Register<IPrintToDotMatrix, PrintToDotMatrix>();
             DependencyService.Register<IReadAsset, ReadAsset>();
+            // The pages ask DependencyService for the device's location.
+            DependencyService.Register<Plugin.Geolocator.Abstractions.IGeolocator, Plugin.Geolocator.GeolocatorImplementation>();
 
             // Android 12 and later ask for the Bluetooth permissions the printer needs at run time.
             if (Build.VERSION.SdkInt >= 31)
