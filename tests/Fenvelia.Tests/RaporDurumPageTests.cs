@@ -1,0 +1,166 @@
+using System;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.FenveliaFirmaBilgileri;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.TablolarV16;
+using Fenvelia.Mikro.Utility;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The status reports of AnaSayfa.5's RaporAc (cash boxes, banks, customers without movement), behind the
+    /// licence check: the setup is RaporPageTests' (company row and logged-in state as FirmaEkleme and Giris write
+    /// them, tables by TabloHelperV16), then each page is opened as the menu opens it.
+    /// </summary>
+    public class RaporDurumPageTests
+    {
+        const string Firma = "4711";
+        const string DbAdi = "MikroDB_V16_DEMO";
+        const string Kullanici = "SRV";
+
+        // RaporPageTests.Oturum, as it is there.
+        static AppHost Oturum(params (string Ad, string Deger)[] parametreler)
+        {
+            var host = AppHost.Start();
+            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+            using (var sqlite = new SqliteHelper())
+            {
+                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
+            }
+            host.Restart();
+            var giris = host.WaitForPage<Giris>();
+
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase.MikroVersiyonu = 16;
+            AppBase._ana_doviz_cinsi = 0;
+            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
+                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
+            AppBase.InitDbConnectionSync();
+            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            foreach (var (ad, deger) in parametreler)
+                Sql("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                    "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','" + deger + "')");
+            AppBase._KullaniciAdi = Kullanici;
+            AppBase._Sifre = "1";
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
+            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+            Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
+            Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası'),(1,'USD','Amerikan Doları')");
+            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
+
+            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
+            host.WaitForPage<AnaSayfa>();
+            return host;
+        }
+
+        static void Tablolar(params TabloV16[] tablolar)
+        {
+            foreach (var tablo in tablolar) tablo.TabloOlustur(AppBase.GetDbConnectionSync());
+        }
+
+        static void Sql(string sql)
+        {
+            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Pushes the page on the main page's navigation, as AnaSayfa.5's RaporAc does.</summary>
+        static T Ac<T>(AppHost host, Func<T> sayfa) where T : Page
+        {
+            var ana = host.Page;
+            Device.BeginInvokeOnMainThread(() => ana.Navigation.PushAsync(sayfa(), false));
+            return host.WaitForPage<T>();
+        }
+
+        /// <summary>An account movement (borç 0 / alacak 1) of a customer (0), bank (2) or cash box (4).</summary>
+        static void Hareket(int cins, string kod, int grupno, int tip, double meblag, string tarih = "2024-03-05 00:00:00")
+        {
+            Sql("INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_grupno,cha_tip,cha_meblag,cha_tarihi,cha_vade) VALUES (" +
+                cins + ",'" + kod + "'," + grupno + "," + tip + "," + meblag.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + tarih + "','" + tarih + "')");
+        }
+
+        [Fact]
+        public void Cash_status_lists_each_cash_box_with_its_balance()
+        {
+            using (var host = Oturum())
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KASALAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
+                Sql("INSERT INTO KASALAR (kas_kod,kas_isim,kas_tip,kas_doviz_cinsi,kas_firma_no) VALUES ('K1','Merkez Kasa',0,0,0),('K2','Döviz Kasa',0,1,0)");
+                Hareket(4, "K1", 0, 0, 1500);
+                Hareket(4, "K1", 0, 1, 250);
+                Hareket(4, "K2", 0, 1, 40);
+                Hareket(0, "K1", 0, 0, 999);   // a customer with the same code stays out
+
+                // AnaSayfa.5 RaporAc("Kasa_Durum_Analizi")
+                Ac(host, () => new RaporKasaDurum());
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the cash boxes");
+                var satirlar = host.Rows("lv_liste");
+                Assert.Contains("Merkez Kasa", satirlar[0]);
+                Assert.Matches(@"1\.250,00\d* TL \(" + AppResource.genel_borclu + @"\)", satirlar[0]);
+                Assert.Contains("Döviz Kasa", satirlar[1]);
+                Assert.Matches(@"40,00\d* USD \(" + AppResource.genel_alacakli + @"\)", satirlar[1]);
+            }
+        }
+
+        [Fact]
+        public void Bank_status_lists_each_bank_with_its_balance_in_the_picked_groups()
+        {
+            using (var host = Oturum())
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_BANKALAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
+                Sql("INSERT INTO BANKALAR (ban_kod,ban_ismi,ban_sube,ban_doviz_cinsi,ban_firma_no) VALUES ('B1','Ziraat','Merkez',0,0),('B2','Garanti','Kadıköy',0,0)");
+                Hareket(2, "B1", 1, 0, 3000);
+                Hareket(2, "B1", 1, 1, 500);
+                Hareket(2, "B1", 3, 0, 700);    // a cheque group that was not picked
+                Hareket(2, "B2", 1, 1, 120);
+
+                // AnaSayfa.5 RaporAc("Banka_Durum_Analizi"): the group pop-up starts with group 1 (bank deposit) picked;
+                // Bankadurumtipsecimi_OnItemSelected joins the picked codes and opens the page with them.
+                var secilen = new System.Collections.Generic.List<GenelList> { new GenelList("1", "Banka mevduat") };
+                string kodlar = "", virgul = "";
+                foreach (GenelList gl in secilen) { kodlar += virgul + gl.Kod; virgul = ","; }
+                Ac(host, () => new RaporBankaDurum(kodlar));
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the banks");
+                var satirlar = host.Rows("lv_liste");
+                Assert.Contains("Ziraat", satirlar[0]);
+                Assert.Matches(@"2\.500,00\d* TL \(" + AppResource.genel_borclu + @"\)", satirlar[0]);
+                Assert.Contains("Garanti", satirlar[1]);
+                Assert.Matches(@"120,00\d* TL \(" + AppResource.genel_alacakli + @"\)", satirlar[1]);
+            }
+        }
+
+        [Fact]
+        public void Customers_without_movement_leave_out_the_customer_with_a_movement()
+        {
+            using (var host = Oturum(("CariPersonelKodu", "P1")))
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(),
+                    TabloHelperV16.Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI());
+                Sql("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
+                Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('120.01','Alfa Market','P1'),('120.02','Beta Ltd','P1'),('120.03','Gama AŞ','P2')");
+                Hareket(0, "120.01", 0, 0, 100);
+
+                // AnaSayfa.5 RaporAc("Hareket_Gormeyen_Cariler")
+                Ac(host, () => new RaporHareketGormeyenCariler());
+
+                host.WaitFor(() => host.Rows("lv_liste").Count > 0, "the customers without movement");
+                var satir = Assert.Single(host.Rows("lv_liste"));   // 120.01 moved, 120.03 is another rep's
+                Assert.Contains("Beta Ltd", satir);
+                Assert.Contains("(P1) Ali Kaya", satir);
+            }
+        }
+    }
+}
