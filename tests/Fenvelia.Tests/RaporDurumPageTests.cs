@@ -10,6 +10,7 @@ using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
+using static Fenvelia.Tests.RaporPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -20,69 +21,6 @@ namespace Fenvelia.Tests
     /// </summary>
     public class RaporDurumPageTests
     {
-        const string Firma = "4711";
-        const string DbAdi = "MikroDB_V16_DEMO";
-        const string Kullanici = "SRV";
-
-        // RaporPageTests.Oturum, as it is there.
-        static AppHost Oturum(params (string Ad, string Deger)[] parametreler)
-        {
-            var host = AppHost.Start();
-            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
-            }
-            host.Restart();
-            var giris = host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
-            AppBase._ana_doviz_cinsi = 0;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
-            foreach (var (ad, deger) in parametreler)
-                Sql("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                    "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','" + deger + "')");
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-            Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
-            Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası'),(1,'USD','Amerikan Doları')");
-            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
-
-            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
-            return host;
-        }
-
-        static void Tablolar(params TabloV16[] tablolar)
-        {
-            foreach (var tablo in tablolar) tablo.TabloOlustur(AppBase.GetDbConnectionSync());
-        }
-
-        static void Sql(string sql)
-        {
-            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
-            }
-        }
-
-        /// <summary>Pushes the page on the main page's navigation, as AnaSayfa.5's RaporAc does.</summary>
-        static T Ac<T>(AppHost host, Func<T> sayfa) where T : Page
-        {
-            var ana = host.Page;
-            Device.BeginInvokeOnMainThread(() => ana.Navigation.PushAsync(sayfa(), false));
-            return host.WaitForPage<T>();
-        }
-
         /// <summary>An account movement (borç 0 / alacak 1) of a customer (0), bank (2) or cash box (4).</summary>
         static void Hareket(int cins, string kod, int grupno, int tip, double meblag, string tarih = "2024-03-05 00:00:00")
         {

@@ -25,11 +25,11 @@ namespace Fenvelia.Tests
     /// </summary>
     public class RaporPageTests
     {
-        const string Firma = "4711";
-        const string DbAdi = "MikroDB_V16_DEMO";
-        const string Kullanici = "SRV";
+        internal const string Firma = "4711";
+        internal const string DbAdi = "MikroDB_V16_DEMO";
+        internal const string Kullanici = "SRV";
 
-        static AppHost Oturum(params (string Ad, string Deger)[] parametreler)
+        internal static AppHost Oturum(params (string Ad, string Deger)[] parametreler)
         {
             var host = AppHost.Start();
             host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
@@ -66,12 +66,12 @@ namespace Fenvelia.Tests
             return host;
         }
 
-        static void Tablolar(params TabloV16[] tablolar)
+        internal static void Tablolar(params TabloV16[] tablolar)
         {
             foreach (var tablo in tablolar) tablo.TabloOlustur(AppBase.GetDbConnectionSync());
         }
 
-        static void Sql(string sql)
+        internal static void Sql(string sql)
         {
             using (var command = AppBase.GetDbConnectionSync().CreateCommand())
             {
@@ -81,7 +81,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>Pushes a report page on the main page's navigation, as AnaSayfa does when the report is built.</summary>
-        static T Ac<T>(AppHost host, Func<T> sayfa) where T : Page
+        internal static T Ac<T>(AppHost host, Func<T> sayfa) where T : Page
         {
             var ana = host.Page;
             Device.BeginInvokeOnMainThread(() => ana.Navigation.PushAsync(sayfa(), false));
