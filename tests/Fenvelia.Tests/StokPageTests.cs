@@ -182,7 +182,7 @@ namespace Fenvelia.Tests
         /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it);
         /// the state Giris writes after a successful login; the company's stocks, prices and warehouses.
         /// </summary>
-        static AppHost OturumAc()
+        internal static AppHost OturumAc()
         {
             var host = AppHost.Start();
             host.WaitForPage<Page>();
@@ -241,7 +241,7 @@ namespace Fenvelia.Tests
             return host;
         }
 
-        static void Calistir(string sql)
+        internal static void Calistir(string sql)
         {
             using (var command = AppBase.GetDbConnectionSync().CreateCommand())
             {
