@@ -23,12 +23,17 @@ namespace Fenvelia.Mikro.Evraklar
         /// The first line's description, empty when it has none.
         /// </summary>
         public string satir_aciklama { get; set; }
+        /// <summary>
+        /// The customer's title (cari_unvan1), empty when the customer is not on the phone.
+        /// </summary>
+        public string Cari_unvan { get; set; }
 
         public SiparisEvrakListItem()
         {
             sip_evrakno_seri = "";
             sip_musteri_kod = "";
             satir_aciklama = "";
+            Cari_unvan = "";
         }
     }
 }

@@ -1,6 +1,5 @@
 using Fenvelia.Mikro.Siparis;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms.AppResources;
 using Fenvelia.Mikro.XamarinForms.CustomCells;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
@@ -174,7 +173,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             // Every rebuild re-reads from the local database with the current search, delivery
             // status, sort order and depot, capped at 5000 rows, so toggled Selected flags from
             // the previous list are not carried over.
-            List<SIPARISLER> rows = SiparislerSqlite.GetSiparisSatirlariByCariKod(_settings.CariKodu, _settings.SiparisSiralamaSekli, 5000, _settings.SearchString,_settings.TeslimDurumu,_settings.SiparisTipi, -1, -1, -1, false,"", _settings.DepoNo);
+            List<SIPARISLER> rows = SiparislerSqlite.GetSiparisSatirlariByCariKod(_settings.CariKodu, _settings.SiparisSiralamaSekli, 5000, _settings.SearchString,_settings.TeslimDurumu,_settings.SiparisTipi, -1, -1, -1, false,"", 0, _settings.DepoNo);
             _liste = new CustomObservableCollection<SIPARISLER>();
             foreach (SIPARISLER row in rows)
             {
