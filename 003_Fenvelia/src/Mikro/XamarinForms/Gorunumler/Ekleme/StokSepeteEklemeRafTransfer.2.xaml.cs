@@ -1,4 +1,3 @@
-using AppList;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -6,21 +5,12 @@ using Fenvelia.Mikro.XamarinForms;
 
 using Acr.UserDialogs;
 using Fenvelia.Mikro.Evraklar;
-using Fenvelia.Mikro.EvrakListeleri;
-using Fenvelia.Mikro.Raflar;
-using Fenvelia.Mikro.Settings;
-using Fenvelia.Mikro.Sorgulama;
 using Fenvelia.Mikro.Stoklar;
-using Fenvelia.Mikro.Stoklar.Fiyatlandirma;
-using Fenvelia.Mikro.StokTakip;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.FirebaseWebservis;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Script;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Fenvelia.Mikro.FirebaseWebservis.SunucuIslemleri;
 using Fenvelia.Mikro.Projeler;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme

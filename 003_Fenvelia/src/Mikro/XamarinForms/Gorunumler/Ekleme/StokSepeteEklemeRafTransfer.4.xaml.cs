@@ -8,7 +8,9 @@ using Xamarin.Forms.Xaml;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
+#if STOKSEPETEEKLEMERAFTRANSFER_ESKI // repeats the attribute of StokSepeteEklemeRafTransfer.cs
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class StokSepeteEklemeRafTransfer : Gorunumler.Parcalar.PopupGorunumBase
     {
         /// <summary>
@@ -66,7 +68,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// in that order.
         /// </summary>
         public delegate void StokSepeteEkleEventHandler(object sender, Stok stok, String cikan_raf_kodu, String giren_raf_kodu);
-        public event StokSepeteEkleEventHandler OnStokSepeteEkle;
+        public event StokSecimiRafTransferHandler OnStokSepeteEkle;
 
         private void B_ekle_Clicked(object sender, EventArgs e)
         {

@@ -1,5 +1,4 @@
 using System.Threading;
-using Fenvelia.Mikro.XamarinForms.Bilesenler;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.Stoklar;
 using FFImageLoading.Forms;

@@ -5,7 +5,6 @@ using Fenvelia.Mikro.Stoklar.StokBedenTanimlari;
 using Fenvelia.Mikro.Stoklar.StokRenkleri;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.XamarinForms.Utilities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -18,6 +17,71 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
     public partial class StokSepeteEklemeRafTransfer : PopupGorunumBase
     {
+        StokSepeteEklemeSettings _settings;
+        Evrak _evrak;
+        Stok _stok;
+        bool _gizligoster;
+        Stoklar.FiyatListeleri.FiyatListesi _fiyatlistesi;
+        Plugin.SimpleAudioPlayer.ISimpleAudioPlayer player;
+        // Both shelves start empty; Ekle refuses the line until each is chosen or scanned.
+        string _cikan_raf_kodu = "";
+        string _giren_raf_kodu = "";
+
+        /// <summary>
+        /// Takes the same arguments as StokSepeteEkleme's first constructor: the quantity comes in
+        /// the chosen unit and is kept in the first unit, and the price is searched for it.
+        /// </summary>
+        public StokSepeteEklemeRafTransfer(ContentPage parent_page, AbsoluteLayout parent_view, StokSepeteEklemeSettings settings, Evrak evrak, string stokkodu, int birim_pntr,
+            List<BEDEN_HAREKETLERI> renk_beden_hareketleri, string parti_kodu, int lot_no, List<Stoklar.StokSerino.STOK_SERINO_TANIMLARI> seri_nolari, double Miktar, string barkod)
+        {
+            _parent_page = parent_page;
+            _parent_view = parent_view;
+            _settings = settings;
+            _evrak = evrak;
+            _gizligoster = false;
+            player = Plugin.SimpleAudioPlayer.CrossSimpleAudioPlayer.Current;
+            _stok = StokSqlite.GetStok(stokkodu, evrak.GetToptanPerakende());
+            if (birim_pntr == 0)
+                birim_pntr = 1;
+            _stok.ekleme_bilgileri.sth_birim_pntr = birim_pntr;
+            _stok.ekleme_bilgileri.Miktar = MiktarBul(Miktar);
+            StokFiyatiBul(Stoklar.FiyatListeleri.FiyatListesiSqlite.GetFiyatListesi(_evrak.FiyatListesi.sfl_sirano));
+
+            _stok.ekleme_bilgileri.renk_beden_hareketleri = renk_beden_hareketleri;
+            _stok.ekleme_bilgileri.parti_kodu = parti_kodu;
+            _stok.ekleme_bilgileri.lot_no = lot_no;
+            _stok.ekleme_bilgileri.etiket_basimi_barkod = barkod;
+            _stok.ekleme_bilgileri.serino_tanimlari = seri_nolari;
+            _stok.ekleme_bilgileri.proje_kodu = evrak.proje.pro_kodu;
+            _stok.ekleme_bilgileri.sorumluluk_merkezi_kodu = evrak.sorumlulukmerkezi.som_kod;
+        }
+
+        /// <summary>
+        /// The line's unit price from the price sources of the document's kind, as StokSepeteEkleme
+        /// finds it; this pop-up shows no price, so nothing else is refreshed.
+        /// </summary>
+        private void StokFiyatiBul(Stoklar.FiyatListeleri.FiyatListesi fiyatlistesi)
+        {
+            _fiyatlistesi = fiyatlistesi;
+            CariHesaplar.Cari secilecari = CariHesaplar.CariSqlite.GetCariByCariKod(_evrak.cari.cari_kod, AppBase.KullaniciParametreleri._GetParametre("TemsilciCariKartMiAdresMi")._GetInt == 1, AppBase.KullaniciParametreleri._GetParametre("CariPersonelKodu")._GetString);
+            string StokFiyatKaynagiSirasi = "0";
+            switch (_evrak.GetSatisAlis)
+            {
+                case enum_SatisAlis.Alis:
+                    StokFiyatKaynagiSirasi = AppBase.KullaniciParametreleri._GetParametre("AlisFiyatKaynaklari")._GetString;
+                    break;
+                case enum_SatisAlis.Satis:
+                    StokFiyatKaynagiSirasi = AppBase.KullaniciParametreleri._GetParametre("SatisFiyatKaynaklari")._GetString;
+                    break;
+                case enum_SatisAlis.Diger:
+                    StokFiyatKaynagiSirasi = AppBase.KullaniciParametreleri._GetParametre("DigerFiyatKaynaklari")._GetString;
+                    break;
+            }
+            _stok.ekleme_bilgileri.BirimFiyat = StokSqlite.GetFiyatFromMultiSource(_stok, _stok.ekleme_bilgileri.vergi_pntr, fiyatlistesi.sfl_sirano, fiyatlistesi.sfl_kdvdahil, secilecari.cari_kod, _stok.ekleme_bilgileri.sth_birim_pntr, secilecari.cari_Ana_cari_kodu, secilecari.cari_satis_isk_kod, _evrak.KaynakDepo.dep_no, _evrak.EvrakTarihi, Stoklar.FiyatListeleri.FiyatUtility.GetFiyatKaynaklariList(StokFiyatKaynagiSirasi), AppBase._vergitanimlari, _evrak.odemeplani);
+            if (_stok.ekleme_bilgileri.BirimFiyat.FiyatBrut == 0)
+                _stok.ekleme_bilgileri.BirimFiyat.DovizCinsi = _evrak.dovizcinsi;
+        }
+
         public void Show()
         {
             Stopwatch sayac = new Stopwatch();
