@@ -10,7 +10,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
     {
         private void SerinoEkle()
         {
-            var eklenecek_seri = new StokSerino.STOK_SERINO_TANIMLARI();
+            var eklenecek_seri = new Stoklar.StokSerino.STOK_SERINO_TANIMLARI();
             eklenecek_seri.chz_serino = e_serino.Text.Trim();
 
             var ayni_serino_var = false;
