@@ -3,8 +3,13 @@ using System.Threading.Tasks;
 
 namespace Scandit.BarcodePicker.Unified
 {
+    public delegate void DidScanDelegate (ScanSession session);
+
     public interface IBarcodePicker
     {
+        /// <summary>Raised with the codes the camera read while the picker was scanning.</summary>
+        event DidScanDelegate DidScan;
+
         Task StartScanningAsync (bool startInPausedState);
     }
 }

@@ -10,8 +10,8 @@ using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.Stoklar.StokSerino;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.Uyarilar.Evraklar;
-using Fenvelia.Mikro.XamarinForms.Resource;
+// using Fenvelia.Mikro.Uyarilar.Evraklar; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.Resource; (names no namespace of the tree)
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Scandit.BarcodePicker.Unified;
 using Xamarin.CommunityToolkit.Extensions;

@@ -104,7 +104,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         }
         private Stream GetStreamFromFile(string filename)
         {
-           return ReadAsset.ReadStreamFromAsset(filename);            
+           return DependencyService.Get<IReadAsset>().ReadStreamFromAsset(filename);            
         }
     }
 }
