@@ -367,6 +367,37 @@ namespace Fenvelia.Mikro.Stoklar
         }
 
         /// <summary>
+        /// Bir kaydin renk / beden dagilimi, Mikro V15 ve oncesi: kayda RECid (DBCno, RECno) ile bagli
+        /// </summary>
+        public static List<BEDEN_HAREKETLERI> V15_GetStokRenkBedenHareketleri(enum_BdnHar_Tipi tip, int recid_dbcno, int recid_recno)
+        {
+            List<BEDEN_HAREKETLERI> result = new List<BEDEN_HAREKETLERI>();
+            try
+            {
+                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
+                {
+                    command.CommandText = "SELECT BdnHar_BedenNo,BdnHar_HarGor,BdnHar_TesMik FROM BEDEN_HAREKETLERI WHERE BdnHar_Tipi=@tip AND BdnHar_Har_RECid_DBCno=@dbcno AND BdnHar_Har_RECid_RECno=@recno ORDER BY BdnHar_BedenNo";
+                    command.Parameters.AddWithValue("@tip", (int)tip);
+                    command.Parameters.AddWithValue("@dbcno", recid_dbcno);
+                    command.Parameters.AddWithValue("@recno", recid_recno);
+                    SqliteDataReader r = command.ExecuteReader();
+                    while (r.Read())
+                    {
+                        BEDEN_HAREKETLERI b = new BEDEN_HAREKETLERI();
+                        b.BdnHar_Tipi = (int)tip;
+                        b.BdnHar_BedenNo = r.GetSafeInt(0);
+                        b.BdnHar_HarGor = r.GetSafeDouble(1);
+                        b.BdnHar_TesMik = r.GetSafeDouble(2);
+                        result.Add(b);
+                    }
+                    r.Close();
+                }
+            }
+            catch { }
+            return result;
+        }
+
+        /// <summary>
         /// Acik (kapatilmamis) satis siparislerinin teslim edilmemis miktari; depo 0 veya eksi ise tum depolar
         /// </summary>
         public static double GetAcikSiparisMiktari(string sto_kod, int depo)

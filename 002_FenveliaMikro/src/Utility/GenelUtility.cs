@@ -68,5 +68,21 @@ namespace Fenvelia.Mikro.Utility
 
             return Math.Round(miktar, 2).ToString();
         }
+
+        /// <summary>
+        /// The Mikro version of a company database, from its file name as Giris sets
+        /// AppBase.MikroVersiyonu: MikroDB_V12/V14/V15/V16 give 12/14/15/16, MikroDesktop gives
+        /// 17. Example: ".../MikroDB_V16_DEMO" gives 16. Another name gives 0.
+        /// </summary>
+        public static int GetMikroVersiyon(string DataSource)
+        {
+            string dbname = System.IO.Path.GetFileName(DataSource ?? "");
+            if (dbname.StartsWith("MikroDB_V12")) return 12;
+            if (dbname.StartsWith("MikroDB_V14")) return 14;
+            if (dbname.StartsWith("MikroDB_V15")) return 15;
+            if (dbname.StartsWith("MikroDB_V16")) return 16;
+            if (dbname.StartsWith("MikroDesktop")) return 17;
+            return 0;
+        }
     }
 }

@@ -5,6 +5,7 @@ using Acr.UserDialogs;
 using Fenvelia.Mikro.Barkodlar;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.Interface;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
@@ -40,6 +41,13 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         EvrakGirisiKarsilama karsilamaview;
         ZiyaretiBitirView ziyaretbitirview;
         Temsilciler.Ziyaret _ziyaret;
+
+        /// <summary>
+        /// The price-label printer is the dot-matrix printer service that the platform registers;
+        /// one instance, so the Bluetooth connection that StokEtiketiPrinterinaBaglan opens serves
+        /// every label of a run.
+        /// </summary>
+        IPrintToDotMatrix StokFiyatEtiketiPrintHelper => DependencyService.Get<IPrintToDotMatrix>(DependencyFetchTarget.GlobalInstance);
 
         double width = -1;
         double height = -1;
