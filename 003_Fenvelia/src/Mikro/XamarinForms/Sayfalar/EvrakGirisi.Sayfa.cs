@@ -69,11 +69,21 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
             v_navigasyon.GuncellemeGoster = true;
             v_navigasyon.BarkodGoster = true;
-            v_navigasyon.BaslikText = _evrak.evraktipi.EnumToLocalizedString();
+            v_navigasyon.BaslikText = AppBase.GetEvrakIsmi(_evrak.evraktipi, _evrak.VerilenTeklifMi, _evrak.SatisKontrolluIadeAlisFaturasiMi, false);
             v_navigasyon.AltBaslikText = AppBase._FirmaID + " (" + AppBase._KullaniciAdi + ")";
             v_navigasyon.OnGeriClicked += Navigasyon_OnGeriClicked;
             v_navigasyon.OnGuncelleClicked += Navigasyon_OnGuncelleClicked;
             v_navigasyon.OnBarkodClicked += Navigasyon_OnBarkodClicked;
+
+            b_sekme_karsilama.Text = AppResource.evrakgirisi_karsilama;
+            b_sekme_sepet.Text = AppResource.evrakgirisi_sepet;
+            b_sekme_kayit.Text = AppResource.evrakgirisi_kayit;
+            b_sekme_ziyaret.Text = AppResource.anamenu_ziyareti_bitir;
+            b_sekme_karsilama.Clicked += B_sekme_Clicked;
+            b_sekme_detay.Clicked += B_sekme_Clicked;
+            b_sekme_sepet.Clicked += B_sekme_Clicked;
+            b_sekme_kayit.Clicked += B_sekme_Clicked;
+            b_sekme_ziyaret.Clicked += B_sekme_Clicked;
 
             e_barkod.Completed += E_barkod_Completed;
             b_kamera.Clicked += B_kamera_Clicked;
@@ -91,39 +101,31 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         /// </summary>
         public void PageInit()
         {
-            s_sekmeler.Children.Clear();
-
             karsilamaview = null;
             if (KarsilamaGoster())
-            {
                 karsilamaview = new EvrakGirisiKarsilama(this, anayapi);
-                SekmeEkle("karsilama", AppResource.evrakgirisi_karsilama);
-            }
 
             detayview = new EvrakGirisiDetay(this, anayapi);
-            SekmeEkle("detay", "Detay");
-
             sepetview = new EvrakGirisiSepet(this, anayapi);
-            SekmeEkle("sepet", AppResource.evrakgirisi_sepet);
-
             kayitview = new EvrakGirisiKayit(this, anayapi);
-            SekmeEkle("kayit", AppResource.evrakgirisi_kayit);
 
             ziyaretbitirview = null;
             if (ZiyaretBitirAktif())
-            {
                 ziyaretbitirview = new ZiyaretiBitirView(ref _ziyaret, true);
-                SekmeEkle("ziyaret", AppResource.anamenu_ziyareti_bitir);
-            }
+
+            b_sekme_karsilama.IsVisible = karsilamaview != null;
+            b_sekme_ziyaret.IsVisible = ziyaretbitirview != null;
 
             SekmeGoster(_aktifsekme);
         }
 
-        void SekmeEkle(string tag, string baslik)
+        private void B_sekme_Clicked(object sender, EventArgs e)
         {
-            Button b = new Button { Text = baslik, HorizontalOptions = LayoutOptions.FillAndExpand, StyleId = tag };
-            b.Clicked += (sender, e) => SekmeGoster(tag);
-            s_sekmeler.Children.Add(b);
+            if (sender == b_sekme_karsilama) SekmeGoster("karsilama");
+            else if (sender == b_sekme_detay) SekmeGoster("detay");
+            else if (sender == b_sekme_kayit) SekmeGoster("kayit");
+            else if (sender == b_sekme_ziyaret) SekmeGoster("ziyaret");
+            else SekmeGoster("sepet");
         }
 
         /// <summary>
@@ -148,8 +150,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             }
             _aktifsekme = tag;
             v_sekme.Content = gorunum;
-            foreach (var c in s_sekmeler.Children)
-                ((Button)c).FontAttributes = c.StyleId == tag ? FontAttributes.Bold : FontAttributes.None;
+            b_sekme_karsilama.FontAttributes = tag == "karsilama" ? FontAttributes.Bold : FontAttributes.None;
+            b_sekme_detay.FontAttributes = tag == "detay" ? FontAttributes.Bold : FontAttributes.None;
+            b_sekme_sepet.FontAttributes = tag == "sepet" ? FontAttributes.Bold : FontAttributes.None;
+            b_sekme_kayit.FontAttributes = tag == "kayit" ? FontAttributes.Bold : FontAttributes.None;
+            b_sekme_ziyaret.FontAttributes = tag == "ziyaret" ? FontAttributes.Bold : FontAttributes.None;
         }
 
         /// <summary>
