@@ -1,4 +1,3 @@
-using Mikro.Base;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -7,7 +6,7 @@ using Xamarin;
 using Fenvelia.Mikro;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Utility;
-using AppBase = Fenvelia.Mikro.AppBase;
+using AppBase = Fenvelia.Mikro.XamarinForms.AppBase;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Utility;
 
-using AppBase;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.CariHesaplar.CariAdresleri;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
