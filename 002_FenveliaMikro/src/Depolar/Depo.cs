@@ -15,5 +15,10 @@ namespace Fenvelia.Mikro.Depolar
         {
             dep_adi = "";
         }
+
+        public Depo(int dep_no) : this()
+        {
+            this.dep_no = dep_no;
+        }
     }
 }

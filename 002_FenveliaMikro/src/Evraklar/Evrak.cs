@@ -56,6 +56,8 @@ namespace Fenvelia.Mikro.Evraklar
         public FiyatListesi FiyatListesi { get; set; }
         public int dovizcinsi { get; set; }
         public Kur kur { get; set; }
+        public int alternatifdovizcinsi { get; set; }
+        public Kur alternatifdovizkuru { get; set; }
         public int odemeplani { get; set; }
         public enum_KapamaSekli kapamasekli { get; set; }
         public string kapamahesapkodu { get; set; }
@@ -124,6 +126,7 @@ namespace Fenvelia.Mikro.Evraklar
             sorumlulukmerkezi = new SorumlulukMerkezi();
             FiyatListesi = new FiyatListesi();
             kur = new Kur();
+            alternatifdovizkuru = new Kur();
             kapamahesapkodu = "";
             EvrakNoSeri = "";
             EvrakTarihi = DateTime.Now;
@@ -311,6 +314,7 @@ namespace Fenvelia.Mikro.Evraklar
         public void SetSip_TeslimTuru(string value) { sip_teslimturu = value; CallChangeEvent(); }
         public void SetTemsilciKodu(string value) { TemsilciKodu = value; CallChangeEvent(); }
         public void SetDovizCinsi(int value) { dovizcinsi = value; CallChangeEvent(); }
+        public void SetAlternatifDovizCinsi(int value) { alternatifdovizcinsi = value; CallChangeEvent(); }
 
         public void SetDovizCinsiveKur(int doviz, Kur value)
         {

@@ -182,7 +182,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                 // invoice and no message.
                 if (SonucListe.Count > 0)
                 {
-                    Evrak evrak = YeniGenelEvrakOlustur(enum_GenelEvrakTipleri.AlisFaturasi);
+                    Evrak evrak = YeniGenelEvrakOlustur(enum_GenelEvrakTipleri.AlisFaturasi, 0, 0, 0, false, false, false);
                     evrak.SetEvrakNoSeri(AppBase.KullaniciParametreleri._GetParametre("AlisIadeTalepFisiFaturalastirmaEvrakSeri")._GetString);
                     int opno = cari_iadetalep.cari_odemeplan_no;
                     string temfiscekodu = evrak.TemsilciKodu;
