@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Fenvelia.Mikro.BedenHareketleri;
+using Fenvelia.Mikro.Stoklar.StokSerino;
 
 namespace Fenvelia.Mikro.DepolarArasiSiparisler
 {
@@ -44,6 +45,11 @@ namespace Fenvelia.Mikro.DepolarArasiSiparisler
         /// </summary>
         public bool Selected { get; set; }
 
+        /// <summary>
+        /// Serial numbers read for this line; not stored.
+        /// </summary>
+        public List<STOK_SERINO_TANIMLARI> stok_serinolari { get; set; }
+
         public DEPOLAR_ARASI_SIPARISLER()
         {
             ssip_tarih = DateTime.Now;
@@ -58,6 +64,7 @@ namespace Fenvelia.Mikro.DepolarArasiSiparisler
             sto_birim3_ad = "";
             sto_birim4_ad = "";
             renk_beden_hareketleri = new List<BEDEN_HAREKETLERI>();
+            stok_serinolari = new List<STOK_SERINO_TANIMLARI>();
         }
 
         public static byte[] WriteToByteArray(DEPOLAR_ARASI_SIPARISLER toSerialize, int versiyon)

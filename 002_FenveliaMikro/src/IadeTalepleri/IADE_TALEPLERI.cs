@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Fenvelia.Mikro.BedenHareketleri;
+using Fenvelia.Mikro.Vergiler;
 
 namespace Fenvelia.Mikro.IadeTalepleri
 {
@@ -59,6 +60,43 @@ namespace Fenvelia.Mikro.IadeTalepleri
         /// Whether a list row is ticked; not stored.
         /// </summary>
         public bool Selected { get; set; }
+
+        /// <summary>
+        /// Gross unit price without tax.
+        /// </summary>
+        public double KdvHaricBrutFiyatBirim
+        {
+            get { return itlp_birim_fiyat; }
+        }
+
+        /// <summary>
+        /// Net unit price without tax: the line amount less its six discounts, per unit; 0 for a line without quantity.
+        /// </summary>
+        public double KdvHaricNetFiyatBirim
+        {
+            get
+            {
+                if (itlp_miktari == 0)
+                    return 0;
+                return (itlp_tutar - itlp_iskonto_1 - itlp_iskonto_2 - itlp_iskonto_3 - itlp_iskonto_4 - itlp_iskonto_5 - itlp_iskonto_6) / itlp_miktari;
+            }
+        }
+
+        /// <summary>
+        /// A return request line has no tax pointer and the document's totals take no tax from it, so its unit tax is 0.
+        /// </summary>
+        public double KdvTutariBirim
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// No tax pointer on the line: 0, whatever the tax table holds.
+        /// </summary>
+        public double KdvTutariBirimBrut(List<VergiTanimi> vergitanimlari)
+        {
+            return 0;
+        }
 
         public IADE_TALEPLERI()
         {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Fenvelia.Mikro.BedenHareketleri;
+using Fenvelia.Mikro.Vergiler;
+using Fenvelia.Mikro.Stoklar.StokSerino;
 
 namespace Fenvelia.Mikro.Siparis
 {
@@ -90,6 +92,34 @@ namespace Fenvelia.Mikro.Siparis
             }
         }
 
+        /// <summary>
+        /// Serial numbers read for this line; not stored.
+        /// </summary>
+        public List<STOK_SERINO_TANIMLARI> stok_serinolari { get; set; }
+
+        /// <summary>
+        /// Tax per ordered unit: the line's tax (on the amount after discounts) over its quantity.
+        /// </summary>
+        public double KdvTutariBirim
+        {
+            get
+            {
+                if (sip_miktar == 0)
+                    return 0;
+                return sip_vergi / sip_miktar;
+            }
+        }
+
+        /// <summary>
+        /// Tax on the gross unit price at the rate of the line's tax pointer; 0 for a pointer outside the table.
+        /// </summary>
+        public double KdvTutariBirimBrut(List<VergiTanimi> vergitanimlari)
+        {
+            if (vergitanimlari == null || sip_vergi_pntr < 0 || sip_vergi_pntr >= vergitanimlari.Count)
+                return 0;
+            return sip_b_fiyat * vergitanimlari[sip_vergi_pntr].Yuzde / 100;
+        }
+
         public SIPARISLER()
         {
             sip_tarih = DateTime.Now;
@@ -111,6 +141,7 @@ namespace Fenvelia.Mikro.Siparis
             sto_birim3_ad = "";
             sto_birim4_ad = "";
             renk_beden_hareketleri = new List<BEDEN_HAREKETLERI>();
+            stok_serinolari = new List<STOK_SERINO_TANIMLARI>();
         }
 
         public static byte[] WriteToByteArray(SIPARISLER toSerialize, int versiyon)

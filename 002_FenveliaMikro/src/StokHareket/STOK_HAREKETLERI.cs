@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Fenvelia.Mikro.BedenHareketleri;
+using Fenvelia.Mikro.Vergiler;
+using Fenvelia.Mikro.Stoklar.StokSerino;
 
 namespace Fenvelia.Mikro.StokHareket
 {
@@ -76,6 +78,70 @@ namespace Fenvelia.Mikro.StokHareket
         /// </summary>
         public bool Selected { get; set; }
 
+        /// <summary>
+        /// Serial numbers read for this line; not stored.
+        /// </summary>
+        public List<STOK_SERINO_TANIMLARI> stok_serinolari { get; set; }
+        /// <summary>
+        /// Quantity scanned against this line while a dispatch order is checked; not stored.
+        /// </summary>
+        public double OkutulanMiktar { get; set; }
+        /// <summary>
+        /// Shelf the line's goods are taken from or put on; not stored.
+        /// </summary>
+        public string Raf { get; set; }
+
+        /// <summary>
+        /// Gross unit price without tax: the line amount per unit; 0 for a line without quantity.
+        /// </summary>
+        public double KdvHaricBrutFiyatBirim
+        {
+            get
+            {
+                if (sth_miktar == 0)
+                    return 0;
+                return sth_tutar / sth_miktar;
+            }
+        }
+
+        /// <summary>
+        /// Net unit price without tax: the line amount less its six discounts plus its four expenses, per unit
+        /// (the amount the line's tax is taken on); 0 for a line without quantity.
+        /// </summary>
+        public double KdvHaricNetFiyatBirim
+        {
+            get
+            {
+                if (sth_miktar == 0)
+                    return 0;
+                return (sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6
+                    + sth_masraf1 + sth_masraf2 + sth_masraf3 + sth_masraf4) / sth_miktar;
+            }
+        }
+
+        /// <summary>
+        /// Tax per unit: the line's tax over its quantity.
+        /// </summary>
+        public double KdvTutariBirim
+        {
+            get
+            {
+                if (sth_miktar == 0)
+                    return 0;
+                return sth_vergi / sth_miktar;
+            }
+        }
+
+        /// <summary>
+        /// Tax on the gross unit price at the rate of the line's tax pointer; 0 for a pointer outside the table.
+        /// </summary>
+        public double KdvTutariBirimBrut(List<VergiTanimi> vergitanimlari)
+        {
+            if (vergitanimlari == null || sth_vergi_pntr < 0 || sth_vergi_pntr >= vergitanimlari.Count)
+                return 0;
+            return KdvHaricBrutFiyatBirim * vergitanimlari[sth_vergi_pntr].Yuzde / 100;
+        }
+
         public STOK_HAREKETLERI()
         {
             sth_tarih = DateTime.Now;
@@ -89,6 +155,8 @@ namespace Fenvelia.Mikro.StokHareket
             sth_stok_srm_merkezi = "";
             sth_isemri_gider_kodu = "";
             renk_beden_hareketleri = new List<BEDEN_HAREKETLERI>();
+            stok_serinolari = new List<STOK_SERINO_TANIMLARI>();
+            Raf = "";
         }
 
         public static byte[] WriteToByteArray(STOK_HAREKETLERI toSerialize, int versiyon)
