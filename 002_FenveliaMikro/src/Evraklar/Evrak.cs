@@ -449,12 +449,28 @@ namespace Fenvelia.Mikro.Evraklar
         }
 
         /// <summary>
-        /// The lines of the order (or warehouse order) being fulfilled: orders for an order
-        /// fulfilment, warehouse orders for a warehouse transfer.
+        /// The order lines being fulfilled, their delivered quantity counting the stock lines of
+        /// this document that fill them (see SiparisKarsila).
         /// </summary>
-        public List<SepetListItem> GetSiparisKarsilamaItems()
+        public List<SIPARISLER> GetSiparisKarsilamaItems()
         {
-            return _sepet.Where(s => s.Type == enum_SepetListItemType.Siparis || s.Type == enum_SepetListItemType.DepolarArasiSiparisler).ToList();
+            return GetSiparisler();
+        }
+
+        /// <summary>
+        /// In a document that fulfils orders, a stock line fills the first order line of its stock
+        /// that is still open (else the first of its stock): the line keeps the order's guid and
+        /// the order's delivered quantity grows by miktar (shrinks for a negative one).
+        /// </summary>
+        void SiparisKarsila(STOK_HAREKETLERI h, string sto_kod, double miktar)
+        {
+            SIPARISLER s = h.sth_sip_uid != Guid.Empty
+                ? GetSiparisler().FirstOrDefault(x => x.sip_Guid == h.sth_sip_uid)
+                : GetSiparisler().Where(x => x.sip_stok_kod == sto_kod).OrderBy(x => x.sip_miktar > x.sip_teslim_miktar ? 0 : 1).FirstOrDefault();
+            if (s == null)
+                return;
+            h.sth_sip_uid = s.sip_Guid;
+            s.sip_teslim_miktar += miktar;
         }
 
         public List<STOK_HAREKETLERI> GetSatisKontrolluIadeStokHareketleri()
@@ -620,6 +636,8 @@ namespace Fenvelia.Mikro.Evraklar
                 if (ayni != null)
                 {
                     ayni.IlgiliStok.ekleme_bilgileri.Miktar += eb.Miktar;
+                    if (ayni.StokHareketi != null)
+                        SiparisKarsila(ayni.StokHareketi, stok.sto_kod, eb.Miktar);
                     SatirTutarlari(ayni);
                     CallChangeEvent();
                     return enum_evrak_siparis_ekleme_sonuc.Basarili;
@@ -783,6 +801,11 @@ namespace Fenvelia.Mikro.Evraklar
                         sth_aciklama = eb.Aciklama1,
                     };
                     item.StokHareketi.renk_beden_hareketleri = eb.renk_beden_hareketleri;
+                    item.StokHareketi.sto_birim1_katsayi = stok.sto_birim1_katsayi;
+                    item.StokHareketi.sto_birim2_katsayi = stok.sto_birim2_katsayi;
+                    item.StokHareketi.sto_birim3_katsayi = stok.sto_birim3_katsayi;
+                    item.StokHareketi.sto_birim4_katsayi = stok.sto_birim4_katsayi;
+                    SiparisKarsila(item.StokHareketi, stok.sto_kod, eb.Miktar);
                     break;
             }
             _sepet.Add(item);
@@ -919,6 +942,11 @@ namespace Fenvelia.Mikro.Evraklar
                 return false;
             SepetListItem item = _sepet[index];
             string paket = item.IlgiliStok?.ekleme_bilgileri.paket_kodu ?? "";
+            List<SepetListItem> silinen = paketi_sil && paket != "" ? _sepet.Where(s => s.IlgiliStok != null && s.IlgiliStok.ekleme_bilgileri.paket_kodu == paket).ToList() : new List<SepetListItem> { item };
+            // A removed stock line gives back what it delivered of its order.
+            foreach (SepetListItem s in silinen)
+                if (s.StokHareketi != null && s.StokHareketi.sth_sip_uid != Guid.Empty)
+                    SiparisKarsila(s.StokHareketi, s.Kodu, -s.StokHareketi.sth_miktar);
             if (paketi_sil && paket != "")
                 _sepet.RemoveAll(s => s.IlgiliStok != null && s.IlgiliStok.ekleme_bilgileri.paket_kodu == paket);
             else

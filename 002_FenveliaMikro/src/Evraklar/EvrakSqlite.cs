@@ -37,6 +37,11 @@ namespace Fenvelia.Mikro.Evraklar
             {
                 enum_sip_tip tip = evraktipi == enum_GenelEvrakTipleri.VerilenSiparis ? enum_sip_tip.Alis : enum_sip_tip.Satis;
                 List<SIPARISLER> satirlar = SiparislerSqlite.GetSiparisSatirlari(evrak_seri, evrak_sira, tip).FindAll(s => s.sip_cins == (int)sip_cins);
+                // The fulfilment asks for every order it fills by one kind (EvrakGirisiKarsilama's
+                // AlisSiparisFisi, for sales and purchase documents alike): a number that has no
+                // order of that side is read from the other side.
+                if (satirlar.Count == 0)
+                    satirlar = SiparislerSqlite.GetSiparisSatirlari(evrak_seri, evrak_sira, tip == enum_sip_tip.Alis ? enum_sip_tip.Satis : enum_sip_tip.Alis).FindAll(s => s.sip_cins == (int)sip_cins);
                 if (satirlar.Count == 0)
                     return null;
                 SIPARISLER ilk = satirlar[0];

@@ -98,6 +98,41 @@ namespace Fenvelia.Mikro.Siparis
         public List<STOK_SERINO_TANIMLARI> stok_serinolari { get; set; }
 
         /// <summary>
+        /// The quantity still to deliver in the stock's unit birim (1-4), as the fulfilment totals
+        /// show it.
+        /// </summary>
+        public double KalanMiktarFarkliBirim(int birim)
+        {
+            return FarkliBirim(sip_miktar - sip_teslim_miktar, birim);
+        }
+
+        /// <summary>
+        /// The ordered quantity in the stock's unit birim (1-4).
+        /// </summary>
+        public double ToplamMiktarFarkliBirim(int birim)
+        {
+            return FarkliBirim(sip_miktar, birim);
+        }
+
+        /// <summary>
+        /// A positive unit factor multiplies and a negative one divides by its size (24 with -12
+        /// gives 2); unit 1, a unit outside 2-4 or a factor of 0 leaves the quantity as it is.
+        /// </summary>
+        double FarkliBirim(double miktar, int birim)
+        {
+            double katsayi = 1;
+            switch (birim)
+            {
+                case 2: katsayi = sto_birim2_katsayi; break;
+                case 3: katsayi = sto_birim3_katsayi; break;
+                case 4: katsayi = sto_birim4_katsayi; break;
+            }
+            if (katsayi == 0)
+                katsayi = 1;
+            return katsayi > 0 ? miktar * Math.Abs(katsayi) : miktar / Math.Abs(katsayi);
+        }
+
+        /// <summary>
         /// Tax per ordered unit: the line's tax (on the amount after discounts) over its quantity.
         /// </summary>
         public double KdvTutariBirim

@@ -90,6 +90,13 @@ namespace Fenvelia.Mikro.StokHareket
         /// Shelf the line's goods are taken from or put on; not stored.
         /// </summary>
         public string Raf { get; set; }
+        /// <summary>
+        /// The unit factors of the line's stock, as it was added; not stored.
+        /// </summary>
+        public double sto_birim1_katsayi { get; set; }
+        public double sto_birim2_katsayi { get; set; }
+        public double sto_birim3_katsayi { get; set; }
+        public double sto_birim4_katsayi { get; set; }
 
         /// <summary>
         /// Gross unit price without tax: the line amount per unit; 0 for a line without quantity.

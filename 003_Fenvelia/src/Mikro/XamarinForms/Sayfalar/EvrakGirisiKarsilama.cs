@@ -1474,8 +1474,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 sth_cins = enum_sth_cins.ExportTransfer;
             }
 
-            // Invoices and dispatch notes read purchase order slips, while their return types read
-            // sales order slips.
+            // Invoices and dispatch notes ask for their orders as AlisSiparisFisi, their return
+            // types as SatisSiparisFisi; GetEvrak reads a number that has no order of the side asked
+            // from the other side.
             enum_GenelEvrakTipleri evraktipi = enum_GenelEvrakTipleri.AlisSiparisFisi;
             if (_evrakgirisi._evrak.evraktipi == enum_GenelEvrakTipleri.Fatura_Iade || _evrakgirisi._evrak.evraktipi == enum_GenelEvrakTipleri.Irsaliye_Iade)
             {
