@@ -82,7 +82,6 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_DEPOLARARASITALEP,
         EVRAK_TIP_IADESIZALIS,
         EVRAK_TIP_IADESIZSATIS,
-        EVRAK_TIP_IRSALIEMRI,
         EVRAK_TIP_YOLDAKIURUNLER,
         EVRAK_TIP_YOLDAKIURUNLERGIRIS,
         DepolarArasiNakliyeSiparisi,
@@ -95,16 +94,12 @@ namespace Fenvelia.Mikro.Evraklar
         STOK_URETIM_GIRDI,
         IsEmri,
         SERBEST_MAL,
-        SERBEST_MEAL,
         HIZLI_SATIS,
         MUSTAHSIL_MAKBUZU,
         MalTalebi,
         Raf_Sayim_Fisi,
         SAFAKTANSATIS,
         _FIYATARASTIRMA,
-        CekTahsilat,
-        SenetTahsilat,
-        KrediKartiTahsilati,
         GirisCikisEvraki,
         StokFisi,
         FireFisi,
@@ -118,7 +113,6 @@ namespace Fenvelia.Mikro.Evraklar
         SIPARIS_UYGUNUNDA,
         SALIHIYE_DEPO_TESLIM,
         SALIHIYE_DEPO_TESLIM_IADE,
-        MAL_ALIM_OZEL_EVRAGI,
         ETIKET_KODU,
         ALINAN_SIPARIS_FATURASI,
         /// <summary>
@@ -200,6 +194,8 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_DEPOLARARASI_VIRMAN = StokVirmanFisi,
         EVRAK_TIP_SAYIMSONUCLARIGIRIS = SayimSonuclariGirisFisi,
         EVRAK_TIP_SATINALMA_TALEBI = SatinAlmaTalep,
+        // the document that is saved only after its seals and pallets are read
+        EVRAK_TIP_IRSALIEMRI = MuhurIleMalKabulu,
         // EvrakGirisiKayit.3 (Mikro print templates): EvrakTipi_ names
         EvrakTipi_AlinanSiparis = AlinanSiparis,
         EvrakTipi_VerilenSiparis = VerilenSiparis,
@@ -272,7 +268,11 @@ namespace Fenvelia.Mikro.Evraklar
         SayimSonuclari = SayimSonuclariGirisFisi,
         DepoSayimi = SayimSonuclariGirisFisi,
         StokTransferFisi = DepolarArasiSevk,
-        DepolarArasiSevkEmri = DepolarArasiSiparis,
+        DepolarArasiSevkEmri = SevkEmri,
+        // the collection document, named by its kind of payment
+        CekTahsilat = Tahsilat,
+        SenetTahsilat = Tahsilat,
+        KrediKartiTahsilati = Tahsilat,
         UretimEmri = IsEmri,
         // EvrakGirisiKayit.2 and .5, EvrakGirisiKarsilama (Mikro save and order fulfilment)
         AlimIade = AlisIadeFaturasi,
@@ -315,6 +315,8 @@ namespace Fenvelia.Mikro.Evraklar
         FATURA = SatisFaturasi,
         IRSALIYE = SatisIrsaliyesi,
         SATIS = SatisFaturasi,
+        // the same name misspelt in StokSepeteEkleme.3
+        SERBEST_MEAL = SERBEST_MAL,
         // StokSepeteEklemeRafTransfer (Mikro shelf transfer)
         ALINAN_SIPARIS_TEKLIFI = AlinanSiparis,
         VERILEN_SIPARIS_TEKLIFI = VerilenSiparis,
@@ -370,6 +372,7 @@ namespace Fenvelia.Mikro.Evraklar
         DEPOLAR_ARASI_NAKLIYE = DepolarArasiNakliyeFisi,
         SAYIM = SayimSonuclariGirisFisi,
         ACILIS_FISI = SayimGirisiDepoFisi,
-        MUHURLEME = MuhurIleMalKabulu
+        MUHURLEME = MuhurIleMalKabulu,
+        MAL_ALIM_OZEL_EVRAGI = MuhurIleMalKabulu
     }
 }
