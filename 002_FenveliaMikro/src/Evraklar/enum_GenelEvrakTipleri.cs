@@ -332,8 +332,9 @@ namespace Fenvelia.Mikro.Evraklar
         Siparis_Toptan_Alis = VerilenSiparis,
         Siparis_Perakende_Satis = SiparisPerakende,
         Stok_Sayim_Fisi = SayimSonuclariGirisFisi,
-        // the main menu (AnaSayfa.2-.4): names of its new documents
-        _FATURA = SatisFaturasi,
+        // AnaSayfa.2: the type it reads the chosen orders with (EvrakSqlite.GetEvrak reads order
+        // lines only for the order types), for a new sales waybill or invoice and otherwise
+        _FATURA = AlinanSiparis,
         _SIPARIS = AlinanSiparis,
         // the Dorlaria pages (EvrakGirisiKayit, EvrakGirisiDetay, KayitHikayesiCell,
         // StokSepeteEklemeRafTransfer): upper-case names with underscores
