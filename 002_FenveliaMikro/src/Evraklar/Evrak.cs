@@ -952,7 +952,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// <summary>
         /// Quantity of a stock already in the basket on one shelf (every shelf for an empty one).
         /// </summary>
-        public double GetSepetStokMiktari(string sto_kod, string raf)
+        public double GetSepetStokMiktari(string sto_kod, string raf = "")
         {
             return StokMiktari(s => s.Kodu == sto_kod && (string.IsNullOrEmpty(raf) || s.IlgiliStok.ekleme_bilgileri.Raf == raf));
         }
@@ -967,9 +967,14 @@ namespace Fenvelia.Mikro.Evraklar
             return StokMiktari(s => s.Kodu == sto_kod && s.IlgiliStok.ekleme_bilgileri.parti_kodu == parti_kodu && s.IlgiliStok.ekleme_bilgileri.lot_no == lot_no);
         }
 
-        public double GetSepetStokMiktariRenkBeden(string sto_kod)
+        /// <summary>
+        /// The colour / size rows of a stock already in the basket, every line's rows in basket
+        /// order (a size on several lines appears once per line).
+        /// </summary>
+        public List<Fenvelia.Mikro.BedenHareketleri.BEDEN_HAREKETLERI> GetSepetStokMiktariRenkBeden(string sto_kod)
         {
-            return StokMiktari(s => s.Kodu == sto_kod);
+            return _sepet.Where(s => s.IlgiliStok != null && s.Kodu == sto_kod)
+                .SelectMany(s => s.IlgiliStok.ekleme_bilgileri.renk_beden_hareketleri).ToList();
         }
 
         //  ==============================  TOTALS  ==============================//

@@ -22,7 +22,7 @@ namespace Fenvelia.Mikro.Stoklar
         /// <summary>
         /// Stok karti; satir vergisi toptan / perakende vergi pointer'indan, birimi 1. Bulunamazsa kodu bos bir Stok.
         /// </summary>
-        public static Stok GetStok(string sto_kod, enum_toptan_perakende toptan_perakende)
+        public static Stok GetStok(string sto_kod, enum_toptan_perakende toptan_perakende = enum_toptan_perakende.Toptan)
         {
             Stok stok = new Stok();
             try
