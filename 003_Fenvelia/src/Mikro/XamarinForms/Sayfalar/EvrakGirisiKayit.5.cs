@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.CommunityToolkit.UI.Views;
 using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.Depo;
+using Fenvelia.Mikro.Depolar;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Promosyon;
 using Fenvelia.Mikro.Siparis;

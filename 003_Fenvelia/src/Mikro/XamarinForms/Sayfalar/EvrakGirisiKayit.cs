@@ -7,9 +7,6 @@ using Fenvelia.Mikro.Stoklar;
 using Xamarin.Forms;
 
 using static Fenvelia.Mikro.XamarinForms.AppBase;
-using static Fenvelia.Mikro.XamarinForms.SabitDegerler;
-using static Fenvelia.Mikro.XamarinForms.veri_tabani;
-using static Fenvelia.Mikro.XamarinForms.helpers;
 
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
