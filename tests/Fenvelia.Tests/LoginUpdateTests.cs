@@ -197,6 +197,12 @@ namespace Fenvelia.Tests
 
         void ServisCalistir()
         {
+            servis = ServisBaslat(Port);
+        }
+
+        /// <summary>The company service stand-in on 127.0.0.1:port with a new data folder built from its seed.</summary>
+        internal static Process ServisBaslat(int Port)
+        {
             string root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Fenvelia.sln"))) root = Path.GetDirectoryName(root);
             string project = Path.Combine(root, "stubs", "CompanyService");
@@ -204,12 +210,13 @@ namespace Fenvelia.Tests
             string veri = Path.Combine(Path.GetTempPath(), "fenvelia-servis-" + Guid.NewGuid().ToString("N"));
             var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:" + Port + " --DataFolder \"" + veri + "\"")
             { WorkingDirectory = project, UseShellExecute = false, RedirectStandardOutput = true };
-            servis = Process.Start(psi);
+            var servis = Process.Start(psi);
             servis.OutputDataReceived += (s, e) => { };
             servis.BeginOutputReadLine();
             var watch = Stopwatch.StartNew();
             while (!Dinliyor(Port) && watch.Elapsed < TimeSpan.FromSeconds(60)) System.Threading.Thread.Sleep(250);
             Assert.True(Dinliyor(Port), "the company service stand-in did not start");
+            return servis;
         }
 
         static bool Dinliyor(int port)

@@ -85,20 +85,24 @@ namespace Fenvelia.Tests
         /// the login page the state Giris writes after a successful login (company, database, user, the user's
         /// parameters from the company database), then Giris opens AnaSayfa.
         /// </summary>
-        static AppHost AnaSayfaAc(params (string Ad, string Deger)[] parametreler)
+        static AppHost AnaSayfaAc(params (string Ad, string Deger)[] parametreler) =>
+            AnaSayfaAc(Firma, DbAdi, "127.0.0.1:5081", Kullanici, "1", parametreler);
+
+        /// <summary>The same for a company whose service stands at servis, and a user of it.</summary>
+        internal static AppHost AnaSayfaAc(string firma, string dbAdi, string servis, string kullanici, string sifre, params (string Ad, string Deger)[] parametreler)
         {
             var host = AppHost.Start();
             host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
             using (var sqlite = new SqliteHelper())
             {
                 sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
+                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), firma, servis, servis, dbAdi);
             }
             host.Restart();
             var giris = host.WaitForPage<Giris>();
 
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
+            AppBase._FirmaID = firma;
+            AppBase._MikroDBName = dbAdi;
             AppBase.MikroVersiyonu = 16;
             if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
                 AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
@@ -111,13 +115,13 @@ namespace Fenvelia.Tests
                     command.CommandText = "INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
                         "VALUES (@id,'akilli',@kullanici,'','',@ad,@deger)";
                     command.Parameters.AddWithValue("@id", System.Guid.NewGuid());
-                    command.Parameters.AddWithValue("@kullanici", Kullanici);
+                    command.Parameters.AddWithValue("@kullanici", kullanici);
                     command.Parameters.AddWithValue("@ad", ad);
                     command.Parameters.AddWithValue("@deger", deger);
                     command.ExecuteNonQuery();
                 }
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
+            AppBase._KullaniciAdi = kullanici;
+            AppBase._Sifre = sifre;
             AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
             ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
 
@@ -126,10 +130,10 @@ namespace Fenvelia.Tests
             return host;
         }
 
-        static List<AnaMenuGorunum> AnaMenu(AppHost host) => Karolar(host.Page.FindByName<Grid>("grid_anamenu"));
+        internal static List<AnaMenuGorunum> AnaMenu(AppHost host) => Karolar(host.Page.FindByName<Grid>("grid_anamenu"));
 
         /// <summary>The tiles of the menu pop-up open on the page (the innermost one).</summary>
-        static List<AnaMenuGorunum> AltMenu(AppHost host)
+        internal static List<AnaMenuGorunum> AltMenu(AppHost host)
         {
             var acik = new List<MenuSecimi>();
             void Ara(Element e)
@@ -157,7 +161,7 @@ namespace Fenvelia.Tests
         static List<string> Basliklar(List<AnaMenuGorunum> karolar) => karolar.Select(k => k.BaslikText).ToList();
 
         /// <summary>The person taps a tile (or its favourite star).</summary>
-        static void Dokun(AppHost host, List<AnaMenuGorunum> karolar, string baslik, string parca = "s_butun")
+        internal static void Dokun(AppHost host, List<AnaMenuGorunum> karolar, string baslik, string parca = "s_butun")
         {
             var karo = karolar.First(k => k.BaslikText == baslik);
             var view = karo.FindByName<View>(parca);

@@ -89,7 +89,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>The person taps a row of the list pop-up open on the page (the innermost one).</summary>
-        static void PopupSatiri(AppHost host, string metin)
+        internal static void PopupSatiri(AppHost host, string metin)
         {
             var acik = new List<GenelListSecimi>();
             void Ara(Element e)

@@ -97,6 +97,12 @@ namespace Fenvelia.Mikro.CariHesaplar
             if (p.fiyat_listesi_goster) b.fiyat_listesi = FiyatListesiSqlite.GetFiyatListesi(b.cari.cari_satis_fk);
             if (p.odeme_plani_goster) b.odeme_plani = OdemePlanlari.OdemePlaniSqlite.GetOdemePlani(b.cari.cari_odemeplan_no);
             if (p.yaz_boz_tahtasi_goster) b.yaz_boz_tahtasi = CariSqlite.GetYazBozTahtasi(kod);
+            // Onceki siparisler sekmesinin ilk listesi: sekmenin aramasiz, tum teslim durumlari icin yaptigi sorgu.
+            if (p.onceki_siparisler_goster)
+            {
+                b.onceki_siparisler = Siparis.SiparislerSqlite.GetSiparisSatirlariByCariKod(kod, Siparis.enum_sip_orderby.siparis_tarihi, 500, "",
+                    Siparis.siparis_teslim_durumu.Tumu, Siparis.enum_sip_tip.satis, p.CariGrupNo, p.FirmaNo, p.SubeNo, p.SorumlulukMerkeziDetayli, p.SorumlulukMerkeziKodu, 0);
+            }
         }
 
         /// <summary>
