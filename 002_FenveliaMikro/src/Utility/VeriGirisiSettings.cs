@@ -19,8 +19,8 @@ namespace Fenvelia.Mikro.Utility
         }
 
         public string BaslikOzel { get; set; } = "";
-        public int GenislikYuzdesi { get; set; } = 90;
-        public int YukseklikYuzdesi { get; set; } = 30;
+        public double GenislikYuzdesi { get; set; } = 90;
+        public double YukseklikYuzdesi { get; set; } = 30;
         public double TextSize { get; set; } = 16;
         public enum_VeriTipi VeriTipi { get; set; } = enum_VeriTipi.VT_String;
         public int MaxTextLengt { get; set; } = 0;

@@ -123,11 +123,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 GLsettings.AramaGoster = false;
                 GLsettings.KodGoster = false;
                 GLsettings.TextSize = 18;
-                Gorunumler.Secim.GenelListSecimi _popup = new Gorunumler.Secim.GenelListSecimi(_evrakgirisi, _anayapi, GLsettings);
-                _evrakgirisi.Popup = _popup;
-                _popup.OnItemSelected += evrakseri_OnItemSelected;
-                _popup.OnCancel += _evrakgirisi.Popup_OnCancel;
-                _popup.Show();
+                Gorunumler.Secim.GenelListSecimi _listepopup = new Gorunumler.Secim.GenelListSecimi(_evrakgirisi, _anayapi, GLsettings);
+                _evrakgirisi.Popup = _listepopup;
+                _listepopup.OnItemSelected += evrakseri_OnItemSelected;
+                _listepopup.OnCancel += _evrakgirisi.Popup_OnCancel;
+                _listepopup.Show();
 
 
 
