@@ -56,6 +56,8 @@ namespace Fenvelia.Mikro.Evraklar
         public FiyatListesi FiyatListesi { get; set; }
         public int dovizcinsi { get; set; }
         public Kur kur { get; set; }
+        public int alternatifdovizcinsi { get; set; }
+        public Kur alternatifdovizkuru { get; set; }
         public int odemeplani { get; set; }
         public enum_KapamaSekli kapamasekli { get; set; }
         public string kapamahesapkodu { get; set; }
@@ -124,6 +126,7 @@ namespace Fenvelia.Mikro.Evraklar
             sorumlulukmerkezi = new SorumlulukMerkezi();
             FiyatListesi = new FiyatListesi();
             kur = new Kur();
+            alternatifdovizkuru = new Kur();
             kapamahesapkodu = "";
             EvrakNoSeri = "";
             EvrakTarihi = DateTime.Now;
@@ -311,6 +314,7 @@ namespace Fenvelia.Mikro.Evraklar
         public void SetSip_TeslimTuru(string value) { sip_teslimturu = value; CallChangeEvent(); }
         public void SetTemsilciKodu(string value) { TemsilciKodu = value; CallChangeEvent(); }
         public void SetDovizCinsi(int value) { dovizcinsi = value; CallChangeEvent(); }
+        public void SetAlternatifDovizCinsi(int value) { alternatifdovizcinsi = value; CallChangeEvent(); }
 
         public void SetDovizCinsiveKur(int doviz, Kur value)
         {
@@ -948,7 +952,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// <summary>
         /// Quantity of a stock already in the basket on one shelf (every shelf for an empty one).
         /// </summary>
-        public double GetSepetStokMiktari(string sto_kod, string raf)
+        public double GetSepetStokMiktari(string sto_kod, string raf = "")
         {
             return StokMiktari(s => s.Kodu == sto_kod && (string.IsNullOrEmpty(raf) || s.IlgiliStok.ekleme_bilgileri.Raf == raf));
         }
@@ -963,9 +967,14 @@ namespace Fenvelia.Mikro.Evraklar
             return StokMiktari(s => s.Kodu == sto_kod && s.IlgiliStok.ekleme_bilgileri.parti_kodu == parti_kodu && s.IlgiliStok.ekleme_bilgileri.lot_no == lot_no);
         }
 
-        public double GetSepetStokMiktariRenkBeden(string sto_kod)
+        /// <summary>
+        /// The colour / size rows of a stock already in the basket, every line's rows in basket
+        /// order (a size on several lines appears once per line).
+        /// </summary>
+        public List<Fenvelia.Mikro.BedenHareketleri.BEDEN_HAREKETLERI> GetSepetStokMiktariRenkBeden(string sto_kod)
         {
-            return StokMiktari(s => s.Kodu == sto_kod);
+            return _sepet.Where(s => s.IlgiliStok != null && s.Kodu == sto_kod)
+                .SelectMany(s => s.IlgiliStok.ekleme_bilgileri.renk_beden_hareketleri).ToList();
         }
 
         //  ==============================  TOTALS  ==============================//
