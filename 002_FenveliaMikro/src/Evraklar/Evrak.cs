@@ -373,6 +373,16 @@ namespace Fenvelia.Mikro.Evraklar
             return _eirsaliye;
         }
 
+        /// <summary>
+        /// The series-number that GIB gave the e-document (eir_gib_seri-eir_gib_sira), or "" while it has none.
+        /// </summary>
+        public string GetEevrakGibSeriSira()
+        {
+            if (string.IsNullOrEmpty(_eirsaliye.eir_gib_seri))
+                return "";
+            return _eirsaliye.eir_gib_seri + "-" + _eirsaliye.eir_gib_sira.ToString();
+        }
+
         public void SetEIrsaliyeTipi(enum_sth_eirs_tipi value) { _eirsaliye.sth_eirs_tipi = value; CallChangeEvent(); }
         public void SetEIrsaliyeSenaryo(enum_sth_eirs_senaryo value) { _eirsaliye.sth_eirs_senaryo = value; CallChangeEvent(); }
         public void SetEIrsaliyeMatbuMu(bool value) { _eirsaliye.sth_matbu_fl = value; CallChangeEvent(); }
