@@ -11,6 +11,22 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     public partial class ZiyaretiBitir : ContentPage
     {
+        Temsilciler.Ziyaret _ziyaret;
+        public Gorunumler.Parcalar.PopupGorunumBase Popup;
+        double width = 0;
+        double height = 0;
+
+        /// <summary>
+        /// The visit's photos page: the main photo and the five custom ones, taken or picked, go into its record.
+        /// </summary>
+        public ZiyaretiBitir()
+        {
+            InitializeComponent();
+            v_navigasyon.BaslikText = AppResource.anamenu_ziyareti_bitir;
+            v_navigasyon.OnGeriClicked += Navigasyon_OnGeriClicked;
+            _ziyaret = new Temsilciler.Ziyaret();
+        }
+
         private void Navigasyon_OnGeriClicked()
         {
             Kapat();

@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Fenvelia.Mikro.Veriler;
 using Fenvelia.Mikro.Enumler;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar

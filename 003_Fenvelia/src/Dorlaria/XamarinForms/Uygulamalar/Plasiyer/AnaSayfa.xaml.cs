@@ -13,6 +13,12 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 {
 	public partial class AnaSayfa : ContentPage
 	{
+        /// <summary>
+        /// True while the visit views are shown inside a document entry; a ZiyaretiBitirView built then leaves its
+        /// header alone.
+        /// </summary>
+        public static bool _evrakici = false;
+
         #region StokSatis
 
         public void StokSatisAnaliziSecenekleriAc(Fenvelia.Mikro.Rapor.StokSatis.RaporStokSatisSecenekleri raporstoksatissecenekleri)
