@@ -364,7 +364,9 @@ namespace Fenvelia.Mikro.Evraklar
         TAHSILAT_ODEME = Tediye,
         SARF_CIKISI_DEPO_FISI = SarfCikisiDepoFisi,
         SarfCikisFisi = SarfCikisiDepoFisi,
-        DepoCikisFisi = SarfCikisiDepoFisi,
+        // the depot issue slip that StokSepeteEklemeRafTransfer checks where StokSepeteEkleme.9
+        // checks the consignment issue (both with the transfer stock setting)
+        DepoCikisFisi = KonsinyeIrsaliyesi,
         DEPOLAR_ARASI_SEVK_FISI = DepolarArasiSevk,
         DEPOLAR_ARASI_TRANSFER = DepolarArasiSevk,
         Depolararasi_Sevk = DepolarArasiSevk,
