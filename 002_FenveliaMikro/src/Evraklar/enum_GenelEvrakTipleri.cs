@@ -56,10 +56,12 @@ namespace Fenvelia.Mikro.Evraklar
         SatisTeklifi,
         HarcamaTalebi,
         /// <summary>
-        /// Kinds the document pages name that none of the types above is (44 onwards, in this
-        /// order; append after the last one).
+        /// Kinds the document pages name that none of the types above is (44 onwards, implicit, in
+        /// this order; append after the last one). The other names of each follow with the aliases.
         /// </summary>
+        // AnaSayfa.4: the transfer dispatch note, told apart from DepolarArasiSevk in one switch
         DEPOLARARASI_SEVK_IRSALIYESI,
+        // EvrakGirisiDetay.6 and .7 (Mikro warehouse rights; one switch keeps them apart)
         AlinanHizmetFaturasi,
         VerilenHizmetFaturasi,
         PerakendeSatisFaturasi,
@@ -68,22 +70,28 @@ namespace Fenvelia.Mikro.Evraklar
         SevkEmri,
         SiparisPerakende,
         SarfFisi,
+        // returns of invoices and waybills (EvrakGirisiKayit.2 and .4, EvrakGirisiKarsilama,
+        // EvrakGirisiSepetCell, StokSepeteEklemeRafTransfer, the Dorlaria EvrakGirisiKayit)
         AlisIadeFaturasi,
         AlisIadeIrsaliyesi,
         SatisIadeFaturasi,
         SatisIadeIrsaliyesi,
+        // EvrakGirisiKayit.3 (Mikro share and save)
         EvrakTipi_AlinanParakende,
         EvrakTipi_AlinanParakendeFiyatli,
         EvrakTipi_AlisIrsaliyeFiyatli,
         EvrakTipi_AmbarFisi,
         EvrakTipi_DepolarArasiSevkiyat,
         EvrakTipi_FiyatFarkiFaturasi,
+        // EvrakGirisiKayit.4 (Mikro save checks)
         EVRAK_TIP_SIPARISIADE,
         EVRAK_TIP_DEPOLARARASITALEP,
         EVRAK_TIP_IADESIZALIS,
         EVRAK_TIP_IADESIZSATIS,
         EVRAK_TIP_YOLDAKIURUNLER,
         EVRAK_TIP_YOLDAKIURUNLERGIRIS,
+        // EvrakGirisiDetay.7, EvrakGirisiKarsilama, StokSepeteEkleme, StokSepeteEklemeRafTransfer
+        // (Mikro), the Dorlaria EvrakGirisiKayit: warehouse, consignment and production kinds
         DepolarArasiNakliyeSiparisi,
         DepolarArasiSiparis_Iade,
         DEPOLAR_ARASI_SEVK_FIRSATI,
@@ -98,12 +106,17 @@ namespace Fenvelia.Mikro.Evraklar
         MUSTAHSIL_MAKBUZU,
         MalTalebi,
         Raf_Sayim_Fisi,
+        ETIKET_KODU,
+        ALINAN_SIPARIS_FATURASI,
+        // the main menu (AnaSayfa.2 and .3)
         SAFAKTANSATIS,
         _FIYATARASTIRMA,
+        // EvrakGirisiSepet and EvrakGirisiSepetCell (Mikro basket)
         GirisCikisEvraki,
         StokFisi,
         FireFisi,
         istif,
+        // the Dorlaria EvrakGirisiKayit
         OFIS_FISI,
         KAPANIS_FISI,
         IRSALIYE_SONLU,
@@ -113,8 +126,6 @@ namespace Fenvelia.Mikro.Evraklar
         SIPARIS_UYGUNUNDA,
         SALIHIYE_DEPO_TESLIM,
         SALIHIYE_DEPO_TESLIM_IADE,
-        ETIKET_KODU,
-        ALINAN_SIPARIS_FATURASI,
         /// <summary>
         /// The names the main menu (AnaSayfa) passes to AppBase.GetEvrakIsmi. Each names one of
         /// the types above and keeps its number.
