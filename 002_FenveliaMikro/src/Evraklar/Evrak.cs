@@ -377,6 +377,16 @@ namespace Fenvelia.Mikro.Evraklar
             return _eirsaliye;
         }
 
+        /// <summary>
+        /// The series-number that GIB gave the e-document (eir_gib_seri-eir_gib_sira), or "" while it has none.
+        /// </summary>
+        public string GetEevrakGibSeriSira()
+        {
+            if (string.IsNullOrEmpty(_eirsaliye.eir_gib_seri))
+                return "";
+            return _eirsaliye.eir_gib_seri + "-" + _eirsaliye.eir_gib_sira.ToString();
+        }
+
         public void SetEIrsaliyeTipi(enum_sth_eirs_tipi value) { _eirsaliye.sth_eirs_tipi = value; CallChangeEvent(); }
         public void SetEIrsaliyeSenaryo(enum_sth_eirs_senaryo value) { _eirsaliye.sth_eirs_senaryo = value; CallChangeEvent(); }
         public void SetEIrsaliyeMatbuMu(bool value) { _eirsaliye.sth_matbu_fl = value; CallChangeEvent(); }
@@ -980,7 +990,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// <summary>
         /// Quantity of a stock already in the basket on one shelf (every shelf for an empty one).
         /// </summary>
-        public double GetSepetStokMiktari(string sto_kod, string raf)
+        public double GetSepetStokMiktari(string sto_kod, string raf = "")
         {
             return StokMiktari(s => s.Kodu == sto_kod && (string.IsNullOrEmpty(raf) || s.IlgiliStok.ekleme_bilgileri.Raf == raf));
         }
@@ -995,9 +1005,14 @@ namespace Fenvelia.Mikro.Evraklar
             return StokMiktari(s => s.Kodu == sto_kod && s.IlgiliStok.ekleme_bilgileri.parti_kodu == parti_kodu && s.IlgiliStok.ekleme_bilgileri.lot_no == lot_no);
         }
 
-        public double GetSepetStokMiktariRenkBeden(string sto_kod)
+        /// <summary>
+        /// The colour / size rows of a stock already in the basket, every line's rows in basket
+        /// order (a size on several lines appears once per line).
+        /// </summary>
+        public List<Fenvelia.Mikro.BedenHareketleri.BEDEN_HAREKETLERI> GetSepetStokMiktariRenkBeden(string sto_kod)
         {
-            return StokMiktari(s => s.Kodu == sto_kod);
+            return _sepet.Where(s => s.IlgiliStok != null && s.Kodu == sto_kod)
+                .SelectMany(s => s.IlgiliStok.ekleme_bilgileri.renk_beden_hareketleri).ToList();
         }
 
         //  ==============================  TOTALS  ==============================//

@@ -56,10 +56,12 @@ namespace Fenvelia.Mikro.Evraklar
         SatisTeklifi,
         HarcamaTalebi,
         /// <summary>
-        /// Kinds the document pages name that none of the types above is (44 onwards, in this
-        /// order; append after the last one).
+        /// Kinds the document pages name that none of the types above is (44 onwards, implicit, in
+        /// this order; append after the last one). The other names of each follow with the aliases.
         /// </summary>
+        // AnaSayfa.4: the transfer dispatch note, told apart from DepolarArasiSevk in one switch
         DEPOLARARASI_SEVK_IRSALIYESI,
+        // EvrakGirisiDetay.6 and .7 (Mikro warehouse rights; one switch keeps them apart)
         AlinanHizmetFaturasi,
         VerilenHizmetFaturasi,
         PerakendeSatisFaturasi,
@@ -68,23 +70,28 @@ namespace Fenvelia.Mikro.Evraklar
         SevkEmri,
         SiparisPerakende,
         SarfFisi,
+        // returns of invoices and waybills (EvrakGirisiKayit.2 and .4, EvrakGirisiKarsilama,
+        // EvrakGirisiSepetCell, StokSepeteEklemeRafTransfer, the Dorlaria EvrakGirisiKayit)
         AlisIadeFaturasi,
         AlisIadeIrsaliyesi,
         SatisIadeFaturasi,
         SatisIadeIrsaliyesi,
+        // EvrakGirisiKayit.3 (Mikro share and save)
         EvrakTipi_AlinanParakende,
         EvrakTipi_AlinanParakendeFiyatli,
         EvrakTipi_AlisIrsaliyeFiyatli,
         EvrakTipi_AmbarFisi,
         EvrakTipi_DepolarArasiSevkiyat,
         EvrakTipi_FiyatFarkiFaturasi,
+        // EvrakGirisiKayit.4 (Mikro save checks)
         EVRAK_TIP_SIPARISIADE,
         EVRAK_TIP_DEPOLARARASITALEP,
         EVRAK_TIP_IADESIZALIS,
         EVRAK_TIP_IADESIZSATIS,
-        EVRAK_TIP_IRSALIEMRI,
         EVRAK_TIP_YOLDAKIURUNLER,
         EVRAK_TIP_YOLDAKIURUNLERGIRIS,
+        // EvrakGirisiDetay.7, EvrakGirisiKarsilama, StokSepeteEkleme, StokSepeteEklemeRafTransfer
+        // (Mikro), the Dorlaria EvrakGirisiKayit: warehouse, consignment and production kinds
         DepolarArasiNakliyeSiparisi,
         DepolarArasiSiparis_Iade,
         DEPOLAR_ARASI_SEVK_FIRSATI,
@@ -95,20 +102,21 @@ namespace Fenvelia.Mikro.Evraklar
         STOK_URETIM_GIRDI,
         IsEmri,
         SERBEST_MAL,
-        SERBEST_MEAL,
         HIZLI_SATIS,
         MUSTAHSIL_MAKBUZU,
         MalTalebi,
         Raf_Sayim_Fisi,
+        ETIKET_KODU,
+        ALINAN_SIPARIS_FATURASI,
+        // the main menu (AnaSayfa.2 and .3)
         SAFAKTANSATIS,
         _FIYATARASTIRMA,
-        CekTahsilat,
-        SenetTahsilat,
-        KrediKartiTahsilati,
+        // EvrakGirisiSepet and EvrakGirisiSepetCell (Mikro basket)
         GirisCikisEvraki,
         StokFisi,
         FireFisi,
         istif,
+        // the Dorlaria EvrakGirisiKayit
         OFIS_FISI,
         KAPANIS_FISI,
         IRSALIYE_SONLU,
@@ -118,9 +126,6 @@ namespace Fenvelia.Mikro.Evraklar
         SIPARIS_UYGUNUNDA,
         SALIHIYE_DEPO_TESLIM,
         SALIHIYE_DEPO_TESLIM_IADE,
-        MAL_ALIM_OZEL_EVRAGI,
-        ETIKET_KODU,
-        ALINAN_SIPARIS_FATURASI,
         /// <summary>
         /// The names the main menu (AnaSayfa) passes to AppBase.GetEvrakIsmi. Each names one of
         /// the types above and keeps its number.
@@ -200,6 +205,8 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_DEPOLARARASI_VIRMAN = StokVirmanFisi,
         EVRAK_TIP_SAYIMSONUCLARIGIRIS = SayimSonuclariGirisFisi,
         EVRAK_TIP_SATINALMA_TALEBI = SatinAlmaTalep,
+        // the document that is saved only after its seals and pallets are read
+        EVRAK_TIP_IRSALIEMRI = MuhurIleMalKabulu,
         // EvrakGirisiKayit.3 (Mikro print templates): EvrakTipi_ names
         EvrakTipi_AlinanSiparis = AlinanSiparis,
         EvrakTipi_VerilenSiparis = VerilenSiparis,
@@ -272,7 +279,11 @@ namespace Fenvelia.Mikro.Evraklar
         SayimSonuclari = SayimSonuclariGirisFisi,
         DepoSayimi = SayimSonuclariGirisFisi,
         StokTransferFisi = DepolarArasiSevk,
-        DepolarArasiSevkEmri = DepolarArasiSiparis,
+        DepolarArasiSevkEmri = SevkEmri,
+        // the collection document, named by its kind of payment
+        CekTahsilat = Tahsilat,
+        SenetTahsilat = Tahsilat,
+        KrediKartiTahsilati = Tahsilat,
         UretimEmri = IsEmri,
         // EvrakGirisiKayit.2 and .5, EvrakGirisiKarsilama (Mikro save and order fulfilment)
         AlimIade = AlisIadeFaturasi,
@@ -315,6 +326,8 @@ namespace Fenvelia.Mikro.Evraklar
         FATURA = SatisFaturasi,
         IRSALIYE = SatisIrsaliyesi,
         SATIS = SatisFaturasi,
+        // the same name misspelt in StokSepeteEkleme.3
+        SERBEST_MEAL = SERBEST_MAL,
         // StokSepeteEklemeRafTransfer (Mikro shelf transfer)
         ALINAN_SIPARIS_TEKLIFI = AlinanSiparis,
         VERILEN_SIPARIS_TEKLIFI = VerilenSiparis,
@@ -330,8 +343,9 @@ namespace Fenvelia.Mikro.Evraklar
         Siparis_Toptan_Alis = VerilenSiparis,
         Siparis_Perakende_Satis = SiparisPerakende,
         Stok_Sayim_Fisi = SayimSonuclariGirisFisi,
-        // the main menu (AnaSayfa.2-.4): names of its new documents
-        _FATURA = SatisFaturasi,
+        // AnaSayfa.2: the type it reads the chosen orders with (EvrakSqlite.GetEvrak reads order
+        // lines only for the order types), for a new sales waybill or invoice and otherwise
+        _FATURA = AlinanSiparis,
         _SIPARIS = AlinanSiparis,
         // the Dorlaria pages (EvrakGirisiKayit, EvrakGirisiDetay, KayitHikayesiCell,
         // StokSepeteEklemeRafTransfer): upper-case names with underscores
@@ -361,7 +375,9 @@ namespace Fenvelia.Mikro.Evraklar
         TAHSILAT_ODEME = Tediye,
         SARF_CIKISI_DEPO_FISI = SarfCikisiDepoFisi,
         SarfCikisFisi = SarfCikisiDepoFisi,
-        DepoCikisFisi = SarfCikisiDepoFisi,
+        // the depot issue slip that StokSepeteEklemeRafTransfer checks where StokSepeteEkleme.9
+        // checks the consignment issue (both with the transfer stock setting)
+        DepoCikisFisi = KonsinyeIrsaliyesi,
         DEPOLAR_ARASI_SEVK_FISI = DepolarArasiSevk,
         DEPOLAR_ARASI_TRANSFER = DepolarArasiSevk,
         Depolararasi_Sevk = DepolarArasiSevk,
@@ -370,6 +386,7 @@ namespace Fenvelia.Mikro.Evraklar
         DEPOLAR_ARASI_NAKLIYE = DepolarArasiNakliyeFisi,
         SAYIM = SayimSonuclariGirisFisi,
         ACILIS_FISI = SayimGirisiDepoFisi,
-        MUHURLEME = MuhurIleMalKabulu
+        MUHURLEME = MuhurIleMalKabulu,
+        MAL_ALIM_OZEL_EVRAGI = MuhurIleMalKabulu
     }
 }
