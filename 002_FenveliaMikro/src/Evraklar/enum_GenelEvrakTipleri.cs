@@ -82,7 +82,6 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_DEPOLARARASITALEP,
         EVRAK_TIP_IADESIZALIS,
         EVRAK_TIP_IADESIZSATIS,
-        EVRAK_TIP_IRSALIEMRI,
         EVRAK_TIP_YOLDAKIURUNLER,
         EVRAK_TIP_YOLDAKIURUNLERGIRIS,
         DepolarArasiNakliyeSiparisi,
@@ -95,16 +94,12 @@ namespace Fenvelia.Mikro.Evraklar
         STOK_URETIM_GIRDI,
         IsEmri,
         SERBEST_MAL,
-        SERBEST_MEAL,
         HIZLI_SATIS,
         MUSTAHSIL_MAKBUZU,
         MalTalebi,
         Raf_Sayim_Fisi,
         SAFAKTANSATIS,
         _FIYATARASTIRMA,
-        CekTahsilat,
-        SenetTahsilat,
-        KrediKartiTahsilati,
         GirisCikisEvraki,
         StokFisi,
         FireFisi,
@@ -118,7 +113,6 @@ namespace Fenvelia.Mikro.Evraklar
         SIPARIS_UYGUNUNDA,
         SALIHIYE_DEPO_TESLIM,
         SALIHIYE_DEPO_TESLIM_IADE,
-        MAL_ALIM_OZEL_EVRAGI,
         ETIKET_KODU,
         ALINAN_SIPARIS_FATURASI,
         /// <summary>
@@ -200,6 +194,8 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_DEPOLARARASI_VIRMAN = StokVirmanFisi,
         EVRAK_TIP_SAYIMSONUCLARIGIRIS = SayimSonuclariGirisFisi,
         EVRAK_TIP_SATINALMA_TALEBI = SatinAlmaTalep,
+        // the document that is saved only after its seals and pallets are read
+        EVRAK_TIP_IRSALIEMRI = MuhurIleMalKabulu,
         // EvrakGirisiKayit.3 (Mikro print templates): EvrakTipi_ names
         EvrakTipi_AlinanSiparis = AlinanSiparis,
         EvrakTipi_VerilenSiparis = VerilenSiparis,
@@ -272,7 +268,11 @@ namespace Fenvelia.Mikro.Evraklar
         SayimSonuclari = SayimSonuclariGirisFisi,
         DepoSayimi = SayimSonuclariGirisFisi,
         StokTransferFisi = DepolarArasiSevk,
-        DepolarArasiSevkEmri = DepolarArasiSiparis,
+        DepolarArasiSevkEmri = SevkEmri,
+        // the collection document, named by its kind of payment
+        CekTahsilat = Tahsilat,
+        SenetTahsilat = Tahsilat,
+        KrediKartiTahsilati = Tahsilat,
         UretimEmri = IsEmri,
         // EvrakGirisiKayit.2 and .5, EvrakGirisiKarsilama (Mikro save and order fulfilment)
         AlimIade = AlisIadeFaturasi,
@@ -315,6 +315,8 @@ namespace Fenvelia.Mikro.Evraklar
         FATURA = SatisFaturasi,
         IRSALIYE = SatisIrsaliyesi,
         SATIS = SatisFaturasi,
+        // the same name misspelt in StokSepeteEkleme.3
+        SERBEST_MEAL = SERBEST_MAL,
         // StokSepeteEklemeRafTransfer (Mikro shelf transfer)
         ALINAN_SIPARIS_TEKLIFI = AlinanSiparis,
         VERILEN_SIPARIS_TEKLIFI = VerilenSiparis,
@@ -330,8 +332,9 @@ namespace Fenvelia.Mikro.Evraklar
         Siparis_Toptan_Alis = VerilenSiparis,
         Siparis_Perakende_Satis = SiparisPerakende,
         Stok_Sayim_Fisi = SayimSonuclariGirisFisi,
-        // the main menu (AnaSayfa.2-.4): names of its new documents
-        _FATURA = SatisFaturasi,
+        // AnaSayfa.2: the type it reads the chosen orders with (EvrakSqlite.GetEvrak reads order
+        // lines only for the order types), for a new sales waybill or invoice and otherwise
+        _FATURA = AlinanSiparis,
         _SIPARIS = AlinanSiparis,
         // the Dorlaria pages (EvrakGirisiKayit, EvrakGirisiDetay, KayitHikayesiCell,
         // StokSepeteEklemeRafTransfer): upper-case names with underscores
@@ -361,7 +364,9 @@ namespace Fenvelia.Mikro.Evraklar
         TAHSILAT_ODEME = Tediye,
         SARF_CIKISI_DEPO_FISI = SarfCikisiDepoFisi,
         SarfCikisFisi = SarfCikisiDepoFisi,
-        DepoCikisFisi = SarfCikisiDepoFisi,
+        // the depot issue slip that StokSepeteEklemeRafTransfer checks where StokSepeteEkleme.9
+        // checks the consignment issue (both with the transfer stock setting)
+        DepoCikisFisi = KonsinyeIrsaliyesi,
         DEPOLAR_ARASI_SEVK_FISI = DepolarArasiSevk,
         DEPOLAR_ARASI_TRANSFER = DepolarArasiSevk,
         Depolararasi_Sevk = DepolarArasiSevk,
@@ -370,6 +375,7 @@ namespace Fenvelia.Mikro.Evraklar
         DEPOLAR_ARASI_NAKLIYE = DepolarArasiNakliyeFisi,
         SAYIM = SayimSonuclariGirisFisi,
         ACILIS_FISI = SayimGirisiDepoFisi,
-        MUHURLEME = MuhurIleMalKabulu
+        MUHURLEME = MuhurIleMalKabulu,
+        MAL_ALIM_OZEL_EVRAGI = MuhurIleMalKabulu
     }
 }
