@@ -94,7 +94,7 @@ namespace Fenvelia.Tests
         /// opens them for 120.01; tax pointer 1 is 20 %. Then Giris opens AnaSayfa and the person taps
         /// Evrak Girişi, then the sales order.
         /// </summary>
-        static EvrakGirisi SatisSiparisiAc(AppHost host)
+        internal static EvrakGirisi SatisSiparisiAc(AppHost host)
         {
             StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu,cari_satis_fk) VALUES " +
                 "('120.01','Zeta Gida','','SRV',1),('120.02','Alfa Market','','SRV',1)");
