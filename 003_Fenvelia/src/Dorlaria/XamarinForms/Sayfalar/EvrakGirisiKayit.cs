@@ -17,7 +17,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             // The currency symbol of the document's currency gets a leading space, so amount
             // strings built elsewhere in this class can append it directly after the number, for
             // example "125,50" + " " + symbol.
-            ParaBirimi = " " + Fenvelia.Mikro.AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(_evrakgirisi._evrak.dovizcinsi).Kur_sembol;
+            ParaBirimi = " " + Fenvelia.Mikro.XamarinForms.AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(_evrakgirisi._evrak.dovizcinsi).Kur_sembol;
 
 
 
