@@ -9,6 +9,6 @@ namespace Fenvelia.Mikro.Stoklar
     {
         public DateTime tarih { get; set; }
         public double miktar { get; set; }
-        public double fiyat_bilgisi { get; set; }
+        public FiyatListeleri.FiyatTanimlamasi fiyat_bilgisi { get; set; }
     }
 }

@@ -616,7 +616,7 @@ namespace Fenvelia.Mikro.Stoklar
             {
                 using (var command = AppBase.GetDbConnectionSync().CreateCommand())
                 {
-                    command.CommandText = "SELECT sth_tarih,sth_miktar,CASE WHEN sth_miktar=0 THEN 0 ELSE sth_tutar/sth_miktar END FROM STOK_HAREKETLERI WHERE sth_stok_kod=@sto_kod AND sth_tip=@tip AND sth_normal_iade=0" +
+                    command.CommandText = "SELECT sth_tarih,sth_miktar,CASE WHEN sth_miktar=0 THEN 0 ELSE sth_tutar/sth_miktar END,sth_har_doviz_cinsi FROM STOK_HAREKETLERI WHERE sth_stok_kod=@sto_kod AND sth_tip=@tip AND sth_normal_iade=0" +
                         " AND (@cari_kod='' OR sth_cari_kodu=@cari_kod) ORDER BY sth_tarih DESC,sth_evrakno_sira DESC LIMIT @adet";
                     command.Parameters.AddWithValue("@sto_kod", sto_kod ?? "");
                     command.Parameters.AddWithValue("@tip", satis_alis == enum_SatisAlis.Satis ? 1 : 0);
@@ -628,7 +628,7 @@ namespace Fenvelia.Mikro.Stoklar
                         StokSonHareketBilgileri h = new StokSonHareketBilgileri();
                         h.tarih = r.GetSafeDateTime(0);
                         h.miktar = r.GetSafeDouble(1);
-                        h.fiyat_bilgisi = r.GetSafeDouble(2);
+                        h.fiyat_bilgisi = new FiyatListeleri.FiyatTanimlamasi { FiyatBrut = r.GetSafeDouble(2), DovizCinsi = r.GetSafeInt(3) };
                         result.Add(h);
                     }
                     r.Close();

@@ -1,8 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
-using Fenvelia.Mikro.Veritabani;
-using Fenvelia.Mikro.Veritabanı.Sonuc;
 using Fenvelia.Mikro.Stoklar;
 using Plugin.SimpleAudioPlayer;
 

@@ -168,7 +168,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             Popup = null;
             // Price list codes come from the price list table and are parsed as the list number
             // used to look it up again.
-            FiyatListeleri.FiyatListesi yenifiyatlistesi = FiyatListesiSqlite.GetFiyatListesi(int.Parse(SelectedItem[0].Kod));
+            Stoklar.FiyatListeleri.FiyatListesi yenifiyatlistesi = FiyatListesiSqlite.GetFiyatListesi(int.Parse(SelectedItem[0].Kod));
             // The price is recalculated for the new list before the screen refreshes, so the
             // refreshed screen shows the recalculated price.
             StokFiyatiBul(yenifiyatlistesi);

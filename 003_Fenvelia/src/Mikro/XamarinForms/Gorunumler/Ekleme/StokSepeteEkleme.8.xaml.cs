@@ -12,7 +12,9 @@ using Fenvelia.Mikro.Lisans;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
+#if STOKSEPETEEKLEME_ESKI // repeats the attribute of Dorlaria StokSepeteEkleme.2 (one per class)
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class StokSepeteEkleme : PopupGorunumBase
     {
 
@@ -646,7 +648,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 // The stock object itself is handed to the listener, with everything set on this
                 // screen.
-                OnStokSepeteEkle?.Invoke(sender: this, e: _stok);
+                OnStokSepeteEkle?.Invoke(sender: this, stok: _stok);
             }
         }
 

@@ -23,7 +23,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         void SerinoEkle()
         {
-            StokSerino.STOK_SERINO_TANIMLARI _serino = new StokSerino.STOK_SERINO_TANIMLARI()
+            Stoklar.StokSerino.STOK_SERINO_TANIMLARI _serino = new Stoklar.StokSerino.STOK_SERINO_TANIMLARI()
             {
                 chz_serino = e_serino.Text.Trim()
             };

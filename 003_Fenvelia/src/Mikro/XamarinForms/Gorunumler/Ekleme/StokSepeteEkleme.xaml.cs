@@ -1,4 +1,3 @@
-using ApplicationBase;
 using Fenvelia.Mikro.BedenHareketleri;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Enumler;
@@ -9,7 +8,6 @@ using Fenvelia.Mikro.Stoklar.StokSerino;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Newtonsoft.Json;
 using Plugin.SimpleAudioPlayer;
-using RaporV2;
 using System;
 using System.Collections.Generic;
 using Xamarin.Essentials;
@@ -27,6 +25,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         bool _gizligoster;
         string KurusHaneSayisi;
         ISimpleAudioPlayer player;
+        Fenvelia.Mikro.Stoklar.FiyatListeleri.FiyatListesi _fiyatlistesi;
         public StokSepeteEkleme(ContentPage parent_page, AbsoluteLayout parent_view, Stoklar.StokSepeteEklemeSettings settings, Fenvelia.Mikro.Evraklar.Evrak evrak, string stokkodu, int birim_pntr,
             List<BEDEN_HAREKETLERI> renk_beden_hareketleri, string parti_kodu, int lot_no, List<STOK_SERINO_TANIMLARI> seri_nolari, double Miktar, string barkod)
         {
