@@ -240,11 +240,15 @@ namespace Fenvelia.Mikro.Siparis
         }
 
         /// <summary>
-        /// KOD/TEXT list of the reasons an order line may be closed.
+        /// The reasons an order may be closed, each as "KOD | NAME" (SiparisOnaylamaSecenek shows them and takes the
+        /// code back from before the " |").
         /// </summary>
-        public static List<GenelList> GetKapamaNedenleri()
+        public static List<string> GetKapamaNedenleri()
         {
-            return GenelListOku("SELECT Kpm_kod,Kpm_ismi FROM KAPAMA_NEDENLERI_TANIMLARI ORDER BY Kpm_kod");
+            List<string> result = new List<string>();
+            foreach (GenelList item in GenelListOku("SELECT Kpm_kod,Kpm_ismi FROM KAPAMA_NEDENLERI_TANIMLARI ORDER BY Kpm_kod"))
+                result.Add(item.Kod + " | " + item.Text);
+            return result;
         }
 
         /// <summary>
