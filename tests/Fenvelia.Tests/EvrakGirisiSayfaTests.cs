@@ -94,19 +94,19 @@ namespace Fenvelia.Tests
         /// opens them for 120.01; tax pointer 1 is 20 %. Then Giris opens AnaSayfa and the person taps
         /// Evrak Girişi, then the sales order.
         /// </summary>
-        internal static EvrakGirisi SatisSiparisiAc(AppHost host)
+        internal static EvrakGirisi SatisSiparisiAc(AppHost host, Mikro.Evraklar.enum_GenelEvrakTipleri tip = Mikro.Evraklar.enum_GenelEvrakTipleri.AlinanSiparis, string ziyaretDisi = "AlinanSiparisZiyaretDisiGirebilir")
         {
             StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu,cari_satis_fk) VALUES " +
                 "('120.01','Zeta Gida','','SRV',1),('120.02','Alfa Market','','SRV',1)");
             StokPageTests.Calistir("UPDATE STOKLAR SET sto_toptan_vergi_yeni=1 WHERE sto_kod='S1'");
-            AppBase.KullaniciParametreleri._GetParametre("AlinanSiparisZiyaretDisiGirebilir").Deger = "1";
+            AppBase.KullaniciParametreleri._GetParametre(ziyaretDisi).Deger = "1";
             AppBase.KullaniciParametreleri._GetParametre("DefaultCariKodu").Deger = "120.01";
             AppBase._vergitanimlari[1] = new Mikro.Vergiler.VergiTanimi { KisaAdi = "KDV", UzunAdi = "KDV %20", Yuzde = 20 };
 
             Device.BeginInvokeOnMainThread(((Giris)host.Page).AnaSayfaAc);
             host.WaitForPage<AnaSayfa>();
             Dokun(host, host.Page, "Evrak Girişi");
-            Dokun(host, host.Page, AppBase.GetEvrakIsmi(Mikro.Evraklar.enum_GenelEvrakTipleri.AlinanSiparis, false, false, false));
+            Dokun(host, host.Page, AppBase.GetEvrakIsmi(tip, false, false, false));
             return host.WaitForPage<EvrakGirisi>();
         }
 
