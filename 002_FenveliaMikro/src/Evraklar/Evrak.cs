@@ -527,6 +527,7 @@ namespace Fenvelia.Mikro.Evraklar
 
         public void AddSiparisHareketi(SIPARISLER siparis, bool degisiklikBildir)
         {
+            SiparisKarsilamaYap();
             _sepet.Add(new SepetListItem { Type = enum_SepetListItemType.Siparis, Siparis = siparis });
             if (degisiklikBildir)
                 CallChangeEvent();
@@ -534,10 +535,21 @@ namespace Fenvelia.Mikro.Evraklar
 
         public void AddSiparisHareketi(List<SIPARISLER> siparisler, bool degisiklikBildir)
         {
+            SiparisKarsilamaYap();
             foreach (SIPARISLER s in siparisler)
                 _sepet.Add(new SepetListItem { Type = enum_SepetListItemType.Siparis, Siparis = s });
             if (degisiklikBildir)
                 CallChangeEvent();
+        }
+
+        /// <summary>
+        /// Order lines brought into a document that is not itself an order make it an order
+        /// fulfilment (the document page then shows its fulfilment tab).
+        /// </summary>
+        void SiparisKarsilamaYap()
+        {
+            if (evraktipi != enum_GenelEvrakTipleri.AlinanSiparis && evraktipi != enum_GenelEvrakTipleri.VerilenSiparis && evraktipi != enum_GenelEvrakTipleri.ProformaSiparis)
+                sipariskarsilamami = true;
         }
 
         public void AddDepolarArasiSiparisHareketi(List<DEPOLAR_ARASI_SIPARISLER> siparisler, bool degisiklikBildir)
