@@ -827,6 +827,10 @@ namespace Fenvelia.Mikro.Evraklar
                     item.StokHareketi.sto_birim2_katsayi = stok.sto_birim2_katsayi;
                     item.StokHareketi.sto_birim3_katsayi = stok.sto_birim3_katsayi;
                     item.StokHareketi.sto_birim4_katsayi = stok.sto_birim4_katsayi;
+                    // A shelf transfer's line leaves (GirisCikis 1) or enters (0) its own shelf.
+                    item.StokHareketi.Raf = eb.Raf;
+                    if (RafTransferiMi)
+                        item.StokHareketi.sth_tip = (enum_sth_tip)eb.GirisCikis;
                     SiparisKarsila(item.StokHareketi, stok.sto_kod, eb.Miktar);
                     break;
             }

@@ -10,6 +10,7 @@ namespace Fenvelia.Mikro.Siparis
         AlindiTeslimEdilmedi = Bekleyenler,
         Tamamlanmayanlar = Bekleyenler,
         Teslim_edilenler = 2,
-        teslimdurumu_TeslimAlinanlar = Teslim_edilenler
+        // AnaSayfa's order fulfilment lists by it the orders taken and still to deliver.
+        teslimdurumu_TeslimAlinanlar = Bekleyenler
     }
 }
