@@ -1,0 +1,119 @@
+using System.Linq;
+using Fenvelia.Mikro.Database.Sqlite;
+using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.StokHareket;
+using Fenvelia.Mikro.XamarinForms;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Sayfalar;
+using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// Order fulfilment and the shelf transfer (issue 10) as a person does them from AnaSayfa's document menu,
+    /// behind the licence check: the setup is StokPageTests' (the company row, the logged-in state, the company's
+    /// stocks, prices and warehouses as the update stores them) with a customer and the user's settings.
+    /// </summary>
+    public class KarsilamaTests
+    {
+        [Fact]
+        public void An_open_order_fulfilled_in_part_into_a_dispatch_shows_what_remains_of_it()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                // Zeta's open order A-1: 10 of S1 from the central warehouse, nothing delivered yet.
+                StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
+                StokPageTests.Calistir("INSERT INTO SIPARISLER (sip_Guid,sip_tarih,sip_teslim_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_satirno,sip_musteri_kod,sip_stok_kod," +
+                    "sip_miktar,sip_teslim_miktar,sip_birim_pntr,sip_b_fiyat,sip_tutar,sip_depono,sip_kapat_fl) VALUES (randomblob(16),datetime('now'),datetime('now'),0,0,'A',1,0,'120.01','S1',10,0,1,100,1000,1,0)");
+                // The user fulfils orders in the first unit and sees the fulfilment totals.
+                Ayarla(("SiparisKarsilamaBirim1Karsilayabilir", "1"), ("SiparisKarsilamaToplamlariGoster", "1"), ("MiktarGirisiMaksimumMiktar", "-1"));
+
+                AnaSayfaAc(host);
+                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+                MenuTests.Dokun(host, MenuTests.AltMenu(host), "Alınan sipariş karşılama");
+                Assert.Contains("Zeta Gida", string.Join(" ", host.Rows("lv_liste")));
+                host.Row("lv_liste", 0);
+
+                // The dispatch opens on the order's lines; the person fulfils 4 of the 10 in part.
+                var sayfa = host.WaitForPage<EvrakGirisi>();
+                Assert.Equal(Mikro.Evraklar.enum_GenelEvrakTipleri.SatisIrsaliyesi, sayfa._evrak.evraktipi);
+                host.Row("lv_liste", 0);
+                PopupSatiri(host, sayfa.Popup, AppResource.evrakgirisi_kismen_karsila);
+                host.Type("e_miktar", "4");
+                host.Tap("b_ekle");
+
+                var satir = sayfa._evrak.GetStokHareketleri().Single();
+                Assert.Equal(("S1", 4.0), (satir.sth_stok_kod, satir.sth_miktar));
+                Assert.Equal(sayfa._evrak.GetSiparisler().Single().sip_Guid, satir.sth_sip_uid);
+                host.Tap("b_sekme_karsilama");
+                Assert.Equal(AppResource.evrakgirisi_kalan_miktar + " : 6,00", host.Text("l_kalan_miktar"));
+            }
+        }
+
+        [Fact]
+        public void A_shelf_transfer_takes_the_amount_off_one_shelf_and_puts_it_on_the_other()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                // The company's licences as the login stores the vendor's answer, and the user's shelves.
+                using (var ayarlar = new SqliteHelper())
+                {
+                    ayarlar.Open(AppBase.GetAyarlarDbPath(), false);
+                    using (var command = ayarlar.GetConnection().CreateCommand())
+                    {
+                        command.CommandText = "INSERT INTO LISANSLAR (lis_firma_id,lis_modul) VALUES (@firma,'Siparis_Karsilama')";
+                        command.Parameters.AddWithValue("@firma", AppBase._FirmaID);
+                        command.ExecuteNonQuery();
+                    }
+                }
+                Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"));
+
+                AnaSayfaAc(host);
+                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+                MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
+                var sayfa = host.WaitForPage<EvrakGirisi>();
+
+                host.Tap("b_sekme_sepet");
+                host.Tap("i_arti");
+                host.Type("e_arama", "cay");
+                host.Row("lv_liste", 0);
+                // A shelf that is not the user's is refused; then the person scans A1 out and B2 in.
+                host.Type("e_raf_barkodu_cikis", "Z9");
+                host.Enter("e_raf_barkodu_cikis");
+                Assert.Equal("Çıkış Rafı : ", host.Text("l_baslik_raf_cikis"));
+                host.Type("e_raf_barkodu_cikis", "A1");
+                host.Enter("e_raf_barkodu_cikis");
+                host.Type("e_raf_barkodu_giris", "B2");
+                host.Enter("e_raf_barkodu_giris");
+                host.Type("e_miktar", "5");
+                host.Tap("b_ekle");
+
+                Assert.Equal(new[] { ("S1", 5.0, "A1", enum_sth_tip.Cikis), ("S1", 5.0, "B2", enum_sth_tip.Giris) },
+                    sayfa._evrak.GetStokHareketleri().Select(h => (h.sth_stok_kod, h.sth_miktar, h.Raf, h.sth_tip)));
+            }
+        }
+
+        /// <summary>The user's settings as the update stores them.</summary>
+        static void Ayarla(params (string Ad, string Deger)[] ayarlar)
+        {
+            foreach (var (ad, deger) in ayarlar)
+                AppBase.KullaniciParametreleri._GetParametre(ad).Deger = deger;
+        }
+
+        static void AnaSayfaAc(AppHost host)
+        {
+            Device.BeginInvokeOnMainThread(((Giris)host.Page).AnaSayfaAc);
+            host.WaitForPage<AnaSayfa>();
+        }
+
+        /// <summary>The person taps the row of that text in the pop-up's list (the page's own list bears the same name).</summary>
+        static void PopupSatiri(AppHost host, PopupGorunumBase popup, string metin)
+        {
+            var liste = popup.FindByName<ListView>("lv_liste");
+            liste.SelectedItem = liste.ItemsSource.Cast<Mikro.Utility.GenelList>().Single(g => g.Text == metin);
+            host.Phone.RunUntilIdle();
+        }
+    }
+}
