@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Locale.Resx;
@@ -23,12 +24,13 @@ namespace Fenvelia.Tests
         {
             using (var host = StokPageTests.OturumAc())
             {
-                // Zeta's open order A-1: 10 of S1 from the central warehouse, nothing delivered yet.
+                // Zeta's open order A-1: 10 of S1 (counted in its first unit) from the central warehouse, nothing delivered yet.
+                StokPageTests.Calistir("UPDATE STOKLAR SET sto_birim1_katsayi=1");
                 StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
                 StokPageTests.Calistir("INSERT INTO SIPARISLER (sip_Guid,sip_tarih,sip_teslim_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_satirno,sip_musteri_kod,sip_stok_kod," +
                     "sip_miktar,sip_teslim_miktar,sip_birim_pntr,sip_b_fiyat,sip_tutar,sip_depono,sip_kapat_fl) VALUES (randomblob(16),datetime('now'),datetime('now'),0,0,'A',1,0,'120.01','S1',10,0,1,100,1000,1,0)");
-                // The user fulfils orders in the first unit and sees the fulfilment totals.
-                Ayarla(("SiparisKarsilamaBirim1Karsilayabilir", "1"), ("SiparisKarsilamaToplamlariGoster", "1"), ("MiktarGirisiMaksimumMiktar", "-1"));
+                // The user fulfils orders in the first unit, enters quantities and sees the fulfilment totals.
+                Ayarla(("SiparisKarsilamaBirim1Karsilayabilir", "1"), ("SiparisKarsilamaToplamlariGoster", "1"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
                 AnaSayfaAc(host);
                 MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
@@ -40,7 +42,8 @@ namespace Fenvelia.Tests
                 var sayfa = host.WaitForPage<EvrakGirisi>();
                 Assert.Equal(Mikro.Evraklar.enum_GenelEvrakTipleri.SatisIrsaliyesi, sayfa._evrak.evraktipi);
                 host.Row("lv_liste", 0);
-                PopupSatiri(host, sayfa.Popup, AppResource.evrakgirisi_kismen_karsila);
+                // The choice lists the partial fulfilment first.
+                PopupSatiri(host, sayfa.Popup, 0);
                 host.Type("e_miktar", "4");
                 host.Tap("b_ekle");
 
@@ -48,7 +51,7 @@ namespace Fenvelia.Tests
                 Assert.Equal(("S1", 4.0), (satir.sth_stok_kod, satir.sth_miktar));
                 Assert.Equal(sayfa._evrak.GetSiparisler().Single().sip_Guid, satir.sth_sip_uid);
                 host.Tap("b_sekme_karsilama");
-                Assert.Equal(AppResource.evrakgirisi_kalan_miktar + " : 6,00", host.Text("l_kalan_miktar"));
+                Assert.Equal(AppResource.evrakgirisi_kalan_miktar + " : " + 6.0.ToString("N", CultureInfo.CreateSpecificCulture("tr-tr")), host.Text("l_kalan_miktar"));
             }
         }
 
@@ -57,7 +60,9 @@ namespace Fenvelia.Tests
         {
             using (var host = StokPageTests.OturumAc())
             {
-                // The company's licences as the login stores the vendor's answer, and the user's shelves.
+                // The company's licences as the login stores the vendor's answer, its stock counted in the first
+                // unit, and the user's shelves.
+                StokPageTests.Calistir("UPDATE STOKLAR SET sto_birim1_katsayi=1");
                 using (var ayarlar = new SqliteHelper())
                 {
                     ayarlar.Open(AppBase.GetAyarlarDbPath(), false);
@@ -68,7 +73,7 @@ namespace Fenvelia.Tests
                         command.ExecuteNonQuery();
                     }
                 }
-                Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"));
+                Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
                 AnaSayfaAc(host);
                 MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
@@ -78,7 +83,7 @@ namespace Fenvelia.Tests
                 host.Tap("b_sekme_sepet");
                 host.Tap("i_arti");
                 host.Type("e_arama", "cay");
-                host.Row("lv_liste", 0);
+                PopupSatiri(host, sayfa.Popup, 0);
                 // A shelf that is not the user's is refused; then the person scans A1 out and B2 in.
                 host.Type("e_raf_barkodu_cikis", "Z9");
                 host.Enter("e_raf_barkodu_cikis");
@@ -108,11 +113,11 @@ namespace Fenvelia.Tests
             host.WaitForPage<AnaSayfa>();
         }
 
-        /// <summary>The person taps the row of that text in the pop-up's list (the page's own list bears the same name).</summary>
-        static void PopupSatiri(AppHost host, PopupGorunumBase popup, string metin)
+        /// <summary>The person taps a row of the pop-up's list (the page's own list bears the same name).</summary>
+        static void PopupSatiri(AppHost host, PopupGorunumBase popup, int satir)
         {
             var liste = popup.FindByName<ListView>("lv_liste");
-            liste.SelectedItem = liste.ItemsSource.Cast<Mikro.Utility.GenelList>().Single(g => g.Text == metin);
+            liste.SelectedItem = liste.ItemsSource.Cast<object>().ElementAt(satir);
             host.Phone.RunUntilIdle();
         }
     }
