@@ -227,8 +227,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 l_dorseplakasi2 = Satir("Dorse plakası 2", OnDorsePlakasi2_Tapped);
             }
 
+            // The page fills the rows (EkranHepsiniGuncelle) once every tab is built.
             Content = new ScrollView { Content = grid };
-            EkranGuncelle();
         }
     }
 }
