@@ -4,7 +4,7 @@ namespace Fenvelia.Mikro.ParametreTanimlari
     {
         /// <summary>
         /// The default settings of a mobile user: every setting the app reads, each once. Booleans are
-        /// off but for the Goster... ones (shown); numbers are 0 and texts empty. The user's own values
+        /// off but for the Goster... ones (shown); numbers are 0 (MiktarGirisiMaksimumMiktar -1, the value StokSepeteEkleme reads as no limit) and texts empty. The user's own values
         /// are read over these from the company database (ParametreSqlite.ParametreOku).
         /// </summary>
         public static Parametreler MobilKullanici(string KullaniciAdi)
@@ -1128,7 +1128,7 @@ namespace Fenvelia.Mikro.ParametreTanimlari
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1113,"MalFazlasiBedelsizOzelFiyat","0"),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1114,"MalFazlasiBedelsizYapmaSekli","0"),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1115,"MikroUserNo","0"),
-                    new Parametre("MobilKullanici",KullaniciAdi,"","",1116,"MiktarGirisiMaksimumMiktar","0"),
+                    new Parametre("MobilKullanici",KullaniciAdi,"","",1116,"MiktarGirisiMaksimumMiktar","-1"),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1117,"MuhurvePaletIleMalKabuluBluetoothAygitIsmi",""),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1118,"MuhurvePaletIleMalKabuluMagazaYetkili",""),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1119,"MuhurvePaletIleMalKabuluYapabilir","0"),
