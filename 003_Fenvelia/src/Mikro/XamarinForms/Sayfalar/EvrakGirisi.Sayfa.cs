@@ -9,6 +9,7 @@ using Fenvelia.Mikro.Interface;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Scandit.BarcodePicker.Unified;
 using Xamarin.Forms;
 
@@ -323,6 +324,22 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             stok.ekleme_bilgileri.sorumluluk_merkezi_kodu = _evrak.sorumlulukmerkezi.som_kod;
 
             SepetMevcutMiktarKontroluYap(new List<Stok> { stok }, true);
+        }
+
+        /// <summary>
+        /// The package quantity and price the basket asked for (PaketFiyatiDegistirilebilir): the
+        /// pop-up leaves the page, then the package is added at that price, its alternatives
+        /// still to be chosen.
+        /// </summary>
+        public void Secimview_OnPaketMiktarSelected(StokPaketMiktarSecimi sender, string Tag, string pak_kod, int PaketMiktar, double PaketFiyati)
+        {
+            anayapi.Children.Remove(sender);
+            Popup = null;
+
+            PaketEkle(pak_kod, PaketMiktar, PaketFiyati, false, -1);
+            sender.Dispose();
+            sender = null;
+            GC.Collect();
         }
 
         /// <summary>
