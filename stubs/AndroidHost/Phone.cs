@@ -68,7 +68,8 @@ namespace AndroidHost
 
         public Looper MainLooper => Looper.MainLooper;
 
-        public void RunUntilIdle(int quietMillis = 150) { Looper.MainLooper.RunUntilIdle(quietMillis); }
+        // A touch is a message on the main thread: after it the renderer shows what it changed (the looper's idle work), even when it posted nothing.
+        public void RunUntilIdle(int quietMillis = 150) { new Handler(Looper.MainLooper).Post(() => { }); Looper.MainLooper.RunUntilIdle(quietMillis); }
 
         /// <summary>The page on the screen.</summary>
         public Page Page => Activity.CurrentPage;

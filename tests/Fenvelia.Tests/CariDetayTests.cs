@@ -113,7 +113,7 @@ namespace Fenvelia.Tests
         {
             var host = AnaSayfaAc("1234567890", "MikroDB_V16_DENIZ", "127.0.0.1:" + Port, "plasiyer", "1234", parametreler.Concat(
                 new[] { "HakGormeCariBakiye", "HakGormeCariEkstre", "HakGormeCariYetkililer", "HakGormeCariOncekiSiparisler",
-                    "HakGormeCariYapilacakTahsilatlar", "ListelemeCariIsmiGoster" }.Select(ad => (ad, "1"))).ToArray());
+                    "HakGormeCariYapilacakTahsilatlar", "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" }.Select(ad => (ad, "1"))).ToArray());
 
             var db = AppBase.GetDbConnectionSync();
             foreach (TabloV16 tablo in new[] { TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
