@@ -99,7 +99,7 @@ namespace Fenvelia.Tests
 
                 var satirlar = host.Rows("lv_liste");
                 Assert.Equal(2, satirlar.Count);
-                int hatali = satirlar.FindIndex(s => s.Contains("Zeta Gida"));
+                int hatali = satirlar.IndexOf(satirlar.Single(s => s.Contains("Zeta Gida")));
                 Assert.Contains("Hata : zaman aşımı", satirlar[hatali]);
 
                 host.Row("lv_liste", hatali);
@@ -120,9 +120,11 @@ namespace Fenvelia.Tests
             servis = LoginUpdateTests.ServisBaslat(Port);
             using (var host = AnaSayfaAc("1234567890", "MikroDB_V16_DENIZ", "127.0.0.1:" + Port, "plasiyer", "1234"))
             {
-                // The closing reasons as the update brings them from the company.
-                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KAPAMA_NEDENLERI_TANIMLARI());
+                // The closing reasons and the currencies as the update brings them, the currencies as Giris reads them.
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KAPAMA_NEDENLERI_TANIMLARI(), TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
                 Sql("INSERT INTO KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid,Kpm_kod,Kpm_ismi) VALUES (randomblob(16),'K01','Stok yok'),(randomblob(16),'K02','Müşteri vazgeçti')");
+                Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası')");
+                AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
 
                 Dokun(host, AnaMenu(host), "Evrak Girişi");
                 Dokun(host, AltMenu(host), AppResource.siparis_onaylama);
