@@ -38,7 +38,7 @@ namespace Fenvelia.Tests
                 Sekme(host, 1);
                 Assert.Contains("Mehmet", Assert.Single(host.Rows("list_view")));
                 Sekme(host, 2);
-                Assert.Contains("ST001", Assert.Single(host.Rows("lv_onceki_siparisler")));
+                Assert.Contains("A-101", Assert.Single(host.Rows("lv_onceki_siparisler")));
                 Sekme(host, 4);
                 var ekstre = host.Rows("lv_ekstre");
                 Assert.Contains(ekstre, r => r.Contains("F-501"));

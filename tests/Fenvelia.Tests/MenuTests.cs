@@ -124,6 +124,14 @@ namespace Fenvelia.Tests
             AppBase._Sifre = sifre;
             AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
             ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
+            // The tax and currency definitions, as Giris reads them after the login.
+            AppBase._vergitanimlari = Enumerable.Range(0, 21).Select(i => new Fenvelia.Mikro.Vergiler.VergiTanimi
+            {
+                KisaAdi = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "KisaAdi")._GetString,
+                UzunAdi = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "UzunAdi")._GetString,
+                Yuzde = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "Yuzde")._GetDouble
+            }).ToList();
+            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
 
             Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
             host.WaitForPage<AnaSayfa>();
