@@ -621,6 +621,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         public void HataGoster(string baslik, string text)
         {
             UserDialogs.Instance.HideLoading();
+            // A view has no DisplayAlert of its own: the page on screen shows the message.
+            Application.Current.MainPage.DisplayAlert(baslik, text, AppResource.genel_tamam);
         }
     }
 }
