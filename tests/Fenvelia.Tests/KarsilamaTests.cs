@@ -24,11 +24,12 @@ namespace Fenvelia.Tests
         {
             using (var host = StokPageTests.OturumAc())
             {
-                // Zeta's open order A-1: 10 of S1 (counted in its first unit) from the central warehouse, nothing delivered yet.
+                // Zeta's open order A-1: 10 of S1 (counted in its first unit) at 90 (the list says 100) from the central
+                // warehouse, nothing delivered yet.
                 StokPageTests.Calistir("UPDATE STOKLAR SET sto_birim1_katsayi=1");
                 StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
                 StokPageTests.Calistir("INSERT INTO SIPARISLER (sip_Guid,sip_tarih,sip_teslim_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_satirno,sip_musteri_kod,sip_stok_kod," +
-                    "sip_miktar,sip_teslim_miktar,sip_birim_pntr,sip_b_fiyat,sip_tutar,sip_depono,sip_kapat_fl) VALUES (randomblob(16),datetime('now'),datetime('now'),0,0,'A',1,0,'120.01','S1',10,0,1,100,1000,1,0)");
+                    "sip_miktar,sip_teslim_miktar,sip_birim_pntr,sip_b_fiyat,sip_tutar,sip_depono,sip_kapat_fl) VALUES (randomblob(16),datetime('now'),datetime('now'),0,0,'A',1,0,'120.01','S1',10,0,1,90,900,1,0)");
                 // The user fulfils orders in the first unit, enters quantities and sees the fulfilment totals.
                 Ayarla(("SiparisKarsilamaBirim1Karsilayabilir", "1"), ("SiparisKarsilamaToplamlariGoster", "1"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
@@ -48,7 +49,8 @@ namespace Fenvelia.Tests
                 host.Tap("b_ekle");
 
                 var satir = sayfa._evrak.GetStokHareketleri().Single();
-                Assert.Equal(("S1", 4.0), (satir.sth_stok_kod, satir.sth_miktar));
+                // The line takes the order's price: 4 x 90.
+                Assert.Equal(("S1", 4.0, 360.0), (satir.sth_stok_kod, satir.sth_miktar, satir.sth_tutar));
                 Assert.Equal(sayfa._evrak.GetSiparisler().Single().sip_Guid, satir.sth_sip_uid);
                 host.Tap("b_sekme_karsilama");
                 Assert.Equal(AppResource.evrakgirisi_kalan_miktar + " : " + 6.0.ToString("N", CultureInfo.CreateSpecificCulture("tr-tr")), host.Text("l_kalan_miktar"));

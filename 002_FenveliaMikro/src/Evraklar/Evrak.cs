@@ -470,17 +470,19 @@ namespace Fenvelia.Mikro.Evraklar
         /// <summary>
         /// In a document that fulfils orders, a stock line fills the first order line of its stock
         /// that is still open (else the first of its stock): the line keeps the order's guid and
-        /// the order's delivered quantity grows by miktar (shrinks for a negative one).
+        /// the order's delivered quantity grows by miktar (shrinks for a negative one). Returns the
+        /// order line, null when none is of its stock.
         /// </summary>
-        void SiparisKarsila(STOK_HAREKETLERI h, string sto_kod, double miktar)
+        SIPARISLER SiparisKarsila(STOK_HAREKETLERI h, string sto_kod, double miktar)
         {
             SIPARISLER s = h.sth_sip_uid != Guid.Empty
                 ? GetSiparisler().FirstOrDefault(x => x.sip_Guid == h.sth_sip_uid)
                 : GetSiparisler().Where(x => x.sip_stok_kod == sto_kod).OrderBy(x => x.sip_miktar > x.sip_teslim_miktar ? 0 : 1).FirstOrDefault();
             if (s == null)
-                return;
+                return null;
             h.sth_sip_uid = s.sip_Guid;
             s.sip_teslim_miktar += miktar;
+            return s;
         }
 
         public List<STOK_HAREKETLERI> GetSatisKontrolluIadeStokHareketleri()
@@ -831,7 +833,11 @@ namespace Fenvelia.Mikro.Evraklar
                     item.StokHareketi.Raf = eb.Raf;
                     if (RafTransferiMi)
                         item.StokHareketi.sth_tip = (enum_sth_tip)eb.GirisCikis;
-                    SiparisKarsila(item.StokHareketi, stok.sto_kod, eb.Miktar);
+                    // A line that fills an order takes the order's gross unit price (the fulfilment
+                    // hands its lines over with a price of 1).
+                    SIPARISLER karsilanan = SiparisKarsila(item.StokHareketi, stok.sto_kod, eb.Miktar);
+                    if (karsilanan != null)
+                        eb.BirimFiyat.FiyatBrut = karsilanan.sip_b_fiyat;
                     break;
             }
             _sepet.Add(item);
