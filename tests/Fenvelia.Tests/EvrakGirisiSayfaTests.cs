@@ -25,6 +25,9 @@ namespace Fenvelia.Tests
         {
             using (var host = StokPageTests.OturumAc())
             {
+                // The user enters quantities when adding a stock and sees the document's total.
+                AppBase.KullaniciParametreleri._GetParametre("StokEklemeMiktarGirisiGosterilsin").Deger = "1";
+                AppBase.KullaniciParametreleri._GetParametre("EvrakKayitYekunTutarGoster").Deger = "1";
                 var sayfa = SatisSiparisiAc(host);
                 Assert.Equal("120.01", sayfa._evrak.cari.cari_kod);
 
@@ -32,7 +35,8 @@ namespace Fenvelia.Tests
                 host.Tap("b_sekme_sepet");
                 host.Tap("i_arti");
                 host.Type("e_arama", "cay");
-                host.Row("lv_liste", 0);
+                AcikListedeSec(host, sayfa, 0);
+                host.Type("e_miktar", "1");
                 host.Tap("b_ekle");
 
                 // By scan: the barcode button, the camera, and the camera reads S2's barcode.
@@ -40,14 +44,14 @@ namespace Fenvelia.Tests
                 host.Tap("b_kamera");
                 host.Scan("8690000000011");
 
-                Assert.Equal(new[] { "S1", "S2" }, sayfa._evrak.GetStokHareketleri().Select(s => s.sth_stok_kod));
+                Assert.Equal(new[] { "S1", "S2" }, sayfa._evrak.GetSiparisler().Select(s => s.sip_stok_kod));
                 // 100 + 250, tax 20 % on S1's 100 only (S2 is tax-free).
                 Assert.Equal(350, sayfa._evrak.GetAraToplam(), 6);
                 Assert.Equal(20, sayfa._evrak.GetKdvTutari(), 6);
                 Assert.Equal(370, sayfa._evrak.GetYekun(), 6);
 
                 host.Tap("b_sekme_kayit");
-                Assert.Contains("370", host.Text("l_yekun"));
+                Assert.StartsWith("370,0", host.Text("l_yekun"));
             }
         }
 
@@ -98,6 +102,8 @@ namespace Fenvelia.Tests
         {
             StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu,cari_satis_fk) VALUES " +
                 "('120.01','Zeta Gida','','SRV',1),('120.02','Alfa Market','','SRV',1)");
+            // Mikro keeps the first unit's factor at 1.
+            StokPageTests.Calistir("UPDATE STOKLAR SET sto_birim1_katsayi=1");
             StokPageTests.Calistir("UPDATE STOKLAR SET sto_toptan_vergi_yeni=1 WHERE sto_kod='S1'");
             AppBase.KullaniciParametreleri._GetParametre(ziyaretDisi).Deger = "1";
             AppBase.KullaniciParametreleri._GetParametre("DefaultCariKodu").Deger = "120.01";
@@ -108,6 +114,17 @@ namespace Fenvelia.Tests
             Dokun(host, host.Page, "Evrak Girişi");
             Dokun(host, host.Page, AppBase.GetEvrakIsmi(tip, false, false, false));
             return host.WaitForPage<EvrakGirisi>();
+        }
+
+        /// <summary>
+        /// The person taps a row of the list of the pop-up open over the page (the basket's own list has the
+        /// same name, lv_liste).
+        /// </summary>
+        static void AcikListedeSec(AppHost host, EvrakGirisi sayfa, int satir)
+        {
+            var liste = (ListView)sayfa.Popup.GetType().GetField("lv_liste", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(sayfa.Popup);
+            Device.BeginInvokeOnMainThread(() => liste.SelectedItem = liste.ItemsSource.Cast<object>().ElementAt(satir));
+            host.Phone.RunUntilIdle();
         }
 
         /// <summary>The person taps the menu tile of that title (the innermost one on the page).</summary>
@@ -122,8 +139,12 @@ namespace Fenvelia.Tests
             Ara(kok);
             var karo = karolar.Last(k => k.BaslikText == baslik);
             var view = karo.FindByName<View>("s_butun");
-            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                tap.SendTapped(view);
+            // A touch reaches the page through the main thread's queue.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                    tap.SendTapped(view);
+            });
             host.Phone.RunUntilIdle();
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Acr.UserDialogs;
 using Fenvelia.Mikro.Barkodlar;
 using Fenvelia.Mikro.Enumler;
@@ -256,8 +257,17 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             }
         }
 
+        /// <summary>
+        /// The picker is the app's one; a page no longer on screen (left without closing) lets the
+        /// codes go to the page that is.
+        /// </summary>
         private void BarcodePicker_DidScan(ScanSession session)
         {
+            if (Application.Current?.MainPage?.Navigation.NavigationStack.LastOrDefault() != this)
+            {
+                KameraKapat();
+                return;
+            }
             foreach (Barcode code in session.NewlyRecognizedCodes)
             {
                 string barkod = code.Data;
