@@ -120,7 +120,7 @@ namespace Fenvelia.Tests
         /// The person taps a row of the list of the pop-up open over the page (the basket's own list has the
         /// same name, lv_liste).
         /// </summary>
-        static void AcikListedeSec(AppHost host, EvrakGirisi sayfa, int satir)
+        internal static void AcikListedeSec(AppHost host, EvrakGirisi sayfa, int satir)
         {
             var liste = (ListView)sayfa.Popup.GetType().GetField("lv_liste", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(sayfa.Popup);
             Device.BeginInvokeOnMainThread(() => liste.SelectedItem = liste.ItemsSource.Cast<object>().ElementAt(satir));
