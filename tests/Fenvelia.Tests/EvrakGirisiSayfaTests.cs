@@ -72,6 +72,34 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
+        /// Every change of the document is kept in its autosave file: an order left unsaved is offered again when
+        /// the person opens a new order, and taking it brings its basket back.
+        /// </summary>
+        [Fact]
+        public void An_order_left_unsaved_is_offered_again_with_its_basket()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                SatisSiparisiAc(host);
+                host.Tap("i_barkod");
+                host.Type("e_barkod", "8690000000011");
+                host.Enter("e_barkod");
+
+                host.Back();
+                host.Answer(AppResource.genel_evet);
+                host.WaitForPage<AnaSayfa>();
+                Dokun(host, host.Page, "Evrak Girişi");
+                Dokun(host, host.Page, AppBase.GetEvrakIsmi(Mikro.Evraklar.enum_GenelEvrakTipleri.AlinanSiparis, false, false, false));
+                Assert.Contains(AppResource.genel_kayit_edilmemis_evrak_bulundu, host.WaitForDialog().ToString());
+                host.Answer(AppResource.genel_evet);
+
+                var sayfa = host.WaitForPage<EvrakGirisi>();
+                Assert.Equal(new[] { "S2" }, sayfa._evrak.GetSiparisler().Select(s => s.sip_stok_kod));
+                Assert.Equal("120.01", sayfa._evrak.cari.cari_kod);
+            }
+        }
+
+        /// <summary>
         /// Issue 13: after a scanned stock is added, the page starts the unified picker again, and the start
         /// reaches the binding's BarcodePicker as its Java call.
         /// </summary>
