@@ -119,12 +119,15 @@ namespace AndroidHost
                 }
         }
 
-        /// <summary>The visible element of that name; throws when there is none.</summary>
+        /// <summary>
+        /// The visible element of that name on top (a pop-up over the page draws over the page's own control of
+        /// the same name: the later in the tree, the higher); throws when there is none.
+        /// </summary>
         public Element Find(string name)
         {
             Element found = null;
             // What a person means to touch may still be on its way (a page opening, a list loading): wait for it a while.
-            Looper.MainLooper.RunUntil(() => (found = Elements().FirstOrDefault(e => e.name == name).element) != null, TouchWait);
+            Looper.MainLooper.RunUntil(() => (found = Elements().LastOrDefault(e => e.name == name).element) != null, TouchWait);
             if (found != null) return found;
             throw new TouchException("nothing named \"" + name + "\" on the screen (" + (Page?.GetType().Name ?? "no page") + ")");
         }
