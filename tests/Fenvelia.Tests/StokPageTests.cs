@@ -207,8 +207,8 @@ namespace Fenvelia.Tests
                 .Where(m => m.Name.StartsWith("Get_MikroV16_Tablo_") && m.GetParameters().Length == 0 && m.Name != "Get_MikroV16_Tablo__FENVELIA_PARAMETRELER"))
                 ((TabloV16)m.Invoke(null, null)).TabloOlustur(db);
 
-            Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim,sto_kisa_ismi,sto_birim1_ad,sto_anagrup_kod) VALUES " +
-                "('S1','Cay 1 kg','Cay','Adet','ICECEK'),('S2','Seker 5 kg','Seker','Adet','GIDA'),('S3','Kahve 250 g','Kahve','Adet','ICECEK')");
+            Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim,sto_kisa_ismi,sto_birim1_ad,sto_birim1_katsayi,sto_anagrup_kod) VALUES " +
+                "('S1','Cay 1 kg','Cay','Adet',1,'ICECEK'),('S2','Seker 5 kg','Seker','Adet',1,'GIDA'),('S3','Kahve 250 g','Kahve','Adet',1,'ICECEK')");
             Calistir("INSERT INTO STOK_ANA_GRUPLARI (san_kod,san_isim) VALUES ('ICECEK','Icecekler'),('GIDA','Gida')");
             Calistir("INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano,sfl_aciklama,sfl_kdvdahil) VALUES (1,'Liste 1',0)");
             Calistir("INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod,sfiyat_listesirano,sfiyat_deposirano,sfiyat_odemeplan,sfiyat_birim_pntr,sfiyat_fiyati,sfiyat_doviz) VALUES " +

@@ -116,8 +116,6 @@ namespace Fenvelia.Tests
             {
                 using (var host = StokPageTests.OturumAc())
                 {
-                    // Mikro keeps the first unit's factor at 1 (the company's seed does).
-                    StokPageTests.Calistir("UPDATE STOKLAR SET sto_birim1_katsayi=1");
                     AppBase.KullaniciParametreleri._GetParametre("StokEklemeMiktarGirisiGosterilsin").Deger = "1";
                     AppBase.KullaniciParametreleri._GetParametre("StokEklemeBirimFiyatDegistirmeGoster").Deger = "1";
                     var sayfa = EvrakGirisiSayfaTests.SatisSiparisiAc(host);
