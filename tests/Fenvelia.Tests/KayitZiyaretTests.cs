@@ -26,7 +26,7 @@ namespace Fenvelia.Tests
     /// </summary>
     public class KayitZiyaretTests : IDisposable
     {
-        const int Port = 5093;
+        const int Port = 5095;
         Process servis;
 
         [Fact]
