@@ -313,7 +313,7 @@ namespace Fenvelia.Tests
             var db = CariStokVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_STOK_SATIS_FIYAT_LISTELERI());
             CariStokVeritabani.Calistir(db, "INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod,sfiyat_listesirano,sfiyat_deposirano,sfiyat_odemeplan,sfiyat_birim_pntr,sfiyat_fiyati,sfiyat_doviz) VALUES ('S1',1,0,0,1,100,0),('S1',1,5,0,1,90,1)");
             var vergiler = new System.Collections.Generic.List<VergiTanimi> { new VergiTanimi { Yuzde = 0 }, new VergiTanimi { Yuzde = 20 } };
-            var stok = new Stok { sto_kod = "S1", sto_birim2_katsayi = 12 };
+            var stok = new Stok { sto_kod = "S1", sto_birim2_katsayi = -12 };
 
             var genel = StokSqlite.GetFiyatFromFiyatListesi(stok, 1, 1, false, 1, "", 3, 0, vergiler);
             Assert.Equal(100, genel.FiyatBrut, 6);

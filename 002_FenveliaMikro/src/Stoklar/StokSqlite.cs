@@ -641,7 +641,8 @@ namespace Fenvelia.Mikro.Stoklar
         //  ==============================  HELPERS  ==============================//
 
         /// <summary>
-        /// 1. birim fiyatini birim_pntr biriminin fiyatina cevirir: katsayi artiysa carpilir, eksiyse bolunur, sifirsa aynen.
+        /// 1. birim fiyatini birim_pntr biriminin fiyatina cevirir, Mikro'nun katsayisiyla (-12: bir koli 12 adet): katsayi
+        /// eksiyse mutlak degeriyle carpilir, artiysa bolunur, sifirsa aynen.
         /// </summary>
         public static double BirimeCevir(Stok stok, double birim1_fiyati, int birim_pntr)
         {
@@ -653,8 +654,8 @@ namespace Fenvelia.Mikro.Stoklar
                 case 4: katsayi = stok.sto_birim4_katsayi; break;
                 default: katsayi = 1; break;
             }
-            if (katsayi > 0) return birim1_fiyati * katsayi;
-            if (katsayi < 0) return birim1_fiyati / -katsayi;
+            if (katsayi < 0) return birim1_fiyati * -katsayi;
+            if (katsayi > 0) return birim1_fiyati / katsayi;
             return birim1_fiyati;
         }
 
