@@ -203,6 +203,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
         }
 
+#if ZIYARETIBITIRVIEW_ESKI // the photo handlers: the view shows no photo controls (i_fotograf ...); ZiyaretiBitir holds them
         private async void B_fotograf_cek_Clicked(object sender, EventArgs e)
         {
 
@@ -434,9 +435,12 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
 
 
+#endif
         public void HataGoster(string baslik, string text)
         {
             UserDialogs.Instance.HideLoading();
+            // A view has no DisplayAlert of its own: the page on screen shows the message.
+            Application.Current.MainPage.DisplayAlert(baslik, text, AppResource.genel_tamam);
         }
         /// <summary>
         /// Copies the rest of the stream into a new array and leaves the stream open. An empty
