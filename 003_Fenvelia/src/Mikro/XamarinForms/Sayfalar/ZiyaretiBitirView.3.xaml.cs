@@ -6,11 +6,11 @@ using ZXing;
 using Newtonsoft.Json;
 using Plugin.SimpleAudioPlayer;
 using System.IO;
-using Fenvelia.Mikro.XamarinForms.Helpers;
+// using Fenvelia.Mikro.XamarinForms.Helpers; (names no namespace of the tree)
 using FFImageLoading;
-using USERLIB;
-using Fenvelia.Mikro.XamarinForms.Modeller;
-using Fenvelia.Mikro.Modeller;
+// using USERLIB; (names no namespace of the tree)
+// using Fenvelia.Mikro.XamarinForms.Modeller; (names no namespace of the tree)
+// using Fenvelia.Mikro.Modeller; (names no namespace of the tree)
 using Fenvelia.Mikro.CariHesaplar;
 using Plugin.Media;
 
@@ -253,6 +253,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             if (sw_temsilci_ozel_var_yok_27 != null) sw_temsilci_ozel_var_yok_27.IsToggled = _ziyaret.zyrt_Temsilci_Ozel_27_Var_Yok;
             if (sw_temsilci_ozel_evet_hayir_27 != null) sw_temsilci_ozel_evet_hayir_27.IsToggled = _ziyaret.zyrt_Temsilci_Ozel_27_Evet_Hayir;
             if (p_temsilci_ozel_derece_27 != null) p_temsilci_ozel_derece_27.SelectedIndex = (int)_ziyaret.zyrt_Temsilci_Ozel_27_Derece;
+#if ZIYARETIBITIRVIEW_ESKI // questions 27 (text) to 81 (var/yok): the view does not show their controls
             if (e_temsilci_ozel_metin_27 != null) e_temsilci_ozel_metin_27.Text = _ziyaret.zyrt_Temsilci_Ozel_27_Metin;
 
             if (sw_temsilci_ozel_var_yok_28 != null) sw_temsilci_ozel_var_yok_28.IsToggled = _ziyaret.zyrt_Temsilci_Ozel_28_Var_Yok;
@@ -521,6 +522,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             if (e_temsilci_ozel_metin_80 != null) e_temsilci_ozel_metin_80.Text = _ziyaret.zyrt_Temsilci_Ozel_80_Metin;
 
             if (sw_temsilci_ozel_var_yok_81 != null) sw_temsilci_ozel_var_yok_81.IsToggled = _ziyaret.zyrt_Temsilci_Ozel_81_Var_Yok;
+#endif
             if (sw_temsilci_ozel_evet_hayir_81 != null) sw_temsilci_ozel_evet_hayir_81.IsToggled = _ziyaret.zyrt_Temsilci_Ozel_81_Evet_Hayir;
             if (p_temsilci_ozel_derece_81 != null) p_temsilci_ozel_derece_81.SelectedIndex = (int)_ziyaret.zyrt_Temsilci_Ozel_81_Derece;
             if (e_temsilci_ozel_metin_81 != null) e_temsilci_ozel_metin_81.Text = _ziyaret.zyrt_Temsilci_Ozel_81_Metin;
@@ -620,6 +622,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             if (p_temsilci_ozel_derece_100 != null) p_temsilci_ozel_derece_100.SelectedIndex = (int)_ziyaret.zyrt_Temsilci_Ozel_100_Derece;
             if (e_temsilci_ozel_metin_100 != null) e_temsilci_ozel_metin_100.Text = _ziyaret.zyrt_Temsilci_Ozel_100_Metin;
 
+#if ZIYARETIBITIRVIEW_ESKI // the photo: the view shows no i_fotograf (ZiyaretiBitir holds it)
             // The photo is loaded only when the byte array is non-empty. An empty array leaves the
             // image that was set on an earlier call.
             if (_ziyaret.zyrt_Fotograf.Length > 0)
@@ -629,6 +632,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // The factory returns the same captured stream instance each time it is invoked.
                 i_fotograf.Source = ImageSource.FromStream(() => stream);
             }
+#endif
         }
     }
 }
