@@ -1,0 +1,47 @@
+using System.Linq;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.XamarinForms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// Warehouse documents (issue 10) as a person enters them from AnaSayfa's document menu, behind the licence
+    /// check with StokPageTests' company (warehouses 1 Merkez and 2 Sube): opened as EvrakGirisiSayfaTests opens
+    /// a document, stocks added by scan, saved into the offline queue to be sent.
+    /// </summary>
+    public class DepoEvrakTests
+    {
+        [Fact]
+        public void A_count_is_entered_and_saved_to_be_sent()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                AppBase.KullaniciParametreleri._GetParametre("DefaultEvrakKayitDurumu").Deger = "Aktarilacak";
+                AppBase.KullaniciParametreleri._GetParametre("SayimSonuclariGirisFisiKaynakDepoNo").Deger = "1";
+                EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.SayimSonuclariGirisFisi, "Goster_AnaMenu_Sayim_Sonuclari_Giris_Fisi");
+                Tara(host, "8690000000011");
+
+                host.Tap("b_sekme_kayit");
+                host.Tap("b_evrak_kaydet");
+
+                host.WaitFor(() => EvrakKayitTests.Kuyruk().Count == 1, "the saved count");
+                var kayit = EvrakKayitTests.Kuyruk().Single();
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
+                var evrak = Evrak.ReadFromByteArray(kayit.Evrak);
+                Assert.Equal(enum_GenelEvrakTipleri.SayimSonuclariGirisFisi, evrak.evraktipi);
+                Assert.Equal(new[] { "S2" }, evrak.GetSepetListItems().Select(s => s.Kodu));
+            }
+        }
+
+        /// <summary>The person scans the stocks' barcodes with the camera in the basket tab.</summary>
+        static void Tara(AppHost host, params string[] barkodlar)
+        {
+            host.Tap("b_sekme_sepet");
+            host.Tap("i_barkod");
+            host.Tap("b_kamera");
+            foreach (var barkod in barkodlar)
+                host.Scan(barkod);
+        }
+    }
+}
