@@ -34,6 +34,35 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>
+        /// With the label document set to print as stocks are added, scanning S2 prints its label from the
+        /// company's label form (as the form-file update stores it) to the network label printer, the printer stand-in.
+        /// </summary>
+        [Fact]
+        public void A_price_label_prints_to_the_printer_stand_in()
+        {
+            using (var yazici = new Printer.DotMatrixPrinter(0))
+            using (var host = StokPageTests.OturumAc())
+            {
+                AppBase.KullaniciParametreleri._GetParametre("StokEtiketiOtomatikYazdir").Deger = "1";
+                AppBase.KullaniciParametreleri._GetParametre("StokEtiketiNetworkYazicisiKullan").Deger = "1";
+                AppBase.KullaniciParametreleri._GetParametre("StokEtiketiYaziciIpAdresi").Deger = "127.0.0.1";
+                AppBase.KullaniciParametreleri._GetParametre("StokEtiketiYaziciPort").Deger = yazici.Port.ToString();
+                AppBase.KullaniciParametreleri._GetParametre("StokEtiketiYazdirmaTextEncoder").Deger = "28599";
+                AppBase.KullaniciParametreleri._GetParametre("StokEtiketiAktifFormDosyaAdi").Deger = "etiket.txt";
+                string form = AppBase.FenveliaPlatformTools.GetFiyatEtiketiFileNameWithPath(AppBase._FirmaID, "etiket.txt");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(form));
+                System.IO.File.WriteAllText(form, "ETIKET [stok_kodu] [stok_ismi]\n");
+                EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.StokFiyatEtiketiYazdirma, "Goster_AnaMenu_Stok_Fiyat_Etiketi");
+
+                Tara(host, "8690000000011");
+
+                string Cikti() => System.Text.Encoding.Latin1.GetString(yazici.Received);
+                host.WaitFor(() => Cikti().Contains("ETIKET S2"), "the label");
+                Assert.Contains("ETIKET S2 Seker 5 kg", Cikti());
+            }
+        }
+
         /// <summary>The person scans the stocks' barcodes with the camera in the basket tab.</summary>
         static void Tara(AppHost host, params string[] barkodlar)
         {

@@ -789,7 +789,6 @@ namespace Fenvelia.Mikro.Evraklar
                     };
                     break;
                 case enum_GenelEvrakTipleri.StokEtiketBasimi:
-                case enum_GenelEvrakTipleri.StokFiyatEtiketiYazdirma:
                     item.Type = enum_SepetListItemType.EtiketBas;
                     item.EtiketBasHareketi = new ETIKET_BASIM_HAREKETLERI
                     {
