@@ -12,6 +12,33 @@ namespace Fenvelia.Tests
     /// </summary>
     public class DepoEvrakTests
     {
+        /// <summary>
+        /// A transfer order from Merkez (1) to Sube (2), the user's warehouses for it, is entered and saved to be sent.
+        /// </summary>
+        [Fact]
+        public void A_transfer_order_between_two_warehouses_is_entered_and_saved_to_be_sent()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                AppBase.KullaniciParametreleri._GetParametre("DefaultEvrakKayitDurumu").Deger = "Aktarilacak";
+                AppBase.KullaniciParametreleri._GetParametre("DepolarArasiSiparisKaynakDepoNo").Deger = "1";
+                AppBase.KullaniciParametreleri._GetParametre("DepolarArasiSiparisHedefDepoNo").Deger = "2";
+                EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.DepolarArasiSiparis, "Goster_AnaMenu_Depolar_Arasi_Siparis");
+                Tara(host, "8690000000011");
+
+                host.Tap("b_sekme_kayit");
+                host.Tap("b_evrak_kaydet");
+
+                host.WaitFor(() => EvrakKayitTests.Kuyruk().Count == 1, "the saved transfer order");
+                var kayit = EvrakKayitTests.Kuyruk().Single();
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
+                var evrak = Evrak.ReadFromByteArray(kayit.Evrak);
+                Assert.Equal(enum_GenelEvrakTipleri.DepolarArasiSiparis, evrak.evraktipi);
+                Assert.Equal((1, 2), (evrak.KaynakDepo.dep_no, evrak.HedefDepo.dep_no));
+                Assert.Equal(new[] { "S2" }, evrak.GetSepetListItems().Select(s => s.Kodu));
+            }
+        }
+
         [Fact]
         public void A_count_is_entered_and_saved_to_be_sent()
         {
