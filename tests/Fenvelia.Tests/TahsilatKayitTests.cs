@@ -1,0 +1,58 @@
+using System.Linq;
+using Fenvelia.Mikro.Evraklar;
+using Fenvelia.Mikro.XamarinForms;
+using Xunit;
+
+namespace Fenvelia.Tests
+{
+    /// <summary>
+    /// The money documents of AnaSayfa's menu (issue 10): a cash collection, a cheque collection and an expense,
+    /// entered behind the licence check as a person does (StokPageTests' company, EvrakGirisiSayfaTests' way of
+    /// opening a document from the menu) and saved as records to be sent (the sending step: EvrakKayitTests).
+    /// The zero amount's refusal by the collection pop-up: TahsilatPageTests.
+    /// </summary>
+    public class TahsilatKayitTests
+    {
+        [Fact]
+        public void A_cash_collection_for_a_seed_customer_is_saved_to_be_sent()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                KasaTanimla();
+                var sayfa = EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.Tahsilat, "TahsilatMakbuzuZiyaretDisiGirebilir");
+
+                host.Tap("b_sekme_sepet");
+                host.Tap("i_arti");
+                host.Tap("l_tutar");
+                host.Type("e_veri", "150");
+                host.Tap("b_onayla");
+                host.Tap("b_ekle");
+
+                var evrak = Kaydet(host);
+                Assert.Equal(enum_GenelEvrakTipleri.Tahsilat, evrak.evraktipi);
+                Assert.Equal("120.01", evrak.cari.cari_kod);
+                var cha = Assert.Single(evrak.GetTahsilatHareketleri());
+                Assert.Equal(("100.01", 150.0), (cha.cha_kasa_hizkod, cha.cha_meblag));
+            }
+        }
+
+        /// <summary>The company's TL cash box as the update stores it, the user's default cash box, records to be sent.</summary>
+        static void KasaTanimla()
+        {
+            StokPageTests.Calistir("INSERT INTO KASALAR (kas_kod,kas_isim,kas_doviz_cinsi) VALUES ('100.01','Merkez Kasa TL',0)");
+            AppBase.KullaniciParametreleri._GetParametre("DefaultNakitKasaKodu").Deger = "100.01";
+            AppBase.KullaniciParametreleri._GetParametre("DefaultEvrakKayitDurumu").Deger = "Aktarilacak";
+        }
+
+        /// <summary>The person saves on the Kayit tab; the one record in the offline queue, to be sent.</summary>
+        static Evrak Kaydet(AppHost host)
+        {
+            host.Tap("b_sekme_kayit");
+            host.Tap("b_evrak_kaydet");
+            host.WaitFor(() => EvrakKayitTests.Kuyruk().Count == 1, "the saved record");
+            var kayit = EvrakKayitTests.Kuyruk().Single();
+            Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
+            return Evrak.ReadFromByteArray(kayit.Evrak);
+        }
+    }
+}
