@@ -36,6 +36,64 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void A_cheque_collection_for_a_seed_customer_with_its_details_is_saved_to_be_sent()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                KasaTanimla();
+                StokPageTests.Calistir("INSERT INTO KASALAR (kas_kod,kas_isim,kas_doviz_cinsi) VALUES ('101.01','Cek Portfoyu',0)");
+                StokPageTests.Calistir("INSERT INTO TCMB_BANKA_SUBELERI (tcmb_banka_kodu,tcmb_banka_adi,tcmb_il_kodu,tcmb_il_adi,tcmb_sube_kodu,tcmb_sube_adi) VALUES ('0010','Ziraat Bankasi','34','Istanbul','0123','Kadikoy')");
+                AppBase.KullaniciParametreleri._GetParametre("DefaultMusteriCekiKasaKodu").Deger = "101.01";
+                AppBase.KullaniciParametreleri._GetParametre("TahsilatCekDetayiGirilsin").Deger = "1";
+                EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.Tahsilat, "TahsilatMakbuzuZiyaretDisiGirebilir");
+
+                host.Tap("b_sekme_sepet");
+                host.Tap("i_arti");
+                host.Tap("l_cinsi");
+                host.Row("lv_liste", 1);   // Müşteri Çeki
+                host.Tap("l_tutar");
+                host.Type("e_veri", "500");
+                host.Tap("b_onayla");
+                host.Tap("b_ekle");
+                // The cheque's bank, city and branch, then its details.
+                host.Row("lv_liste", 0);
+                host.Row("lv_liste", 0);
+                host.Row("lv_liste", 0);
+                host.Type("e_cekno", "C-778");
+                host.Tap("b_ekle");
+
+                var cha = Assert.Single(Kaydet(host).GetTahsilatHareketleri());
+                Assert.Equal((Mikro.CariHesapHareket.enum_cha_cinsi.Cek, "101.01", 500.0), (cha.cha_cinsi, cha.cha_kasa_hizkod, cha.cha_meblag));
+                Assert.Equal(("C-778", "0010", "0123", "Kadikoy"), (cha.sck_no, cha.Sck_TCMB_Banka_kodu, cha.Sck_TCMB_Sube_kodu, cha.sck_sube_adres2));
+            }
+        }
+
+        [Fact]
+        public void An_expense_is_saved_to_be_sent()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                KasaTanimla();
+                StokPageTests.Calistir("INSERT INTO HIZMET_HESAPLARI (hiz_kod,hiz_isim) VALUES ('770.01','Yakit')");
+                EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.Masraf);   // the expense has no visit rule
+
+                host.Tap("b_sekme_sepet");
+                host.Tap("i_arti");
+                host.Tap("l_masrafkodu");
+                host.Row("lv_liste", 0);
+                host.Tap("l_tutar");
+                host.Type("e_veri", "40");
+                host.Tap("b_onayla");
+                host.Tap("b_ekle");
+
+                var evrak = Kaydet(host);
+                Assert.Equal(enum_GenelEvrakTipleri.Masraf, evrak.evraktipi);
+                var cha = Assert.Single(evrak.GetHizmetHareketleri());
+                Assert.Equal("770.01", cha.cha_kasa_hizkod);
+            }
+        }
+
         /// <summary>The company's TL cash box as the update stores it, the user's default cash box, records to be sent.</summary>
         static void KasaTanimla()
         {
