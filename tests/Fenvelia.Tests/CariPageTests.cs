@@ -103,8 +103,8 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
-        /// The person opens the customer choice, as AnaSayfa's customer entry does (AnaSayfa.2, not in the build
-        /// yet: the pop-up is shown on a page laid out as AnaSayfa's, an AbsoluteLayout "anayapi").
+        /// The person opens the customer choice, as AnaSayfa's customer entry does (AnaSayfa.2: the pop-up is
+        /// shown on a page laid out as AnaSayfa's, an AbsoluteLayout "anayapi").
         /// </summary>
         internal static CariSecimi CariSecimiAc(AppHost host)
         {

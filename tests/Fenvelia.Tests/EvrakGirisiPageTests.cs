@@ -11,9 +11,8 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The document pages' pickers, opened over a page as the document entry opens them. The app's start
-    /// (PlasiyerUygulamasi, Giris, EvrakGirisi) is not in the build yet, so the phone is the platform stand-in
-    /// alone and the user's settings are set the way Giris sets them after a login.
+    /// The document pages' pickers, opened over a page as the document entry opens them. The phone is the
+    /// platform stand-in alone and the user's settings are set the way Giris sets them after a login.
     /// </summary>
     [Collection("AppBase")]
     public class KasaSecimiPageTests

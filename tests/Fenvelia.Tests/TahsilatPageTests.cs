@@ -17,9 +17,8 @@ namespace Fenvelia.Tests
 {
     /// <summary>
     /// The collection and expense pop-ups (TahsilatEkleme, MasrafEkleme) behind the licence check: the setup writes the company row and the
-    /// logged-in state as FirmaEkleme and Giris write them and opens AnaSayfa through Giris.AnaSayfaAc. The page
-    /// that opens the pop-up in the program (EvrakGirisiSepet, issue 9) is not in the build yet, so the test opens
-    /// it on a page of its own the way EvrakGirisiSepet does, with the cash box it fills in.
+    /// logged-in state as FirmaEkleme and Giris write them and opens AnaSayfa through Giris.AnaSayfaAc. The test
+    /// opens the pop-up on a page of its own the way EvrakGirisiSepet does, with the cash box it fills in.
     /// </summary>
     public class TahsilatPageTests
     {
