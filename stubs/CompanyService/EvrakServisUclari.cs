@@ -154,8 +154,10 @@ namespace CompanyService
                     while (r.Read())
                     {
                         var satir = new Dictionary<string, object>();
+                        // Mikro's columns are never NULL: one the seed leaves empty is left out, and the reader keeps its default.
                         for (int i = 0; i < r.FieldCount; i++)
-                            satir[r.GetName(i)] = JsonDegeri(r.IsDBNull(i) ? null : r.GetValue(i));
+                            if (!r.IsDBNull(i))
+                                satir[r.GetName(i)] = JsonDegeri(r.GetValue(i));
                         liste.Add(satir);
                     }
                     return Results.Text(JsonSerializer.Serialize(liste, ServisBilgileri.Json), "application/json");

@@ -39,6 +39,53 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>
+        /// On arrival the person opens the transport's confirmation and picks the transport warehouse: the page asks
+        /// the company service (the seed company's stand-in) for the goods in transit from it to the target warehouse
+        /// (the seed's N-7, 4 of ST003 from Araç Depo to Merkez), which become the document's lines to be saved.
+        /// </summary>
+        [Fact]
+        public void The_arrival_confirmation_loads_the_goods_in_transit_from_the_company_service()
+        {
+            var servis = LoginUpdateTests.ServisBaslat(5099);
+            try
+            {
+                using (var host = StokPageTests.OturumAc())
+                {
+                    AppBase.KullaniciParametreleri._GetParametre("DefaultEvrakKayitDurumu").Deger = "Aktarilacak";
+                    AppBase.KullaniciParametreleri._GetParametre("HakDegistirebilmeNakliyeDepo").Deger = "1";
+                    StokPageTests.Calistir("UPDATE DEPOLAR SET dep_adi='Araç Depo', dep_tipi=3 WHERE dep_no=2");
+                    StokPageTests.Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim,sto_birim1_ad,sto_birim1_katsayi) VALUES ('ST003','Çay 1 kg','ADET',1)");
+                    var sayfa = EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.DepolarArasiNakliyeOnaylama, "Goster_AnaMenu_Depolar_Arasi_Nakliye_Onaylama");
+                    // The phone now logs in as the seed company's user, whose service answers at the test's port.
+                    using (var sqlite = new Mikro.Database.Sqlite.SqliteHelper())
+                    {
+                        sqlite.Open(AppBase.GetFirmalarDbPath(), false);
+                        Mikro.FenveliaFirmaBilgileri.FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), "1234567890", "127.0.0.1:5099", "127.0.0.1:5099", "MikroDB_V16_DENIZ");
+                    }
+                    AppBase._FirmaID = "1234567890"; AppBase._MikroDBName = "MikroDB_V16_DENIZ";
+                    AppBase._KullaniciAdi = "plasiyer"; AppBase._Sifre = "1234";
+
+                    host.Tap("b_sekme_detay");
+                    host.Tap("l_nakliyedepo");
+                    host.Row("lv_liste", host.Rows("lv_liste").ToList().FindIndex(r => r.Contains("Araç Depo")));
+
+                    host.WaitFor(() => sayfa._evrak.GetStokHareketleri().Count == 1, "the goods in transit", 30);
+                    var satir = sayfa._evrak.GetStokHareketleri().Single();
+                    Assert.Equal(("ST003", 4.0, "N", 7), (satir.sth_stok_kod, satir.sth_miktar, satir.sth_evrakno_seri, satir.sth_evrakno_sira));
+
+                    host.Tap("b_sekme_kayit");
+                    host.Tap("b_evrak_kaydet");
+                    host.WaitFor(() => EvrakKayitTests.Kuyruk().Count == 1, "the saved confirmation");
+                    var evrak = Evrak.ReadFromByteArray(EvrakKayitTests.Kuyruk().Single().Evrak);
+                    Assert.Equal(enum_GenelEvrakTipleri.DepolarArasiNakliyeOnaylama, evrak.evraktipi);
+                    Assert.Equal((2, 1), (evrak.NakliyeDepo.dep_no, evrak.HedefDepo.dep_no));
+                    Assert.Equal(new[] { "ST003" }, evrak.GetStokHareketleri().Select(h => h.sth_stok_kod));
+                }
+            }
+            finally { servis.Kill(true); servis.WaitForExit(10000); }
+        }
+
         [Fact]
         public void A_count_is_entered_and_saved_to_be_sent()
         {

@@ -90,9 +90,8 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_IADESIZSATIS,
         EVRAK_TIP_YOLDAKIURUNLER,
         EVRAK_TIP_YOLDAKIURUNLERGIRIS,
-        // EvrakGirisiDetay.7, EvrakGirisiKarsilama, StokSepeteEkleme, StokSepeteEklemeRafTransfer
-        // (Mikro), the Dorlaria EvrakGirisiKayit: warehouse, consignment and production kinds
-        DepolarArasiNakliyeSiparisi,
+        // EvrakGirisiKarsilama, StokSepeteEkleme, StokSepeteEklemeRafTransfer (Mikro), the Dorlaria
+        // EvrakGirisiKayit: warehouse, consignment and production kinds
         DepolarArasiSiparis_Iade,
         DEPOLAR_ARASI_SEVK_FIRSATI,
         DEPOLAR_ARASI_TRANSFER_2,
@@ -266,6 +265,8 @@ namespace Fenvelia.Mikro.Evraklar
         SatisIadeTalebi = SatisIadeTalepFisiAlisinIadesi,
         SiparisToptan = AlinanSiparis,
         SevkiyatOnayi = DepolarArasiNakliyeOnaylama,
+        // EvrakGirisiDetay.7: the arrival confirmation of a transport, which loads the goods in transit
+        DepolarArasiNakliyeSiparisi = DepolarArasiNakliyeOnaylama,
         // EvrakGirisiSepet and EvrakGirisiSepetCell (Mikro basket): their own names
         alinansiparis = AlinanSiparis,
         proformasiparis = ProformaSiparis,

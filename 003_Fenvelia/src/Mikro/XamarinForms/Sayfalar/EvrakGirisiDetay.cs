@@ -159,7 +159,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             l_kaynakdepo = Satir(AppResource.evrakgirisi_kaynak_depo, Detayview_kaynakdepo_OnTapped);
             if (evrak.GetSatisAlis == enum_SatisAlis.Diger)
             {
-                if (evrak.evraktipi == enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi)
+                if (evrak.evraktipi == enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi || evrak.evraktipi == enum_GenelEvrakTipleri.DepolarArasiNakliyeOnaylama)
                     l_nakliyedepo = Satir("Nakliye depo", Detayview_nakliyedepo_OnTapped);
                 l_hedefdepo = Satir(AppResource.evrakgirisi_hedef_depo, Detayview_hedefdepo_OnTapped);
             }
