@@ -82,7 +82,8 @@ namespace Fenvelia.Mikro.Siparis
                         item.sip_teslim_miktar = Sayi(r, 6);
                         item.sip_cins = (enum_sip_cins)(int)Sayi(r, 7);
                         item.satir_aciklama = r.GetSafeString(8);
-                        item.Cari_unvan = CariUnvani(item.sip_musteri_kod);
+                        // Read apart from the order query, so the orders list even where no customers are held.
+                        item.Cari_unvan = CariHesaplar.CariSqlite.GetCariUnvan1(item.sip_musteri_kod);
                         result.Add(item);
                     }
                     r.Close();
@@ -91,24 +92,6 @@ namespace Fenvelia.Mikro.Siparis
             catch { }
 
             return result;
-        }
-
-        /// <summary>
-        /// The customer's title (cari_unvan1), empty when the customer is not on the phone. Read
-        /// apart from the order query, so the orders list even where no customers are held.
-        /// </summary>
-        static string CariUnvani(string cari_kod)
-        {
-            try
-            {
-                using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-                {
-                    command.CommandText = "SELECT cari_unvan1 FROM CARI_HESAPLAR WHERE cari_kod=@cari";
-                    command.Parameters.AddWithValue("@cari", cari_kod);
-                    return command.ExecuteScalar() as string ?? "";
-                }
-            }
-            catch { return ""; }
         }
 
         /// <summary>
