@@ -115,8 +115,8 @@ namespace Fenvelia.Mikro.Siparis
         }
 
         /// <summary>
-        /// A positive unit factor multiplies and a negative one divides by its size (24 with -12
-        /// gives 2); unit 1, a unit outside 2-4 or a factor of 0 leaves the quantity as it is.
+        /// Mikro's unit rule (RaporHelper.BirimCevir: 24 with -12 gives 2); unit 1, a unit outside
+        /// 2-4 or a factor of 0 leaves the quantity as it is.
         /// </summary>
         double FarkliBirim(double miktar, int birim)
         {
@@ -129,7 +129,7 @@ namespace Fenvelia.Mikro.Siparis
             }
             if (katsayi == 0)
                 katsayi = 1;
-            return katsayi > 0 ? miktar * Math.Abs(katsayi) : miktar / Math.Abs(katsayi);
+            return Rapor.Genel.RaporHelper.BirimCevir(miktar, katsayi);
         }
 
         /// <summary>
