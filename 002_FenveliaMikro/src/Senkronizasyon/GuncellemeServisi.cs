@@ -117,7 +117,7 @@ namespace Fenvelia.Mikro.Senkronizasyon
             OnGuncellemeBitti?.Invoke(this, false);
         }
 
-        static bool Guncellenecek(TabloV16 tablo)
+        internal static bool Guncellenecek(TabloV16 tablo)
         {
             Parametre parametre = AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_" + tablo.TabloAdi);
             return parametre == null || parametre.Deger == "" || parametre._GetBoolean;

@@ -1,4 +1,3 @@
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.RestServisleri;
 using Fenvelia.Mikro.Senkronizasyon;
 using Fenvelia.Mikro.TablolarV16;
@@ -37,8 +36,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             SqliteConnection connection = AppBase.GetDbConnectionSync();
             foreach (TabloV16 tablo in tablolar)
             {
-                Parametre parametre = AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_" + tablo.TabloAdi);
-                tablo.Guncellenecek = parametre == null || parametre.Deger == "" || parametre._GetBoolean;
+                tablo.Guncellenecek = GuncellemeServisi.Guncellenecek(tablo);
                 try
                 {
                     using (SqliteCommand command = new SqliteCommand("SELECT COUNT(*) FROM " + tablo.TabloAdi, connection))
