@@ -57,12 +57,12 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             settings.liste = new System.Collections.Generic.List<GenelList>();
             settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.BaslangicTarihiniDegistir).ToString(), AppResource.genel_baslangic_tarihini_degistir));
             settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.BitisTarihiniDegistir).ToString(), AppResource.genel_bitis_tarihini_degistir));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EpostaGonder).ToString(), AppResource.genel_eposta_gonder));            
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.NoktaVurusluYazdir).ToString(), "Yazdır (Nokta vuruşlu)"));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.pdf_paylas).ToString(), AppResource.genel_pdf_paylas));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.xls_paylas).ToString(), AppResource.genel_xls_paylas));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.jpg_paylas).ToString(), AppResource.genel_jpg_paylas));
-            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.csv_paylas).ToString(), AppResource.genel_csv_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EPostaGonder).ToString(), AppResource.genel_eposta_gonder));            
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.YazdirirNoktaVurusluText).ToString(), "Yazdır (Nokta vuruşlu)"));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasPDF).ToString(), AppResource.genel_pdf_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasXLS).ToString(), AppResource.genel_xls_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasJPG).ToString(), AppResource.genel_jpg_paylas));
+            settings.liste.Add(new GenelList(((int)enum_cari_ekstre_menu_secenekleri.EkstrePaylasCSV).ToString(), AppResource.genel_csv_paylas));
             settings.GenislikYuzdesi = 95;
             settings.YukseklikYuzdesi = 95;
             settings.AramaGoster = false;
@@ -94,22 +94,22 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 case enum_cari_ekstre_menu_secenekleri.BitisTarihiniDegistir:
                     _mainpage.CariEkstreBitisTarihiAc();
                     break;
-                case enum_cari_ekstre_menu_secenekleri.EpostaGonder:
+                case enum_cari_ekstre_menu_secenekleri.EPostaGonder:
                     EkstreMailGonder();
                     break;                
-                case enum_cari_ekstre_menu_secenekleri.NoktaVurusluYazdir:
+                case enum_cari_ekstre_menu_secenekleri.YazdirirNoktaVurusluText:
                     NoktaVurusluYazdir();
                     break;
-                case enum_cari_ekstre_menu_secenekleri.pdf_paylas:
+                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasPDF:
                     EkstrePaylas("pdf");
                     break;
-                case enum_cari_ekstre_menu_secenekleri.xls_paylas:
+                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasXLS:
                     EkstrePaylas("xls");
                     break;
-                case enum_cari_ekstre_menu_secenekleri.jpg_paylas:
+                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasJPG:
                     EkstrePaylas("jpg");
                     break;
-                case enum_cari_ekstre_menu_secenekleri.csv_paylas:
+                case enum_cari_ekstre_menu_secenekleri.EkstrePaylasCSV:
                     EkstrePaylas("csv");
                     break;
                 default:
