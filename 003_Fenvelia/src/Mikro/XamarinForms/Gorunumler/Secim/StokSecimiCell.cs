@@ -570,7 +570,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 {
                     // The line with the converted price only shows for foreign currency. For TRL
                     // it is hidden so that a reused cell does not show the previous item's value.
-                    if (data.BirimFiyat.DovizCinsi != 0)
+                    if (data.BirimFiyat.DovizCinsi != enum_Doviz_Cinsi.TRL)
                     {
                         l_fiyat_tl.IsVisible = true;
 
@@ -594,8 +594,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                         // is price times dov_fiyat. For example, 10 at 32,50 shows 325,00.
                         kur_Yeni = KurSqlite.GetKur(data.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
 
-                        tl_yazi = (tlaf * kur_Yeni.dov_fiyat).ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(0).Kur_sembol + " " + mayken_mOK_Bilgi;
-                        tl_yazi += " Kur (1 " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(0).Kur_sembol + " = " + kur_Yeni.dov_fiyat.ToString("N", CultureInfo.CreateSpecificCulture("tr-TR")) + ")";
+                        tl_yazi = (tlaf * kur_Yeni.dov_fiyat).ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " " + mayken_mOK_Bilgi;
+                        tl_yazi += " Kur (1 " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " = " + kur_Yeni.dov_fiyat.ToString("N", CultureInfo.CreateSpecificCulture("tr-TR")) + ")";
 
                         l_fiyat_tl.Text = tl_yazi;
                     }
