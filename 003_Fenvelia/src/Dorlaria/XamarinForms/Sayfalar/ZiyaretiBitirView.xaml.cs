@@ -5,15 +5,7 @@ using Acr.UserDialogs;
 using Plugin.Media;
 using Newtonsoft.Json;
 using System.Net.Http;
-using System;
-using System.IO;
-using System.Threading.Tasks;
-using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.Database.Sqlite;
-using Fenvelia.Mikro.Temsilciler;
-using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
-using Plugin.Geolocator.Abstractions;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
