@@ -6,12 +6,9 @@ using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Database.Sqlite;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 
@@ -135,23 +132,9 @@ namespace Fenvelia.Tests
         /// </summary>
         internal static AppHost OturumAc(params string[] acikParametreler)
         {
-            var host = AppHost.Start();
-            host.WaitForPage<Page>();
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
-            }
-            host.Restart();
-            var giris = host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            // The user's settings as the update stores them: customer codes and names are shown in the lists.
+            var host = MenuTests.OturumAc(Firma, DbAdi, "127.0.0.1:5081", Kullanici, "1",
+                new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" }.Concat(acikParametreler).Select(ad => (ad, "1")).ToArray());
             var db = AppBase.GetDbConnectionSync();
             foreach (TabloV16 tablo in new[] { TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
                 TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER() })
@@ -160,16 +143,6 @@ namespace Fenvelia.Tests
                 "('120.01','Zeta Gida','','SRV'),('120.02','Alfa Market','','SRV'),('120.03','Beta Ltd','','SRV')");
             Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES " +
                 "('120.01',1,'Izmir','SRV'),('120.02',1,'Ankara','SRV'),('120.03',1,'Bursa','SRV')");
-
-            // The user's settings as the update stores them: customer codes and names are shown in the lists.
-            foreach (string ad in new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" }.Concat(acikParametreler))
-                Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                    "VALUES ('" + System.Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','1')");
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-
             return host;
         }
 

@@ -85,11 +85,19 @@ namespace Fenvelia.Tests
         /// the login page the state Giris writes after a successful login (company, database, user, the user's
         /// parameters from the company database), then Giris opens AnaSayfa.
         /// </summary>
-        static AppHost AnaSayfaAc(params (string Ad, string Deger)[] parametreler) =>
+        internal static AppHost AnaSayfaAc(params (string Ad, string Deger)[] parametreler) =>
             AnaSayfaAc(Firma, DbAdi, "127.0.0.1:5081", Kullanici, "1", parametreler);
 
         /// <summary>The same for a company whose service stands at servis, and a user of it.</summary>
         internal static AppHost AnaSayfaAc(string firma, string dbAdi, string servis, string kullanici, string sifre, params (string Ad, string Deger)[] parametreler)
+        {
+            var host = OturumAc(firma, dbAdi, servis, kullanici, sifre, parametreler);
+            AnaSayfaAc(host);
+            return host;
+        }
+
+        /// <summary>A new phone with that company, started again on the login page.</summary>
+        internal static AppHost GirisSayfasi(string firma, string dbAdi, string servis)
         {
             var host = AppHost.Start();
             host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
@@ -99,7 +107,14 @@ namespace Fenvelia.Tests
                 FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), firma, servis, servis, dbAdi);
             }
             host.Restart();
-            var giris = host.WaitForPage<Giris>();
+            host.WaitForPage<Giris>();
+            return host;
+        }
+
+        /// <summary>On the login page, the state Giris writes after a successful login; the login page stays open.</summary>
+        internal static AppHost OturumAc(string firma, string dbAdi, string servis, string kullanici, string sifre, params (string Ad, string Deger)[] parametreler)
+        {
+            var host = GirisSayfasi(firma, dbAdi, servis);
 
             AppBase._FirmaID = firma;
             AppBase._MikroDBName = dbAdi;
@@ -132,10 +147,14 @@ namespace Fenvelia.Tests
                 Yuzde = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "Yuzde")._GetDouble
             }).ToList();
             AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
-
-            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
             return host;
+        }
+
+        /// <summary>Giris opens AnaSayfa, as after a successful login.</summary>
+        internal static void AnaSayfaAc(AppHost host)
+        {
+            Device.BeginInvokeOnMainThread(((Giris)host.Page).AnaSayfaAc);
+            host.WaitForPage<AnaSayfa>();
         }
 
         internal static List<AnaMenuGorunum> AnaMenu(AppHost host) => Karolar(host.Page.FindByName<Grid>("grid_anamenu"));

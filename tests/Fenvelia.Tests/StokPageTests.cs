@@ -2,18 +2,14 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 
@@ -184,23 +180,10 @@ namespace Fenvelia.Tests
         /// </summary>
         internal static AppHost OturumAc()
         {
-            var host = AppHost.Start();
-            host.WaitForPage<Page>();
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
-            }
-            host.Restart();
-            host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            // The user's settings as the update stores them: sale prices come from price list 1, and the user may
+            // list stocks by group.
+            var host = MenuTests.OturumAc(Firma, DbAdi, "127.0.0.1:5081", Kullanici, "1",
+                ("SatisFiyatKaynaklari", ((int)enum_Fiyat_Kaynagi.FiyatListesi).ToString()), ("DefaultFiyatListeNo", "1"), ("HakListelemeStokAnaGrup", "1"));
             var db = AppBase.GetDbConnectionSync();
             // Every company table, with the code's own schemas, as the update creates them.
             foreach (MethodInfo m in typeof(TabloHelperV16).GetMethods(BindingFlags.Public | BindingFlags.Static)
@@ -219,24 +202,7 @@ namespace Fenvelia.Tests
             Calistir("INSERT INTO STOK_HAREKETLERI (sth_Guid,sth_stok_kod,sth_tip,sth_giris_depo_no,sth_cikis_depo_no,sth_miktar,sth_normal_iade) VALUES " +
                 "(randomblob(16),'S1',0,1,1,20,0),(randomblob(16),'S1',0,2,2,10,0)");
 
-            // The user's settings as the update stores them: sale prices come from price list 1, and the user may
-            // list stocks by group.
-            foreach (var (ad, deger) in new[] { ("SatisFiyatKaynaklari", ((int)enum_Fiyat_Kaynagi.FiyatListesi).ToString()), ("DefaultFiyatListeNo", "1"), ("HakListelemeStokAnaGrup", "1") })
-                Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                    "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','" + deger + "')");
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-            // The tax and currency definitions, as Giris reads them after the login.
-            AppBase._vergitanimlari = new System.Collections.Generic.List<Fenvelia.Mikro.Vergiler.VergiTanimi>();
-            for (int i = 0; i < 21; i++)
-                AppBase._vergitanimlari.Add(new Fenvelia.Mikro.Vergiler.VergiTanimi
-                {
-                    KisaAdi = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "KisaAdi")._GetString,
-                    UzunAdi = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "UzunAdi")._GetString,
-                    Yuzde = AppBase.KullaniciParametreleri._GetParametre("Vergi" + i + "Yuzde")._GetDouble
-                });
+            // The currencies now that KUR_ISIMLERI holds them, as Giris reads them after the login.
             AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
             return host;
         }
