@@ -1,35 +1,27 @@
 using System.Collections.Generic;
 using System.Linq;
 using Fenvelia.Mikro.CariHesapHareket;
-using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Evraklar;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
 using Fenvelia.Mikro.Locale.Resx;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.Tahsilatlar;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The collection and expense pop-ups (TahsilatEkleme, MasrafEkleme) behind the licence check: the setup writes the company row and the
+    /// The collection and expense pop-ups (TahsilatEkleme, MasrafEkleme) behind the licence check: the setup (MenuTests.AnaSayfaAc) writes the company row and the
     /// logged-in state as FirmaEkleme and Giris write them and opens AnaSayfa through Giris.AnaSayfaAc. The test
     /// opens the pop-up on a page of its own the way EvrakGirisiSepet does, with the cash box it fills in.
     /// </summary>
     public class TahsilatPageTests
     {
-        const string Firma = "4711";
-        const string DbAdi = "MikroDB_V16_DEMO";
-        const string Kullanici = "SRV";
-
         [Fact]
         public void A_collection_of_zero_is_refused_and_one_with_an_amount_is_raised()
         {
-            using (var host = AnaSayfaAc())
+            using (var host = MenuTests.AnaSayfaAc())
             {
                 var evrak = new Evrak(enum_GenelEvrakTipleri.tahsilat, true, false, enum_KapamaSekli.AcikHesap, enum_cha_normal_Iade.Normal, enum_cha_ticaret_turu.Normal_Alis_Satis);
                 evrak.cari.cari_kod = "120.01";
@@ -59,7 +51,7 @@ namespace Fenvelia.Tests
         [Fact]
         public void An_expense_needs_its_code_and_an_amount_before_it_is_raised()
         {
-            using (var host = AnaSayfaAc())
+            using (var host = MenuTests.AnaSayfaAc())
             {
                 var masraf = new Fenvelia.Mikro.Masraflar.Masraf();
                 var eklenen = new List<Fenvelia.Mikro.Masraflar.Masraf>();
@@ -99,40 +91,6 @@ namespace Fenvelia.Tests
             var buton = ara(popup);
             Device.BeginInvokeOnMainThread(() => ((IButtonController)buton).SendClicked());
             host.Phone.RunUntilIdle();
-        }
-
-        /// <summary>
-        /// A new phone with one company (the row FirmaEkleme stores once the vendor's server has accepted it); on
-        /// the login page the state Giris writes after a successful login, then Giris opens AnaSayfa.
-        /// </summary>
-        static AppHost AnaSayfaAc()
-        {
-            var host = AppHost.Start();
-            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
-            }
-            host.Restart();
-            var giris = host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
-
-            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
-            return host;
         }
     }
 }
