@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Fenvelia.Mikro.Database.Sqlite;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
 using Fenvelia.Mikro.Locale.Resx;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.Rapor.Genel;
 using Fenvelia.Mikro.Rapor.StokSatis;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 
@@ -31,38 +27,13 @@ namespace Fenvelia.Tests
 
         internal static AppHost Oturum(params (string Ad, string Deger)[] parametreler)
         {
-            var host = AppHost.Start();
-            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
-            }
-            host.Restart();
-            var giris = host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
+            var host = MenuTests.OturumAc(Firma, DbAdi, "127.0.0.1:5081", Kullanici, "1", parametreler);
             AppBase._ana_doviz_cinsi = 0;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
-            foreach (var (ad, deger) in parametreler)
-                Sql("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                    "VALUES ('" + Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','" + deger + "')");
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
             // The currencies, as Giris reads them from the company data before it opens AnaSayfa.
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
             Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası'),(1,'USD','Amerikan Doları')");
             AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
-
-            Device.BeginInvokeOnMainThread(giris.AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
+            MenuTests.AnaSayfaAc(host);
             return host;
         }
 
