@@ -3,10 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using Fenvelia.Mikro.Database.Sqlite;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
 using Fenvelia.Mikro.Locale.Resx;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
@@ -120,17 +117,8 @@ namespace Fenvelia.Tests
         {
             ServisCalistir();
             VendorCalistir();
-            using (var host = AppHost.Start())
+            using (var host = MenuTests.GirisSayfasi(Firma, DbAdi, "127.0.0.1:" + Port))
             {
-                host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
-                using (var sqlite = new SqliteHelper())
-                {
-                    sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                    FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:" + Port, "127.0.0.1:" + Port, DbAdi);
-                }
-                host.Restart();
-                host.WaitForPage<Giris>();
-
                 host.Type("e_kullanici_adi", "plasiyer");
                 host.Type("e_sifre", "1234");
                 host.Tap("b_kullanici_girisi");
@@ -164,35 +152,7 @@ namespace Fenvelia.Tests
         AppHost GirisSonrasi()
         {
             ServisCalistir();
-            var host = AppHost.Start();
-            host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:" + Port, "127.0.0.1:" + Port, DbAdi);
-            }
-            host.Restart();
-            host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
-            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-            {
-                command.CommandText = "INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                    "VALUES (@id,'akilli','plasiyer','','','SenkronizasyondaLokasyonKaydet','0')";
-                command.Parameters.AddWithValue("@id", Guid.NewGuid());
-                command.ExecuteNonQuery();
-            }
-            AppBase._KullaniciAdi = "plasiyer";
-            AppBase._Sifre = "1234";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-            return host;
+            return MenuTests.OturumAc(Firma, DbAdi, "127.0.0.1:" + Port, "plasiyer", "1234", ("SenkronizasyondaLokasyonKaydet", "0"));
         }
 
         void ServisCalistir()
