@@ -137,8 +137,7 @@ namespace Fenvelia.Tests
             AppBase.KullaniciParametreleri._GetParametre("DefaultCariKodu").Deger = "120.01";
             AppBase._vergitanimlari[1] = new Mikro.Vergiler.VergiTanimi { KisaAdi = "KDV", UzunAdi = "KDV %20", Yuzde = 20 };
 
-            Device.BeginInvokeOnMainThread(((Giris)host.Page).AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
+            MenuTests.AnaSayfaAc(host);
             Dokun(host, host.Page, "Evrak Girişi");
             Dokun(host, host.Page, AppBase.GetEvrakIsmi(tip, false, false, false));
             return host.WaitForPage<EvrakGirisi>();

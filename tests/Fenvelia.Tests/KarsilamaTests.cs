@@ -6,7 +6,6 @@ using Fenvelia.Mikro.StokHareket;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 
@@ -33,7 +32,7 @@ namespace Fenvelia.Tests
                 // The user fulfils orders in the first unit, enters quantities and sees the fulfilment totals.
                 Ayarla(("SiparisKarsilamaBirim1Karsilayabilir", "1"), ("SiparisKarsilamaToplamlariGoster", "1"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
-                AnaSayfaAc(host);
+                MenuTests.AnaSayfaAc(host);
                 MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
                 MenuTests.Dokun(host, MenuTests.AltMenu(host), "Alınan sipariş karşılama");
                 Assert.Contains("Zeta Gida", string.Join(" ", host.Rows("lv_liste")));
@@ -77,7 +76,7 @@ namespace Fenvelia.Tests
                 }
                 Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
-                AnaSayfaAc(host);
+                MenuTests.AnaSayfaAc(host);
                 MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
                 MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
                 var sayfa = host.WaitForPage<EvrakGirisi>();
@@ -107,12 +106,6 @@ namespace Fenvelia.Tests
         {
             foreach (var (ad, deger) in ayarlar)
                 AppBase.KullaniciParametreleri._GetParametre(ad).Deger = deger;
-        }
-
-        static void AnaSayfaAc(AppHost host)
-        {
-            Device.BeginInvokeOnMainThread(((Giris)host.Page).AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
         }
 
         /// <summary>The person taps a row of the pop-up's list (the page's own list bears the same name).</summary>
