@@ -7,6 +7,7 @@ using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Xamarin.Forms;
 using Xunit;
+using static Fenvelia.Tests.KasaSecimiPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -18,7 +19,7 @@ namespace Fenvelia.Tests
     public class KasaSecimiPageTests
     {
         /// <summary>A control the XAML names (x:Name keeps it in a field of the view), as the phone finds it.</summary>
-        static T Alan<T>(object gorunum, string isim)
+        internal static T Alan<T>(object gorunum, string isim)
         {
             return (T)gorunum.GetType().GetField(isim, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(gorunum);
         }
@@ -60,11 +61,6 @@ namespace Fenvelia.Tests
     [Collection("AppBase")]
     public class FormulleMiktarGirisiPageTests
     {
-        static T Alan<T>(object gorunum, string isim)
-        {
-            return (T)gorunum.GetType().GetField(isim, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(gorunum);
-        }
-
         [Fact]
         public void The_measures_typed_join_by_the_user_settings_and_confirming_hands_back_the_quantity()
         {
@@ -109,11 +105,6 @@ namespace Fenvelia.Tests
     [Collection("AppBase")]
     public class FaturaSecimiPageTests
     {
-        static T Alan<T>(object gorunum, string isim)
-        {
-            return (T)gorunum.GetType().GetField(isim, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(gorunum);
-        }
-
         [Fact]
         public void Picking_the_invoice_of_a_return_lists_the_customers_invoices_newest_first_and_hands_back_the_ticked_one()
         {
