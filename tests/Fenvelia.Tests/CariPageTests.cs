@@ -1,11 +1,9 @@
-using System.Collections.Generic;
 using System.Linq;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
@@ -77,25 +75,15 @@ namespace Fenvelia.Tests
                 var dialog = host.WaitForDialog();
                 Assert.Contains("Ünvan 1 girilmek zorunda!", dialog.Message);
                 host.Answer(AppResource.genel_tamam);
-                Assert.Empty(Kuyruk());
+                Assert.Empty(EvrakKayitTests.Kuyruk());
 
                 host.Type("e_unvan1", "Gama Insaat");
                 host.Tap("b_onay");
                 host.WaitFor(() => !(host.Page is YeniCariOlustur), "the page to close");
 
-                var kayit = Kuyruk().Single();
+                var kayit = EvrakKayitTests.Kuyruk().Single();
                 Assert.Equal(enum_AndroidAktarimTipi.CariHesap, kayit.Tipi);
                 Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-            }
-        }
-
-        /// <summary>The records waiting on the phone to be sent to the company (the offline queue).</summary>
-        static List<OfflineEvrakV2> Kuyruk()
-        {
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                return OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection());
             }
         }
 

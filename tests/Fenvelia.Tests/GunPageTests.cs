@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.ParametreTanimlari;
@@ -41,17 +40,13 @@ namespace Fenvelia.Tests
                 host.Tap("b_onayla");
                 host.WaitFor(() => !(host.Page is GunuBitir), "the end page to close");
 
-                using (var sqlite = new SqliteHelper())
-                {
-                    sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                    var kayitlar = OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection());
-                    var acilis = kayitlar.Single(k => k.Tipi == enum_AndroidAktarimTipi.GunAcilisi);
-                    var kapanis = kayitlar.Single(k => k.Tipi == enum_AndroidAktarimTipi.GunKapanisi);
-                    Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, acilis.AktarimDurumu);
-                    Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kapanis.AktarimDurumu);
-                    Assert.Equal("12500", KmOku(acilis.Evrak));
-                    Assert.Equal("12640", KmOku(kapanis.Evrak));
-                }
+                var kayitlar = EvrakKayitTests.Kuyruk();
+                var acilis = kayitlar.Single(k => k.Tipi == enum_AndroidAktarimTipi.GunAcilisi);
+                var kapanis = kayitlar.Single(k => k.Tipi == enum_AndroidAktarimTipi.GunKapanisi);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, acilis.AktarimDurumu);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kapanis.AktarimDurumu);
+                Assert.Equal("12500", KmOku(acilis.Evrak));
+                Assert.Equal("12640", KmOku(kapanis.Evrak));
             }
         }
 

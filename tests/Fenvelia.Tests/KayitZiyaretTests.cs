@@ -55,19 +55,15 @@ namespace Fenvelia.Tests
                 host.WaitFor(() => !(host.Page is ZiyaretiBitirPage), "the page to close");
 
                 Assert.False(File.Exists(ZiyaretDosyasi()));
-                using (var sqlite = new SqliteHelper())
-                {
-                    sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                    var kayit = OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection()).Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
-                    Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-                    var biten = Ziyaret.ReadFromStream(new MemoryStream(kayit.Evrak));
-                    Assert.Equal(basla.zyrt_Guid, biten.zyrt_Guid);
-                    Assert.True(biten.zyrt_Tamamlandi);
-                    Assert.True(biten.zyrt_Siparis_Alindi);
-                    Assert.Equal(enum_Derecelendirme.Iyi, biten.zyrt_Temsilci_Ozel_01_Derece);
-                    Assert.Equal("raflar dolu", biten.zyrt_Temsilci_Ozel_01_Metin);
-                    Assert.Equal(38.4240, biten.zyrt_Bitis_Enlem, 3);
-                }
+                var kayit = EvrakKayitTests.Kuyruk().Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
+                var biten = Ziyaret.ReadFromStream(new MemoryStream(kayit.Evrak));
+                Assert.Equal(basla.zyrt_Guid, biten.zyrt_Guid);
+                Assert.True(biten.zyrt_Tamamlandi);
+                Assert.True(biten.zyrt_Siparis_Alindi);
+                Assert.Equal(enum_Derecelendirme.Iyi, biten.zyrt_Temsilci_Ozel_01_Derece);
+                Assert.Equal("raflar dolu", biten.zyrt_Temsilci_Ozel_01_Metin);
+                Assert.Equal(38.4240, biten.zyrt_Bitis_Enlem, 3);
             }
             finally { CrossGeolocator.Position = null; }
         }
@@ -105,12 +101,8 @@ namespace Fenvelia.Tests
                 host.Row("lv_liste", hatali);
                 PopupSatiri(host, AppResource.kayithikayesi_aktarilacak_olarak_isaretle);
 
-                using (var sqlite = new SqliteHelper())
-                {
-                    sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                    var kayit = OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection()).Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
-                    Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-                }
+                var kayit = EvrakKayitTests.Kuyruk().Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
             }
         }
 
