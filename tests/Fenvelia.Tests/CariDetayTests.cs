@@ -9,8 +9,8 @@ using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Xamarin.Forms;
 using Xunit;
-using static Fenvelia.Tests.CariPageTests;
 using static Fenvelia.Tests.MenuTests;
+using static Fenvelia.Tests.StokPageTests;
 
 namespace Fenvelia.Tests
 {

@@ -48,8 +48,8 @@ namespace Fenvelia.Tests
             {
                 // 120.01's order is fully delivered, 120.03's is not.
                 string sip = "INSERT INTO SIPARISLER (sip_Guid,sip_musteri_kod,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_tarih,sip_miktar,sip_teslim_miktar,sip_kapat_fl) VALUES (randomblob(16),";
-                Calistir(sip + "'120.01',0,0,'S',1,'2026-12-01 00:00:00',5,5,0)");
-                Calistir(sip + "'120.03',0,0,'S',2,'2026-12-01 00:00:00',5,2,0)");
+                StokPageTests.Calistir(sip + "'120.01',0,0,'S',1,'2026-12-01 00:00:00',5,5,0)");
+                StokPageTests.Calistir(sip + "'120.03',0,0,'S',2,'2026-12-01 00:00:00',5,2,0)");
                 CariSecimiAc(host);
 
                 host.Tap("switch_sadece_acik_siparisi_olanlar");
@@ -127,20 +127,11 @@ namespace Fenvelia.Tests
             foreach (TabloV16 tablo in new[] { TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
                 TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER() })
                 tablo.TabloOlustur(db);
-            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES " +
+            StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES " +
                 "('120.01','Zeta Gida','','SRV'),('120.02','Alfa Market','','SRV'),('120.03','Beta Ltd','','SRV')");
-            Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES " +
+            StokPageTests.Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES " +
                 "('120.01',1,'Izmir','SRV'),('120.02',1,'Ankara','SRV'),('120.03',1,'Bursa','SRV')");
             return host;
-        }
-
-        internal static void Calistir(string sql)
-        {
-            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
-            }
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Fenvelia.Tests
             {
                 // The user's settings as the update stores them: the car's km is asked when the day starts and ends.
                 foreach (string ad in new[] { "Gune_Baslama_Km_Sor", "Gunu_Bitirme_Km_Sor" })
-                    CariPageTests.Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                    StokPageTests.Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
                         "VALUES ('" + System.Guid.NewGuid() + "','akilli','" + AppBase._KullaniciAdi + "','','','" + ad + "','1')");
                 ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
 
