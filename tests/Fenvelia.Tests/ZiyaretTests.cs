@@ -27,11 +27,11 @@ namespace Fenvelia.Tests
             try
             {
                 // The allowed distance (300 m) as the update stores the user's settings; Zeta Gida's address in Izmir.
-                Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
+                EvrakTestVeritabani.Calistir(AppBase.GetDbConnectionSync(), "INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
                     "VALUES (@id,'akilli',@kullanici,'','','ZiyaretCariAdresLokasyonMesafeMaksimumMetre','300')",
                     ("@id", Guid.NewGuid().ToString()), ("@kullanici", AppBase._KullaniciAdi));
                 ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-                Calistir("UPDATE CARI_HESAP_ADRESLERI SET adr_gps_enlem=@enlem, adr_gps_boylam=@boylam WHERE adr_cari_kod=@kod AND adr_adres_no=1",
+                EvrakTestVeritabani.Calistir(AppBase.GetDbConnectionSync(), "UPDATE CARI_HESAP_ADRESLERI SET adr_gps_enlem=@enlem, adr_gps_boylam=@boylam WHERE adr_cari_kod=@kod AND adr_adres_no=1",
                     ("@enlem", 38.4237), ("@boylam", 27.1428), ("@kod", "120.01"));
 
                 // AnaSayfa.7, temsilci_ziyarete_basla: no visit file for today, so the page is pushed.
@@ -70,22 +70,6 @@ namespace Fenvelia.Tests
                 Assert.Equal(38.4240, ziyaret.zyrt_Baslama_Enlem, 3);
             }
             finally { CrossGeolocator.Position = null; }
-        }
-
-        static void Calistir(string sql, params (string ad, object deger)[] parametreler)
-        {
-            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-            {
-                command.CommandText = sql;
-                foreach (var (ad, deger) in parametreler)
-                {
-                    var p = command.CreateParameter();
-                    p.ParameterName = ad;
-                    p.Value = deger;
-                    command.Parameters.Add(p);
-                }
-                command.ExecuteNonQuery();
-            }
         }
     }
 }
