@@ -154,7 +154,8 @@ namespace Fenvelia.Tests
             Sql("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES ('120.01',1,'Izmir','SRV')");
         }
 
-        static string ZiyaretDosyasi() => AppBase.FenveliaPlatformTools.GetFileNameWithPath("ziyaret_" + AppBase._FirmaID + "_" + AppBase._KullaniciAdi + "_" +
+        /// <summary>Today's visit file, as ZiyareteBasla names it.</summary>
+        internal static string ZiyaretDosyasi() => AppBase.FenveliaPlatformTools.GetFileNameWithPath("ziyaret_" + AppBase._FirmaID + "_" + AppBase._KullaniciAdi + "_" +
             DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".zyr");
 
         public void Dispose()

@@ -35,8 +35,7 @@ namespace Fenvelia.Tests
                     ("@enlem", 38.4237), ("@boylam", 27.1428), ("@kod", "120.01"));
 
                 // AnaSayfa.7, temsilci_ziyarete_basla: no visit file for today, so the page is pushed.
-                string ziyaretDosyasi = AppBase.FenveliaPlatformTools.GetFileNameWithPath("ziyaret_" + AppBase._FirmaID + "_" + AppBase._KullaniciAdi + "_" +
-                    DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".zyr");
+                string ziyaretDosyasi = KayitZiyaretTests.ZiyaretDosyasi();
                 Assert.False(File.Exists(ziyaretDosyasi));
                 Device.BeginInvokeOnMainThread(async () => await host.Page.Navigation.PushAsync(new ZiyareteBasla(), false));
                 host.WaitForPage<ZiyareteBasla>();
