@@ -5,7 +5,6 @@ using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Xamarin.Forms;
 using Xunit;
 
 namespace Fenvelia.Tests
@@ -28,14 +27,14 @@ namespace Fenvelia.Tests
                         "VALUES ('" + System.Guid.NewGuid() + "','akilli','" + AppBase._KullaniciAdi + "','','','" + ad + "','1')");
                 ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
 
-                Ac(host, () => new GuneBasla());
+                RaporPageTests.Ac(host, () => new GuneBasla());
                 host.Type("e_arac_km", "12500");
                 host.Type("e_mesaj", "yola cikiyorum");
                 host.Tap("b_onayla");
                 host.WaitFor(() => !(host.Page is GuneBasla), "the start page to close");
                 Assert.Equal("servisbaslat", AppBase._Action);
 
-                Ac(host, () => new GunuBitir());
+                RaporPageTests.Ac(host, () => new GunuBitir());
                 host.Type("e_arac_km", "12640");
                 host.Tap("b_onayla");
                 host.WaitFor(() => !(host.Page is GunuBitir), "the end page to close");
@@ -48,17 +47,6 @@ namespace Fenvelia.Tests
                 Assert.Equal("12500", KmOku(acilis.Evrak));
                 Assert.Equal("12640", KmOku(kapanis.Evrak));
             }
-        }
-
-        static void Ac(AppHost host, System.Func<Page> sayfa)
-        {
-            Page acilan = null;
-            Device.BeginInvokeOnMainThread(async () =>
-            {
-                acilan = sayfa();
-                await host.Page.Navigation.PushAsync(acilan, false);
-            });
-            host.WaitFor(() => acilan != null && host.Page == acilan, "the page " + acilan?.GetType().Name);
         }
 
         /// <summary>The record as GuneBaslaBitirSqlite writes it: version, rep code, car km, message, ticks.</summary>
