@@ -1,8 +1,6 @@
-using System.Collections.Generic;
 using System.Linq;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.XamarinForms;
-using Fenvelia.Mikro.XamarinForms.Gorunumler;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
@@ -88,8 +86,8 @@ namespace Fenvelia.Tests
                 host.Back();
                 host.Answer(AppResource.genel_evet);
                 host.WaitForPage<AnaSayfa>();
-                Dokun(host, host.Page, "Evrak Girişi");
-                Dokun(host, host.Page, AppBase.GetEvrakIsmi(Mikro.Evraklar.enum_GenelEvrakTipleri.AlinanSiparis, false, false, false));
+                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+                MenuTests.Dokun(host, MenuTests.AltMenu(host), AppBase.GetEvrakIsmi(Mikro.Evraklar.enum_GenelEvrakTipleri.AlinanSiparis, false, false, false));
                 Assert.Contains(AppResource.genel_kayit_edilmemis_evrak_bulundu, host.WaitForDialog().ToString());
                 host.Answer(AppResource.genel_evet);
 
@@ -138,8 +136,8 @@ namespace Fenvelia.Tests
             AppBase._vergitanimlari[1] = new Mikro.Vergiler.VergiTanimi { KisaAdi = "KDV", UzunAdi = "KDV %20", Yuzde = 20 };
 
             MenuTests.AnaSayfaAc(host);
-            Dokun(host, host.Page, "Evrak Girişi");
-            Dokun(host, host.Page, AppBase.GetEvrakIsmi(tip, false, false, false));
+            MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+            MenuTests.Dokun(host, MenuTests.AltMenu(host), AppBase.GetEvrakIsmi(tip, false, false, false));
             return host.WaitForPage<EvrakGirisi>();
         }
 
@@ -151,27 +149,6 @@ namespace Fenvelia.Tests
         {
             var liste = (ListView)sayfa.Popup.GetType().GetField("lv_liste", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(sayfa.Popup);
             Device.BeginInvokeOnMainThread(() => liste.SelectedItem = liste.ItemsSource.Cast<object>().ElementAt(satir));
-            host.Phone.RunUntilIdle();
-        }
-
-        /// <summary>The person taps the menu tile of that title (the innermost one on the page).</summary>
-        static void Dokun(AppHost host, Element kok, string baslik)
-        {
-            var karolar = new List<AnaMenuGorunum>();
-            void Ara(Element e)
-            {
-                if (e is AnaMenuGorunum k) karolar.Add(k);
-                foreach (var c in ((IElementController)e).LogicalChildren) Ara(c);
-            }
-            Ara(kok);
-            var karo = karolar.Last(k => k.BaslikText == baslik);
-            var view = karo.FindByName<View>("s_butun");
-            // A touch reaches the page through the main thread's queue.
-            Device.BeginInvokeOnMainThread(() =>
-            {
-                foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                    tap.SendTapped(view);
-            });
             host.Phone.RunUntilIdle();
         }
     }
