@@ -15,6 +15,7 @@ using Plugin.Geolocator.Abstractions;
 using Xunit;
 using static Fenvelia.Tests.MenuTests;
 using static Fenvelia.Tests.RaporPageTests;
+using static Fenvelia.Tests.StokPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -114,8 +115,8 @@ namespace Fenvelia.Tests
             {
                 // The closing reasons and the currencies as the update brings them, the currencies as Giris reads them.
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KAPAMA_NEDENLERI_TANIMLARI(), TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
-                Sql("INSERT INTO KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid,Kpm_kod,Kpm_ismi) VALUES (randomblob(16),'K01','Stok yok'),(randomblob(16),'K02','Müşteri vazgeçti')");
-                Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası')");
+                Calistir("INSERT INTO KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid,Kpm_kod,Kpm_ismi) VALUES (randomblob(16),'K01','Stok yok'),(randomblob(16),'K02','Müşteri vazgeçti')");
+                Calistir("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası')");
                 AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
 
                 Dokun(host, AnaMenu(host), "Evrak Girişi");
@@ -150,8 +151,8 @@ namespace Fenvelia.Tests
         {
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
                 TabloHelperV16.Get_MikroV16_Tablo__ZIYARET_HAREKETLERI());
-            Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
-            Sql("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES ('120.01',1,'Izmir','SRV')");
+            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
+            Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES ('120.01',1,'Izmir','SRV')");
         }
 
         /// <summary>Today's visit file, as ZiyareteBasla names it.</summary>

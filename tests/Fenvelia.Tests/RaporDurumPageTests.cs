@@ -11,6 +11,7 @@ using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 using static Fenvelia.Tests.RaporPageTests;
+using static Fenvelia.Tests.StokPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -24,7 +25,7 @@ namespace Fenvelia.Tests
         /// <summary>An account movement (borç 0 / alacak 1) of a customer (0), bank (2) or cash box (4).</summary>
         static void Hareket(int cins, string kod, int grupno, int tip, double meblag, string tarih = "2024-03-05 00:00:00")
         {
-            Sql("INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_grupno,cha_tip,cha_meblag,cha_tarihi,cha_vade) VALUES (" +
+            Calistir("INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_grupno,cha_tip,cha_meblag,cha_tarihi,cha_vade) VALUES (" +
                 cins + ",'" + kod + "'," + grupno + "," + tip + "," + meblag.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + tarih + "','" + tarih + "')");
         }
 
@@ -34,7 +35,7 @@ namespace Fenvelia.Tests
             using (var host = Oturum())
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KASALAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
-                Sql("INSERT INTO KASALAR (kas_kod,kas_isim,kas_tip,kas_doviz_cinsi,kas_firma_no) VALUES ('K1','Merkez Kasa',0,0,0),('K2','Döviz Kasa',0,1,0)");
+                Calistir("INSERT INTO KASALAR (kas_kod,kas_isim,kas_tip,kas_doviz_cinsi,kas_firma_no) VALUES ('K1','Merkez Kasa',0,0,0),('K2','Döviz Kasa',0,1,0)");
                 Hareket(4, "K1", 0, 0, 1500);
                 Hareket(4, "K1", 0, 1, 250);
                 Hareket(4, "K2", 0, 1, 40);
@@ -58,7 +59,7 @@ namespace Fenvelia.Tests
             using (var host = Oturum())
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_BANKALAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
-                Sql("INSERT INTO BANKALAR (ban_kod,ban_ismi,ban_sube,ban_doviz_cinsi,ban_firma_no) VALUES ('B1','Ziraat','Merkez',0,0),('B2','Garanti','Kadıköy',0,0)");
+                Calistir("INSERT INTO BANKALAR (ban_kod,ban_ismi,ban_sube,ban_doviz_cinsi,ban_firma_no) VALUES ('B1','Ziraat','Merkez',0,0),('B2','Garanti','Kadıköy',0,0)");
                 Hareket(2, "B1", 1, 0, 3000);
                 Hareket(2, "B1", 1, 1, 500);
                 Hareket(2, "B1", 3, 0, 700);    // a cheque group that was not picked
@@ -87,8 +88,8 @@ namespace Fenvelia.Tests
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(),
                     TabloHelperV16.Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI());
-                Sql("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
-                Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('120.01','Alfa Market','P1'),('120.02','Beta Ltd','P1'),('120.03','Gama AŞ','P2')");
+                Calistir("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
+                Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('120.01','Alfa Market','P1'),('120.02','Beta Ltd','P1'),('120.03','Gama AŞ','P2')");
                 Hareket(0, "120.01", 0, 0, 100);
 
                 // AnaSayfa.5 RaporAc("Hareket_Gormeyen_Cariler")

@@ -4,6 +4,7 @@ using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Xunit;
 using static Fenvelia.Tests.RaporPageTests;
+using static Fenvelia.Tests.StokPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -16,7 +17,7 @@ namespace Fenvelia.Tests
         static void Hareket(int sira, int tip, double meblag, DateTime tarih)
         {
             string t = tarih.ToString("yyyy-MM-dd 00:00:00");
-            Sql("INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_grupno,cha_evrakno_seri,cha_evrakno_sira,cha_tip,cha_meblag,cha_tarihi,cha_vade) VALUES (4,'K1',0,'KS'," +
+            Calistir("INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins,cha_kod,cha_grupno,cha_evrakno_seri,cha_evrakno_sira,cha_tip,cha_meblag,cha_tarihi,cha_vade) VALUES (4,'K1',0,'KS'," +
                 sira + "," + tip + "," + meblag.ToString(CultureInfo.InvariantCulture) + ",'" + t + "','" + t + "')");
         }
 
@@ -26,7 +27,7 @@ namespace Fenvelia.Tests
             using (var host = Oturum(("SenkronizeEt_CARI_HESAP_HAREKETLERI", "1")))
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KASALAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
-                Sql("INSERT INTO KASALAR (kas_kod,kas_isim,kas_tip,kas_doviz_cinsi,kas_firma_no) VALUES ('K1','Merkez Kasa',0,0,0)");
+                Calistir("INSERT INTO KASALAR (kas_kod,kas_isim,kas_tip,kas_doviz_cinsi,kas_firma_no) VALUES ('K1','Merkez Kasa',0,0,0)");
                 DateTime bugun = DateTime.Now.Date;
                 Hareket(7, 0, 1000, bugun.AddDays(-3));   // before the range: carried over
                 Hareket(1, 0, 500, bugun);

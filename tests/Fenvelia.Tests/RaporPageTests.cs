@@ -11,6 +11,7 @@ using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Xamarin.Forms;
 using Xunit;
+using static Fenvelia.Tests.StokPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -31,7 +32,7 @@ namespace Fenvelia.Tests
             AppBase._ana_doviz_cinsi = 0;
             // The currencies, as Giris reads them from the company data before it opens AnaSayfa.
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
-            Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası'),(1,'USD','Amerikan Doları')");
+            Calistir("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası'),(1,'USD','Amerikan Doları')");
             AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
             MenuTests.AnaSayfaAc(host);
             return host;
@@ -40,15 +41,6 @@ namespace Fenvelia.Tests
         internal static void Tablolar(params TabloV16[] tablolar)
         {
             foreach (var tablo in tablolar) tablo.TabloOlustur(AppBase.GetDbConnectionSync());
-        }
-
-        internal static void Sql(string sql)
-        {
-            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
-            }
         }
 
         /// <summary>Pushes a report page on the main page's navigation, as AnaSayfa does when the report is built.</summary>
@@ -82,12 +74,12 @@ namespace Fenvelia.Tests
         {
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_STOK_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_STOK_HAREKETLERI_OZET(),
                 TabloHelperV16.Get_MikroV16_Tablo_STOKLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
-            Sql("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
-            Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
+            Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
+            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
             string ekle = "INSERT INTO STOK_HAREKETLERI (sth_tarih,sth_tip,sth_normal_iade,sth_stok_kod,sth_cari_kodu,sth_cikis_depo_no,sth_giris_depo_no,sth_miktar,sth_tutar,sth_iskonto1,sth_vergi,sth_har_doviz_cinsi,sth_har_doviz_kuru) VALUES ";
-            Sql(ekle + "('2024-03-05 00:00:00',1,0,'A','C1',1,0,10,1000,100,0,0,1)");
-            Sql(ekle + "('2024-03-08 00:00:00',1,0,'A','C2',1,0,4,400,0,0,0,1)");
-            Sql(ekle + "('2024-03-09 00:00:00',1,0,'B','C2',1,0,5,250,0,0,0,1)");
+            Calistir(ekle + "('2024-03-05 00:00:00',1,0,'A','C1',1,0,10,1000,100,0,0,1)");
+            Calistir(ekle + "('2024-03-08 00:00:00',1,0,'A','C2',1,0,4,400,0,0,0,1)");
+            Calistir(ekle + "('2024-03-09 00:00:00',1,0,'B','C2',1,0,5,250,0,0,0,1)");
         }
 
         static RaporStokSatisSecenekleri SatisSecenekleri(DateTime baslangic, DateTime bitis)
@@ -221,11 +213,11 @@ namespace Fenvelia.Tests
             using (var host = Oturum(("RaporStokEnvanterToplamMiktar1Goster", "1")))
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_STOK_HAREKETLERI_OZET(), TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
-                Sql("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
+                Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
                 string ekle = "INSERT INTO STOK_HAREKETLERI_OZET (sho_RECno,sho_StokKodu,sho_Depo,sho_GirisNormal,sho_GirisIade,sho_CikisNormal,sho_CikisIade,sho_Maliyet_Ana_Giris,sho_Maliyet_Ana_Cikis) VALUES ";
-                Sql(ekle + "(1,'A',1,100,2,30,0,5000,1500)");
-                Sql(ekle + "(2,'A',2,10,0,0,0,600,0)");
-                Sql(ekle + "(3,'B',1,5,0,5,0,100,100)");
+                Calistir(ekle + "(1,'A',1,100,2,30,0,5000,1500)");
+                Calistir(ekle + "(2,'A',2,10,0,0,0,600,0)");
+                Calistir(ekle + "(3,'B',1,5,0,5,0,100,100)");
 
                 var secenekler = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri
                 {
@@ -249,10 +241,10 @@ namespace Fenvelia.Tests
             using (var host = Oturum())
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER(), TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
-                Sql("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
+                Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
                 string ekle = "INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_stok_kod,sip_musteri_kod,sip_depono,sip_miktar,sip_teslim_miktar,sip_kapat_fl,sip_tutar,sip_iskonto_1,sip_vergi,sip_doviz_cinsi,sip_doviz_kuru) VALUES ";
-                Sql(ekle + "('2024-03-01 00:00:00',0,'A','C1',1,10,4,0,1000,100,0,0,1)");  // 6 waiting
-                Sql(ekle + "('2024-03-03 00:00:00',0,'B','C1',1,3,3,0,300,0,0,0,1)");      // delivered
+                Calistir(ekle + "('2024-03-01 00:00:00',0,'A','C1',1,10,4,0,1000,100,0,0,1)");  // 6 waiting
+                Calistir(ekle + "('2024-03-03 00:00:00',0,'B','C1',1,3,3,0,300,0,0,0,1)");      // delivered
 
                 var secenekler = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri
                 {
@@ -278,12 +270,12 @@ namespace Fenvelia.Tests
         static RaporYapilacakTahsilatlar TahsilatlarAc(AppHost host)
         {
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
-            Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
+            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
             string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
-            Sql(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");
-            Sql(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");
-            Sql(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");   // a payment of 150
-            Sql(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',0)");
+            Calistir(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");
+            Calistir(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");
+            Calistir(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");   // a payment of 150
+            Calistir(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',0)");
 
             var secenekler = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20, degistirebilir_gruplandirma_secenegi = true };
             Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc sonuc = null; Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam ham = null;
@@ -342,9 +334,9 @@ namespace Fenvelia.Tests
             {
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_PERSONEL_TANIMLARI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(),
                     TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI());
-                Sql("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
-                Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('C1','Bir','P1')");
-                Sql("INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_stok_kod,sip_musteri_kod,sip_miktar,sip_tutar,sip_iskonto_1,sip_iskonto_2,sip_iskonto_3,sip_iskonto_4,sip_iskonto_5,sip_iskonto_6,sip_vergi) " +
+                Calistir("INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod,cari_per_adi,cari_per_soyadi) VALUES ('P1','Ali','Kaya')");
+                Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('C1','Bir','P1')");
+                Calistir("INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_stok_kod,sip_musteri_kod,sip_miktar,sip_tutar,sip_iskonto_1,sip_iskonto_2,sip_iskonto_3,sip_iskonto_4,sip_iskonto_5,sip_iskonto_6,sip_vergi) " +
                     "VALUES ('" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:00:00',0,0,'A',1,'S','C1',1,500,0,0,0,0,0,0,90)");
                 Android.Bluetooth.BluetoothAdapter.Pair("Yazici", yazici.Address);
 
