@@ -4,9 +4,7 @@ using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.StokHareket;
 using Fenvelia.Mikro.XamarinForms;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Xamarin.Forms;
 using Xunit;
 
 namespace Fenvelia.Tests
@@ -43,7 +41,7 @@ namespace Fenvelia.Tests
                 Assert.Equal(Mikro.Evraklar.enum_GenelEvrakTipleri.SatisIrsaliyesi, sayfa._evrak.evraktipi);
                 host.Row("lv_liste", 0);
                 // The choice lists the partial fulfilment first.
-                PopupSatiri(host, sayfa.Popup, 0);
+                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
                 host.Type("e_miktar", "4");
                 host.Tap("b_ekle");
 
@@ -84,7 +82,7 @@ namespace Fenvelia.Tests
                 host.Tap("b_sekme_sepet");
                 host.Tap("i_arti");
                 host.Type("e_arama", "cay");
-                PopupSatiri(host, sayfa.Popup, 0);
+                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
                 // A shelf that is not the user's is refused; then the person scans A1 out and B2 in.
                 host.Type("e_raf_barkodu_cikis", "Z9");
                 host.Enter("e_raf_barkodu_cikis");
@@ -106,14 +104,6 @@ namespace Fenvelia.Tests
         {
             foreach (var (ad, deger) in ayarlar)
                 AppBase.KullaniciParametreleri._GetParametre(ad).Deger = deger;
-        }
-
-        /// <summary>The person taps a row of the pop-up's list (the page's own list bears the same name).</summary>
-        static void PopupSatiri(AppHost host, PopupGorunumBase popup, int satir)
-        {
-            var liste = popup.FindByName<ListView>("lv_liste");
-            liste.SelectedItem = liste.ItemsSource.Cast<object>().ElementAt(satir);
-            host.Phone.RunUntilIdle();
         }
     }
 }
