@@ -1,7 +1,6 @@
 using System.Linq;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.XamarinForms;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Java.Interop;

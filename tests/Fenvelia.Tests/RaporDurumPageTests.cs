@@ -1,14 +1,7 @@
-using System;
-using Fenvelia.Mikro.Database.Sqlite;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
 using Fenvelia.Mikro.Locale.Resx;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.Utility;
-using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
-using Xamarin.Forms;
 using Xunit;
 using static Fenvelia.Tests.RaporPageTests;
 using static Fenvelia.Tests.StokPageTests;

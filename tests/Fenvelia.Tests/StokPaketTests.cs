@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Fenvelia.Mikro.Stoklar.StokPaketleri;
 using Fenvelia.Mikro.Utility;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using System.Linq;
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.Tahsilatlar;
-using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme;
 using Xamarin.Forms;
 using Xunit;
