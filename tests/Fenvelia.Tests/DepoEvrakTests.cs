@@ -26,13 +26,7 @@ namespace Fenvelia.Tests
                 EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.DepolarArasiSiparis, "Goster_AnaMenu_Depolar_Arasi_Siparis");
                 Tara(host, "8690000000011");
 
-                host.Tap("b_sekme_kayit");
-                host.Tap("b_evrak_kaydet");
-
-                host.WaitFor(() => EvrakKayitTests.Kuyruk().Count == 1, "the saved transfer order");
-                var kayit = EvrakKayitTests.Kuyruk().Single();
-                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-                var evrak = Evrak.ReadFromByteArray(kayit.Evrak);
+                var evrak = TahsilatKayitTests.Kaydet(host);
                 Assert.Equal(enum_GenelEvrakTipleri.DepolarArasiSiparis, evrak.evraktipi);
                 Assert.Equal((1, 2), (evrak.KaynakDepo.dep_no, evrak.HedefDepo.dep_no));
                 Assert.Equal(new[] { "S2" }, evrak.GetSepetListItems().Select(s => s.Kodu));
@@ -96,13 +90,7 @@ namespace Fenvelia.Tests
                 EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.SayimSonuclariGirisFisi, "Goster_AnaMenu_Sayim_Sonuclari_Giris_Fisi");
                 Tara(host, "8690000000011");
 
-                host.Tap("b_sekme_kayit");
-                host.Tap("b_evrak_kaydet");
-
-                host.WaitFor(() => EvrakKayitTests.Kuyruk().Count == 1, "the saved count");
-                var kayit = EvrakKayitTests.Kuyruk().Single();
-                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-                var evrak = Evrak.ReadFromByteArray(kayit.Evrak);
+                var evrak = TahsilatKayitTests.Kaydet(host);
                 Assert.Equal(enum_GenelEvrakTipleri.SayimSonuclariGirisFisi, evrak.evraktipi);
                 Assert.Equal(new[] { "S2" }, evrak.GetSepetListItems().Select(s => s.Kodu));
             }

@@ -103,7 +103,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>The person saves on the Kayit tab; the one record in the offline queue, to be sent.</summary>
-        static Evrak Kaydet(AppHost host)
+        internal static Evrak Kaydet(AppHost host)
         {
             host.Tap("b_sekme_kayit");
             host.Tap("b_evrak_kaydet");
