@@ -126,7 +126,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>The person scans the stocks' barcodes with the camera in the basket tab.</summary>
-        static void Tara(AppHost host, params string[] barkodlar)
+        internal static void Tara(AppHost host, params string[] barkodlar)
         {
             host.Tap("b_sekme_sepet");
             host.Tap("i_barkod");
