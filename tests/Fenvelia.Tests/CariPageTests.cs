@@ -1,17 +1,12 @@
-using System.Collections.Generic;
 using System.Linq;
 using Fenvelia.Mikro.Enumler;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
 using Fenvelia.Mikro.CariHesaplar;
-using Fenvelia.Mikro.Database.Sqlite;
-using Fenvelia.Mikro.FenveliaFirmaBilgileri;
-using Fenvelia.Mikro.ParametreTanimlari;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
 using Xamarin.Forms;
 using Xunit;
 
@@ -53,8 +48,8 @@ namespace Fenvelia.Tests
             {
                 // 120.01's order is fully delivered, 120.03's is not.
                 string sip = "INSERT INTO SIPARISLER (sip_Guid,sip_musteri_kod,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_tarih,sip_miktar,sip_teslim_miktar,sip_kapat_fl) VALUES (randomblob(16),";
-                Calistir(sip + "'120.01',0,0,'S',1,'2026-12-01 00:00:00',5,5,0)");
-                Calistir(sip + "'120.03',0,0,'S',2,'2026-12-01 00:00:00',5,2,0)");
+                StokPageTests.Calistir(sip + "'120.01',0,0,'S',1,'2026-12-01 00:00:00',5,5,0)");
+                StokPageTests.Calistir(sip + "'120.03',0,0,'S',2,'2026-12-01 00:00:00',5,2,0)");
                 CariSecimiAc(host);
 
                 host.Tap("switch_sadece_acik_siparisi_olanlar");
@@ -80,25 +75,15 @@ namespace Fenvelia.Tests
                 var dialog = host.WaitForDialog();
                 Assert.Contains("Ünvan 1 girilmek zorunda!", dialog.Message);
                 host.Answer(AppResource.genel_tamam);
-                Assert.Empty(Kuyruk());
+                Assert.Empty(EvrakKayitTests.Kuyruk());
 
                 host.Type("e_unvan1", "Gama Insaat");
                 host.Tap("b_onay");
                 host.WaitFor(() => !(host.Page is YeniCariOlustur), "the page to close");
 
-                var kayit = Kuyruk().Single();
+                var kayit = EvrakKayitTests.Kuyruk().Single();
                 Assert.Equal(enum_AndroidAktarimTipi.CariHesap, kayit.Tipi);
                 Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-            }
-        }
-
-        /// <summary>The records waiting on the phone to be sent to the company (the offline queue).</summary>
-        static List<OfflineEvrakV2> Kuyruk()
-        {
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                return OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection());
             }
         }
 
@@ -135,51 +120,18 @@ namespace Fenvelia.Tests
         /// </summary>
         internal static AppHost OturumAc(params string[] acikParametreler)
         {
-            var host = AppHost.Start();
-            host.WaitForPage<Page>();
-            using (var sqlite = new SqliteHelper())
-            {
-                sqlite.Open(AppBase.GetFirmalarDbPath(), false);
-                FenveliaFirmaBilgileriSqlite.FirmaEkle(sqlite.GetConnection(), Firma, "127.0.0.1:5081", "127.0.0.1:5081", DbAdi);
-            }
-            host.Restart();
-            var giris = host.WaitForPage<Giris>();
-
-            AppBase._FirmaID = Firma;
-            AppBase._MikroDBName = DbAdi;
-            AppBase.MikroVersiyonu = 16;
-            if (!AppBase.FenveliaPlatformTools.Exists(AppBase.GetMikroDBNameWithPath()))
-                AppBase.FenveliaPlatformTools.CreateDb(AppBase.GetMikroDBNameWithPath());
-            AppBase.InitDbConnectionSync();
-            FenveliaFirmaBilgileriSqlite.CreateFenveliaParametrelerTable(AppBase.GetDbConnectionSync());
+            // The user's settings as the update stores them: customer codes and names are shown in the lists.
+            var host = MenuTests.OturumAc(Firma, DbAdi, "127.0.0.1:5081", Kullanici, "1",
+                new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" }.Concat(acikParametreler).Select(ad => (ad, "1")).ToArray());
             var db = AppBase.GetDbConnectionSync();
             foreach (TabloV16 tablo in new[] { TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
                 TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER() })
                 tablo.TabloOlustur(db);
-            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES " +
+            StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES " +
                 "('120.01','Zeta Gida','','SRV'),('120.02','Alfa Market','','SRV'),('120.03','Beta Ltd','','SRV')");
-            Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES " +
+            StokPageTests.Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES " +
                 "('120.01',1,'Izmir','SRV'),('120.02',1,'Ankara','SRV'),('120.03',1,'Bursa','SRV')");
-
-            // The user's settings as the update stores them: customer codes and names are shown in the lists.
-            foreach (string ad in new[] { "ListelemeCariKoduGoster", "ListelemeCariIsmiGoster", "ListelemeCariUnvan1Goster" }.Concat(acikParametreler))
-                Calistir("INSERT INTO _FENVELIA_PARAMETRELER (ID,ParametreProgram,ParametreUser,ParametreAnaGrubu,ParametreAltGrubu,ParametreAdi,ParametreDegeri) " +
-                    "VALUES ('" + System.Guid.NewGuid() + "','akilli','" + Kullanici + "','','','" + ad + "','1')");
-            AppBase._KullaniciAdi = Kullanici;
-            AppBase._Sifre = "1";
-            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici(AppBase._KullaniciAdi);
-            ParametreSqlite.ParametreOku(AppBase.KullaniciParametreleri, "akilli", AppBase._KullaniciAdi, "", "");
-
             return host;
-        }
-
-        internal static void Calistir(string sql)
-        {
-            using (var command = AppBase.GetDbConnectionSync().CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
-            }
         }
     }
 }

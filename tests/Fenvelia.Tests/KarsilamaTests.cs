@@ -4,10 +4,7 @@ using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.StokHareket;
 using Fenvelia.Mikro.XamarinForms;
-using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
-using Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer;
-using Xamarin.Forms;
 using Xunit;
 
 namespace Fenvelia.Tests
@@ -33,7 +30,7 @@ namespace Fenvelia.Tests
                 // The user fulfils orders in the first unit, enters quantities and sees the fulfilment totals.
                 Ayarla(("SiparisKarsilamaBirim1Karsilayabilir", "1"), ("SiparisKarsilamaToplamlariGoster", "1"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
-                AnaSayfaAc(host);
+                MenuTests.AnaSayfaAc(host);
                 MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
                 MenuTests.Dokun(host, MenuTests.AltMenu(host), "Alınan sipariş karşılama");
                 Assert.Contains("Zeta Gida", string.Join(" ", host.Rows("lv_liste")));
@@ -44,7 +41,7 @@ namespace Fenvelia.Tests
                 Assert.Equal(Mikro.Evraklar.enum_GenelEvrakTipleri.SatisIrsaliyesi, sayfa._evrak.evraktipi);
                 host.Row("lv_liste", 0);
                 // The choice lists the partial fulfilment first.
-                PopupSatiri(host, sayfa.Popup, 0);
+                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
                 host.Type("e_miktar", "4");
                 host.Tap("b_ekle");
 
@@ -77,7 +74,7 @@ namespace Fenvelia.Tests
                 }
                 Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
 
-                AnaSayfaAc(host);
+                MenuTests.AnaSayfaAc(host);
                 MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
                 MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
                 var sayfa = host.WaitForPage<EvrakGirisi>();
@@ -85,7 +82,7 @@ namespace Fenvelia.Tests
                 host.Tap("b_sekme_sepet");
                 host.Tap("i_arti");
                 host.Type("e_arama", "cay");
-                PopupSatiri(host, sayfa.Popup, 0);
+                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
                 // A shelf that is not the user's is refused; then the person scans A1 out and B2 in.
                 host.Type("e_raf_barkodu_cikis", "Z9");
                 host.Enter("e_raf_barkodu_cikis");
@@ -107,20 +104,6 @@ namespace Fenvelia.Tests
         {
             foreach (var (ad, deger) in ayarlar)
                 AppBase.KullaniciParametreleri._GetParametre(ad).Deger = deger;
-        }
-
-        static void AnaSayfaAc(AppHost host)
-        {
-            Device.BeginInvokeOnMainThread(((Giris)host.Page).AnaSayfaAc);
-            host.WaitForPage<AnaSayfa>();
-        }
-
-        /// <summary>The person taps a row of the pop-up's list (the page's own list bears the same name).</summary>
-        static void PopupSatiri(AppHost host, PopupGorunumBase popup, int satir)
-        {
-            var liste = popup.FindByName<ListView>("lv_liste");
-            liste.SelectedItem = liste.ItemsSource.Cast<object>().ElementAt(satir);
-            host.Phone.RunUntilIdle();
         }
     }
 }

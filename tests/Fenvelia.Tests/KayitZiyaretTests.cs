@@ -15,6 +15,7 @@ using Plugin.Geolocator.Abstractions;
 using Xunit;
 using static Fenvelia.Tests.MenuTests;
 using static Fenvelia.Tests.RaporPageTests;
+using static Fenvelia.Tests.StokPageTests;
 
 namespace Fenvelia.Tests
 {
@@ -55,19 +56,15 @@ namespace Fenvelia.Tests
                 host.WaitFor(() => !(host.Page is ZiyaretiBitirPage), "the page to close");
 
                 Assert.False(File.Exists(ZiyaretDosyasi()));
-                using (var sqlite = new SqliteHelper())
-                {
-                    sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                    var kayit = OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection()).Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
-                    Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-                    var biten = Ziyaret.ReadFromStream(new MemoryStream(kayit.Evrak));
-                    Assert.Equal(basla.zyrt_Guid, biten.zyrt_Guid);
-                    Assert.True(biten.zyrt_Tamamlandi);
-                    Assert.True(biten.zyrt_Siparis_Alindi);
-                    Assert.Equal(enum_Derecelendirme.Iyi, biten.zyrt_Temsilci_Ozel_01_Derece);
-                    Assert.Equal("raflar dolu", biten.zyrt_Temsilci_Ozel_01_Metin);
-                    Assert.Equal(38.4240, biten.zyrt_Bitis_Enlem, 3);
-                }
+                var kayit = EvrakKayitTests.Kuyruk().Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
+                var biten = Ziyaret.ReadFromStream(new MemoryStream(kayit.Evrak));
+                Assert.Equal(basla.zyrt_Guid, biten.zyrt_Guid);
+                Assert.True(biten.zyrt_Tamamlandi);
+                Assert.True(biten.zyrt_Siparis_Alindi);
+                Assert.Equal(enum_Derecelendirme.Iyi, biten.zyrt_Temsilci_Ozel_01_Derece);
+                Assert.Equal("raflar dolu", biten.zyrt_Temsilci_Ozel_01_Metin);
+                Assert.Equal(38.4240, biten.zyrt_Bitis_Enlem, 3);
             }
             finally { CrossGeolocator.Position = null; }
         }
@@ -105,12 +102,8 @@ namespace Fenvelia.Tests
                 host.Row("lv_liste", hatali);
                 PopupSatiri(host, AppResource.kayithikayesi_aktarilacak_olarak_isaretle);
 
-                using (var sqlite = new SqliteHelper())
-                {
-                    sqlite.Open(AppBase.GetOfflineKayitlarDbPath(), false);
-                    var kayit = OfflineEvrakSqlite.GetOfflineEvraklarV2(sqlite.GetConnection()).Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
-                    Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
-                }
+                var kayit = EvrakKayitTests.Kuyruk().Single(k => k.Tipi == enum_AndroidAktarimTipi.Ziyaret);
+                Assert.Equal(enum_EvrakAktarimDurumu.Aktarilacak, kayit.AktarimDurumu);
             }
         }
 
@@ -122,8 +115,8 @@ namespace Fenvelia.Tests
             {
                 // The closing reasons and the currencies as the update brings them, the currencies as Giris reads them.
                 Tablolar(TabloHelperV16.Get_MikroV16_Tablo_KAPAMA_NEDENLERI_TANIMLARI(), TabloHelperV16.Get_MikroV16_Tablo_KUR_ISIMLERI());
-                Sql("INSERT INTO KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid,Kpm_kod,Kpm_ismi) VALUES (randomblob(16),'K01','Stok yok'),(randomblob(16),'K02','Müşteri vazgeçti')");
-                Sql("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası')");
+                Calistir("INSERT INTO KAPAMA_NEDENLERI_TANIMLARI (Kpm_Guid,Kpm_kod,Kpm_ismi) VALUES (randomblob(16),'K01','Stok yok'),(randomblob(16),'K02','Müşteri vazgeçti')");
+                Calistir("INSERT INTO KUR_ISIMLERI (Kur_No,Kur_sembol,Kur_adi) VALUES (0,'TL','Türk Lirası')");
                 AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
 
                 Dokun(host, AnaMenu(host), "Evrak Girişi");
@@ -158,11 +151,12 @@ namespace Fenvelia.Tests
         {
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_ADRESLERI(),
                 TabloHelperV16.Get_MikroV16_Tablo__ZIYARET_HAREKETLERI());
-            Sql("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
-            Sql("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES ('120.01',1,'Izmir','SRV')");
+            Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
+            Calistir("INSERT INTO CARI_HESAP_ADRESLERI (adr_cari_kod,adr_adres_no,adr_il,adr_temsilci_kodu) VALUES ('120.01',1,'Izmir','SRV')");
         }
 
-        static string ZiyaretDosyasi() => AppBase.FenveliaPlatformTools.GetFileNameWithPath("ziyaret_" + AppBase._FirmaID + "_" + AppBase._KullaniciAdi + "_" +
+        /// <summary>Today's visit file, as ZiyareteBasla names it.</summary>
+        internal static string ZiyaretDosyasi() => AppBase.FenveliaPlatformTools.GetFileNameWithPath("ziyaret_" + AppBase._FirmaID + "_" + AppBase._KullaniciAdi + "_" +
             DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString() + ".zyr");
 
         public void Dispose()
