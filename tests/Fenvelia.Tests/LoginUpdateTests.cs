@@ -3,7 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
+using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Locale.Resx;
+using Fenvelia.Mikro.Senkronizasyon;
+using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.TablolarV16;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Sayfalar;
@@ -48,6 +52,36 @@ namespace Fenvelia.Tests
                 Assert.True(lisans_hatasi);
                 Assert.Empty(layout.Children);
             }
+        }
+
+        [Fact]
+        public void The_update_brings_the_company_tables_and_the_users_settings_onto_a_new_phone()
+        {
+            using (var host = GirisSonrasi())
+            {
+                Guncelle(true, true);
+
+                Assert.Equal("Güneş Market", CariSqlite.GetCariByCariKod("120.01.001", true, "").cari_unvan1);
+                Assert.Equal("Çay 1 kg", StokSqlite.GetStok("ST003").sto_isim);
+                Assert.Equal("P01", AppBase.KullaniciParametreleri._GetParametre("CariPersonelKodu")._GetString);
+            }
+        }
+
+        /// <summary>
+        /// The update's steps after its licence check (which the vendor's server refuses here), on the phone logged in
+        /// now: the company service as the update finds it (ServisKontrolu(1)), then the tables the user's settings
+        /// let through and, when asked, the user's settings.
+        /// </summary>
+        internal static void Guncelle(bool senkronizeEt, bool parametreGuncelle)
+        {
+            var guncelleme = new GuncellemeServisi();
+            var hatalar = new System.Collections.Generic.List<string>();
+            guncelleme.OnHataMesajiGoster += (s, mesaj) => hatalar.Add(mesaj);
+            var alan = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(GuncellemeServisi).GetField("_Platformtools", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools);
+            typeof(GuncellemeServisi).GetField("servis_kontrolu", alan).SetValue(guncelleme, new ServisKontrolu(1));
+            typeof(GuncellemeServisi).GetMethod("Adimlar", alan).Invoke(guncelleme, new object[] { false, senkronizeEt, parametreGuncelle, null });
+            Assert.Empty(hatalar);
         }
 
         [Fact]

@@ -83,6 +83,12 @@ namespace Fenvelia.Mikro.Senkronizasyon
                 return;
             }
 
+            Adimlar(EvrakGonder, SenkronizeEt, ParametreGuncelle, GuncellenecekTablo);
+        }
+
+        /// <summary>The steps asked for, once the service and the licence have been checked.</summary>
+        void Adimlar(bool EvrakGonder, bool SenkronizeEt, bool ParametreGuncelle, object GuncellenecekTablo)
+        {
             int adim = 0;
             OnProgress1MaxChanged?.Invoke(this, (EvrakGonder ? 1 : 0) + (SenkronizeEt ? 1 : 0) + (ParametreGuncelle ? 1 : 0));
             OnProgress1ProgressChanged?.Invoke(this, 0);
