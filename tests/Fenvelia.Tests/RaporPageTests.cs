@@ -38,6 +38,20 @@ namespace Fenvelia.Tests
             return host;
         }
 
+        /// <summary>
+        /// A new phone logged in behind the licence check to the company service stand-in on port (LoginUpdateTests'
+        /// company and seed user; the caller starts and stops the service), the user's settings given on the phone, its
+        /// tables and settings brought by the update's steps, the currencies read as Giris reads them, AnaSayfa open.
+        /// </summary>
+        internal static AppHost Guncellenmis(int port, params (string Ad, string Deger)[] parametreler)
+        {
+            var host = MenuTests.OturumAc("1234567890", "MikroDB_V16_DENIZ", "127.0.0.1:" + port, "plasiyer", "1234", parametreler);
+            LoginUpdateTests.Guncelle(true, true);
+            AppBase._doviz_cinsi_tanimlari = Fenvelia.Mikro.Dovizler.DovizCinsiTanimlariSqlite.GetDovizCinsiTanimlari();
+            MenuTests.AnaSayfaAc(host);
+            return host;
+        }
+
         internal static void Tablolar(params TabloV16[] tablolar)
         {
             foreach (var tablo in tablolar) tablo.TabloOlustur(AppBase.GetDbConnectionSync());
