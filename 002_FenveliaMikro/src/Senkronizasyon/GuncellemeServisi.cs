@@ -20,7 +20,8 @@ namespace Fenvelia.Mikro.Senkronizasyon
     /// tables onto the device (each table of TabloHelperV16, or the one table given: its
     /// structure, then its rows for the device's columns, replacing the rows there) and reloads the
     /// user's parameters from the synced _FENVELIA_PARAMETRELER. A table the user's
-    /// "SenkronizeEt_TABLE" parameter turns off is left as it is; the device's own visit records
+    /// "SenkronizeEt_TABLE" parameter turns off is made when missing, for the pages that read
+    /// it, but not filled; the device's own visit records
     /// (_ZIYARET_HAREKETLERI) are never overwritten. OnGuncellemeBitti always ends the run; its
     /// flag is true when the licence check refused.
     /// </summary>
@@ -105,6 +106,9 @@ namespace Fenvelia.Mikro.Senkronizasyon
                     List<TabloV16> tablolar = GuncellenecekTablo is TabloV16 tek
                         ? new List<TabloV16> { tek }
                         : TabloHelperV16.GetTumTablolar().Where(t => t.TabloAdi != "_ZIYARET_HAREKETLERI" && t.TabloAdi != "_FENVELIA_PARAMETRELER" && Guncellenecek(t)).ToList();
+                    if (!(GuncellenecekTablo is TabloV16))
+                        foreach (TabloV16 kapali in TabloHelperV16.GetTumTablolar().Where(t => !Guncellenecek(t)))
+                            kapali.TabloOlustur(AppBase.GetDbConnectionSync());
                     TablolariGuncelle(tablolar);
                     OnProgress1ProgressChanged?.Invoke(this, ++adim);
                 }
