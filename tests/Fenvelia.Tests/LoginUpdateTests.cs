@@ -147,6 +147,46 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void The_photo_update_brings_the_service_photos_into_the_phone_photo_folder_and_not_again_unchanged()
+        {
+            using (var host = GirisSonrasi())
+            {
+                Assert.Equal(3, FotograflariGuncelle());
+                string klasor = AppBase.FenveliaPlatformTools.GetPicturePath() + "/Fenvelia/" + Firma + "/stoklar/";
+                Assert.Equal(new[] { "ST001.png", "ST002.png", "ST003.png" }, Directory.GetFiles(klasor).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
+                Assert.Equal(0, FotograflariGuncelle());
+            }
+        }
+
+        /// <summary>
+        /// The photo update's step after its licence check (which the vendor's server refuses here), on the phone logged
+        /// in now, with the fields Baslat and Main set before it; gives how many photos it set out to download.
+        /// </summary>
+        static int FotograflariGuncelle()
+        {
+            var guncelleme = new StokFotografGuncellemeServisi();
+            var hatalar = new System.Collections.Generic.List<string>();
+            int indirilecek = -1;
+            guncelleme.OnHataMesajiGoster += (s, mesaj) => hatalar.Add(mesaj);
+            guncelleme.OnProgress1BaslikChanged += (s, baslik) => { };
+            guncelleme.OnProgress1MaxChanged += (s, maksimum) => { };
+            guncelleme.OnProgress1ProgressChanged += (s, progress) => { };
+            guncelleme.OnProgress2BaslikChanged += (s, baslik) => { };
+            guncelleme.OnProgress2AltBaslikChanged += (s, baslik) => { };
+            guncelleme.OnProgress2MaxChanged += (s, maksimum) => indirilecek = maksimum;
+            guncelleme.OnProgress2ProgressChanged += (s, progress) => { };
+            var alan = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(StokFotografGuncellemeServisi).GetField("_Platformtools", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools);
+            typeof(StokFotografGuncellemeServisi).GetField("_PicturePath", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools.GetPicturePath());
+            typeof(StokFotografGuncellemeServisi).GetField("_Android_ID", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools.GetDeviceID());
+            typeof(StokFotografGuncellemeServisi).GetField("sqlite_helper", alan).SetValue(guncelleme, new Fenvelia.Mikro.Database.Sqlite.SqliteHelper());
+            typeof(StokFotografGuncellemeServisi).GetField("servis_kontrolu", alan).SetValue(guncelleme, new ServisKontrolu(1));
+            typeof(StokFotografGuncellemeServisi).GetMethod("StokFotograflariniGuncelle_Yeni", alan).Invoke(guncelleme, null);
+            Assert.Empty(hatalar);
+            return indirilecek;
+        }
+
+        [Fact]
         public void Giris_goes_up_to_the_licence_check_which_refuses()
         {
             ServisCalistir();
