@@ -160,7 +160,7 @@ namespace Fenvelia.Tests
 
         /// <summary>
         /// The photo update's step after its licence check (which the vendor's server refuses here), on the phone logged
-        /// in now, with the fields Baslat and Main set before it; gives how many photos it set out to download.
+        /// in now, with the fields Baslat and Main set before it that the step reads; gives how many photos it set out to download.
         /// </summary>
         static int FotograflariGuncelle()
         {
@@ -178,8 +178,6 @@ namespace Fenvelia.Tests
             var alan = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(StokFotografGuncellemeServisi).GetField("_Platformtools", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools);
             typeof(StokFotografGuncellemeServisi).GetField("_PicturePath", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools.GetPicturePath());
-            typeof(StokFotografGuncellemeServisi).GetField("_Android_ID", alan).SetValue(guncelleme, AppBase.FenveliaPlatformTools.GetDeviceID());
-            typeof(StokFotografGuncellemeServisi).GetField("sqlite_helper", alan).SetValue(guncelleme, new Fenvelia.Mikro.Database.Sqlite.SqliteHelper());
             typeof(StokFotografGuncellemeServisi).GetField("servis_kontrolu", alan).SetValue(guncelleme, new ServisKontrolu(1));
             typeof(StokFotografGuncellemeServisi).GetMethod("StokFotograflariniGuncelle_Yeni", alan).Invoke(guncelleme, null);
             Assert.Empty(hatalar);
