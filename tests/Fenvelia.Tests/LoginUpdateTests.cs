@@ -165,6 +165,52 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void On_a_new_phone_a_wrong_password_is_refused_and_the_right_one_opens_AnaSayfa_with_the_users_name()
+        {
+            ServisCalistir();
+            using (var host = MenuTests.GirisSayfasi(Firma, DbAdi, "127.0.0.1:" + Port))
+            {
+                GirisDene(host, "plasiyer", "yanlis");
+                Assert.Equal(AppResource.giris_kullanici_adi_veya_sifre_hatali, host.WaitForDialog(60).Message);
+                host.Answer(AppResource.genel_tamam);
+
+                // No settings are on the phone yet: the defaults let the user in.
+                GirisDene(host, "plasiyer", "1234");
+                host.WaitForPage<AnaSayfa>(60);
+                Assert.Equal("plasiyer", host.Text("l_kullanicibilgisi"));
+            }
+        }
+
+        [Fact]
+        public void A_user_whose_stored_settings_turn_V3Kullanabilir_off_is_refused()
+        {
+            ServisCalistir();
+            using (var host = MenuTests.OturumAc(Firma, DbAdi, "127.0.0.1:" + Port, "plasiyer", "1234", ("V3Kullanabilir", "0")))
+            {
+                GirisDene(host, "plasiyer", "1234");
+                Assert.Equal("Bu versiyon kullanılamaz!", host.WaitForDialog(60).Message);
+                Assert.IsType<Giris>(host.Page);
+            }
+        }
+
+        /// <summary>
+        /// Giris's login behind the licence check (KullaniciGirisiMain), with the page's fields as KullaniciGirisi sets
+        /// them for this company's service, on a thread of its own as KullaniciGirisi runs.
+        /// </summary>
+        static void GirisDene(AppHost host, string kullanici, string sifre)
+        {
+            var giris = (Giris)host.Page;
+            var alan = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(Giris).GetField("kullaniciadi", alan).SetValue(giris, kullanici);
+            typeof(Giris).GetField("sifre", alan).SetValue(giris, sifre);
+            typeof(Giris).GetField("KullanilacakServisIP", alan).SetValue(giris, "127.0.0.1:" + Port);
+            AppBase._FirmaID = Firma;
+            AppBase._MikroDBName = DbAdi;
+            AppBase._KullaniciAdi = kullanici;
+            System.Threading.Tasks.Task.Run(giris.KullaniciGirisiMain);
+        }
+
         /// <summary>The vendor's licence server stand-in (stubs/VendorServer) on 127.0.0.1:443, as FirstScreensTests starts it.</summary>
         void VendorCalistir()
         {

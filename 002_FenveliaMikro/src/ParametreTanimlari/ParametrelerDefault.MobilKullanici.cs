@@ -4,7 +4,7 @@ namespace Fenvelia.Mikro.ParametreTanimlari
     {
         /// <summary>
         /// The default settings of a mobile user: every setting the app reads, each once. Booleans are
-        /// off but for the Goster... ones (shown); numbers are 0 (MiktarGirisiMaksimumMiktar -1, the value StokSepeteEkleme reads as no limit) and texts empty. The user's own values
+        /// off but for the Goster... ones (shown) and V3Kullanabilir (on, so a phone with no settings yet logs in); numbers are 0 (MiktarGirisiMaksimumMiktar -1, the value StokSepeteEkleme reads as no limit) and texts empty. The user's own values
         /// are read over these from the company database (ParametreSqlite.ParametreOku).
         /// </summary>
         public static Parametreler MobilKullanici(string KullaniciAdi)
@@ -1458,7 +1458,7 @@ namespace Fenvelia.Mikro.ParametreTanimlari
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1443,"TemsilciCariKartMiAdresMi","0"),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1444,"ToplamDepoMiktarindanCikartilacakDepolar",""),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1445,"UygulanmamisPromosyonOldugunda","0"),
-                    new Parametre("MobilKullanici",KullaniciAdi,"","",1446,"V3Kullanabilir","0"),
+                    new Parametre("MobilKullanici",KullaniciAdi,"","",1446,"V3Kullanabilir","1"),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1447,"Vergi0KisaAdi",""),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1448,"Vergi0UzunAdi",""),
                     new Parametre("MobilKullanici",KullaniciAdi,"","",1449,"Vergi0Yuzde","0"),
