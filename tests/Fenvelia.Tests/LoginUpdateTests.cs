@@ -18,9 +18,10 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The data update and the database check against the company service stand-in (stubs/CompanyService, started
-    /// here on its own port). The tests begin behind the licence check: the company row as FirmaEkleme stores it and
-    /// the logged-in state as Giris writes it.
+    /// The login, the data, photo and form-file updates and the database check against the company service stand-in
+    /// (stubs/CompanyService, started here on its own port). Each job is first seen to stop at the vendor's licence
+    /// refusal; the tests then begin behind the licence check: the login at Giris.KullaniciGirisiMain, the updates at
+    /// their steps after the check, on the company row as FirmaEkleme stores it and the logged-in state as Giris writes it.
     /// </summary>
     public class LoginUpdateTests : IDisposable
     {
