@@ -261,11 +261,11 @@ namespace Fenvelia.Tests
         {
             SqliteConnection c = RaporVeritabani.Ac(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
             string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
-            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");        // due 31 Jan
-            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");  // due 15 Mar
-            RaporVeritabani.Calistir(c, ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");         // a payment of 150
-            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,40,1,'2024-02-01 00:00:00',0)");          // 40 USD, not closed by the TL payment
-            RaporVeritabani.Calistir(c, ekle + "('C2',0,0,10,0,'2024-02-01 00:00:00',0)");          // below the minimum balance
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00','2024-01-31 00:00:00')");  // due 31 Jan
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00','2024-03-15 00:00:00')");  // due 15 Mar
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',NULL)");                   // a payment of 150
+            RaporVeritabani.Calistir(c, ekle + "('C1',0,0,40,1,'2024-02-01 00:00:00',NULL)");                    // 40 USD, not closed by the TL payment
+            RaporVeritabani.Calistir(c, ekle + "('C2',0,0,10,0,'2024-02-01 00:00:00',NULL)");                    // below the minimum balance
 
             var secenekler = new RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20 };
             RaporYapilacakTahsilatlarSonucHam ham = null; string cevap = null;

@@ -286,10 +286,10 @@ namespace Fenvelia.Tests
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
             Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1) VALUES ('C1','Bir'),('C2','İki')");
             string ekle = "INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_cari_cins,cha_tip,cha_meblag,cha_d_cins,cha_tarihi,cha_vade) VALUES ";
-            Calistir(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00',30)");
-            Calistir(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00',20240315)");
-            Calistir(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',0)");   // a payment of 150
-            Calistir(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',0)");
+            Calistir(ekle + "('C1',0,0,100,0,'2024-01-01 00:00:00','2024-01-31 00:00:00')");
+            Calistir(ekle + "('C1',0,0,200,0,'2024-02-01 00:00:00','2024-03-15 00:00:00')");
+            Calistir(ekle + "('C1',0,1,150,0,'2024-02-10 00:00:00',NULL)");   // a payment of 150
+            Calistir(ekle + "('C2',0,0,80,0,'2024-02-01 00:00:00',NULL)");    // no due date
 
             var secenekler = new Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri { MinimumBakiye = 20, degistirebilir_gruplandirma_secenegi = true };
             Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonuc sonuc = null; Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSonucHam ham = null;
@@ -299,21 +299,6 @@ namespace Fenvelia.Tests
             var sayfa = Ac(host, () => new RaporYapilacakTahsilatlar(sonuc, ham, secenekler, ""));
             host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
             return sayfa;
-        }
-
-        [Fact]
-        public void Collections_due_list_each_customer_with_what_is_left_to_collect()
-        {
-            using (var host = Oturum())
-            {
-                TahsilatlarAc(host);
-
-                var satirlar = host.Rows("lv_liste");
-                Assert.Contains("Bir", satirlar[0]);
-                Assert.Contains("150,00", satirlar[0]);   // 100 + 200 - 150
-                Assert.Contains("İki", satirlar[1]);
-                Assert.StartsWith("230,00", host.Text("l_tutar1"));
-            }
         }
 
         [Fact]
@@ -335,6 +320,52 @@ namespace Fenvelia.Tests
                 Assert.Contains("80,00", Assert.Single(satirlar, r => r.Contains("(2024.02)")));
                 Assert.Contains("150,00", Assert.Single(satirlar, r => r.Contains("(2024.03)")));
                 Assert.StartsWith("230,00", host.Text("l_tutar1"));
+            }
+        }
+
+        /// <summary>The person opens the collections due from AnaSayfa's report menu and builds it with the options as they come (all time).</summary>
+        static void TahsilatlarMenudenAc(AppHost host)
+        {
+            MenuTests.Dokun(host, MenuTests.AnaMenu(host), AppResource.genel_rapor);
+            MenuTests.Dokun(host, MenuTests.AltMenu(host), "Yapılacak Tahsilatlar");
+            host.Tap("b_rapor_olustur");
+            host.WaitForPage<RaporYapilacakTahsilatlar>(30);
+            host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
+        }
+
+        [Fact]
+        public void Collections_due_on_an_updated_phone_list_the_company_debits_once_their_movements_are_synchronised()
+        {
+            const int Port = 5103;
+            var servis = LoginUpdateTests.ServisBaslat(Port);
+            try
+            {
+                using (var host = Guncellenmis(Port, ("RaporIsimYapilacakTahsilatlarAnalizi", "Yapılacak Tahsilatlar")))
+                {
+                    // By default the movements stay on the service: the update made their table empty.
+                    TahsilatlarMenudenAc(host);
+                    Assert.Empty(host.Rows("lv_liste"));
+                    Assert.Empty(host.Dialogs);
+                    host.Back();
+                    host.WaitForPage<Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.AnaSayfa>();
+
+                    AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_CARI_HESAP_HAREKETLERI").Deger = "1";
+                    LoginUpdateTests.Guncelle(true, false);
+                    TahsilatlarMenudenAc(host);
+
+                    // Güneş Market: 5000 due 2 June and 1250 due 1 July, less the 2000 paid; Yıldız Bakkaliyesi: 800 due 15 June.
+                    host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
+                    var satirlar = host.Rows("lv_liste");
+                    Assert.Contains("4.250,00", Assert.Single(satirlar, r => r.Contains("Güneş Market")));
+                    Assert.Contains("15.06.2025", Assert.Single(satirlar, r => r.Contains("Yıldız Bakkaliyesi")));
+                    Assert.StartsWith("5.050,00", host.Text("l_tutar1"));
+                }
+            }
+            finally
+            {
+                servis.Kill(true);
+                servis.WaitForExit(10000);
+                servis.Dispose();
             }
         }
 

@@ -4,7 +4,6 @@ using Fenvelia.Mikro.XamarinForms;
 using Mono.Data.Sqlite;
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 
 namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
@@ -14,8 +13,8 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
     /// (cha_cari_cins 0). Per customer and currency (and per project or cost centre when the
     /// options keep them apart, and per company and branch) credits (cha_tip 1) close the oldest
     /// debits (cha_tip 0) first; what stays open of each debit is a receivable due on its due
-    /// date: cha_vade as a date when it holds one (yyyyMMdd), otherwise that many days after the
-    /// movement. Receivables due in the options' date range are kept, for customers whose open
+    /// date: cha_vade, or the movement's own date when it has none. Receivables due in the
+    /// options' date range are kept, for customers whose open
     /// balance in that currency reaches MinimumBakiye. The result goes out ungrouped; the report
     /// page groups it. The customer, project and cost-centre filters apply. The answer starts with "Hata" when the movements could not be read.
     /// </summary>
@@ -91,7 +90,7 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
                             {
                                 RaporYapilacakTahsilatlarSatir borc = Kopya(hesap.ornek);
                                 borc.meblag = meblag;
-                                borc.vade_tarihi = VadeTarihi(reader.GetSafeDateTime(4), reader.GetSafeInt(5));
+                                borc.vade_tarihi = VadeTarihi(reader.GetSafeDateTime(4), reader.GetSafeDateTime(5));
                                 hesap.acik_borclar.Add(borc);
                             }
                             else
@@ -149,17 +148,14 @@ namespace Fenvelia.Mikro.Rapor.YapilacakTahsilat
         }
 
         /// <summary>
-        /// Due date of a movement: cha_vade as a date when it holds one (yyyyMMdd), that many days
-        /// after the movement when it is a small positive number, the movement's own date otherwise
-        /// (0, or a negative payment-plan number).
+        /// Due date of a movement: cha_vade, the date the phone's table holds (as CariSqlite reads
+        /// it), the movement's own date when the column is empty.
         /// </summary>
-        static DateTime VadeTarihi(DateTime tarih, int vade)
+        static DateTime VadeTarihi(DateTime tarih, DateTime vade)
         {
-            if (vade > 19000000 && DateTime.TryParseExact(vade.ToString(), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime vade_tarihi))
-                return vade_tarihi;
-            if (vade > 0)
-                return tarih.Date.AddDays(vade);
-            return tarih.Date;
+            if (vade == DateTime.MinValue)
+                return tarih.Date;
+            return vade.Date;
         }
     }
 }
