@@ -7,6 +7,6 @@ namespace Fenvelia.Mikro.Rapor.Genel
     public enum enum_miktar_secenekleri
     {
         Gosterme, BrutSatisMiktari, IadeMiktari, NetSatisMiktari, NetSatisMiktariBirim2, NetSatisMiktariBirim3, CariAdresSayisi, StokAdedi,
-        YokSay = Gosterme, yok = Gosterme, nokta = NetSatisMiktari, birim_2 = NetSatisMiktariBirim2, birim_3 = NetSatisMiktariBirim3
+        YokSay = Gosterme, yok = Gosterme, nokta = CariAdresSayisi, birim_2 = NetSatisMiktariBirim2, birim_3 = NetSatisMiktariBirim3
     }
 }
