@@ -120,35 +120,63 @@ namespace Fenvelia.Tests
             return Ac(host, () => new RaporStokSatis(sonuc, ham, secenekler, ""));
         }
 
-        [Fact]
-        public void Stock_sales_list_each_stock_with_the_period_total()
-        {
-            using (var host = Oturum(("RaporStokSatisToplamTutar1Goster", "1"), ("RaporStokSatisSatirTutar1Goster", "1")))
-            {
-                SatisHareketleri();
-                StokSatisAc(host, SatisSecenekleri(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59)));
+        const int StokRaporPortu = 5103;
 
-                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
-                var satirlar = host.Rows("lv_liste");
-                Assert.Contains("Elma", satirlar[0]);
-                Assert.Contains("Armut", satirlar[1]);
-                Assert.StartsWith("1.550,00", host.Text("l_tutar1"));   // (1000 - 100) + 400 + 250
-            }
+        /// <summary>
+        /// The person opens a report from a group of AnaSayfa's menu, sets its options in the options pop-up, taps its
+        /// build button and gets the report page (no error dialog).
+        /// </summary>
+        static void MenudenOlustur<T>(AppHost host, string grup, string rapor, Action secenekler = null) where T : Page
+        {
+            MenuTests.Dokun(host, MenuTests.AnaMenu(host), grup);
+            MenuTests.Dokun(host, MenuTests.AltMenu(host), rapor);
+            secenekler?.Invoke();
+            host.Tap("b_rapor_olustur");
+            host.WaitFor(() => host.Page is T || host.Dialogs.Count > 0, "the report page", 30);
+            Assert.Empty(host.Dialogs);
+        }
+
+        /// <summary>The person goes back to AnaSayfa; the user's setting turns the stock summary on and an update brings it.</summary>
+        static void OzetAcikGuncelle(AppHost host)
+        {
+            host.Back();
+            host.WaitForPage<Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.AnaSayfa>();
+            AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_STOK_HAREKETLERI_OZET").Deger = "1";
+            LoginUpdateTests.Guncelle(true, false);
         }
 
         [Fact]
-        public void Stock_sales_of_a_period_without_movements_show_an_empty_report()
+        public void Stock_sales_from_the_menu_show_the_companys_sales_with_the_stock_summary_off_and_on()
         {
-            using (var host = Oturum(("RaporStokSatisToplamTutar1Goster", "1")))
+            var servis = LoginUpdateTests.ServisBaslat(StokRaporPortu);
+            try
             {
-                SatisHareketleri();
-                StokSatisAc(host, SatisSecenekleri(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31, 23, 59, 59)));
+                using (var host = Guncellenmis(StokRaporPortu, ("RaporIsimSatisAnalizi", "Satış Analizi"), ("RaporStokSatisSatirMiktar1Goster", "1"),
+                    ("RaporStokSatisSatirTutar1Goster", "1"), ("RaporStokSatisToplamTutar1Goster", "1")))
+                {
+                    // The seed's sale: 5 of ST001 for 1250 TL on 1 June 2025, the period "all times" holds it.
+                    void SatisAnalizi()
+                    {
+                        MenudenOlustur<RaporStokSatis>(host, AppResource.genel_rapor, "Satış Analizi", () =>
+                        {
+                            host.Tap("l_tarih_cinsi");
+                            PopupSatiri(host, RaporHelper.GetTarihCinsleriList()[1]);
+                        });
+                        host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the report rows");
+                        Assert.Contains("(ST001) | 5,000 ADET | 1.250,00", host.Rows("lv_liste")[0]);   // in the stock's own unit
+                        Assert.StartsWith("1.250,00", host.Text("l_tutar1"));
+                    }
 
-                host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
-                Assert.Empty(host.Rows("lv_liste"));
-                Assert.StartsWith("0,00", host.Text("l_tutar1"));
-                Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "0"), host.Text("l_toplamlar"));
+                    // The user's settings as the update brings them keep the stock summary off (made, empty); the sales
+                    // come from the stock movements, which the update brings.
+                    SatisAnalizi();
+
+                    // With the summary on, each sale's cost is read from the company's summary rows.
+                    OzetAcikGuncelle(host);
+                    SatisAnalizi();
+                }
             }
+            finally { servis.Kill(true); servis.WaitForExit(10000); }
         }
 
         [Fact]
@@ -222,31 +250,32 @@ namespace Fenvelia.Tests
         // ---- stock inventory, orders, collections ----
 
         [Fact]
-        public void Stock_inventory_lists_the_stock_on_hand_per_warehouse()
+        public void Stock_inventory_from_the_menu_is_empty_until_the_stock_summary_comes_then_shows_the_companys_stock()
         {
-            using (var host = Oturum(("RaporStokEnvanterToplamMiktar1Goster", "1")))
+            var servis = LoginUpdateTests.ServisBaslat(StokRaporPortu);
+            try
             {
-                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_STOK_HAREKETLERI_OZET(), TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
-                Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma'),('B','Armut')");
-                string ekle = "INSERT INTO STOK_HAREKETLERI_OZET (sho_RECno,sho_StokKodu,sho_Depo,sho_GirisNormal,sho_GirisIade,sho_CikisNormal,sho_CikisIade,sho_Maliyet_Ana_Giris,sho_Maliyet_Ana_Cikis) VALUES ";
-                Calistir(ekle + "(1,'A',1,100,2,30,0,5000,1500)");
-                Calistir(ekle + "(2,'A',2,10,0,0,0,600,0)");
-                Calistir(ekle + "(3,'B',1,5,0,5,0,100,100)");
-
-                var secenekler = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri
+                using (var host = Guncellenmis(StokRaporPortu))
                 {
-                    gruplandirma_secenegi = enum_stok_envanter_gruplandirma_secenekleri.Stok,
-                };
-                Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonuc sonuc = null; Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSonucHam ham = null;
-                var rapor = new Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterOlusturTask();
-                rapor.OnRaporStokEnvanterOlusturTaskBitti += (o, s, h, sec, c) => { Assert.Equal("", c); sonuc = s; ham = h; };
-                rapor.Baslat(secenekler);
-                Ac(host, () => new RaporStokEnvanter(sonuc, ham, secenekler, ""));
+                    // With the user's settings as the update brings them the stock summary stays off (made, empty).
+                    MenudenOlustur<RaporStokEnvanter>(host, "Stok", "Stok Envanter Analizi");
+                    host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
+                    Assert.Empty(host.Rows("lv_liste"));
+                    Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "0"), host.Text("l_toplamlar"));
 
-                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the report rows");
-                Assert.Contains("Elma", host.Rows("lv_liste")[0]);   // Armut is sold out
-                Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "1"), host.Text("l_toplamlar"));
+                    OzetAcikGuncelle(host);
+                    MenudenOlustur<RaporStokEnvanter>(host, "Stok", "Stok Envanter Analizi");
+
+                    // The seed's summary: entries less exits of each stock over both warehouses.
+                    host.WaitFor(() => host.Rows("lv_liste").Count == 3, "the report rows");
+                    var satirlar = host.Rows("lv_liste");
+                    Assert.Contains("(ST001) | 101,000 ADET", satirlar[0]);   // 120 - 35 + 20 - 4
+                    Assert.Contains("(ST002) | 220,000 ADET", satirlar[1]);
+                    Assert.Contains("(ST003) | 58,000 ADET", satirlar[2]);    // 60 - 12 + 10
+                    Assert.StartsWith("379,000", host.Text("l_miktar1"));
+                }
             }
+            finally { servis.Kill(true); servis.WaitForExit(10000); }
         }
 
         [Fact]
