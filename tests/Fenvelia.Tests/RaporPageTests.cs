@@ -120,7 +120,7 @@ namespace Fenvelia.Tests
             return Ac(host, () => new RaporStokSatis(sonuc, ham, secenekler, ""));
         }
 
-        const int StokRaporPortu = 5103;
+        const int RaporServisPortu = 5103;
 
         /// <summary>
         /// The person opens a report from a group of AnaSayfa's menu, sets its options in the options pop-up, taps its
@@ -134,24 +134,25 @@ namespace Fenvelia.Tests
             host.Tap("b_rapor_olustur");
             host.WaitFor(() => host.Page is T || host.Dialogs.Count > 0, "the report page", 30);
             Assert.Empty(host.Dialogs);
+            host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
         }
 
-        /// <summary>The person goes back to AnaSayfa; the user's setting turns the stock summary on and an update brings it.</summary>
-        static void OzetAcikGuncelle(AppHost host)
+        /// <summary>The person goes back to AnaSayfa; the user's setting turns the table on and an update brings it.</summary>
+        static void AcikGuncelle(AppHost host, string tablo)
         {
             host.Back();
             host.WaitForPage<Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.AnaSayfa>();
-            AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_STOK_HAREKETLERI_OZET").Deger = "1";
+            AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_" + tablo).Deger = "1";
             LoginUpdateTests.Guncelle(true, false);
         }
 
         [Fact]
         public void Stock_sales_from_the_menu_show_the_companys_sales_with_the_stock_summary_off_and_on()
         {
-            var servis = LoginUpdateTests.ServisBaslat(StokRaporPortu);
+            var servis = LoginUpdateTests.ServisBaslat(RaporServisPortu);
             try
             {
-                using (var host = Guncellenmis(StokRaporPortu, ("RaporIsimSatisAnalizi", "Satış Analizi"), ("RaporStokSatisSatirMiktar1Goster", "1"),
+                using (var host = Guncellenmis(RaporServisPortu, ("RaporIsimSatisAnalizi", "Satış Analizi"), ("RaporStokSatisSatirMiktar1Goster", "1"),
                     ("RaporStokSatisSatirTutar1Goster", "1"), ("RaporStokSatisToplamTutar1Goster", "1")))
                 {
                     // The seed's sale: 5 of ST001 for 1250 TL on 1 June 2025, the period "all times" holds it.
@@ -172,7 +173,7 @@ namespace Fenvelia.Tests
                     SatisAnalizi();
 
                     // With the summary on, each sale's cost is read from the company's summary rows.
-                    OzetAcikGuncelle(host);
+                    AcikGuncelle(host, "STOK_HAREKETLERI_OZET");
                     SatisAnalizi();
                 }
             }
@@ -252,18 +253,17 @@ namespace Fenvelia.Tests
         [Fact]
         public void Stock_inventory_from_the_menu_is_empty_until_the_stock_summary_comes_then_shows_the_companys_stock()
         {
-            var servis = LoginUpdateTests.ServisBaslat(StokRaporPortu);
+            var servis = LoginUpdateTests.ServisBaslat(RaporServisPortu);
             try
             {
-                using (var host = Guncellenmis(StokRaporPortu))
+                using (var host = Guncellenmis(RaporServisPortu))
                 {
                     // With the user's settings as the update brings them the stock summary stays off (made, empty).
                     MenudenOlustur<RaporStokEnvanter>(host, "Stok", "Stok Envanter Analizi");
-                    host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
                     Assert.Empty(host.Rows("lv_liste"));
                     Assert.Equal(string.Format(AppResource.rapor_toplamlar_satir, "0"), host.Text("l_toplamlar"));
 
-                    OzetAcikGuncelle(host);
+                    AcikGuncelle(host, "STOK_HAREKETLERI_OZET");
                     MenudenOlustur<RaporStokEnvanter>(host, "Stok", "Stok Envanter Analizi");
 
                     // The seed's summary: entries less exits of each stock over both warehouses.
@@ -352,35 +352,21 @@ namespace Fenvelia.Tests
             }
         }
 
-        /// <summary>The person opens the collections due from AnaSayfa's report menu and builds it with the options as they come (all time).</summary>
-        static void TahsilatlarMenudenAc(AppHost host)
-        {
-            MenuTests.Dokun(host, MenuTests.AnaMenu(host), AppResource.genel_rapor);
-            MenuTests.Dokun(host, MenuTests.AltMenu(host), "Yapılacak Tahsilatlar");
-            host.Tap("b_rapor_olustur");
-            host.WaitForPage<RaporYapilacakTahsilatlar>(30);
-            host.WaitFor(() => host.Find<ListView>("lv_liste").ItemsSource != null, "the report");
-        }
-
         [Fact]
         public void Collections_due_on_an_updated_phone_list_the_company_debits_once_their_movements_are_synchronised()
         {
-            const int Port = 5103;
-            var servis = LoginUpdateTests.ServisBaslat(Port);
+            var servis = LoginUpdateTests.ServisBaslat(RaporServisPortu);
             try
             {
-                using (var host = Guncellenmis(Port, ("RaporIsimYapilacakTahsilatlarAnalizi", "Yapılacak Tahsilatlar")))
+                using (var host = Guncellenmis(RaporServisPortu, ("RaporIsimYapilacakTahsilatlarAnalizi", "Yapılacak Tahsilatlar")))
                 {
-                    // By default the movements stay on the service: the update made their table empty.
-                    TahsilatlarMenudenAc(host);
+                    // By default the movements stay on the service: the update made their table empty. The options
+                    // pop-up opens on all times.
+                    MenudenOlustur<RaporYapilacakTahsilatlar>(host, AppResource.genel_rapor, "Yapılacak Tahsilatlar");
                     Assert.Empty(host.Rows("lv_liste"));
-                    Assert.Empty(host.Dialogs);
-                    host.Back();
-                    host.WaitForPage<Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer.AnaSayfa>();
 
-                    AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_CARI_HESAP_HAREKETLERI").Deger = "1";
-                    LoginUpdateTests.Guncelle(true, false);
-                    TahsilatlarMenudenAc(host);
+                    AcikGuncelle(host, "CARI_HESAP_HAREKETLERI");
+                    MenudenOlustur<RaporYapilacakTahsilatlar>(host, AppResource.genel_rapor, "Yapılacak Tahsilatlar");
 
                     // Güneş Market: 5000 due 2 June and 1250 due 1 July, less the 2000 paid; Yıldız Bakkaliyesi: 800 due 15 June.
                     host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the report rows");
@@ -390,12 +376,7 @@ namespace Fenvelia.Tests
                     Assert.StartsWith("5.050,00", host.Text("l_tutar1"));
                 }
             }
-            finally
-            {
-                servis.Kill(true);
-                servis.WaitForExit(10000);
-                servis.Dispose();
-            }
+            finally { servis.Kill(true); servis.WaitForExit(10000); }
         }
 
         // ---- the representative's day ----
