@@ -52,6 +52,25 @@ namespace Fenvelia.Mikro.XamarinForms
         private static SqliteConnection _db_connection_sync;
         private static readonly object _db_lock = new object();
 
+        static AppBase()
+        {
+            SqliteFunction.RegisterFunction(typeof(BuyukHarf));
+        }
+
+        /// <summary>
+        /// UPPER on the app's connections: SQLite's own changes ASCII letters only, while the searches upper-case
+        /// their text with ToUpper, as the selection pages do; with this both sides are upper-cased the same way and
+        /// "güneş" finds Güneş Market.
+        /// </summary>
+        [SqliteFunction(Name = "UPPER", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class BuyukHarf : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                return args[0] is string metin ? metin.ToUpper() : args[0];
+            }
+        }
+
         /// <summary>The device's settings database.</summary>
         public static string GetAyarlarDbPath()
         {
