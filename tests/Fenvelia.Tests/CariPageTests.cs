@@ -41,6 +41,36 @@ namespace Fenvelia.Tests
             }
         }
 
+        const int AramaServisPortu = 5105;
+
+        [Fact]
+        public void A_search_with_Turkish_letters_finds_the_companys_customer_and_stock()
+        {
+            var servis = LoginUpdateTests.ServisBaslat(AramaServisPortu);
+            try
+            {
+                // A new phone updated from the company service, its lists showing names; the person searches
+                // Cari Detayı and Stok Detayı.
+                using (var host = RaporPageTests.Guncellenmis(AramaServisPortu, ("ListelemeCariIsmiGoster", "1"), ("ListelemeCariUnvan1Goster", "1"),
+                    ("ListelemeStokIsmiGoster", "1")))
+                {
+                    void Ara(string grup, string sayfa, string arama, string bulunan)
+                    {
+                        MenuTests.Dokun(host, MenuTests.AnaMenu(host), grup);
+                        MenuTests.Dokun(host, MenuTests.AltMenu(host), sayfa);
+                        host.WaitFor(() => host.Rows("lv_liste").Count > 1, "the list");
+                        host.Type("e_arama", arama);
+                        host.WaitFor(() => host.Rows("lv_liste").Count == 1 && host.Rows("lv_liste")[0].Contains(bulunan), bulunan);
+                    }
+
+                    Ara(AppResource.anamenu_cari, AppResource.anamenu_cari_detayi, "güneş", "Güneş Market");
+                    host.Back();
+                    Ara("Stok", AppResource.anamenu_stok_detayi, "pirinç", "Baldo Pirinç 1 kg");
+                }
+            }
+            finally { servis.Kill(true); servis.WaitForExit(10000); }
+        }
+
         [Fact]
         public void Only_customers_with_open_orders_shows_those_whose_orders_are_not_all_delivered()
         {
