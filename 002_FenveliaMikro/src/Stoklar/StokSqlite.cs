@@ -127,7 +127,8 @@ namespace Fenvelia.Mikro.Stoklar
 
         /// <summary>
         /// Stok secimi listesi. Arama kod, isim, kisa ve yabanci isimde (barkodlarda_ara ise barkodda da) aranir.
-        /// secenek ana gruba (ve alt gruba), ureticiye, reyona, markaya, kategoriye, sektore gore aktif_grup ile suzer.
+        /// secenek ana gruba (ve alt gruba), ureticiye, reyona, markaya, kategoriye, sektore gore aktif_grup ile suzer;
+        /// aktif_grup ve aktif_alt_grup virgulle ayrilmis kodlardir (bos alt grup hepsi demektir).
         /// calistigi_stoklar ise yalniz carinin daha once hareket gordugu stoklar gelir.
         /// </summary>
         public static List<StokListItem> GetStokListItems(string arama, enum_StokListelemeSecenekleri secenek, string aktif_grup, string aktif_alt_grup, enum_StokListelemeWebSayfasinaGonderilecek web, bool barkodlarda_ara, enum_StokSiralamaSekli siralama, enum_GenelEvrakTipleri evrak_tipi, enum_toptan_perakende toptan_perakende, bool calistigi_stoklar, string cari_kod)
@@ -160,18 +161,29 @@ namespace Fenvelia.Mikro.Stoklar
                             (barkodlarda_ara ? " OR EXISTS (SELECT 1 FROM BARKOD_TANIMLARI WHERE bar_stokkodu=sto_kod AND UPPER(bar_kodu) LIKE " + p + ")" : "") + ")";
                         command.Parameters.AddWithValue(p, "%" + kelime.ToUpper() + "%");
                     }
+                    List<string> gruplar = new List<string>(), alt_gruplar = new List<string>();
+                    foreach (string kod in (aktif_grup ?? "").Split(','))
+                    {
+                        command.Parameters.AddWithValue("@grup" + gruplar.Count, kod);
+                        gruplar.Add("@grup" + gruplar.Count);
+                    }
+                    foreach (string kod in (aktif_alt_grup ?? "").Split(','))
+                    {
+                        command.Parameters.AddWithValue("@alt_grup" + alt_gruplar.Count, kod);
+                        alt_gruplar.Add("@alt_grup" + alt_gruplar.Count);
+                    }
+                    string liste = " IN (" + string.Join(",", gruplar) + ")";
                     switch (secenek)
                     {
                         case enum_StokListelemeSecenekleri.Ana_Gruplara_Gore:
-                            sorgu += " AND sto_anagrup_kod=@grup AND (@alt_grup='' OR sto_altgrup_kod=@alt_grup)";
+                            sorgu += " AND sto_anagrup_kod" + liste + " AND (@alt_grup='' OR sto_altgrup_kod IN (" + string.Join(",", alt_gruplar) + "))";
                             break;
-                        case enum_StokListelemeSecenekleri.Ureticilere_Gore: sorgu += " AND sto_uretici_kodu=@grup"; break;
-                        case enum_StokListelemeSecenekleri.Reyonlara_Gore: sorgu += " AND sto_reyon_kodu=@grup"; break;
-                        case enum_StokListelemeSecenekleri.Markalara_Gore: sorgu += " AND sto_marka_kodu=@grup"; break;
-                        case enum_StokListelemeSecenekleri.Kategorilere_Gore: sorgu += " AND sto_kategori_kodu=@grup"; break;
-                        case enum_StokListelemeSecenekleri.Sektorlere_Gore: sorgu += " AND sto_sektor_kodu=@grup"; break;
+                        case enum_StokListelemeSecenekleri.Ureticilere_Gore: sorgu += " AND sto_uretici_kodu" + liste; break;
+                        case enum_StokListelemeSecenekleri.Reyonlara_Gore: sorgu += " AND sto_reyon_kodu" + liste; break;
+                        case enum_StokListelemeSecenekleri.Markalara_Gore: sorgu += " AND sto_marka_kodu" + liste; break;
+                        case enum_StokListelemeSecenekleri.Kategorilere_Gore: sorgu += " AND sto_kategori_kodu" + liste; break;
+                        case enum_StokListelemeSecenekleri.Sektorlere_Gore: sorgu += " AND sto_sektor_kodu" + liste; break;
                     }
-                    command.Parameters.AddWithValue("@grup", aktif_grup ?? "");
                     command.Parameters.AddWithValue("@alt_grup", aktif_alt_grup ?? "");
                     if (web == enum_StokListelemeWebSayfasinaGonderilecek.Gonderilecekler) sorgu += " AND sto_webe_gonderilecek_fl=1";
                     if (web == enum_StokListelemeWebSayfasinaGonderilecek.Gonderilmeyecekler) sorgu += " AND IFNULL(sto_webe_gonderilecek_fl,0)=0";

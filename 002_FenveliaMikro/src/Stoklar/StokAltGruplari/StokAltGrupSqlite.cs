@@ -34,7 +34,7 @@ namespace Fenvelia.Mikro.Stoklar.StokAltGruplari
         }
 
         /// <summary>
-        /// KOD/TEXT olarak ana grubun alt gruplari; arama bos degilse kodunda veya adinda gecenler
+        /// KOD/TEXT olarak ana gruplarin (virgulle ayrilmis kodlar) alt gruplari; arama bos degilse kodunda veya adinda gecenler
         /// </summary>
         public static List<GenelList> GetAltGrupGenelList(string sta_ana_grup_kod, string arama)
         {
@@ -43,8 +43,13 @@ namespace Fenvelia.Mikro.Stoklar.StokAltGruplari
             {
                 using (var command = AppBase.GetDbConnectionSync().CreateCommand())
                 {
-                    command.CommandText = "SELECT sta_kod,sta_isim FROM STOK_ALT_GRUPLARI WHERE sta_ana_grup_kod=@ana_grup AND (@arama='' OR UPPER(sta_kod) LIKE @arama_like OR UPPER(sta_isim) LIKE @arama_like) ORDER BY sta_kod";
-                    command.Parameters.AddWithValue("@ana_grup", sta_ana_grup_kod ?? "");
+                    List<string> kodlar = new List<string>();
+                    foreach (string kod in (sta_ana_grup_kod ?? "").Split(','))
+                    {
+                        command.Parameters.AddWithValue("@ana_grup" + kodlar.Count, kod);
+                        kodlar.Add("@ana_grup" + kodlar.Count);
+                    }
+                    command.CommandText = "SELECT sta_kod,sta_isim FROM STOK_ALT_GRUPLARI WHERE sta_ana_grup_kod IN (" + string.Join(",", kodlar) + ") AND (@arama='' OR UPPER(sta_kod) LIKE @arama_like OR UPPER(sta_isim) LIKE @arama_like) ORDER BY sta_kod";
                     command.Parameters.AddWithValue("@arama", arama ?? "");
                     command.Parameters.AddWithValue("@arama_like", "%" + (arama ?? "").ToUpper() + "%");
 
