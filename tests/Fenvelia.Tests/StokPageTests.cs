@@ -62,6 +62,15 @@ namespace Fenvelia.Tests
 
                 host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the two drinks");
                 Assert.DoesNotContain(host.Rows("lv_liste"), s => s.Contains("Seker"));
+
+                // Filter again, tick both "Icecekler" and "Gida" (the pop-up joins them as "ICECEK,GIDA"), confirm.
+                host.Tap("i_filitrele");
+                SecimListesindeDokun(host, "1");
+                SecimListesindeDokun(host, "ICECEK");
+                SecimListesindeDokun(host, "GIDA");
+                Onayla(host);
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 3, "the stocks of both groups");
             }
         }
 
