@@ -144,6 +144,21 @@ namespace Fenvelia.Mikro.Stoklar
             return StokListesi((arama ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), secenek, aktif_grup, aktif_alt_grup, web, barkodlarda_ara, siralama, toptan_perakende, calistigi_stoklar, cari_kod);
         }
 
+        /// <summary>
+        /// " IN (@ad0,@ad1,...)" for the comma-separated codes, each code a parameter of the command; an empty
+        /// text is one empty code.
+        /// </summary>
+        internal static string KodListesi(SqliteCommand command, string ad, string kodlar)
+        {
+            List<string> adlar = new List<string>();
+            foreach (string kod in (kodlar ?? "").Split(','))
+            {
+                command.Parameters.AddWithValue(ad + adlar.Count, kod);
+                adlar.Add(ad + adlar.Count);
+            }
+            return " IN (" + string.Join(",", adlar) + ")";
+        }
+
         private static List<StokListItem> StokListesi(string[] kelimeler, enum_StokListelemeSecenekleri secenek, string aktif_grup, string aktif_alt_grup, enum_StokListelemeWebSayfasinaGonderilecek web, bool barkodlarda_ara, enum_StokSiralamaSekli siralama, enum_toptan_perakende toptan_perakende, bool calistigi_stoklar, string cari_kod)
         {
             List<StokListItem> result = new List<StokListItem>();
@@ -161,22 +176,11 @@ namespace Fenvelia.Mikro.Stoklar
                             (barkodlarda_ara ? " OR EXISTS (SELECT 1 FROM BARKOD_TANIMLARI WHERE bar_stokkodu=sto_kod AND UPPER(bar_kodu) LIKE " + p + ")" : "") + ")";
                         command.Parameters.AddWithValue(p, "%" + kelime.ToUpper() + "%");
                     }
-                    List<string> gruplar = new List<string>(), alt_gruplar = new List<string>();
-                    foreach (string kod in (aktif_grup ?? "").Split(','))
-                    {
-                        command.Parameters.AddWithValue("@grup" + gruplar.Count, kod);
-                        gruplar.Add("@grup" + gruplar.Count);
-                    }
-                    foreach (string kod in (aktif_alt_grup ?? "").Split(','))
-                    {
-                        command.Parameters.AddWithValue("@alt_grup" + alt_gruplar.Count, kod);
-                        alt_gruplar.Add("@alt_grup" + alt_gruplar.Count);
-                    }
-                    string liste = " IN (" + string.Join(",", gruplar) + ")";
+                    string liste = KodListesi(command, "@grup", aktif_grup);
                     switch (secenek)
                     {
                         case enum_StokListelemeSecenekleri.Ana_Gruplara_Gore:
-                            sorgu += " AND sto_anagrup_kod" + liste + " AND (@alt_grup='' OR sto_altgrup_kod IN (" + string.Join(",", alt_gruplar) + "))";
+                            sorgu += " AND sto_anagrup_kod" + liste + " AND (@alt_grup='' OR sto_altgrup_kod" + KodListesi(command, "@alt_grup", aktif_alt_grup) + ")";
                             break;
                         case enum_StokListelemeSecenekleri.Ureticilere_Gore: sorgu += " AND sto_uretici_kodu" + liste; break;
                         case enum_StokListelemeSecenekleri.Reyonlara_Gore: sorgu += " AND sto_reyon_kodu" + liste; break;

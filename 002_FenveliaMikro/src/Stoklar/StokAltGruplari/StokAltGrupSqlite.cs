@@ -43,13 +43,7 @@ namespace Fenvelia.Mikro.Stoklar.StokAltGruplari
             {
                 using (var command = AppBase.GetDbConnectionSync().CreateCommand())
                 {
-                    List<string> kodlar = new List<string>();
-                    foreach (string kod in (sta_ana_grup_kod ?? "").Split(','))
-                    {
-                        command.Parameters.AddWithValue("@ana_grup" + kodlar.Count, kod);
-                        kodlar.Add("@ana_grup" + kodlar.Count);
-                    }
-                    command.CommandText = "SELECT sta_kod,sta_isim FROM STOK_ALT_GRUPLARI WHERE sta_ana_grup_kod IN (" + string.Join(",", kodlar) + ") AND (@arama='' OR UPPER(sta_kod) LIKE @arama_like OR UPPER(sta_isim) LIKE @arama_like) ORDER BY sta_kod";
+                    command.CommandText = "SELECT sta_kod,sta_isim FROM STOK_ALT_GRUPLARI WHERE sta_ana_grup_kod" + StokSqlite.KodListesi(command, "@ana_grup", sta_ana_grup_kod) + " AND (@arama='' OR UPPER(sta_kod) LIKE @arama_like OR UPPER(sta_isim) LIKE @arama_like) ORDER BY sta_kod";
                     command.Parameters.AddWithValue("@arama", arama ?? "");
                     command.Parameters.AddWithValue("@arama_like", "%" + (arama ?? "").ToUpper() + "%");
 
