@@ -20,7 +20,7 @@ namespace Fenvelia.Mikro.ParametreTanimlari
             {
                 ParametreListesi =
                 {
-                    new Parametre("BankaAktarim","", "AktarimSablon", SablonAdi,1,"SablonAdi",""),
+                    new Parametre("BankaAktarim","", "AktarimSablon", SablonAdi,1,"SablonAdi",SablonAdi),
                     new Parametre("BankaAktarim", "",  "AktarimSablon", SablonAdi,2,"alinacak_satirlarin_baslangic_karakteri",""),
                     new Parametre("BankaAktarim", "",  "AktarimSablon", SablonAdi,3,"alinacak_satirlarin_baslangic_karakteri_kullan","0"),
                     new Parametre("BankaAktarim", "",  "AktarimSablon", SablonAdi,4,"bilgilerin_baslangic_satiri",""),
