@@ -125,6 +125,7 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
                 {
                     s_butun.IsVisible = true;
                     s_butun.VerticalOptions = new LayoutOptions(LayoutAlignment.Fill, true);
+                    s_butun.HeightRequest = -1;
 
                     l_evrak_seri_sira.Text = siparis_satiri.ssip_evrakno_seri + "-" + siparis_satiri.ssip_evrakno_sira;
 
@@ -262,6 +263,7 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
                     if (siparis_satiri.ssip_aciklama != "")
                     {
                         l_aciklama.Text = siparis_satiri.ssip_aciklama;
+                        l_aciklama.IsVisible = AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklamaGoster")._GetBoolean;
                     }
                     else
                     {
