@@ -25,6 +25,8 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
 		int SiparisKarsilamaStokSize;
 		int SiparisKarsilamaStokUzunluk;
 		bool _KarsilananlariGosterme;
+		bool _AciklamaGoster;
+		bool _Aciklama2Goster;
 		/// <summary>
 		/// Reads the user display settings once, when the cell is built, and fixes label
 		/// visibility, colour and size from them. A settings change only shows on cells created
@@ -99,11 +101,13 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
 			{
 				l_kalan_miktar.IsVisible = false;
 			}
-			if (!AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklamaGoster")._GetBoolean)
+			_AciklamaGoster = AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklamaGoster")._GetBoolean;
+			if (!_AciklamaGoster)
 			{
 				l_aciklama.IsVisible = false;
 			}
-			if (!AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklama2Goster")._GetBoolean)
+			_Aciklama2Goster = AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklama2Goster")._GetBoolean;
+			if (!_Aciklama2Goster)
 			{
 				l_aciklama2.IsVisible = false;
 			}
@@ -137,10 +141,11 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
 				}
 				else
 				{
-					// Visibility and vertical options are set again here because a cell collapsed
+					// Visibility, vertical options and height are set again here because a cell collapsed
 					// by the branch above may be reused for a line that must show.
 					s_butun.IsVisible = true;
 					s_butun.VerticalOptions = new LayoutOptions(LayoutAlignment.Fill, true);
+					s_butun.HeightRequest = -1;
 					l_evrak_seri_sira.Text = item.sip_evrakno_seri + "-" + item.sip_evrakno_sira ;
 
 					string cari = "";
@@ -417,10 +422,11 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
 						s_onaydurumu.BackgroundColor = Color.Green;
 					}
 					// An empty note hides its label, on top of the setting read in the
-					// constructor. The label is not made visible again here.
+					// constructor. A non-empty note shows the label again when that setting allows it.
 					if (item.sip_aciklama != "")
 					{
 						l_aciklama.Text = item.sip_aciklama;
+						l_aciklama.IsVisible = _AciklamaGoster;
 					}
 					else
 					{
@@ -429,6 +435,7 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
 					if (item.sip_aciklama2 != "")
 					{
 						l_aciklama2.Text = item.sip_aciklama2;
+						l_aciklama2.IsVisible = _Aciklama2Goster;
 					}
 					else
 					{
