@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -40,11 +41,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_miktar_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            // The field shows a dot as the decimal mark. The dot is swapped for a comma before
-            // parsing, so the parse relies on the current culture using a comma. For example,
-            // "2.5" becomes "2,5" and parses as 2.5.
+            // The field shows a dot as the decimal mark. A comma is swapped for a dot before
+            // parsing with the invariant culture, so the parse does not rely on the current
+            // culture. For example, "2.5" and "2,5" both parse as 2.5.
             if (((Entry)e_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             // A fractional value keeps its fraction. 2.5 becomes 1.5, and 0.5 becomes -0.5, which
             // the check below raises to 0.
             _deger--;
@@ -64,7 +65,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar).Text = _metin;
