@@ -134,7 +134,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 if (ayni_serino_var)
                 {
-                    Acr.UserDialogs.UserDialogs.Instance.Toast("Serino listede var!", new TimeSpan(200));
+                    Acr.UserDialogs.UserDialogs.Instance.Toast("Serino listede var!", null);
                     player.Load("beep_error.mp3");
                     player.Loop = false;
                     player.Play();
@@ -142,7 +142,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 if (eksi_oluyor)
                 {
-                    Acr.UserDialogs.UserDialogs.Instance.Toast(eklenecek_seri.chz_serino + " " + AppResource.evrakgirisi_stok_seviyesi_yeterli_degil, new TimeSpan(200));
+                    Acr.UserDialogs.UserDialogs.Instance.Toast(eklenecek_seri.chz_serino + " " + AppResource.evrakgirisi_stok_seviyesi_yeterli_degil, null);
                     player.Load("beep_error.mp3");
                     player.Loop = false;
                     player.Play();
