@@ -417,12 +417,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar
                 {
                     s_onaydurumu.BackgroundColor = Color.FromHex("#68f568");
                 }
-                // An empty note hides its label. A non-empty note never sets IsVisible back to
-                // true, so a label hidden by an earlier row or by the user setting stays hidden. A
-                // null note is not equal to "" and is assigned as text.
+                // An empty note hides its label. A non-empty note shows it again unless the user
+                // setting hides it. A null note is not equal to "" and is assigned as text.
                 if (siparis.sip_aciklama != "")
                 {
                     l_aciklama.Text = siparis.sip_aciklama;
+                    l_aciklama.IsVisible = AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklamaGoster")._GetBoolean;
                 }
                 else
                 {
@@ -431,6 +431,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar
                 if (siparis.sip_aciklama2 != "")
                 {
                     l_aciklama2.Text = siparis.sip_aciklama2;
+                    l_aciklama2.IsVisible = AppBase.KullaniciParametreleri._GetParametre("SiparisKarsilamaAciklama2Goster")._GetBoolean;
                 }
                 else
                 {
