@@ -15,6 +15,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 		#region Private Fields
 		private CustomObservableCollection<BankaListItem> _liste;
 		private BankaSecimiSettings _settings;
+		private List<string> _secili = new List<string>();
 		#endregion
 		#region Events
 		public delegate void BankaSecimiHandler(BankaSecimi sender, string Tag, List<Banka> SelectedItem);
@@ -146,6 +147,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 		/// </summary>
 		private void ListeOlustur()
 		{
+			if (_liste != null)
+			{
+				_secili = _secili.Where(k => !_liste.Any(o => o.ban_kod == k)).Union(_liste.Where(o => o.Selected == true).Select(o => o.ban_kod)).ToList();
+			}
 			_liste = null;
 			lv_liste.ItemsSource = null;
 			_liste = new CustomObservableCollection<BankaListItem>();
@@ -168,6 +173,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 			}
 			foreach (BankaListItem item in dt)
 			{
+				if (_secili.Contains(item.ban_kod))
+				{
+					item.Selected = true;
+				}
 				_liste.Add(item);
 			}
 			dt = null;
