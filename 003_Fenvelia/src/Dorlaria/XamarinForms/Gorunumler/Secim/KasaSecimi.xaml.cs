@@ -22,6 +22,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         public delegate void KasaSecimiHandler(KasaSecimi sender, string Tag, List<Kasa> SelectedItem);
         public event KasaSecimiHandler OnItemSelected;
         KasaSecimiSettings _settings;
+        HashSet<string> _secili_kodlar = new HashSet<string>();
 
         /// <summary>
         /// Only stores its arguments; the view is built and attached to the parent layout when Show
@@ -160,6 +161,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         void ListeOlustur()
         {
+            if (_liste != null)
+            {
+                foreach (var item in _liste)
+                {
+                    if (item.Selected) _secili_kodlar.Add(item.kas_kod); else _secili_kodlar.Remove(item.kas_kod);
+                }
+            }
             _liste = null;
             // Detached before rebuilding, so the view never shows a half-built collection.
             lv_liste.ItemsSource = null;
@@ -207,6 +215,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 string[] secili_kodlar = _settings.secili_kasa_kodlari.Split(',');
                 foreach (string kod in secili_kodlar)
                 {
+                    _secili_kodlar.Add(kod);
                     foreach (var item in _liste)
                     {
                         if (item.kas_kod == kod)
@@ -216,6 +225,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                     }
                 }
                 _settings.secili_kasa_kodlari = "";
+            }
+            foreach (var item in _liste)
+            {
+                if (_secili_kodlar.Contains(item.kas_kod)) item.Selected = true;
             }
             lv_liste.ItemsSource = _liste;
         }
