@@ -122,9 +122,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private int KolonSayisiBul(int kolonwith, int itemcount)
         {
-            // No columns come out when the width is under half of kolonwith; later steps then
-            // divide by zero or give the grid no columns.
+            // The rounding gives no columns when the width is under half of kolonwith, so at
+            // least one column is kept.
             int kolonsayisi = (int)Math.Round(width / kolonwith, MidpointRounding.AwayFromZero);
+            if (kolonsayisi < 1)
+            {
+                kolonsayisi = 1;
+            }
             if (kolonsayisi > itemcount)
             {
                 kolonsayisi = itemcount;
