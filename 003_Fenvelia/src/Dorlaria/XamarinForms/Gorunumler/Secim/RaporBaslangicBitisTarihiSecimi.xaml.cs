@@ -689,13 +689,17 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         {
             // The picker is loaded with the stored value before Focus opens the dialog, so the
             // dialog starts on the current start date.
+            dp_baslangis_tarihi.DateSelected -= baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Date = _baslangic_tarihi;
+            dp_baslangis_tarihi.DateSelected += baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Focus();
         }
 
         void Bitis_Tarihi_Tapped(object sender, EventArgs e)
         {
+            dp_bitis_tarihi.DateSelected -= bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Date = _bitis_tarihi;
+            dp_bitis_tarihi.DateSelected += bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Focus();
         }
 
@@ -711,7 +715,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
         private void bitis_tarihi_DateSelected(object sender, DateChangedEventArgs e)
         {
-            _bitis_tarihi = e.NewDate;
+            _bitis_tarihi = e.NewDate.Date.AddHours(23).AddMinutes(59).AddSeconds(59).AddMilliseconds(99);
             _tarih_cinsi = enum_tarih_cinsi.ozel_tarih;
             l_bitis_tarihi.Text = _bitis_tarihi.ToString("dd.MM.yyyy");
             l_tarih_cinsi.Text = AppResource.enum_tarih_cinsi_OzelTarih;
