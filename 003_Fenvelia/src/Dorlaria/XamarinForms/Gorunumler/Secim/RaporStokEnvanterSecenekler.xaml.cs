@@ -96,8 +96,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double label_font_size_1 = 14;
             Thickness label_margin_1 = new Thickness(0, 0, 0, 0);
             FontAttributes label_fontattributes_1 = FontAttributes.Bold;
-            Color label_text_color_1_tone_one = Color.FromHex("#101010");
-            Color label_text_color_1_tone_zero = Color.FromHex("#F0F0F0");
+            Color label_text_color_1_tone_one = Color.FromHex("#F0F0F0");
+            Color label_text_color_1_tone_zero = Color.FromHex("#101010");
             Color label_background_color_1_tone_one = Color.FromHex("#101010");
             Color label_background_color_1_tone_zero = Color.FromHex("#E9E9E9");
             TextAlignment value_ha_1 = TextAlignment.Start;
@@ -105,8 +105,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double value_font_size_1 = 14;
             Thickness value_margin_1 = new Thickness(0, 0, 0, 0);
             FontAttributes value_fontattributes_1 = FontAttributes.None;
-            Color value_text_color_1_tone_zero = Color.FromHex("#005d8d");
-            Color value_text_color_1_tone_one = Color.FromHex("#F0F0F0");
+            Color value_text_color_1_tone_zero = Color.FromHex("#F0F0F0");
+            Color value_text_color_1_tone_one = Color.FromHex("#005d8d");
             Color value_background_color_1_tone_zero = Color.FromHex("#005d8d");
             Color value_background_color_1_tone_one = Color.FromHex("#E9E9E9");
 
