@@ -1082,13 +1082,17 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         void Baslangic_Tarihi_Tapped(object sender, System.EventArgs e)
         {
+            dp_baslangis_tarihi.DateSelected -= baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Date = _rapor_secenekleri.baslangic_tarihi;
+            dp_baslangis_tarihi.DateSelected += baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Focus();
         }
 
         void Bitis_Tarihi_Tapped(object sender, System.EventArgs e)
         {
+            dp_bitis_tarihi.DateSelected -= bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Date = _rapor_secenekleri.bitis_tarihi;
+            dp_bitis_tarihi.DateSelected += bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Focus();
         }
 
