@@ -524,6 +524,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             // The group codes are stored before the sub-group query, because GetAltGrupGenelList
             // reads them from AppBase.StokListelemeAktifGrup. StokListelemeSecenek is only set
             // once the sub-group step ends, or straight away if that step is skipped.
+            string oncekiAktifGrup = AppBase.StokListelemeAktifGrup;
+            string oncekiAktifAltGrup = AppBase.StokListelemeAktifAltGrup;
             AppBase.StokListelemeAktifGrup = secilenler;
             AppBase.StokListelemeAktifAltGrup = "";
 
@@ -551,6 +553,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                     GenelListSecimi frm_1 = new GenelListSecimi(this._parent_page, this.anayapi, frm_settings_1);
                     this.Popup = frm_1;
                     frm_1.OnItemSelected += AltGrup_OnItemSelected;
+                    frm_1.OnCancel += () =>
+                    {
+                        AppBase.StokListelemeAktifGrup = oncekiAktifGrup;
+                        AppBase.StokListelemeAktifAltGrup = oncekiAktifAltGrup;
+                    };
                     frm_1.OnCancel += Popup_OnCancel;
                     frm_1.Show();
                 }
