@@ -167,8 +167,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
           popup.Show();
           break;
         case -1:
-          // The hidden picker is created once, added to _anayapi and reused on later taps, so its
-          // DateSelected handler is attached only once.
+          // The hidden picker is created once, added to _anayapi and reused on later taps; its
+          // DateSelected handler is detached while the date is reset below.
           if (dp_odemeplani == null)
           {
             dp_odemeplani = new DatePicker();
@@ -179,7 +179,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
           // Resetting the picker to the document date before focusing it makes the default choice
           // an offset of zero. DateSelected fires only when the date actually changes, so
           // confirming that default leaves the plan as it was.
+          dp_odemeplani.DateSelected -= Dp_odemeplani_DateSelected;
           dp_odemeplani.Date = _evrakgirisi._evrak.EvrakTarihi;
+          dp_odemeplani.DateSelected += Dp_odemeplani_DateSelected;
           // Focusing the invisible picker opens the platform date dialog; the result arrives in
           // Dp_odemeplani_DateSelected.
           dp_odemeplani.Focus();
