@@ -138,7 +138,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 			}
 			// Unlike the other date fields, this one always opens on the current date rather than
 			// the stored delivery date.
+			dp_asilteslimtarihi.DateSelected -= asilteslimtarihi_DateSelected;
 			dp_asilteslimtarihi.Date = DateTime.Now;
+			dp_asilteslimtarihi.DateSelected += asilteslimtarihi_DateSelected;
 			dp_asilteslimtarihi.Focus();
 		}
 
