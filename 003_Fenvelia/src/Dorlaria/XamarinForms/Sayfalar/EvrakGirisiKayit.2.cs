@@ -103,14 +103,13 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 {
                     if (!printer.Print(liste, StartHexCommands, EndHexCommands, TextEncoder, SayfaBasinaGonder, EklenecekSatirSayisi))
                     {
-                        // TimeSpan(4000) is 4000 ticks, not milliseconds; the toast duration is
-                        // whatever Acr.UserDialogs makes of that short span.
-                        UserDialogs.Instance.Toast(printer.GetErrorMessage(), new TimeSpan(4000));
+                        // The toast stays visible for 4000 milliseconds.
+                        UserDialogs.Instance.Toast(printer.GetErrorMessage(), TimeSpan.FromMilliseconds(4000));
                     }
                 }
                 else
                 {
-                    UserDialogs.Instance.Toast(printer.GetErrorMessage(), new TimeSpan(4000));
+                    UserDialogs.Instance.Toast(printer.GetErrorMessage(), TimeSpan.FromMilliseconds(4000));
                 }
                 // Dispose runs whether init or print succeeded or not, so each slip opens and
                 // releases its own printer instance; nothing is kept between prints.
@@ -131,7 +130,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 IPrintToDotMatrix printer = DependencyService.Get<IPrintToDotMatrix>();
                 if (!printer.PrintNetwork(liste, StartHexCommands, EndHexCommands, TextEncoder, SayfaBasinaGonder, EklenecekSatirSayisi, ip, port))
                 {
-                    UserDialogs.Instance.Toast(printer.GetErrorMessage(), new TimeSpan(4000));
+                    UserDialogs.Instance.Toast(printer.GetErrorMessage(), TimeSpan.FromMilliseconds(4000));
                 }
                 printer.Dispose();
                 printer = null;
@@ -210,7 +209,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 if (dt.AktarimDurumu != enum_EvrakAktarimDurumu.AKTARILDI)
                 {
                     UserDialogs.Instance.HideLoading();
-                    UserDialogs.Instance.Toast(AppResource.kayithikayesi_sadece_aktarilmis_evraklar_yazdirilabilir, new TimeSpan(2000));
+                    UserDialogs.Instance.Toast(AppResource.kayithikayesi_sadece_aktarilmis_evraklar_yazdirilabilir, TimeSpan.FromMilliseconds(2000));
                     return;
                 }
             }
@@ -224,7 +223,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
               AppBase.KullaniciParametreleri._GetParametre("EFaturaFaturasiYazdirilamaz")._GetBoolean)
             {
                 UserDialogs.Instance.HideLoading();
-                UserDialogs.Instance.Toast(AppResource.kayithikayesi_efatura_mukelleflerine_fatura_yazdirilamaz, new TimeSpan(2000));
+                UserDialogs.Instance.Toast(AppResource.kayithikayesi_efatura_mukelleflerine_fatura_yazdirilamaz, TimeSpan.FromMilliseconds(2000));
             }
             else
             {
