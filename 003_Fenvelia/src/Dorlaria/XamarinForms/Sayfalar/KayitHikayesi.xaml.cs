@@ -203,7 +203,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         }
                         catch (Exception ex)
                         {
-
+                            HataGoster(AppResource.genel_hata, ex.Message);
+                            break;
                         }                       
 
                         _evrak.SetOfflineRecNo(_offlineevrak.OfflineRECno);
@@ -338,7 +339,10 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 this.width = width;
                 this.height = height;
 
-                EkranGuncelle();
+                if (sqlite_helper_offline != null)
+                {
+                    EkranGuncelle();
+                }
             }
         }
 
