@@ -121,8 +121,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         {
             List<CariHesapEkstre> ch_ekstre = new List<CariHesapEkstre>();
             // When movements are synced locally the statement comes from SQLite; otherwise it is
-            // fetched from the server, and any service or request failure leaves an empty
-            // statement that is still opened.
+            // fetched from the server; a service check failure leaves an empty statement that is
+            // still opened, while a request failure shows an error instead.
             if (AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_CARI_HESAP_HAREKETLERI")._GetBoolean)
             {
                 ch_ekstre = CariHesapHareketleriSqlite.GetCariHesapEkstre(
@@ -142,8 +142,10 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         kas_kod, enum_cha_cari_cins.KASA_HESABI, "0",
                         baslangic, bitis);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        HataGoster(v_navigasyon.BaslikText, ex.Message);
+                        return;
                     }
                 }
             }
