@@ -812,7 +812,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 {
                     // The file name adds the breadcrumb path and the format as extension, so each
                     // drill-down level writes its own file.
-                    string filepath = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_stok_siparis" + _path.Replace(" / ", "_") + "." + Format);
+                    string filepath = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), string.Join("_", ("rapor_stok_siparis" + _path.Replace(" / ", "_") + "." + Format).Split(Path.GetInvalidFileNameChars())));
                     // An older file with the same name is deleted; a failed delete is ignored
                     // because FileMode.Create overwrites it anyway.
                     if (File.Exists(filepath))
