@@ -288,6 +288,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 if (Cevap.StartsWith("Hata"))
                 {
                     HataGoster(AppResource.genel_hata, Cevap);
+                    return;
                 }
                 // The fetched document is marked locked before the detail page opens.
                 evrak.SetEvrakKilitli(true);
