@@ -128,17 +128,24 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                 Guncelle = true;
             }
-            // Pushes the view below the top bar. This runs on every allocation, including the
-            // first.
+            // Pushes the view below the top bar. This runs on every allocation that has a view,
+            // including the first.
             double ustH = ust.Height;
-            ziyaretibitir_view.Margin = new Thickness(0, ustH, 0, 0);
+            if (ziyaretibitir_view != null)
+                ziyaretibitir_view.Margin = new Thickness(0, ustH, 0, 0);
         }
         protected override void OnAppearing()
         {
             base.OnAppearing();
 
-            // A new view is built each time the page appears, over the same _ziyaret.
-            ziyaretibitir_view = new ZiyaretiBitirView(ref _ziyaret, false);
+            // A new view is built when the page appears without one, over the same _ziyaret.
+            if (ziyaretibitir_view == null)
+                ziyaretibitir_view = new ZiyaretiBitirView(ref _ziyaret, false);
+            if (!anayapi.Children.Contains(ziyaretibitir_view))
+            {
+                AbsoluteLayout.SetLayoutBounds(ziyaretibitir_view, new Rectangle(0, 0, 1, 1)); AbsoluteLayout.SetLayoutFlags(ziyaretibitir_view, AbsoluteLayoutFlags.All);
+                anayapi.Children.Add(ziyaretibitir_view);
+            }
 
             if (ziyaretibitir_view != null)
                 ziyaretibitir_view.EkranGuncelle();
@@ -151,6 +158,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         {
             try
             {
+                if (ziyaretibitir_view != null)
+                    anayapi.Children.Remove(ziyaretibitir_view);
                 ziyaretibitir_view = null;
             }
             catch { }
