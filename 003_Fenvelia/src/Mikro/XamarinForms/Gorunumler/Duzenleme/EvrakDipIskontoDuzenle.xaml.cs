@@ -65,7 +65,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
                 {
                     if (e_yekun.Text != "")
                     {
-                        yekun = Convert.ToDouble(e_yekun.Text.Replace(".", ","));
+                        yekun = Convert.ToDouble(e_yekun.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     }
                     else
                     {
