@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Forms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 
@@ -471,10 +472,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_1.Text != "")
                 {
-                    // The dot is turned back into a comma before parsing with the current culture.
-                    // For example, "7.25" becomes "7,25", which parses as 7.25 when the culture
-                    // uses a comma as the decimal separator.
-                    _Iskonto_1_YuzdeVeyaMiktar = Double.Parse(e_iskonto_1.Text.Replace(".", ","));
+                    // The dot is turned back into the culture's decimal separator before parsing
+                    // with the current culture. For example, "7.25" becomes "7,25", which parses
+                    // as 7.25 when the culture uses a comma as the decimal separator.
+                    _Iskonto_1_YuzdeVeyaMiktar = Double.Parse(e_iskonto_1.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -621,7 +622,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             // Empty text counts as 0, so minus on an empty field gives "0".
             if (e_iskonto_1.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_1.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_1.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -758,7 +759,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_1.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_1.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_1.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
