@@ -651,7 +651,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (_masraf.his_kod == "")
             {
-                UserDialogs.Instance.Toast(AppResource.evrakgirisi_masraf_kodu_girilmek_zorunda, new TimeSpan(200));
+                UserDialogs.Instance.Toast(AppResource.evrakgirisi_masraf_kodu_girilmek_zorunda);
                 return;
             }
 
@@ -659,7 +659,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // through.
             if (_masraf.tutar == 0)
             {
-                UserDialogs.Instance.Toast(AppResource.evrakgirisi_masraf_tutari_girilmek_zorunda, new TimeSpan(200));
+                UserDialogs.Instance.Toast(AppResource.evrakgirisi_masraf_tutari_girilmek_zorunda);
                 return;
             }
 
