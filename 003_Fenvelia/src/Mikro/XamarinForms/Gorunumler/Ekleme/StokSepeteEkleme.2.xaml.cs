@@ -1580,7 +1580,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 if (depomiktargosterimsekli2 != "0" && depomiktargosterimsekli3 != "")
                 {
-                    eksibasiklik = GenelUtility.MiktariArtiliSekildeGoster(depomiktar - aciksiparis, depomiktargosterimsekli3);
+                    eksibasiklik = GenelUtility.MiktariArtiliSekildeGoster(depomiktar - aciksiparis + verilensiparis, depomiktargosterimsekli3);
                 }
 
                 eksibasiklik = "(" + eksibasiklik + ")";
