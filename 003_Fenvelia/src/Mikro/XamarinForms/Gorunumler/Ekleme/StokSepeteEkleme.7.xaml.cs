@@ -399,7 +399,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 // The dot is replaced with a comma before parsing, so a typed "12.5" is read the
                 // same way as "12,5".
-                double iskonto = Double.Parse(e_iskonto1_miktar.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto1_miktar.Text.Replace(".", ","), NumberStyles.Float, CultureInfo.CreateSpecificCulture("tr-TR"), out double iskonto);
                 _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = iskonto;
                 // Mode 2 is read from the picker here and spreads a line total over the quantity.
                 // For example, 30 entered on a quantity of 3 is stored as 10 per unit.
@@ -416,7 +416,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Same conversion as discount 1, using the second picker and entry.
             if (e_iskonto2_miktar.Text != "")
             {
-                double iskonto = Double.Parse(e_iskonto2_miktar.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto2_miktar.Text.Replace(".", ","), NumberStyles.Float, CultureInfo.CreateSpecificCulture("tr-TR"), out double iskonto);
                 _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = iskonto;
                 if (p_iskonto2_uygulama_sekli.SelectedIndex == 2) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = iskonto / _stok.ekleme_bilgileri.Miktar;
                 if (p_iskonto2_uygulama_sekli.SelectedIndex == 4) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = iskonto / (_stok.sto_birim2_katsayi * -1);
@@ -427,7 +427,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Same conversion as discount 1, using the third picker and entry.
             if (e_iskonto3_miktar.Text != "")
             {
-                double iskonto = Double.Parse(e_iskonto3_miktar.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto3_miktar.Text.Replace(".", ","), NumberStyles.Float, CultureInfo.CreateSpecificCulture("tr-TR"), out double iskonto);
                 _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = iskonto;
                 if (p_iskonto3_uygulama_sekli.SelectedIndex == 2) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = iskonto / _stok.ekleme_bilgileri.Miktar;
                 if (p_iskonto3_uygulama_sekli.SelectedIndex == 4) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = iskonto / (_stok.sto_birim2_katsayi * -1);
@@ -438,7 +438,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Same conversion as discount 1, using the fourth picker and entry.
             if (e_iskonto4_miktar.Text != "")
             {
-                double iskonto = Double.Parse(e_iskonto4_miktar.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto4_miktar.Text.Replace(".", ","), NumberStyles.Float, CultureInfo.CreateSpecificCulture("tr-TR"), out double iskonto);
                 _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = iskonto;
                 if (p_iskonto4_uygulama_sekli.SelectedIndex == 2) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = iskonto / _stok.ekleme_bilgileri.Miktar;
                 if (p_iskonto4_uygulama_sekli.SelectedIndex == 4) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = iskonto / (_stok.sto_birim2_katsayi * -1);
@@ -449,7 +449,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Same conversion as discount 1, using the fifth picker and entry.
             if (e_iskonto5_miktar.Text != "")
             {
-                double iskonto = Double.Parse(e_iskonto5_miktar.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto5_miktar.Text.Replace(".", ","), NumberStyles.Float, CultureInfo.CreateSpecificCulture("tr-TR"), out double iskonto);
                 _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = iskonto;
                 if (p_iskonto5_uygulama_sekli.SelectedIndex == 2) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = iskonto / _stok.ekleme_bilgileri.Miktar;
                 if (p_iskonto5_uygulama_sekli.SelectedIndex == 4) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = iskonto / (_stok.sto_birim2_katsayi * -1);
@@ -460,7 +460,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Same conversion as discount 1, using the sixth picker and entry.
             if (e_iskonto6_miktar.Text != "")
             {
-                double iskonto = Double.Parse(e_iskonto6_miktar.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto6_miktar.Text.Replace(".", ","), NumberStyles.Float, CultureInfo.CreateSpecificCulture("tr-TR"), out double iskonto);
                 _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = iskonto;
                 if (p_iskonto6_uygulama_sekli.SelectedIndex == 2) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = iskonto / _stok.ekleme_bilgileri.Miktar;
                 if (p_iskonto6_uygulama_sekli.SelectedIndex == 4) _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = iskonto / (_stok.sto_birim2_katsayi * -1);
