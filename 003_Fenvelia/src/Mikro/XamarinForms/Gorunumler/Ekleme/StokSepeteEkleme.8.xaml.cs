@@ -722,8 +722,17 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
             // Both quantities are re-read because MiktarBul may give a different result under the
             // new unit.
-            _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(".", ",")));
-            _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(".", ",")));
+            try
+            {
+                _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(".", ",")));
+            }
+            catch
+            {
+
+            }
+            double dMiktarMF = 0;
+            double.TryParse(e_mf_miktar.Text.Replace(".", ","), out dMiktarMF);
+            _stok.ekleme_bilgileri.MiktarMF = MiktarBul(dMiktarMF);
 
             double dBirimFiyat = _stok.ekleme_bilgileri.BirimFiyat.FiyatBrut;
 
@@ -782,7 +791,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_mf_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(".", ",")));
+                try
+                {
+                    _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(".", ",")));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -968,7 +984,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto1_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = double.Parse(e_iskonto1_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = double.Parse(e_iskonto1_miktar.Text.Replace(".", ","));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -981,7 +1004,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto2_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = double.Parse(e_iskonto2_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = double.Parse(e_iskonto2_miktar.Text.Replace(".", ","));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -994,7 +1024,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto3_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = double.Parse(e_iskonto3_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = double.Parse(e_iskonto3_miktar.Text.Replace(".", ","));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -1007,7 +1044,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto4_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = double.Parse(e_iskonto4_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = double.Parse(e_iskonto4_miktar.Text.Replace(".", ","));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -1020,7 +1064,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto5_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = double.Parse(e_iskonto5_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = double.Parse(e_iskonto5_miktar.Text.Replace(".", ","));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -1033,7 +1084,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto6_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = double.Parse(e_iskonto6_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = double.Parse(e_iskonto6_miktar.Text.Replace(".", ","));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
