@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -153,7 +154,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 // and the error sound is loaded and played twice.
                 if (varMi)
                 {
-                    UserDialogs.Instance.Toast("Serino listede var!", new TimeSpan(200));
+                    UserDialogs.Instance.Toast("Serino listede var!");
 
                     player.Load("beep_error.mp3");
                     player.Loop = false;
@@ -162,7 +163,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 if (eklenmezCunku_stok_Seviyesi_yetersiz)
                 {
-                    UserDialogs.Instance.Toast(_serino.chz_serino + " " + AppResource.evrakgirisi_stok_seviyesi_yeterli_degil, new TimeSpan(200));
+                    UserDialogs.Instance.Toast(_serino.chz_serino + " " + AppResource.evrakgirisi_stok_seviyesi_yeterli_degil);
 
                     player.Load("beep_error.mp3");
                     player.Loop = false;
@@ -228,36 +229,36 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double renk_bedenler_toplam = 0;
             double miktar = 0;
 
-            // Dots are turned into commas before parsing. A field that does not parse adds 0,
-            // because TryParse sets the out value to 0 on failure.
-            double.TryParse(e_miktar_renkbeden1.Text.Replace(".", ","), out miktar);
+            // Commas are turned into dots and parsed with the invariant culture. A field that does
+            // not parse adds 0, because TryParse sets the out value to 0 on failure.
+            double.TryParse(e_miktar_renkbeden1.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden2.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden2.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden3.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden3.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden4.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden4.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden5.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden5.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden6.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden6.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden7.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden7.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden8.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden8.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden9.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden9.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
-            double.TryParse(e_miktar_renkbeden10.Text.Replace(".", ","), out miktar);
+            double.TryParse(e_miktar_renkbeden10.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out miktar);
             renk_bedenler_toplam += miktar;
 
             // Written back with a dot as the separator, the reverse of the parsing above.
