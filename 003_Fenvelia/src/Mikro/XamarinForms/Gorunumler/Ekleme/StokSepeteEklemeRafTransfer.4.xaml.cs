@@ -560,9 +560,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 et_miktar_ayarla();
             }
 
-            // Unlike the text handler, this parse is not guarded, so quantity text that does not
-            // parse throws here.
-            _stok.ekleme_bilgileri.Miktar = MiktarBul(Double.Parse(e_miktar.Text.Replace(".", ",")));
+            // As in the text handler, quantity text that does not parse leaves the last valid
+            // quantity in place.
+            double girilen_miktar;
+            if (Double.TryParse(e_miktar.Text.Replace(".", ","), out girilen_miktar))
+                _stok.ekleme_bilgileri.Miktar = MiktarBul(girilen_miktar);
 
             double onceki_fiyat = _stok.ekleme_bilgileri.BirimFiyat.FiyatBrut;
             CariHesaplar.Cari cari = CariHesaplar.CariSqlite.GetCariByCariKod(_evrak.cari.cari_kod, false, AppBase.KullaniciParametreleri._GetParametre("CariPersonelKodu")._GetString);
