@@ -90,6 +90,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 l_efatura_bilgisi = new Xamarin.Forms.Label();
 
+                l_efatura_bilgisi.Text = "e-Fatura";
                 l_efatura_bilgisi.TextColor = Xamarin.Forms.Color.FromHex("#FF0000");
                 l_efatura_bilgisi.FontSize = 10;
                 l_efatura_bilgisi.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Start;
