@@ -18,6 +18,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         }
 
         CustomObservableCollection<Utility.GenelList> _liste;
+        HashSet<string> _secili_kodlar = new HashSet<string>();
         Fenvelia.Mikro.Depolar.DepoSecimiSettings _settings;
         /// <summary>
         /// As in the order picker, layout and handlers are set up only when Show runs, not in the
@@ -137,6 +138,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void ListeOlustur()
         {
+            if (this._liste != null)
+            {
+                foreach (var o in this._liste)
+                {
+                    if (o.Selected == true) _secili_kodlar.Add(o.Kod); else _secili_kodlar.Remove(o.Kod);
+                }
+            }
             this._liste = null;
             this.lv_liste.ItemsSource = null;
 
@@ -174,6 +182,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
             foreach (var x in query)
             {
+                x.Selected = _secili_kodlar.Contains(x.Kod);
                 _liste.Add(x);
             }
             // An empty search string means no filter. Otherwise the match is case-insensitive
