@@ -113,10 +113,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
         private void B_onayla_Clicked(object sender, EventArgs e)
         {
-            // Reads SelectedItem directly, so confirming with no format selected throws; the
+            // With no format selected, the format given to the constructor is passed on; the
             // handler is also invoked without a null check, so a subscriber must be attached
             // before Show.
-            OnEPostaGondermeSelected(this, e_alicilar.Text, e_konu.Text, e_mesaj.Text, p_format.SelectedItem.ToString() );
+            OnEPostaGondermeSelected(this, e_alicilar.Text, e_konu.Text, e_mesaj.Text, p_format.SelectedItem?.ToString() ?? _format );
         } 
         private void V_navigasyon_OnVazgecClicked()
         {
