@@ -113,7 +113,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         private void V_navigasyon_OnOnaylaClicked()
         {
             List<GenelList> l = new List<GenelList>();
-            foreach (var item in _liste)
+            foreach (var item in _settings.liste)
             {
                 if (item.Selected)
                 {
