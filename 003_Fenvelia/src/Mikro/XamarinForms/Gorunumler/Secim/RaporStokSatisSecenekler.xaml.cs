@@ -114,8 +114,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             // for that to work, which is why they are added to anayapi.
             dp_baslangis_tarihi = new DatePicker() { IsVisible = false };
             dp_bitis_tarihi = new DatePicker() { IsVisible = false };
-            // Handlers are attached after construction, so setting Date in the tap handlers before
-            // Focus does not normally raise DateSelected unless the date actually changes.
+            // The tap handlers detach these while they set Date before Focus, so only a date
+            // picked in the dialog raises DateSelected.
             dp_baslangis_tarihi.DateSelected += baslangis_tarihi_DateSelected;
             dp_bitis_tarihi.DateSelected += bitis_tarihi_DateSelected;
             anayapi.Children.Add(dp_baslangis_tarihi);
@@ -1531,13 +1531,17 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Baslangic_Tarihi_Tapped(object sender, EventArgs e)
         {
+            dp_baslangis_tarihi.DateSelected -= baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Date = _rapor_secenekleri.baslangic_tarihi;
+            dp_baslangis_tarihi.DateSelected += baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Focus();
         }
 
         private void Bitis_Tarihi_Tapped(object sender, EventArgs e)
         {
+            dp_bitis_tarihi.DateSelected -= bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Date = _rapor_secenekleri.bitis_tarihi;
+            dp_bitis_tarihi.DateSelected += bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Focus();
         }
 
