@@ -110,9 +110,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             if (_miktar < 1)
                 _miktar = 1;
 
-            // This parse is not guarded, so a price text that does not parse throws out of the
-            // click handler.
-            double _paket_fiyati = double.Parse(e_paket_fiyati.Text.Replace(".", ","));
+            // A price text that does not parse leaves the popup open without selecting anything.
+            double _paket_fiyati;
+            if (!double.TryParse(e_paket_fiyati.Text?.Replace(".", ","), out _paket_fiyati))
+                return;
 
             if (OnPaketMiktarSelected != null)
                 OnPaketMiktarSelected(this, _settings.Tag, _pak_kod, _miktar, _paket_fiyati);
