@@ -40,6 +40,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         Label l_sto_marka_kodu;
         Label l_raf_bilgisi;
         Picker p_otomatik_mal_fazlasi_secimi;
+        EventHandler _malFazlasiHandler;
         CachedImage i_stok_foto;
 
         public StokSecimiCell(StokSecimiSettings settings)
@@ -343,9 +344,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 else
                 {
                     // The visible state has to be restored here, because a reused cell may have
-                    // been collapsed for an earlier item. Its HeightRequest of 1 is not reset.
+                    // been collapsed for an earlier item. Its HeightRequest of 1 is reset too.
                     s_butun.IsVisible = true;
                     s_butun.VerticalOptions = new LayoutOptions(LayoutAlignment.Fill, true);
+                    s_butun.HeightRequest = -1;
                 }
                 #endregion
 
@@ -786,6 +788,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 #region 11. OTOMATIK MAL FAZLASI SECIMI VAR MI KONTROL ET
                 if (p_otomatik_mal_fazlasi_secimi != null)
                 {
+                    p_otomatik_mal_fazlasi_secimi.SelectedIndexChanged -= _malFazlasiHandler;
                     string muk5_ilgili_alan = "";
                     // Parameter value 1 reads the short name, and any other non-zero value reads
                     // the foreign name. The value must start with "MF " to show the choices.
@@ -823,12 +826,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                     {
                         p_otomatik_mal_fazlasi_secimi.IsVisible = false;
                     }
-                    // A new handler is added on every binding. On a reused cell the older handlers
-                    // still run and write the index into the earlier items too.
-                    p_otomatik_mal_fazlasi_secimi.SelectedIndexChanged += delegate
+                    // A new handler is added on every binding. The handler of the previous binding
+                    // is removed first, so only the current item receives the index.
+                    _malFazlasiHandler = delegate
                     {
                         data.MalFazlasiSecimi = p_otomatik_mal_fazlasi_secimi.SelectedIndex;
                     };
+                    p_otomatik_mal_fazlasi_secimi.SelectedIndexChanged += _malFazlasiHandler;
                 }
                 #endregion
 
