@@ -90,8 +90,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 case Utility.VeriGirisiSettings.enum_VeriTipi.VT_Double:
                     double double_data = 0;
-                    // Dots become commas before parsing. If parsing fails, 0 is still reported.
-                    double.TryParse(e_veri.Text.Replace('.', ','), out double_data);
+                    // Commas become dots before parsing. If parsing fails, 0 is still reported.
+                    double.TryParse(e_veri.Text.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double_data);
                     OnChanged(this,_settings.Tag,double_data);
                     break;
                 case Utility.VeriGirisiSettings.enum_VeriTipi.VT_Int:
