@@ -533,7 +533,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                                 // amount. It reports the count in second units, not base units.
                                 if (TamMiktar != item.ekleme_bilgileri.Miktar)
                                 {
-                                    UserDialogs.Instance.Toast(String.Format(AppResource.evrakgirisi_miktar_olarak_degistirildi, Miktar + " " + item.sto_birim2_ad), new TimeSpan(200));
+                                    UserDialogs.Instance.Toast(String.Format(AppResource.evrakgirisi_miktar_olarak_degistirildi, Miktar + " " + item.sto_birim2_ad), TimeSpan.FromMilliseconds(200));
                                     BarkodFocus();
                                 }
                             }
@@ -568,7 +568,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                                 if (TamMiktar != item.ekleme_bilgileri.Miktar)
                                 {
-                                    UserDialogs.Instance.Toast(String.Format(AppResource.evrakgirisi_miktar_olarak_degistirildi, Miktar + " " + item.sto_birim2_ad), new TimeSpan(200));
+                                    UserDialogs.Instance.Toast(String.Format(AppResource.evrakgirisi_miktar_olarak_degistirildi, Miktar + " " + item.sto_birim2_ad), TimeSpan.FromMilliseconds(200));
                                     BarkodFocus();
                                 }
                             }
@@ -947,7 +947,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         // succeeds silently.
                         if (BarkodOkumaMi)
                         {
-                            UserDialogs.Instance.Toast(AppResource.evrakgirisi_urunler_sepete_eklendi, new TimeSpan(200));
+                            UserDialogs.Instance.Toast(AppResource.evrakgirisi_urunler_sepete_eklendi, TimeSpan.FromMilliseconds(200));
                             BarkodFocus();
                             player.Load(GetStreamFromFile("beep_ok.mp3"));
                             player.Loop = false;
@@ -986,7 +986,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                         break;
                     case enum_evrak_siparis_ekleme_sonuc.Urunler_Sipariste_Yok:
-                        UserDialogs.Instance.Toast(AppResource.evrakgirisi_urunler_sipariste_yok, new TimeSpan(200));
+                        UserDialogs.Instance.Toast(AppResource.evrakgirisi_urunler_sipariste_yok, TimeSpan.FromMilliseconds(200));
                         BarkodFocus();
                         player.Load(GetStreamFromFile("beep_error.mp3"));
                         player.Loop = false;
@@ -1000,28 +1000,28 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         player.Play();
                         break;
                     case enum_evrak_siparis_ekleme_sonuc.maksimum_satir_sayisina_ulasildi:
-                        UserDialogs.Instance.Toast(AppResource.evrakgirisi_maksimum_satir_sayisi_uyari, new TimeSpan(200));
+                        UserDialogs.Instance.Toast(AppResource.evrakgirisi_maksimum_satir_sayisi_uyari, TimeSpan.FromMilliseconds(200));
                         BarkodFocus();
                         player.Load(GetStreamFromFile("beep_error.mp3"));
                         player.Loop = false;
                         player.Play();
                         break;
                     case enum_evrak_siparis_ekleme_sonuc.Error_SeriNoGirilmekZorunda:
-                        UserDialogs.Instance.Toast("Seri no girilmek zorunda", new TimeSpan(200));
+                        UserDialogs.Instance.Toast("Seri no girilmek zorunda", TimeSpan.FromMilliseconds(200));
                         BarkodFocus();
                         player.Load(GetStreamFromFile("beep_error.mp3"));
                         player.Loop = false;
                         player.Play();
                         break;
                     case enum_evrak_siparis_ekleme_sonuc.Error_SeriNoDahaOnceEklenmis:
-                        UserDialogs.Instance.Toast("Seri no daha önce eklenmiş", new TimeSpan(200));
+                        UserDialogs.Instance.Toast("Seri no daha önce eklenmiş", TimeSpan.FromMilliseconds(200));
                         BarkodFocus();
                         player.Load(GetStreamFromFile("beep_error.mp3"));
                         player.Loop = false;
                         player.Play();
                         break;
                     case enum_evrak_siparis_ekleme_sonuc.Error_BuStokBuStokCinsindeSecilemez:
-                        UserDialogs.Instance.Toast("Bu stok, bu evrak cinsinde seçilemez!", new TimeSpan(200));
+                        UserDialogs.Instance.Toast("Bu stok, bu evrak cinsinde seçilemez!", TimeSpan.FromMilliseconds(200));
                         BarkodFocus();
                         player.Load(GetStreamFromFile("beep_error.mp3"));
                         player.Loop = false;
