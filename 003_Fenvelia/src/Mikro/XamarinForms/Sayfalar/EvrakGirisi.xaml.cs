@@ -99,6 +99,10 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 						{
 							// Removing the row shifts the later indices, so the loop cannot go on
 							// and must restart.
+							if (stok.ekleme_bilgileri.MiktarMF > 0 && i + 1 < StokListesi.Count && StokListesi[i + 1].sto_kod == stok.sto_kod && !StokListesi[i + 1].ekleme_bilgileri.SepetteMevcutMuKontroluYap)
+							{
+								StokListesi.RemoveAt(i + 1);
+							}
 							StokListesi.RemoveAt(i);
 							//repeat
 							SepetMevcutMiktarKontroluYap(StokListesi, BarkodOkumaMi);
@@ -397,8 +401,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
 				SepeteUrunEkle(stoklar, BarkodOkumaMi);
 			}
-			catch
+			catch (Exception ex)
 			{
+				HataGoster(AppResource.genel_hata, ex.Message);
 			}
 		}
 
