@@ -571,7 +571,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             // Always deletes at index 0, so each call removes whatever is currently the first row.
             if (_evrakgirisi._evrak.GetStokHareketleri().Count > 0)
             {
-                for (int i = 0; i < _evrakgirisi._evrak.GetStokHareketleri().Count + 1; i++)
+                for (int i = _evrakgirisi._evrak.GetStokHareketleri().Count; i > 0; i--)
                 {
                     _evrakgirisi._evrak.DeleteSatir(0, false, false);
                 }
@@ -1265,9 +1265,12 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                     // The document number is built from the first line's series and sequence, for
                     // example "A-15".
-                    string belgeno = _evrakgirisi._evrak.GetSatisKontrolluIadeStokHareketleri()[0].sth_evrakno_seri + "-" + _evrakgirisi._evrak.GetSatisKontrolluIadeStokHareketleri()[0].sth_evrakno_sira.ToString();
+                    if (_evrakgirisi._evrak.GetSatisKontrolluIadeStokHareketleri().Count > 0)
+                    {
+                        string belgeno = _evrakgirisi._evrak.GetSatisKontrolluIadeStokHareketleri()[0].sth_evrakno_seri + "-" + _evrakgirisi._evrak.GetSatisKontrolluIadeStokHareketleri()[0].sth_evrakno_sira.ToString();
 
-                    _evrakgirisi._evrak.SetBelgeNo(belgeno);
+                        _evrakgirisi._evrak.SetBelgeNo(belgeno);
+                    }
                 }
             }
 
