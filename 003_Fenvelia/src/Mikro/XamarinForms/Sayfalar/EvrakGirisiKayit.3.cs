@@ -430,7 +430,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 )
             {
                 // Şifre sorulsun mu
-                if (AppBase.KullaniciParametreleri._GetParametre("EvrakKayitCariSifresiSor")._GetBoolean)
+                if (AppBase.KullaniciParametreleri._GetParametre("EvrakKayitCariSifresiSor")._GetBoolean && !sifreOnaylandi)
                 {
                     CariSifreGirisi popup = new CariSifreGirisi(_evrakgirisi, _anayapi, _evrakgirisi._evrak.cari);
                     _evrakgirisi.Popup = popup;
@@ -440,6 +440,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     return;
                 }
             }
+
+            sifreOnaylandi = false;
 
             if (_evrakgirisi._evrak.evraktipi == enum_GenelEvrakTipleri.EvrakTipi_DepolarArasiSevk || _evrakgirisi._evrak.evraktipi == enum_GenelEvrakTipleri.EvrakTipi_DepolarArasiSevkiyat)
             {
@@ -563,6 +565,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             Task.Run(() => { EvrakKayitOncesi(); });
         }
 
+        private bool sifreOnaylandi;
+
         private void Sifregirisiview_OnComplated(CariSifreGirisi sender, string Tag, bool sonuc)
         {
             _anayapi.Children.Remove(sender);
@@ -570,9 +574,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
             if (sonuc)
             {
-                UserDialogs.Instance.ShowLoading(AppResource.genel_kayit_ediliyor);
-
-                Task.Run(() => { EvrakKayitOncesi(); });
+                sifreOnaylandi = true;
+                B_evrak_kaydet_Clicked(null, EventArgs.Empty);
             }
             else
             {
