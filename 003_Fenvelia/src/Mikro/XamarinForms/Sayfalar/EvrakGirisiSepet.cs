@@ -288,7 +288,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 return;
             }
 
-            if (_evrakgirisi._evrak.IsEvrakDuzenlenebilir())
+            if (!_evrakgirisi._evrak.IsEvrakDuzenlenebilir())
             {
                 _evrakgirisi.HataGoster(AppResource.genel_hata, AppResource.evrakgirisi_evrak_kilitli_degistirilemez);
                 return;
