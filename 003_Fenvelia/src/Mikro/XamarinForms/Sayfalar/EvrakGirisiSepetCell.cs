@@ -301,9 +301,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 s_ici_degerler.Children.Add(l_miktar);
             }
             // Unit conversion note, for example "(1 KOLI = 12 ADET)". It is skipped wherever there
-            // is no multi-unit quantity. StokHareketiAyarla, iadeTalebiAyarla and PaletAyarla
-            // write to it without a null check, so those paths rely on it existing for their
-            // document types.
+            // is no multi-unit quantity. PaletAyarla writes to it without a null check, so pallet
+            // lists rely on it existing.
             if (_settings.SepetMiktarGoster && _settings.EvrakTipi != enum_GenelEvrakTipleri.CekTahsilat && _settings.EvrakTipi != enum_GenelEvrakTipleri.SenetTahsilat && _settings.EvrakTipi != enum_GenelEvrakTipleri.EtiketBasimi && _settings.EvrakTipi != enum_GenelEvrakTipleri.DepoSayimi && _settings.EvrakTipi != enum_GenelEvrakTipleri.KrediKartiTahsilati)
             {
                 l_miktar_aciklama = new Label()
@@ -1808,8 +1807,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 l_miktar.Text = Math.Round(miktar, 2) + " " + birimismi;
             }
 
-            // This runs whatever the unit, without a null check on l_miktar_aciklama. It relies on
-            // the note label existing for every document type that reaches this path.
+            // The note is built whatever the unit, and only written when l_miktar_aciklama
+            // exists.
             if (data.StokHareketi.sth_birim_pntr != 1)
             {
                 string qtyaciklama = "";
@@ -1840,10 +1839,13 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     double qty = data.StokHareketi.sth_miktar / Math.Abs(carpan);
                     aciklama = " (1 " + qtyaciklama + " = " + Math.Round(Math.Abs(carpan), 2).ToString() + " " + data.IlgiliStok.sto_birim1_ad + ")";
                 }
-                l_miktar_aciklama.IsVisible = true;
-                l_miktar_aciklama.Text = aciklama;
+                if (l_miktar_aciklama != null)
+                {
+                    l_miktar_aciklama.IsVisible = true;
+                    l_miktar_aciklama.Text = aciklama;
+                }
             }
-            else
+            else if (l_miktar_aciklama != null)
             {
                 l_miktar_aciklama.IsVisible = false;
             }
@@ -2401,9 +2403,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // base unit name.
                 l_miktar.Text = Math.Round(data.IadeTalepHareketleri.itlp_miktari, 2) + " " + birimismi;
             }
-            // Not null-checked. This relies on the unit note label existing for the return request
-            // document type.
-            l_miktar_aciklama.IsVisible = false;
+            // The unit note is hidden whenever the label exists.
+            if (l_miktar_aciklama != null)
+            {
+                l_miktar_aciklama.IsVisible = false;
+            }
             if (l_fiyat_brut != null)
             {
                 if (_settings.KdvDahilGoster)
@@ -2810,9 +2814,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             {
                 l_formulle_miktar_bilgisi.IsVisible = false;
             }
-            // Not null-checked, so pallet lists need photos enabled and a non-collection document
-            // type.
-            i_stok_foto.IsVisible = false;
+            // The photo is hidden whenever it exists.
+            if (i_stok_foto != null)
+            {
+                i_stok_foto.IsVisible = false;
+            }
         }
 
         /// <summary>
