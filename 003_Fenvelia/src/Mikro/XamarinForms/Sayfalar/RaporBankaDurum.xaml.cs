@@ -109,7 +109,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         private void Secimview_OnRaporBaslangicBitisTarihiSelected(RaporBaslangicBitisTarihiSecimi sender, DateTime baslangic, DateTime bitis)
         {
             // Starts as an empty list so the statement page always gets a list, even when the
-            // service check fails or the server call throws.
+            // service check fails.
             List<CariHesapEkstre> ekstre = new List<CariHesapEkstre>();
             // When entries are synced to the device, the statement comes from the local database;
             // otherwise it is fetched from the server.
@@ -129,9 +129,10 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     {
                         ekstre = CariHesapHareketleri.CariHesapHareketleriRestclient.GetCariHesapEkstre(servis_kontrolu.ServisAdresi, AppBase._FirmaID, AppBase._KullaniciAdi, AppBase._Sifre, ban_kod, enum_cha_cari_cins.Banka, _cari_grupnolari, baslangic, bitis);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        HataGoster(v_navigasyon.BaslikText, ex.Message);
+                        return;
                     }
 
                 }
