@@ -726,7 +726,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     // The file goes to the download folder and its name includes the drill-down
                     // path, for example path " / A" with format pdf gives
                     // "rapor_stok_envanter_A.pdf".
-                    string dosyaadi = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_stok_envanter" + _path.Replace(" / ", "_") + "." + Format);
+                    string dosyaadi = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_stok_envanter" + string.Join("_", _path.Replace(" / ", "_").Split(Path.GetInvalidFileNameChars())) + "." + Format);
                     // An existing file is deleted first and any error is ignored. FileMode.Create
                     // also truncates an existing file.
                     if (File.Exists(dosyaadi))
