@@ -737,7 +737,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 {
                     // The breadcrumb separators become underscores, so each drill-down level gets
                     // its own file name in the download folder.
-                    string kayityer = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_yapilacak_tahsilatlar_" + _path.Replace(" / ", "_") + "." + Format);
+                    string kayityer = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_yapilacak_tahsilatlar_" + string.Join("_", _path.Replace(" / ", "_").Split(Path.GetInvalidFileNameChars())) + "." + Format);
 
                     // An existing file is deleted first. If the delete fails, FileMode.Create
                     // still overwrites it.
