@@ -150,7 +150,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             stackLayoutY.Children.Add(danaLbCariKod);
 
 
-            // This caption is added on its own, with no value label after it. It still flips
+            // The customer code row is a caption followed by its value. It flips
             // tersSiraRenk, so the next row (title) starts on the other shade.
             var lbCariKodE = new Label
             { Margin = etiketPadding, Text = $"{AppResource.evrakgirisi_cari_kodu} : ", HorizontalTextAlignment = etiketHizalamaH,VerticalTextAlignment= etiketHizalamaV,FontSize = fntSizeE,FontAttributes=fntW, InputTransparent = true};
@@ -164,6 +164,17 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 lbCariKodE.BackgroundColor = fntbc1;
             }
             stackLayoutY.Children.Add(lbCariKodE);
+
+            l_cari_kod = new Label { Margin = new Thickness(0, 0, 3, 0), HorizontalTextAlignment = TextAlignment.Start, VerticalTextAlignment = detayHizalamaV, FontSize = fntSizeE, FontAttributes = detayFntW };
+            l_cari_kod.TextColor = detaytc1;
+            l_cari_kod.BackgroundColor = detaybc1;
+            if (tersSiraRenk == true)
+            {
+                l_cari_kod.TextColor = detaytc2;
+                l_cari_kod.BackgroundColor = detaybc2;
+            }
+            Grid.SetColumn(l_cari_kod, 1);
+            stackLayoutY.Children.Add(l_cari_kod);
             // Flip after each complete row so that the next row gets the other shade. Adding or
             // removing a row anywhere swaps the shades of every row below it.
             if (tersSiraRenk)
