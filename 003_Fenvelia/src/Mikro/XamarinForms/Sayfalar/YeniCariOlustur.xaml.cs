@@ -240,6 +240,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     // the saving.
                     if (e_kod.Text.Trim().Length > 3 && e_unvan1.Text.Trim().Length > 2)
                     {
+                        AlanlariDuzenle();
                         Navigation.PopAsync();
                     }
                     else { Cihazlar.Bildirim.Hata("Cari Kod Bilgisi En Az 4 Haneli Olmalıdır!"); }
