@@ -632,7 +632,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         /// The button is disabled and a loading dialog is shown while the distance to the
         /// customer's stored coordinates is measured.
         /// </summary>
-        private void b_lokasyon_bul_Clicked(object sender, EventArgs e)
+        private async void b_lokasyon_bul_Clicked(object sender, EventArgs e)
         {
             c_servis.ButonOgesiPasifle((Button)sender);
             UserDialogs.Instance.ShowLoading(Yazi.YukleniyorLutfenBekleyin);
@@ -644,9 +644,10 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // not the measurement has finished.
                 Task t = Task.Factory.StartNew(() =>
                 {
-                    l_adreseuzaklik.Text = _statik.KonumdanMesafe(_ziyaret.cari_enlem, _ziyaret.cari_boylam).ToString() + " m";
+                    string uzaklik = _statik.KonumdanMesafe(_ziyaret.cari_enlem, _ziyaret.cari_boylam).ToString() + " m";
+                    Device.BeginInvokeOnMainThread(() => l_adreseuzaklik.Text = uzaklik);
                 });
-                t.Wait(1000);
+                await Task.WhenAny(t, Task.Delay(1000));
                 UserDialogs.Instance.HideLoading();
                 c_servis.ButonOgesiAktifle((Button)sender);
             }
@@ -719,6 +720,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         private void b_onay_Clicked(object sender, EventArgs e)
         {
             c_servis.ButonOgesiPasifle((Button)sender);
+            try
+            {
 
             // The visit-started flag is cleared before any validation. OnAppearing sets it back to
             // true only when the page appears again.
@@ -1117,6 +1120,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             c_servis.ButonOgesiAktifle((Button)sender);
             // The page is closed without waiting for the pop to finish.
             Navigation.PopAsync();
+            }
+            finally
+            {
+                c_servis.ButonOgesiAktifle((Button)sender);
+            }
         }
 
         private void p_ziyaret_tipleri_SelectedIndexChanged(object sender, EventArgs e)
