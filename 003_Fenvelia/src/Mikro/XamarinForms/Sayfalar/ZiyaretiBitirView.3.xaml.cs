@@ -627,10 +627,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             // image that was set on an earlier call.
             if (_ziyaret.zyrt_Fotograf.Length > 0)
             {
-                var stream = new MemoryStream(_ziyaret.zyrt_Fotograf);
-                stream.Position = 0;
-                // The factory returns the same captured stream instance each time it is invoked.
-                i_fotograf.Source = ImageSource.FromStream(() => stream);
+                var fotograf = _ziyaret.zyrt_Fotograf;
+                // The factory opens a new stream over the captured bytes each time it is invoked.
+                i_fotograf.Source = ImageSource.FromStream(() => new MemoryStream(fotograf));
             }
 #endif
         }
