@@ -847,7 +847,8 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
             // The source warehouse comes from the first order line on the new document. At least
             // one line must have been added, or indexing [0] throws.
-            EvrakimYeni.SetKaynakDepo(DepoSqlite.GetDepo((EvrakimYeni.GetSiparisler()[0].sip_depono)), false);
+            if (listeKarsilanacaklar.Count > 0)
+                EvrakimYeni.SetKaynakDepo(DepoSqlite.GetDepo((EvrakimYeni.GetSiparisler()[0].sip_depono)), false);
 
             if (_UyariOnaylanmamisSiparisVardi)
             {
