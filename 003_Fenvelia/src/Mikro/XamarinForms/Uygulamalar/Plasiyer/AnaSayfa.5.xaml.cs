@@ -461,6 +461,8 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
         {
             // Joins the selected group codes as a comma list. Example: picks 1 and 3 give "1,3".
             // An empty selection passes "".
+            anayapi.Children.Remove(sender);
+            Popup = null;
             string kodlar = "";
             string virgul = "";
             foreach (GenelList gl in SelectedItem)
@@ -468,6 +470,9 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                 kodlar += virgul + gl.Kod;
                 virgul = ",";
             }
+            sender.Dispose();
+            sender = null;
+            GC.Collect();
             RaporBankaDurum raporBankaDurum = new RaporBankaDurum(kodlar);
             Navigation.PushAsync(raporBankaDurum, false);
         }
