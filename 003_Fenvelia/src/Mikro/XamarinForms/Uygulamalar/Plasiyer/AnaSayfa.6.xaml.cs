@@ -108,7 +108,6 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                     {
                         v_navigasyon.ZiyaretBilgisiText = AppResource.anamenu_aktif_ziyaret + " : " + tam_unvan;
                     }
-                    v_navigasyon.ZiyaretBilgisiText = "";
                 }
                 else
                 {
