@@ -482,7 +482,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                             {
                                 GuncellemeSonrasiIslem = "EvrakAc";
                                 GuncellemeSonrasiEvrakTipi = enum_GenelEvrakTipleri.AlisFaturasi;
-                                GuncellemeSonrasiVerilenTeklifMi = false;
+                                GuncellemeSonrasiVerilenTeklifMi = true;
                                 SatisKontrolluIadeAlisFaturasiMi = true;
                                 RafTransferiMi = false;
                                 GuncellemeCalistir(true, true, true);
