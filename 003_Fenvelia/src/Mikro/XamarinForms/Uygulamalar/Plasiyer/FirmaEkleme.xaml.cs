@@ -160,7 +160,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    this.HataGoster(AppResource.genel_hata, _response.StatusCode.ToString());
+                    this.HataGoster(AppResource.genel_hata, AppResource.firmaekleme_firma_eklenemedi);
                 });
 
                 return;
@@ -214,6 +214,11 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             switch (formResult)
             {
                 case 0:
+                default:
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        this.HataGoster(AppResource.genel_hata, AppResource.firmaekleme_firma_eklenemedi);
+                    });
                     break;
 
                 case 1:
@@ -272,7 +277,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    HataGoster(AppResource.genel_hata, _response.StatusCode.ToString());
+                    HataGoster(AppResource.genel_hata, AppResource.firmaekleme_firma_eklenemedi);
                 });
 
                 return;
