@@ -131,7 +131,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             {
                 this.sqlite_helper.Open(AppBase.GetFirmalarDbPath(), true);
 
-                string mikroDbAdi = FenveliaFirmaBilgileriSqlite.GetMikroDbName(this.sqlite_helper.GetConnection(), AppBase._FirmaID);
+                string mikroDbAdi = FenveliaFirmaBilgileriSqlite.GetMikroDbName(this.sqlite_helper.GetConnection(), this._firmaid);
 
                 this.sqlite_helper.Dispose();
 
