@@ -307,7 +307,17 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             {
                 kullaniciadi = KullaniciAdi;
                 sifre = Sifre;
-                KullaniciGirisi();
+                try
+                {
+                    KullaniciGirisi();
+                }
+                catch (Exception ex)
+                {
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        HataGoster(AppResource.genel_hata, ex.ToString());
+                    });
+                }
             });
         }
 
@@ -616,7 +626,20 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                 sender = null;
                 GC.Collect();
 
-                KullaniciGirisiMain();
+                Task.Run(() =>
+                {
+                    try
+                    {
+                        KullaniciGirisiMain();
+                    }
+                    catch (Exception ex)
+                    {
+                        Device.BeginInvokeOnMainThread(() =>
+                        {
+                            HataGoster(AppResource.genel_hata, ex.ToString());
+                        });
+                    }
+                });
             });
         }
 
