@@ -160,9 +160,9 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
 
 
         /// <summary>
-        /// Every path hides the loading dialog. Only the success path and the exception path go on
-        /// to start the service. When geolocation is unavailable or disabled, the early return
-        /// means the service never starts and no finish event is raised.
+        /// Every path hides the loading dialog and then goes on to start the service. When
+        /// geolocation is unavailable or disabled, the lookup is skipped and Enlem and Boylam
+        /// keep their current values.
         /// </summary>
         private async System.Threading.Tasks.Task LokasyonBulAsync(bool EvrakGonder, bool SenkronizeEt, bool ParametreGuncelle)
         {
@@ -174,22 +174,21 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                 if (locator.IsGeolocationAvailable == false)
                 {
                     Acr.UserDialogs.UserDialogs.Instance.HideLoading();
-                    return;
                 }
-
-                if(locator.IsGeolocationEnabled == false)
+                else if(locator.IsGeolocationEnabled == false)
                 {
                     Acr.UserDialogs.UserDialogs.Instance.HideLoading();
-                    return;
                 }
+                else
+                {
+                    locator.DesiredAccuracy = 50d; 
+                    var position = await locator.GetPositionAsync(timeout: TimeSpan.FromSeconds(10));
 
-                locator.DesiredAccuracy = 50d; 
-                var position = await locator.GetPositionAsync(timeout: TimeSpan.FromSeconds(10));
-
-                // The float cast cuts the coordinates to single precision before they are stored
-                // in the double fields.
-                Enlem = (float)position.Latitude;
-                Boylam = (float)position.Longitude;
+                    // The float cast cuts the coordinates to single precision before they are stored
+                    // in the double fields.
+                    Enlem = (float)position.Latitude;
+                    Boylam = (float)position.Longitude;
+                }
 
                 
             }
