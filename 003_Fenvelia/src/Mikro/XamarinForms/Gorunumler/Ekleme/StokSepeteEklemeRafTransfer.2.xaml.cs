@@ -73,9 +73,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 			}
 			else
 			{
-				// TimeSpan(200) is 200 ticks, which is 20 microseconds, not 200 milliseconds. The
-				// toast duration therefore comes from that tick value.
-				UserDialogs.Instance.Toast("Raf bulunamadı veya miktarı uygun değil!", new TimeSpan(200));
+				UserDialogs.Instance.Toast("Raf bulunamadı veya miktarı uygun değil!", null);
 				player.Load("beep_error.mp3");
 				player.Loop = false;
 				player.Play();
@@ -130,7 +128,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             }
             else
             {
-                UserDialogs.Instance.Toast("Raf bulunamadı veya miktarı uygun değil!", new TimeSpan(200));
+                UserDialogs.Instance.Toast("Raf bulunamadı veya miktarı uygun değil!", null);
                 player.Load("beep_error.mp3");
                 player.Loop = false;
                 player.Play();
