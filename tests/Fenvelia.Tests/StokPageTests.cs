@@ -74,6 +74,37 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>By brand, then main group "Icecekler", whose sub-group pop-up is cancelled: the brand filter stays.</summary>
+        [Fact]
+        public void A_cancelled_sub_group_choice_keeps_the_filter_before_it()
+        {
+            using (var host = OturumAc())
+            {
+                AppBase.KullaniciParametreleri._GetParametre("HakListelemeStokMarka").Deger = "1";
+                AppBase.KullaniciParametreleri._GetParametre("HakListelemeStokAltGrup").Deger = "1";
+                Calistir("UPDATE STOKLAR SET sto_marka_kodu='M1' WHERE sto_kod IN ('S1','S2')");
+                Calistir("INSERT INTO STOK_MARKALARI (mrk_kod,mrk_ismi) VALUES ('M1','Marka 1')");
+                Calistir("INSERT INTO STOK_ALT_GRUPLARI (sta_kod,sta_isim,sta_ana_grup_kod) VALUES ('SICAK','Sicak','ICECEK')");
+                StokSecimiAc(host);
+                host.WaitFor(() => host.Rows("lv_liste").Count == 3, "three stocks");
+
+                host.Tap("i_filitrele");
+                SecimListesindeDokun(host, "4");
+                SecimListesindeDokun(host, "M1");
+                Onayla(host);
+                host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the brand's two stocks");
+
+                host.Tap("i_filitrele");
+                SecimListesindeDokun(host, "1");
+                SecimListesindeDokun(host, "ICECEK");
+                Onayla(host);
+                Onayla(host, "i_vazgec");
+
+                host.Type("e_arama", "seker");
+                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the brand's stock of that name");
+            }
+        }
+
         /// <summary>A tap on the row with that code in the open selection pop-up (GenelListSecimi).</summary>
         static void SecimListesindeDokun(AppHost host, string kod)
         {
@@ -87,13 +118,13 @@ namespace Fenvelia.Tests
             host.Phone.RunUntilIdle();
         }
 
-        /// <summary>A tap on the confirm mark of the open selection pop-up.</summary>
-        static void Onayla(AppHost host)
+        /// <summary>A tap on the confirm mark (or another mark) of the open selection pop-up.</summary>
+        static void Onayla(AppHost host, string isaret = "i_onayla")
         {
             Device.BeginInvokeOnMainThread(() =>
             {
                 var nav = typeof(GenelListSecimi).GetField("v_navigasyon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AcikSecim(host));
-                var onay = (View)nav.GetType().GetField("i_onayla", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(nav);
+                var onay = (View)nav.GetType().GetField(isaret, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(nav);
                 foreach (var g in onay.GestureRecognizers.OfType<TapGestureRecognizer>())
                     g.SendTapped(onay);
             });
