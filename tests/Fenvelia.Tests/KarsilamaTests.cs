@@ -55,6 +55,27 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void An_order_with_no_line_to_fulfil_opens_an_empty_dispatch()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                // Zeta's order A-1 is not approved yet, and the user fulfils approved lines only.
+                StokPageTests.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_temsilci_kodu) VALUES ('120.01','Zeta Gida','','SRV')");
+                StokPageTests.Calistir("INSERT INTO SIPARISLER (sip_Guid,sip_tarih,sip_teslim_tarih,sip_tip,sip_cins,sip_evrakno_seri,sip_evrakno_sira,sip_satirno,sip_musteri_kod,sip_stok_kod," +
+                    "sip_miktar,sip_teslim_miktar,sip_birim_pntr,sip_b_fiyat,sip_tutar,sip_depono,sip_OnaylayanKulNo,sip_kapat_fl) VALUES (randomblob(16),datetime('now'),datetime('now'),0,0,'A',1,0,'120.01','S1',10,0,1,90,900,1,0,0)");
+                Ayarla(("SiparisKarsilamaSadeceOnaylilar", "1"));
+
+                MenuTests.AnaSayfaAc(host);
+                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+                MenuTests.Dokun(host, MenuTests.AltMenu(host), "Alınan sipariş karşılama");
+                host.Row("lv_liste", 0);
+
+                var sayfa = host.WaitForPage<EvrakGirisi>();
+                Assert.Empty(sayfa._evrak.GetSiparisler());
+            }
+        }
+
+        [Fact]
         public void A_shelf_transfer_takes_the_amount_off_one_shelf_and_puts_it_on_the_other()
         {
             using (var host = StokPageTests.OturumAc())
