@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Fenvelia.Mikro.Database.Sqlite;
 using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.FenveliaFirmaBilgileri;
 using Fenvelia.Mikro.Locale.Resx;
 using Fenvelia.Mikro.ParametreTanimlari;
+using Fenvelia.Mikro.Temsilciler;
 using Fenvelia.Mikro.XamarinForms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
@@ -77,6 +79,21 @@ namespace Fenvelia.Tests
                 host.WaitForPage<AnaSayfa>();
 
                 Assert.Equal(AppResource.anamenu_stok_detayi, Basliklar(AnaMenu(host)).First());
+            }
+        }
+
+        [Fact]
+        public void AnaSayfa_shows_todays_open_visit()
+        {
+            using (var host = CariPageTests.OturumAc())
+            {
+                // Today's visit file as ZiyareteBasla writes it when the visit starts.
+                using (var dosya = new FileStream(KayitZiyaretTests.ZiyaretDosyasi(), FileMode.Create))
+                    Ziyaret.WriteToStream(new Ziyaret { zyrt_Cari_Kodu = "120.01", zyrt_Cari_Adres_No = 1 }, dosya, Ziyaret.enum_YazmaTipi.lokal_kayit);
+
+                AnaSayfaAc(host);
+
+                Assert.Equal(AppResource.anamenu_aktif_ziyaret + " : Zeta Gida", host.Text("l_ziyaretbilgisi"));
             }
         }
 
