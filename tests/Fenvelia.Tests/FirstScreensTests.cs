@@ -169,6 +169,36 @@ namespace Fenvelia.Tests
         }
 
         [Fact]
+        public void FirmaSilme_after_a_login_to_another_company_deletes_the_chosen_companys_records()
+        {
+            using (var host = AppHost.Start())
+            {
+                host.WaitFor(() => host.Page is FirmaEkleme || host.Page is Giris, "the first page");
+                FirmaKaydet("1111111111", "A,B");
+                FirmaKaydet("2222222222", "B,C");
+                host.Restart();
+                host.WaitForPage<Giris>();
+                // The person last logged in to the other company.
+                AppBase._FirmaID = "2222222222";
+                string birinci = Path.Combine(AppBase.DbPath, "1111111111_offlineV2.db");
+                string ikinci = Path.Combine(AppBase.DbPath, "1111111111_B_offlineV2.db");
+                File.WriteAllText(birinci, "");
+                File.WriteAllText(ikinci, "");
+
+                // On Giris: the first company, its second database's offline records.
+                host.Pick("picker_firma_id", 0);
+                host.Tap("b_firma_silme");
+                host.WaitForPage<FirmaSilme>();
+                host.Pick("picker_veritabani", 1);
+                host.Tap("s_offline_kayitlari_sil");
+                host.Tap("b_firma_sil");
+
+                Assert.False(File.Exists(ikinci));
+                Assert.True(File.Exists(birinci));
+            }
+        }
+
+        [Fact]
         public void The_offline_records_path_follows_the_database_in_use()
         {
             AppBase.DbPath = "/veri";
