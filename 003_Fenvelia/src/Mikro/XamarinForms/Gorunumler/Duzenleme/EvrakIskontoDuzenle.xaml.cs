@@ -501,7 +501,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_2.Text != "")
                 {
-                    _Iskonto_2_YuzdeVeyaMiktar = Double.Parse(e_iskonto_2.Text.Replace(".", ","));
+                    _Iskonto_2_YuzdeVeyaMiktar = Double.Parse(e_iskonto_2.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -525,7 +525,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_3.Text != "")
                 {
-                    _Iskonto_3_YuzdeVeyaMiktar = Double.Parse(e_iskonto_3.Text.Replace(".", ","));
+                    _Iskonto_3_YuzdeVeyaMiktar = Double.Parse(e_iskonto_3.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -549,7 +549,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_4.Text != "")
                 {
-                    _Iskonto_4_YuzdeVeyaMiktar = Double.Parse(e_iskonto_4.Text.Replace(".", ","));
+                    _Iskonto_4_YuzdeVeyaMiktar = Double.Parse(e_iskonto_4.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -573,7 +573,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_5.Text != "")
                 {
-                    _Iskonto_5_YuzdeVeyaMiktar = Double.Parse(e_iskonto_5.Text.Replace(".", ","));
+                    _Iskonto_5_YuzdeVeyaMiktar = Double.Parse(e_iskonto_5.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -597,7 +597,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_6.Text != "")
                 {
-                    _Iskonto_6_YuzdeVeyaMiktar = Double.Parse(e_iskonto_6.Text.Replace(".", ","));
+                    _Iskonto_6_YuzdeVeyaMiktar = Double.Parse(e_iskonto_6.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -648,7 +648,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_2.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_2.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_2.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -670,7 +670,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_3.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_3.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_3.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -692,7 +692,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_4.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_4.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_4.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -714,7 +714,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_5.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_5.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_5.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -736,7 +736,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_6.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_6.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_6.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -776,7 +776,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_2.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_2.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_2.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -793,7 +793,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_3.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_3.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_3.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -810,7 +810,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_4.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_4.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_4.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -827,7 +827,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_5.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_5.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_5.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -844,7 +844,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_6.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_6.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_6.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
