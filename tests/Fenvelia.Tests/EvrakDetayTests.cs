@@ -43,6 +43,33 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
+        /// The person gives the payment plan as a date 30 days after the document's; opening the date choice again
+        /// keeps that plan until another date is chosen (the date dialog is the platform's: the test sets the hidden
+        /// picker's date as the dialog does).
+        /// </summary>
+        [Fact]
+        public void Opening_the_payment_date_again_keeps_the_plan_until_a_date_is_chosen()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                AppBase.KullaniciParametreleri._GetParametre("HakDegistirebilmeOdemePlani").Deger = "1";
+                var sayfa = EvrakGirisiSayfaTests.SatisSiparisiAc(host);
+                host.Tap("b_sekme_detay");
+
+                host.Tap("l_odemeplani");
+                RaporPageTests.PopupSatiri(host, AppResource.genel_tarih_secimi);
+                DatePicker Tarih(Element e) => e as DatePicker ?? ((IElementController)e).LogicalChildren.Select(Tarih).FirstOrDefault(d => d != null);
+                Tarih(sayfa).Date = sayfa._evrak.EvrakTarihi.Date.AddDays(30);
+                int plan = sayfa._evrak.odemeplani;
+                Assert.NotEqual(0, plan);
+
+                host.Tap("l_odemeplani");
+                RaporPageTests.PopupSatiri(host, AppResource.genel_tarih_secimi);
+                Assert.Equal(plan, sayfa._evrak.odemeplani);
+            }
+        }
+
+        /// <summary>
         /// A basket row shows the line's price after its discounts, per unit and for the line; with the user's
         /// "prices with tax" setting both carry the line's tax.
         /// </summary>
