@@ -310,6 +310,32 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>The stock orders of a stock whose name holds a slash, opened by customer and shared as a file.</summary>
+        [Fact]
+        public void A_stock_orders_drill_down_under_a_name_with_a_slash_is_shared_as_a_file()
+        {
+            using (var host = Oturum())
+            {
+                Tablolar(TabloHelperV16.Get_MikroV16_Tablo_SIPARISLER(), TabloHelperV16.Get_MikroV16_Tablo_STOKLAR());
+                Calistir("INSERT INTO STOKLAR (sto_kod,sto_isim) VALUES ('A','Elma 1/2 kg')");
+                Calistir("INSERT INTO SIPARISLER (sip_tarih,sip_tip,sip_stok_kod,sip_musteri_kod,sip_depono,sip_miktar,sip_teslim_miktar,sip_kapat_fl,sip_tutar,sip_vergi) VALUES ('2024-03-01 00:00:00',0,'A','C1',1,10,4,0,1000,0)");
+                var secenekler = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri { tarih_cinsi = enum_tarih_cinsi.OzelTarih, baslangic_tarihi = new DateTime(2024, 3, 1), bitis_tarihi = new DateTime(2024, 3, 31) };
+                var rapor = new Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisOlusturTask();
+                rapor.OnRaporStokSiparisOlusturTaskBitti += (o, s, h, sec, c) => Ac(host, () => new RaporStokSiparis(s, h, secenekler, ""));
+                rapor.Baslat(secenekler);
+                host.WaitFor(() => host.Rows("lv_liste").Count == 1, "the report rows");
+
+                host.Row("lv_liste", 0);
+                PopupSatiri(host, Fenvelia.Mikro.Enumler.EnumUtility.EnumToLocalizedString(enum_gruplandirma_secenekleri.Cari));
+                host.WaitFor(() => host.Text("l_path") == " / Elma 1/2 kg", "the drill-down page");
+                host.Tap("i_ayarlar");
+                PopupSatiri(host, AppResource.genel_csv_paylas);
+
+                string dosya = Path.Combine(AppBase.FenveliaPlatformTools.GetDownloadPath(), "rapor_stok_siparis_Elma 1_2 kg.csv");
+                host.WaitFor(() => File.Exists(dosya), "the shared file");
+            }
+        }
+
         static RaporYapilacakTahsilatlar TahsilatlarAc(AppHost host)
         {
             Tablolar(TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAP_HAREKETLERI(), TabloHelperV16.Get_MikroV16_Tablo_CARI_HESAPLAR());
