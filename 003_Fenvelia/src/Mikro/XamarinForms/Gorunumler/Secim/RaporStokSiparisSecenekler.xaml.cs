@@ -1324,12 +1324,16 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         {
             // The picker stays hidden. It is loaded with the stored date and focused so that its
             // native dialog opens from a tap on the label.
+            dp_baslangis_tarihi.DateSelected -= baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Date = _rapor_secenekleri.baslangic_tarihi;
+            dp_baslangis_tarihi.DateSelected += baslangis_tarihi_DateSelected;
             dp_baslangis_tarihi.Focus();
         }
         void Bitis_Tarihi_Tapped(object sender, EventArgs e)
         {
+            dp_bitis_tarihi.DateSelected -= bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Date = _rapor_secenekleri.bitis_tarihi;
+            dp_bitis_tarihi.DateSelected += bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Focus();
         }
 
