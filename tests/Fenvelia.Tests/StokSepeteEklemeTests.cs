@@ -104,6 +104,24 @@ namespace Fenvelia.Tests
             });
         }
 
+        /// <summary>A discount begun with its decimal comma: the lone "," the keyboard sends first, then ",5" (0,5 %).</summary>
+        [Fact]
+        public void A_discount_begun_with_its_decimal_comma_is_taken_off_the_line()
+        {
+            Telefonda((host, sayfa) =>
+            {
+                AppBase.KullaniciParametreleri._GetParametre("StokEklemeIskonto1DegistirmeGoster").Deger = "1";
+                StokAc(host, "cay");
+
+                host.Type("e_miktar", "10");
+                host.Type("e_iskonto1_miktar", ",");
+                host.Type("e_iskonto1_miktar", ",5");
+                host.Tap("b_ekle");
+
+                Assert.Equal(5, sayfa._evrak.GetSiparisler().Single().sip_iskonto_1, 6);
+            });
+        }
+
         /// <summary>
         /// Behind the licence check (StokPageTests.OturumAc), a sales order for 120.01; the user's settings show the
         /// pop-up's amount and price fields.
