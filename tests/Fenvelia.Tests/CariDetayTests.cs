@@ -105,6 +105,22 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>The user's statement file format left empty, as it comes: no format is picked in the mail pop-up.</summary>
+        [Fact]
+        public void The_statement_is_mailed_with_no_file_format_set()
+        {
+            servis = LoginUpdateTests.ServisBaslat(Port);
+            using (var host = DetayAc())
+            {
+                Sekme(host, 4);
+                host.Tap("i_ayarlar");
+                RaporPageTests.PopupSatiri(host, AppResource.genel_eposta_gonder);
+                host.Tap("b_onayla");
+
+                Assert.Contains("gunes@example.com", host.WaitForDialog(60).Message);
+            }
+        }
+
         /// <summary>
         /// The seed company's user logged in (its customer tabs allowed), the seed customers on the phone, then the
         /// person opens the customer entry of the main menu and taps Güneş Market in the list.
