@@ -105,6 +105,24 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>"Icecekler" ticked, then the pop-up's search narrowed to "GIDA" and "Gida" ticked: both groups filter.</summary>
+        [Fact]
+        public void Groups_ticked_on_both_sides_of_a_search_in_the_filter_all_filter_the_stock_list()
+        {
+            using (var host = OturumAc())
+            {
+                StokSecimiAc(host);
+                host.Tap("i_filitrele");
+                SecimListesindeDokun(host, "1");
+                SecimListesindeDokun(host, "ICECEK");
+                host.Type("e_arama", "GIDA");
+                SecimListesindeDokun(host, "GIDA");
+                Onayla(host);
+
+                host.WaitFor(() => host.Rows("lv_liste").Count == 3, "the stocks of both groups");
+            }
+        }
+
         /// <summary>A tap on the row with that code in the open selection pop-up (GenelListSecimi).</summary>
         static void SecimListesindeDokun(AppHost host, string kod)
         {
