@@ -485,16 +485,15 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 #endregion
 
                 #region 7. MIKTAR MESAJI OLUSTURALIM
-                // The bracket only appears when there are open orders. The plain form subtracts
-                // open orders and adds incoming orders, for example 100 - 30 + 10 = (80). The
-                // formatted form leaves out the incoming orders.
+                // The bracket only appears when there are open orders. Both forms subtract open
+                // orders and add incoming orders, for example 100 - 30 + 10 = (80).
                 string TMesaj = "";
                 if (data.AcikSiparisMiktari > 0)
                 {
                     TMesaj = Math.Round(data.Miktar - data.AcikSiparisMiktari + data.VerilenSiparisMiktari, 2).ToString();
                     if (depomiktargosterimsekli != "0" && depomiktargosterimsekli != "")
                     {
-                        TMesaj = GenelUtility.MiktariArtiliSekildeGoster(data.Miktar - data.AcikSiparisMiktari, depomiktargosterimsekli);
+                        TMesaj = GenelUtility.MiktariArtiliSekildeGoster(data.Miktar - data.AcikSiparisMiktari + data.VerilenSiparisMiktari, depomiktargosterimsekli);
                     }
                     TMesaj = "(" + TMesaj + ")";
                 } 
