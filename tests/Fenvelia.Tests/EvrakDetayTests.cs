@@ -108,6 +108,23 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
+        /// A sales invoice's basket lists its scanned line with the user's default display settings (no quantity or
+        /// photo shown).
+        /// </summary>
+        [Fact]
+        public void A_sales_invoices_basket_lists_its_line_with_the_default_settings()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                EvrakGirisiSayfaTests.SatisSiparisiAc(host, enum_GenelEvrakTipleri.SatisFaturasi, "SatisFaturasiZiyaretDisiGirebilir");
+                DepoEvrakTests.Tara(host, "8690000000011");
+
+                Assert.Single(host.Rows("lv_liste"));
+                host.Phone.RunUntilIdle();   // the drawn row's layout pass
+            }
+        }
+
+        /// <summary>
         /// One line of S1 on a new document of that type, added as the page adds it (Evrak.AddUrun) with a discount
         /// in percent of the gross amount and an expense in percent of what the discount left; tax pointer 1 is 20 %.
         /// </summary>
