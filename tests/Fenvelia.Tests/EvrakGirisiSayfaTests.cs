@@ -52,6 +52,24 @@ namespace Fenvelia.Tests
             }
         }
 
+        /// <summary>
+        /// Tapping a line of a new order's basket offers to edit or delete it, and deleting takes it off.
+        /// </summary>
+        [Fact]
+        public void A_line_tapped_in_a_new_orders_basket_can_be_deleted()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                var sayfa = SatisSiparisiAc(host);
+                DepoEvrakTests.Tara(host, "8690000000011");
+
+                host.Row("lv_liste", 0);
+                AcikListedeSec(host, sayfa, 1);   // edit, delete
+
+                Assert.Empty(sayfa._evrak.GetSiparisler());
+            }
+        }
+
         [Fact]
         public void Saving_an_order_with_an_empty_basket_is_refused()
         {
