@@ -61,7 +61,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
             if (count > 5 && count < 10)
             {
-                UserDialogs.Instance.Toast(count.ToString(), TimeSpan.FromTicks(100));
+                UserDialogs.Instance.Toast(count.ToString(), null);
             }
 
             if (count >= 10)
@@ -81,7 +81,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // This copies the file from GetMikroDBNameWithPath, not the offline records
                 // store this page reads.
                 File.Copy(AppBase.GetMikroDBNameWithPath(), destinationPath);
-                UserDialogs.Instance.Toast("Dosya kopyalandı : " + destinationPath, TimeSpan.FromTicks(1000));
+                UserDialogs.Instance.Toast("Dosya kopyalandı : " + destinationPath, null);
             }          
         }
 

@@ -1820,8 +1820,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 				}
 				else
 				{
-					// new TimeSpan(200) is 200 ticks, which is 20 microseconds, and not 200 ms.
-					UserDialogs.Instance.Toast(AppResource.stok_ambar_adresi_bilgileri_kayit_edildi, new TimeSpan(200));
+					UserDialogs.Instance.Toast(AppResource.stok_ambar_adresi_bilgileri_kayit_edildi, null);
 				}
 			});
 		}

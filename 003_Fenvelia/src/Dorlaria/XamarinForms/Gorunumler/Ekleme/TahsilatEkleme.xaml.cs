@@ -833,8 +833,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (AppBase.KullaniciParametreleri._GetParametre("HakDegistirebilmeKasaKodu")._GetBoolean == false)
             {
-                // new TimeSpan(200) is 200 ticks, which is 20 microseconds, not 200 ms.
-                Acr.UserDialogs.UserDialogs.Instance.Toast(AppResource.genel_yetkiniz_yok, new TimeSpan(200));
+                Acr.UserDialogs.UserDialogs.Instance.Toast(AppResource.genel_yetkiniz_yok, null);
                 return;
             }
 
@@ -971,7 +970,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (_tahsilat.kasabanka_dovizcinsi == 0)
             {
-                Acr.UserDialogs.UserDialogs.Instance.Toast(string.Format(AppResource.evrakgirisi_kuru_degistirilemez , AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(AppBase._ana_doviz_cinsi).Kur_sembol), new TimeSpan(200));
+                Acr.UserDialogs.UserDialogs.Instance.Toast(string.Format(AppResource.evrakgirisi_kuru_degistirilemez , AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(AppBase._ana_doviz_cinsi).Kur_sembol), null);
                 return;
             }
             if (AppBase.KullaniciParametreleri._GetParametre("HakDegistirebilmeKur")._GetBoolean == false)
@@ -1047,12 +1046,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Compared with "" only, so a null code passes this check.
             if (_tahsilat.kasa_banka_kodu == "")
             {
-                Acr.UserDialogs.UserDialogs.Instance.Toast(AppResource.evrakgirisi_kasa_banka_kodu_girilmek_zorunda, new TimeSpan(200));
+                Acr.UserDialogs.UserDialogs.Instance.Toast(AppResource.evrakgirisi_kasa_banka_kodu_girilmek_zorunda, null);
                 return;
             }
             if (_tahsilat.tutar == 0)
             {
-                Acr.UserDialogs.UserDialogs.Instance.Toast(AppResource.evrakgirisi_tahsilat_tutari_girilmek_zorunda, new TimeSpan(200));
+                Acr.UserDialogs.UserDialogs.Instance.Toast(AppResource.evrakgirisi_tahsilat_tutari_girilmek_zorunda, null);
                 return;
             }
 

@@ -88,7 +88,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             }
             else
             {
-                UserDialogs.Instance.Toast("Raf bulunamadı veya miktarı uygun değil!", new System.TimeSpan(200));
+                UserDialogs.Instance.Toast("Raf bulunamadı veya miktarı uygun değil!", null);
 
                 player.Load("beep_error.mp3");
                 player.Loop = false;
