@@ -1162,7 +1162,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 aciksip = Math.Round(dblDepoMiktar - dblAcikSiparisMiktari + dblGidecekMalMiktari, 2).ToString();
                 if (miktariArtiliSekildeGoster != "0" && miktariArtiliSekildeGoster != "")
                 {
-                    aciksip = GenelUtility.MiktariArtiliSekildeGoster(dblDepoMiktar - dblAcikSiparisMiktari, miktariArtiliSekildeGoster);
+                    aciksip = GenelUtility.MiktariArtiliSekildeGoster(dblDepoMiktar - dblAcikSiparisMiktari + dblGidecekMalMiktari, miktariArtiliSekildeGoster);
                 }
                 aciksip = "(" + aciksip + ")";
             }
