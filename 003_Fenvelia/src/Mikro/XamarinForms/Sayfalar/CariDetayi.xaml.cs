@@ -124,13 +124,17 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
         public void CariEkstreBaslangicTarihiAc()
         {
+            dp_baslangic_tarihi.DateSelected -= Dp_baslangic_tarihi_DateSelected;
             dp_baslangic_tarihi.Date = _caridetaybilgileri.Parametreler.cari_ekstre_baslangic_tarihi;
+            dp_baslangic_tarihi.DateSelected += Dp_baslangic_tarihi_DateSelected;
             dp_baslangic_tarihi.Focus();
         }
 
         public void CariEkstreBitisTarihiAc()
         {
+            dp_bitis_tarihi.DateSelected -= Dp_bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Date = _caridetaybilgileri.Parametreler.cari_ekstre_bitis_tarihi;
+            dp_bitis_tarihi.DateSelected += Dp_bitis_tarihi_DateSelected;
             dp_bitis_tarihi.Focus();
         }
 

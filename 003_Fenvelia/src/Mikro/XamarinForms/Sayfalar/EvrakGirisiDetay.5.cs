@@ -411,10 +411,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 				dp_belgetarihi.DateSelected += belgetarihi_DateSelected;
 				_anayapi.Children.Add(dp_belgetarihi);
 			}
-			// Set Date before Focus so the dialog opens on the document's current value. In
-			// Xamarin.Forms, assigning a different Date also raises DateSelected, which writes
-			// that same document value back.
+			// Set Date before Focus so the dialog opens on the document's current value. The
+			// handler is detached meanwhile, so only a date picked in the dialog is written back.
+			dp_belgetarihi.DateSelected -= belgetarihi_DateSelected;
 			dp_belgetarihi.Date = _evrakgirisi._evrak.BelgeTarihi;
+			dp_belgetarihi.DateSelected += belgetarihi_DateSelected;
 
 			dp_belgetarihi.Focus();
 
@@ -452,7 +453,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 				_anayapi.Children.Add(dp_evraktarihi);
 
 			}
+			dp_evraktarihi.DateSelected -= evraktarihi_DateSelected;
 			dp_evraktarihi.Date = _evrakgirisi._evrak.EvrakTarihi;
+			dp_evraktarihi.DateSelected += evraktarihi_DateSelected;
 
 			dp_evraktarihi.Focus();
 		}
@@ -481,7 +484,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
 				_anayapi.Children.Add(dp_teslimtarihi);
 			}
+			dp_teslimtarihi.DateSelected -= teslimtarihi_DateSelected;
 			dp_teslimtarihi.Date = _evrakgirisi._evrak.SevkTeslimTarihi;
+			dp_teslimtarihi.DateSelected += teslimtarihi_DateSelected;
 
 
 			dp_teslimtarihi.Focus();

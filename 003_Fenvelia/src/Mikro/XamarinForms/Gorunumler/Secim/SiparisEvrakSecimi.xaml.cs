@@ -151,13 +151,17 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                         // The picker is set to the current setting first. DateSelected fires only
                         // when the date changes, so picking the same date does not reload the
                         // list.
+                        dp_baslangic_tarihi.DateSelected -= Dp_baslangic_tarihi_DateSelected;
                         dp_baslangic_tarihi.Date = _settings.baslangic_tarihi;
+                        dp_baslangic_tarihi.DateSelected += Dp_baslangic_tarihi_DateSelected;
                         dp_baslangic_tarihi.Focus();
                         break;
                     }
                 case "1":
                     {
+                        dp_bitis_tarihi.DateSelected -= Dp_bitis_tarihi_DateSelected;
                         dp_bitis_tarihi.Date = _settings.bitis_tarihi;
+                        dp_bitis_tarihi.DateSelected += Dp_bitis_tarihi_DateSelected;
                         dp_bitis_tarihi.Focus();
                         break;
                     }
