@@ -81,7 +81,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_mf_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -97,7 +97,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_mf_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_mf_miktar).Text = _metin;
@@ -183,7 +183,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden1).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -198,7 +198,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden1).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden1).Text = _metin;
@@ -208,7 +208,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden2).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -220,7 +220,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden2).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden2).Text = _metin;
@@ -230,7 +230,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden3).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -242,7 +242,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden3).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden3).Text = _metin;
@@ -252,7 +252,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden4).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -264,7 +264,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden4).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden4).Text = _metin;
@@ -274,7 +274,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden5).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -286,7 +286,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden5).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden5).Text = _metin;
@@ -296,7 +296,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden6).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -308,7 +308,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden6).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden6).Text = _metin;
@@ -318,7 +318,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden7).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -330,7 +330,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden7).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden7).Text = _metin;
@@ -340,7 +340,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden8).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -352,7 +352,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden8).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden8).Text = _metin;
@@ -362,7 +362,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden9).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -374,7 +374,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden9).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden9).Text = _metin;
@@ -384,7 +384,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden10).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -396,7 +396,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden10).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden10).Text = _metin;
@@ -411,7 +411,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_bagimsiz_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -423,7 +423,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_bagimsiz_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_bagimsiz_miktar).Text = _metin;
@@ -440,7 +440,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_birim_fiyat).Text != "")
-                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -455,7 +455,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_birim_fiyat).Text != "")
-                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_birim_fiyat).Text = _metin;
@@ -474,7 +474,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto1_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -486,7 +486,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto1_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto1_miktar).Text = _metin;
@@ -507,7 +507,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 {
                     // Each tap divides again, so tapping twice removes the tax twice: 118 becomes
                     // 100, then about 84.75.
-                    double _miktar = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto1_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -520,7 +520,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto2_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -532,7 +532,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto2_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto2_miktar).Text = _metin;
@@ -547,7 +547,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto2_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -560,7 +560,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto3_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -572,7 +572,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto3_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto3_miktar).Text = _metin;
@@ -587,7 +587,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto3_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -600,7 +600,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto4_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -612,7 +612,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto4_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto4_miktar).Text = _metin;
@@ -627,7 +627,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto4_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -640,7 +640,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto5_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -652,7 +652,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto5_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto5_miktar).Text = _metin;
@@ -667,7 +667,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto5_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -680,7 +680,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto6_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -692,7 +692,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto6_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto6_miktar).Text = _metin;
@@ -707,7 +707,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto6_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }

@@ -2,6 +2,7 @@ using Fenvelia.Mikro.Evraklar;
 using Fenvelia.Mikro.Stoklar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using System;
+using System.Globalization;
 using Xamarin.Forms;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
@@ -185,37 +186,38 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             double katsayi = 0;
 
-            // A typed dot is turned into a comma before parsing. A field that fails to parse sets
-            // the value to 0, so blank boxes add nothing to the total.
-            double.TryParse(e_miktar_renkbeden1.Text.Replace(".", ","), out katsayi);
+            // A typed comma is turned into a dot before parsing with the invariant culture. A
+            // field that fails to parse sets the value to 0, so blank boxes add nothing to the
+            // total.
+            double.TryParse(e_miktar_renkbeden1.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden2.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden2.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden3.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden3.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden4.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden4.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden5.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden5.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden6.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden6.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden7.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden7.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden8.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden8.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
-            double.TryParse(e_miktar_renkbeden9.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden9.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
 
-            double.TryParse(e_miktar_renkbeden10.Text.Replace(".", ","), out katsayi);
+            double.TryParse(e_miktar_renkbeden10.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out katsayi);
             miktar += katsayi;
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Fenvelia.Mikro;
@@ -172,11 +173,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             try
             {
                 double miktar = 0.0;
-                // The entry may hold a dot as separator; it is swapped for a comma before parsing
-                // and back after formatting. A non-numeric text leaves the field unchanged because
-                // the exception is swallowed.
+                // The entry may hold a dot or a comma as separator; a comma is swapped for a dot
+                // before parsing with the invariant culture, and the formatted result is shown
+                // with a dot. A non-numeric text leaves the field unchanged because the exception
+                // is swallowed.
                 if (e_miktar.Text != "")
-                    miktar = double.Parse(e_miktar.Text.Replace(".", ","));
+                    miktar = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
 
                 // Increasing has no upper limit; an empty field becomes 1.
@@ -196,7 +198,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 double miktar = 0.0;
                 if (e_miktar.Text != "")
-                    miktar = double.Parse(e_miktar.Text.Replace(".", ","));
+                    miktar = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
 
                 miktar = miktar - 1;

@@ -8,6 +8,7 @@ using FFImageLoading;
 using FFImageLoading.Transformations;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar.PopupGorunumBase;
@@ -469,8 +470,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
         /// <summary>
         /// Keeps the independent second quantity in sync with its entry box. The text is parsed
-        /// with the dot swapped for a comma. This follows the same separator convention as the main
-        /// quantity box.
+        /// with a comma swapped for a dot, under the invariant culture. This follows the same
+        /// separator convention as the main quantity box.
         /// </summary>
         private void E_bagimsiz_miktar_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -479,7 +480,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // that is not a number, such as "1.2.3", still reaches double.Parse.
             if (e_bagimsiz_miktar.Text != "" && e_bagimsiz_miktar.Text != ".")
             {
-                (_stok).ekleme_bilgileri.Miktar2 = double.Parse(e_bagimsiz_miktar.Text.Replace(".", ","));
+                (_stok).ekleme_bilgileri.Miktar2 = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             else
             {
@@ -523,12 +524,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // the current total is zero, for example with a zero price or quantity, the division
             // gives infinity or NaN, and that lands in the quantity box as text.
             var kuralkatsayi = (((Double)Veri / varsayilan));
-            // The box text is parsed with a comma as the decimal separator, and the result is
-            // written back with a dot. The dot-to-comma swap before parsing and the comma-to-dot
-            // swap after formatting must stay paired. Otherwise the value read on the next change
-            // would be off by a factor of the decimal shift. double.Parse throws if the box holds
-            // text that cannot be parsed.
-            var k = (Double.Parse(e_miktar.Text.Replace(".", ",")) * kuralkatsayi).ToString().Replace(",", ".");
+            // The box text is parsed with a dot as the decimal separator under the invariant
+            // culture, and the result is written back with a dot. double.Parse throws if the box
+            // holds text that cannot be parsed.
+            var k = (Double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) * kuralkatsayi).ToString().Replace(",", ".");
             // Writing to the box, rather than to Miktar directly, lets the box's own change
             // handling carry the new quantity into the basket line. The total is then recomputed
             // from the rescaled quantity.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Fenvelia.Mikro.BedenHareketleri;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Evraklar;
@@ -40,11 +41,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 try
                 {
-                    // Dots become commas before parsing, so both "12.5" and "12,5" are read the
-                    // same way when the current culture uses a comma as its decimal separator.
+                    // Commas become dots before parsing with the invariant culture, so both "12.5"
+                    // and "12,5" are read as 12.5.
                     // Text that cannot be parsed leaves the price at 0 instead of throwing while
                     // the user is still typing.
-                    dBirimFiyat = double.Parse(e_birim_fiyat.Text.Replace(".", ","));
+                    dBirimFiyat = double.Parse(e_birim_fiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -269,7 +270,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     // Rows whose quantity is empty or cannot be parsed become 0 and are skipped.
                     // Each of the ten rows follows the same steps, with its own colour and size
                     // pickers.
-                    double.TryParse(e_miktar_renkbeden1.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden1.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -316,7 +317,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden2.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden2.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -352,7 +353,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden3.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden3.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -388,7 +389,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden4.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden4.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -423,7 +424,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden5.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden5.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -458,7 +459,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden6.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden6.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -493,7 +494,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden7.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden7.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -528,7 +529,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden8.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden8.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -563,7 +564,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden9.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden9.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -598,7 +599,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden10.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden10.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -724,14 +725,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // new unit.
             try
             {
-                _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(".", ",")));
+                _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
             }
             catch
             {
 
             }
             double dMiktarMF = 0;
-            double.TryParse(e_mf_miktar.Text.Replace(".", ","), out dMiktarMF);
+            double.TryParse(e_mf_miktar.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktarMF);
             _stok.ekleme_bilgileri.MiktarMF = MiktarBul(dMiktarMF);
 
             double dBirimFiyat = _stok.ekleme_bilgileri.BirimFiyat.FiyatBrut;
@@ -768,7 +769,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(".", ",")));
+                    _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
                 }
                 catch
                 {
@@ -793,7 +794,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(".", ",")));
+                    _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
                 }
                 catch
                 {
@@ -986,7 +987,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = double.Parse(e_iskonto1_miktar.Text.Replace(".", ","));
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = double.Parse(e_iskonto1_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1006,7 +1007,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = double.Parse(e_iskonto2_miktar.Text.Replace(".", ","));
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = double.Parse(e_iskonto2_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1026,7 +1027,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = double.Parse(e_iskonto3_miktar.Text.Replace(".", ","));
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = double.Parse(e_iskonto3_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1046,7 +1047,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = double.Parse(e_iskonto4_miktar.Text.Replace(".", ","));
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = double.Parse(e_iskonto4_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1066,7 +1067,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = double.Parse(e_iskonto5_miktar.Text.Replace(".", ","));
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = double.Parse(e_iskonto5_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1086,7 +1087,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = double.Parse(e_iskonto6_miktar.Text.Replace(".", ","));
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = double.Parse(e_iskonto6_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {

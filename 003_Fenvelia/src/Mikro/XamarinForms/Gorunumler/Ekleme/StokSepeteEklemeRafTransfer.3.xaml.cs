@@ -5,6 +5,7 @@ using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -488,11 +489,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // 1.5. If the current total is 0, the factor becomes infinity or NaN. That value is
             // then written into the quantity field.
             double carpan = (double)Veri / (double)tut;
-            // The field text is normalised to a comma decimal before parsing, and the result back
-            // to a dot decimal. Example: "4.2" is parsed as 4,2. Times 1.5 that gives 6,3, which
-            // is written as "6.3". The parse assumes a comma-decimal current culture. Non-numeric
-            // text in e_miktar throws here.
-            string miktarr = ((double.Parse(this.e_miktar.Text.Replace(".", ",")) * carpan).ToString()).Replace(",", ".");
+            // The field text is normalised to a dot decimal and parsed with the invariant culture,
+            // and the result is written back with a dot decimal. Example: "4.2" is parsed as 4.2.
+            // Times 1.5 that gives 6.3, which is written as "6.3". Non-numeric text in e_miktar
+            // throws here.
+            string miktarr = ((double.Parse(this.e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) * carpan).ToString()).Replace(",", ".");
             this.e_miktar.Text = miktarr;
             // The popup is disposed only after its value has been used.
             sender.Dispose();

@@ -2,6 +2,7 @@ using Fenvelia.Mikro.BedenHareketleri;
 using Fenvelia.Mikro.Stoklar;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -117,9 +118,9 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 double renk_beden_hareket_miktari = 0;
                 renk_beden_hareket_miktari = 0;
-                // Dots are turned into commas before parsing, so the parse depends on the current
-                // culture reading a comma as the decimal separator. "2.5" becomes "2,5".
-                Double.TryParse(e_miktar_renkbeden1.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                // Commas are turned into dots before parsing with the invariant culture, so "2.5"
+                // and "2,5" both read as 2.5.
+                Double.TryParse(e_miktar_renkbeden1.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 // A row is only recorded when its quantity parses to a non-zero value. Text that
                 // fails to parse leaves 0 and the row is skipped, whatever is picked in its colour
@@ -163,7 +164,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden2.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden2.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -199,7 +200,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden3.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden3.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -235,7 +236,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden4.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden4.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -271,7 +272,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden5.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden5.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -307,7 +308,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden6.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden6.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -343,7 +344,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden7.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden7.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -379,7 +380,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden8.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden8.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -415,7 +416,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden9.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden9.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -451,7 +452,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 }
 
                 renk_beden_hareket_miktari = 0;
-                Double.TryParse(e_miktar_renkbeden10.Text.Replace(".", ","), out renk_beden_hareket_miktari);
+                Double.TryParse(e_miktar_renkbeden10.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out renk_beden_hareket_miktari);
 
                 if (renk_beden_hareket_miktari != 0)
                 {
@@ -563,7 +564,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // As in the text handler, quantity text that does not parse leaves the last valid
             // quantity in place.
             double girilen_miktar;
-            if (Double.TryParse(e_miktar.Text.Replace(".", ","), out girilen_miktar))
+            if (Double.TryParse(e_miktar.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out girilen_miktar))
                 _stok.ekleme_bilgileri.Miktar = MiktarBul(girilen_miktar);
 
             double onceki_fiyat = _stok.ekleme_bilgileri.BirimFiyat.FiyatBrut;
@@ -595,7 +596,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.Miktar = MiktarBul(Double.Parse(e_miktar.Text.Replace(".", ",")));
+                    _stok.ekleme_bilgileri.Miktar = MiktarBul(Double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
                 }
                 catch
                 {
@@ -704,7 +705,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden1.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden1.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             // The number is formatted in the current culture and any comma is turned back into a
@@ -719,7 +720,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden2.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden2.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -731,7 +732,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden3.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden3.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -743,7 +744,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden4.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden4.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -755,7 +756,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden5.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden5.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -767,7 +768,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden6.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden6.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden6.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -779,7 +780,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden7.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden7.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden7.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -791,7 +792,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden8.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden8.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden8.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -803,7 +804,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden9.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden9.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden9.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -815,7 +816,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden10.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden10.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden10.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");
@@ -830,7 +831,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden1.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden1.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -846,7 +847,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden2.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden2.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -862,7 +863,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden3.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden3.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -878,7 +879,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden4.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden4.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -894,7 +895,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden5.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden5.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -910,7 +911,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden6.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden6.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden6.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -926,7 +927,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden7.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden7.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden7.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -942,7 +943,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden8.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden8.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden8.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -958,7 +959,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden9.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden9.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden9.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -974,7 +975,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar_renkbeden10.Text != "")
             {
-                miktar = double.Parse(e_miktar_renkbeden10.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar_renkbeden10.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -994,7 +995,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar.Text != "")
             {
-                miktar = double.Parse(e_miktar.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar--;
             if (miktar < 0)
@@ -1013,7 +1014,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             double miktar = 0;
             if (e_miktar.Text != "")
             {
-                miktar = double.Parse(e_miktar.Text.Replace(".", ","));
+                miktar = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             miktar++;
             var yeniText = miktar.ToString().Replace(",", ".");

@@ -5,6 +5,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
     using Xamarin.CommunityToolkit.ObjectModel;
     using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
     using System;
+    using System.Globalization;
     using Fenvelia.Mikro.Enumler;
 
     public partial class FormulleMiktarGirisi : PopupGorunumBase
@@ -50,9 +51,9 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             v_navigasyon._MultiSelect = false;
 
             // Values are shown with '.' whatever the culture's separator is, and the input
-            // handlers convert back before parsing. The TextChanged handlers are attached after
-            // this, so these assignments do not trigger a recalculation; the explicit
-            // ToplamMiktarGuncelle call at the end of Show does that instead.
+            // handlers parse them with the invariant culture. The TextChanged handlers are
+            // attached after this, so these assignments do not trigger a recalculation; the
+            // explicit ToplamMiktarGuncelle call at the end of Show does that instead.
             e_olcu1.Text = _Olcu1.ToString().Replace(',', '.');
             e_olcu2.Text = _Olcu2.ToString().Replace(',', '.');
             e_olcu3.Text = _Olcu3.ToString().Replace(',', '.');
@@ -229,7 +230,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 // This parse is not guarded, so a tap on the button while the field holds text
                 // that cannot be parsed throws out of the tap handler.
-                Sayi = double.Parse(e_olcu1.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             // The minus button clamps at zero, but typed negatives are accepted by the TextChanged
             // handler, so zero is a floor only for this button. Example: 0.4 minus 1 gives 0, not
@@ -251,7 +252,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu1.Text != "")
             {
-                Sayi = double.Parse(e_olcu1.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             // The plus button has no upper limit.
             Sayi = Sayi + 1;
@@ -267,7 +268,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu2.Text != "")
             {
-                Sayi = double.Parse(e_olcu2.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi - 1;
             if (Sayi < 0)
@@ -284,7 +285,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu2.Text != "")
             {
-                Sayi = double.Parse(e_olcu2.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi + 1;
             string Sayi_String = Sayi.ToString().Replace(",", ".");
@@ -297,7 +298,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu3.Text != "")
             {
-                Sayi = double.Parse(e_olcu3.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi - 1;
             if (Sayi < 0)
@@ -314,7 +315,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu3.Text != "")
             {
-                Sayi = double.Parse(e_olcu3.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi + 1;
             string Sayi_String = Sayi.ToString().Replace(",", ".");
@@ -326,7 +327,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu4.Text != "")
             {
-                Sayi = double.Parse(e_olcu4.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi - 1;
             if (Sayi < 0)
@@ -343,7 +344,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu4.Text != "")
             {
-                Sayi = double.Parse(e_olcu4.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi + 1;
             string Sayi_String = Sayi.ToString().Replace(",", ".");
@@ -355,7 +356,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu5.Text != "")
             {
-                Sayi = double.Parse(e_olcu5.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi - 1;
             if (Sayi < 0)
@@ -372,7 +373,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             double Sayi = 0;
             if (e_olcu5.Text != "")
             {
-                Sayi = double.Parse(e_olcu5.Text.Replace(".", ","));
+                Sayi = double.Parse(e_olcu5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             }
             Sayi = Sayi + 1;
             string Sayi_String = Sayi.ToString().Replace(",", ".");
@@ -390,11 +391,9 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 // without the field being rejected.
                 if (e_olcu1.Text != "" && e_olcu1.Text != ".")
                 {
-                    // Text is stored with '.' but parsed with the current culture after turning
-                    // '.' into ','. This relies on ',' being the decimal separator; under a
-                    // culture that uses '.' as the separator, the comma is read as a group
-                    // separator and "1.5" becomes 15.
-                    _Olcu1 = double.Parse(e_olcu1.Text.Replace(".", ","));
+                    // Text is stored with '.'; a typed ',' is turned into '.' and the text parsed
+                    // with the invariant culture, so "1.5" and "1,5" both give 1.5.
+                    _Olcu1 = double.Parse(e_olcu1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -417,7 +416,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 if (e_olcu2.Text != "" && e_olcu2.Text != ".")
                 {
-                    _Olcu2 = double.Parse(e_olcu2.Text.Replace(".", ","));
+                    _Olcu2 = double.Parse(e_olcu2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -438,7 +437,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 if (e_olcu3.Text != "" && e_olcu3.Text != ".")
                 {
-                    _Olcu3 = double.Parse(e_olcu3.Text.Replace(".", ","));
+                    _Olcu3 = double.Parse(e_olcu3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -458,7 +457,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 if (e_olcu4.Text != "" && e_olcu4.Text != ".")
                 {
-                    _Olcu4 = double.Parse(e_olcu4.Text.Replace(".", ","));
+                    _Olcu4 = double.Parse(e_olcu4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -478,7 +477,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 if (e_olcu5.Text != "" && e_olcu5.Text != ".")
                 {
-                    _Olcu5 = double.Parse(e_olcu5.Text.Replace(".", ","));
+                    _Olcu5 = double.Parse(e_olcu5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {

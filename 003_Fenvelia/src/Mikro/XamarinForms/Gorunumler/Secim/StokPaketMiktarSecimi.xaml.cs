@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.Extensions;
@@ -70,8 +71,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             _paket_fiyati_eksi.Tapped += i_paket_fiyati_eksi_GestureRecognizer_Tapped;
             i_paket_fiyati_eksi.GestureRecognizers.Add(_paket_fiyati_eksi);
 
-            // Decimal commas are shown as dots, and the parse steps turn dots back into commas,
-            // which assumes a culture whose decimal separator is a comma.
+            // Decimal commas are shown as dots, and the parse steps read dots with the invariant
+            // culture.
             e_miktar.Text = _paket_miktar.ToString().Replace(",", ".");
 
 
@@ -112,7 +113,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
             // A price text that does not parse leaves the popup open without selecting anything.
             double _paket_fiyati;
-            if (!double.TryParse(e_paket_fiyati.Text?.Replace(".", ","), out _paket_fiyati))
+            if (!double.TryParse(e_paket_fiyati.Text?.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _paket_fiyati))
                 return;
 
             if (OnPaketMiktarSelected != null)
@@ -126,7 +127,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 // An empty field counts as 0, so one tap on plus shows 1.
                 double _miktar = 0;
                 if (e_miktar.Text != "")
-                    _miktar = double.Parse(e_miktar.Text.Replace(".", ","));
+                    _miktar = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
                 _miktar = _miktar + 1;
 
@@ -142,7 +143,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 double _miktar = 0;
                 if (e_miktar.Text != "")
-                    _miktar = double.Parse(e_miktar.Text.Replace(".", ","));
+                    _miktar = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
                 _miktar = _miktar - 1;
 
@@ -162,7 +163,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 double _paket_fiyati = 0;
                 if (e_paket_fiyati.Text != "")
-                    _paket_fiyati = double.Parse(e_paket_fiyati.Text.Replace(".", ","));
+                    _paket_fiyati = double.Parse(e_paket_fiyati.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
                 _paket_fiyati = _paket_fiyati + 1;
 
@@ -178,7 +179,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             {
                 double _paket_fiyati = 0;
                 if (e_paket_fiyati.Text != "")
-                    _paket_fiyati = double.Parse(e_paket_fiyati.Text.Replace(".", ","));
+                    _paket_fiyati = double.Parse(e_paket_fiyati.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
                 _paket_fiyati = _paket_fiyati - 1;
 
