@@ -61,7 +61,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
             if (count > 5 && count < 10)
             {
-                UserDialogs.Instance.Toast(count.ToString(), TimeSpan.FromTicks(100));
+                UserDialogs.Instance.Toast(count.ToString(), null);
             }
 
             if (count >= 10)
@@ -81,7 +81,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // This copies the file from GetMikroDBNameWithPath, not the offline records
                 // store this page reads.
                 File.Copy(AppBase.GetMikroDBNameWithPath(), destinationPath);
-                UserDialogs.Instance.Toast("Dosya kopyalandı : " + destinationPath, TimeSpan.FromTicks(1000));
+                UserDialogs.Instance.Toast("Dosya kopyalandı : " + destinationPath, null);
             }          
         }
 
@@ -203,7 +203,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         }
                         catch (Exception ex)
                         {
-
+                            HataGoster(AppResource.genel_hata, ex.Message);
+                            break;
                         }                       
 
                         _evrak.SetOfflineRecNo(_offlineevrak.OfflineRECno);
@@ -338,7 +339,10 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 this.width = width;
                 this.height = height;
 
-                EkranGuncelle();
+                if (sqlite_helper_offline != null)
+                {
+                    EkranGuncelle();
+                }
             }
         }
 

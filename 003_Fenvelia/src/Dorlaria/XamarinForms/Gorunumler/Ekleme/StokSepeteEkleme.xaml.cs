@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -40,11 +41,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_miktar_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            // The field shows a dot as the decimal mark. The dot is swapped for a comma before
-            // parsing, so the parse relies on the current culture using a comma. For example,
-            // "2.5" becomes "2,5" and parses as 2.5.
+            // The field shows a dot as the decimal mark. A comma is swapped for a dot before
+            // parsing with the invariant culture, so the parse does not rely on the current
+            // culture. For example, "2.5" and "2,5" both parse as 2.5.
             if (((Entry)e_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             // A fractional value keeps its fraction. 2.5 becomes 1.5, and 0.5 becomes -0.5, which
             // the check below raises to 0.
             _deger--;
@@ -64,7 +65,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar).Text = _metin;
@@ -80,7 +81,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_mf_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -96,7 +97,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_mf_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_mf_miktar).Text = _metin;
@@ -182,7 +183,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden1).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -197,7 +198,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden1).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden1).Text = _metin;
@@ -207,7 +208,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden2).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -219,7 +220,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden2).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden2).Text = _metin;
@@ -229,7 +230,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden3).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -241,7 +242,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden3).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden3).Text = _metin;
@@ -251,7 +252,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden4).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -263,7 +264,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden4).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden4).Text = _metin;
@@ -273,7 +274,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden5).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -285,7 +286,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden5).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden5).Text = _metin;
@@ -295,7 +296,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden6).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -307,7 +308,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden6).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden6).Text = _metin;
@@ -317,7 +318,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden7).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -329,7 +330,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden7).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden7).Text = _metin;
@@ -339,7 +340,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden8).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -351,7 +352,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden8).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden8).Text = _metin;
@@ -361,7 +362,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden9).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -373,7 +374,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden9).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden9).Text = _metin;
@@ -383,7 +384,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden10).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -395,7 +396,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_miktar_renkbeden10).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_miktar_renkbeden10).Text = _metin;
@@ -410,7 +411,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_bagimsiz_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -422,7 +423,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_bagimsiz_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_bagimsiz_miktar).Text = _metin;
@@ -439,7 +440,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_birim_fiyat).Text != "")
-                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -454,7 +455,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_birim_fiyat).Text != "")
-                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_birim_fiyat).Text = _metin;
@@ -473,7 +474,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto1_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -485,7 +486,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto1_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto1_miktar).Text = _metin;
@@ -506,7 +507,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 {
                     // Each tap divides again, so tapping twice removes the tax twice: 118 becomes
                     // 100, then about 84.75.
-                    double _miktar = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto1_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -519,7 +520,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto2_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -531,7 +532,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto2_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto2_miktar).Text = _metin;
@@ -546,7 +547,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto2_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -559,7 +560,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto3_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -571,7 +572,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto3_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto3_miktar).Text = _metin;
@@ -586,7 +587,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto3_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -599,7 +600,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto4_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -611,7 +612,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto4_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto4_miktar).Text = _metin;
@@ -626,7 +627,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto4_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -639,7 +640,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto5_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -651,7 +652,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto5_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto5_miktar).Text = _metin;
@@ -666,7 +667,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto5_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
@@ -679,7 +680,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto6_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -691,7 +692,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (((Entry)e_iskonto6_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(".", ","));
+                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             ((Entry)e_iskonto6_miktar).Text = _metin;
@@ -706,7 +707,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(".", ",")) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    double _miktar = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
                     ((Entry)e_iskonto6_miktar).Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }

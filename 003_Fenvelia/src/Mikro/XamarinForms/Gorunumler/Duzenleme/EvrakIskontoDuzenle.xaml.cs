@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Forms;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
 
@@ -471,10 +472,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_1.Text != "")
                 {
-                    // The dot is turned back into a comma before parsing with the current culture.
-                    // For example, "7.25" becomes "7,25", which parses as 7.25 when the culture
-                    // uses a comma as the decimal separator.
-                    _Iskonto_1_YuzdeVeyaMiktar = Double.Parse(e_iskonto_1.Text.Replace(".", ","));
+                    // The dot is turned back into the culture's decimal separator before parsing
+                    // with the current culture. For example, "7.25" becomes "7,25", which parses
+                    // as 7.25 when the culture uses a comma as the decimal separator.
+                    _Iskonto_1_YuzdeVeyaMiktar = Double.Parse(e_iskonto_1.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -500,7 +501,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_2.Text != "")
                 {
-                    _Iskonto_2_YuzdeVeyaMiktar = Double.Parse(e_iskonto_2.Text.Replace(".", ","));
+                    _Iskonto_2_YuzdeVeyaMiktar = Double.Parse(e_iskonto_2.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -524,7 +525,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_3.Text != "")
                 {
-                    _Iskonto_3_YuzdeVeyaMiktar = Double.Parse(e_iskonto_3.Text.Replace(".", ","));
+                    _Iskonto_3_YuzdeVeyaMiktar = Double.Parse(e_iskonto_3.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -548,7 +549,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_4.Text != "")
                 {
-                    _Iskonto_4_YuzdeVeyaMiktar = Double.Parse(e_iskonto_4.Text.Replace(".", ","));
+                    _Iskonto_4_YuzdeVeyaMiktar = Double.Parse(e_iskonto_4.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -572,7 +573,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_5.Text != "")
                 {
-                    _Iskonto_5_YuzdeVeyaMiktar = Double.Parse(e_iskonto_5.Text.Replace(".", ","));
+                    _Iskonto_5_YuzdeVeyaMiktar = Double.Parse(e_iskonto_5.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -596,7 +597,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             {
                 if (e_iskonto_6.Text != "")
                 {
-                    _Iskonto_6_YuzdeVeyaMiktar = Double.Parse(e_iskonto_6.Text.Replace(".", ","));
+                    _Iskonto_6_YuzdeVeyaMiktar = Double.Parse(e_iskonto_6.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 }
                 else
                 {
@@ -621,7 +622,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             // Empty text counts as 0, so minus on an empty field gives "0".
             if (e_iskonto_1.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_1.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_1.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -647,7 +648,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_2.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_2.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_2.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -669,7 +670,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_3.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_3.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_3.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -691,7 +692,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_4.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_4.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_4.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -713,7 +714,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_5.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_5.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_5.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -735,7 +736,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_6.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_6.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_6.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken -= 1;
@@ -758,7 +759,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_1.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_1.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_1.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -775,7 +776,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_2.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_2.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_2.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -792,7 +793,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_3.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_3.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_3.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -809,7 +810,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_4.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_4.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_4.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -826,7 +827,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_5.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_5.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_5.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;
@@ -843,7 +844,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Duzenleme
             double Degisken = 0;
             if (e_iskonto_6.Text != "")
             {
-                Degisken = Double.Parse(e_iskonto_6.Text.Replace(".", ","));
+                Double.TryParse(e_iskonto_6.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out Degisken);
             }
 
             Degisken += 1;

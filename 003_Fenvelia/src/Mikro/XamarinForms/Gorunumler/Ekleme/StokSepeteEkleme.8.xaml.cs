@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Fenvelia.Mikro.BedenHareketleri;
 using Fenvelia.Mikro.CariHesaplar;
 using Fenvelia.Mikro.Evraklar;
@@ -40,11 +41,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
                 try
                 {
-                    // Dots become commas before parsing, so both "12.5" and "12,5" are read the
-                    // same way when the current culture uses a comma as its decimal separator.
+                    // Commas become dots before parsing with the invariant culture, so both "12.5"
+                    // and "12,5" are read as 12.5.
                     // Text that cannot be parsed leaves the price at 0 instead of throwing while
                     // the user is still typing.
-                    dBirimFiyat = double.Parse(e_birim_fiyat.Text.Replace(".", ","));
+                    dBirimFiyat = double.Parse(e_birim_fiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -269,7 +270,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     // Rows whose quantity is empty or cannot be parsed become 0 and are skipped.
                     // Each of the ten rows follows the same steps, with its own colour and size
                     // pickers.
-                    double.TryParse(e_miktar_renkbeden1.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden1.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -316,7 +317,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden2.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden2.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -352,7 +353,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden3.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden3.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -388,7 +389,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden4.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden4.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -423,7 +424,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden5.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden5.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -458,7 +459,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden6.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden6.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -493,7 +494,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden7.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden7.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -528,7 +529,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden8.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden8.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -563,7 +564,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden9.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden9.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -598,7 +599,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     }
 
                     dMiktar = 0;
-                    double.TryParse(e_miktar_renkbeden10.Text.Replace(".", ","), out dMiktar);
+                    double.TryParse(e_miktar_renkbeden10.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktar);
 
                     if (dMiktar != 0)
                     {
@@ -722,8 +723,17 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
             // Both quantities are re-read because MiktarBul may give a different result under the
             // new unit.
-            _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(".", ",")));
-            _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(".", ",")));
+            try
+            {
+                _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+            }
+            catch
+            {
+
+            }
+            double dMiktarMF = 0;
+            double.TryParse(e_mf_miktar.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dMiktarMF);
+            _stok.ekleme_bilgileri.MiktarMF = MiktarBul(dMiktarMF);
 
             double dBirimFiyat = _stok.ekleme_bilgileri.BirimFiyat.FiyatBrut;
 
@@ -759,7 +769,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 try
                 {
-                    _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(".", ",")));
+                    _stok.ekleme_bilgileri.Miktar = MiktarBul(double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
                 }
                 catch
                 {
@@ -782,7 +792,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_mf_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(".", ",")));
+                try
+                {
+                    _stok.ekleme_bilgileri.MiktarMF = MiktarBul(double.Parse(e_mf_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -968,7 +985,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto1_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = double.Parse(e_iskonto1_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_1_YuzdeVeyaMiktar = double.Parse(e_iskonto1_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -981,7 +1005,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto2_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = double.Parse(e_iskonto2_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_2_YuzdeVeyaMiktar = double.Parse(e_iskonto2_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -994,7 +1025,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto3_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = double.Parse(e_iskonto3_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_3_YuzdeVeyaMiktar = double.Parse(e_iskonto3_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -1007,7 +1045,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto4_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = double.Parse(e_iskonto4_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_4_YuzdeVeyaMiktar = double.Parse(e_iskonto4_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -1020,7 +1065,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto5_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = double.Parse(e_iskonto5_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_5_YuzdeVeyaMiktar = double.Parse(e_iskonto5_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
@@ -1033,7 +1085,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             if (e_iskonto6_miktar.Text != "")
             {
-                _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = double.Parse(e_iskonto6_miktar.Text.Replace(".", ","));
+                try
+                {
+                    _stok.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = double.Parse(e_iskonto6_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
