@@ -62,7 +62,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 			}
 			// Load the stored value before Focus so the picker opens on the document's current
 			// date. Focus on the hidden picker opens the platform date dialog.
+			dp_matbubelgetarihi.DateSelected -= matbubelgetarihi_DateSelected;
 			dp_matbubelgetarihi.Date = _evrakgirisi._evrak.GetEIrsaliyeDetaylari().eir_matbu_tarih;
+			dp_matbubelgetarihi.DateSelected += matbubelgetarihi_DateSelected;
 			dp_matbubelgetarihi.Focus();
 		}
 
@@ -87,7 +89,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 				dp_bitiszamani.DateSelected += bitiszamani_DateSelected;
 				this._anayapi.Children.Add(dp_bitiszamani);
 			}
+			dp_bitiszamani.DateSelected -= bitiszamani_DateSelected;
 			dp_bitiszamani.Date = _evrakgirisi._evrak.GetEIrsaliyeDetaylari().eir_bitis_zamani;
+			dp_bitiszamani.DateSelected += bitiszamani_DateSelected;
 			dp_bitiszamani.Focus();
 		}
 
@@ -111,7 +115,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 				dp_baslamazamani.DateSelected += baslamazamani_DateSelected;
 				this._anayapi.Children.Add(dp_baslamazamani);
 			}
+			dp_baslamazamani.DateSelected -= baslamazamani_DateSelected;
 			dp_baslamazamani.Date = _evrakgirisi._evrak.GetEIrsaliyeDetaylari().eir_baslama_zamani;
+			dp_baslamazamani.DateSelected += baslamazamani_DateSelected;
 			dp_baslamazamani.Focus();
 		}
 

@@ -814,7 +814,9 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
         private void Vadesi_Tapped(object sender, EventArgs e)
         {
+            dp_vade.DateSelected -= Dp_vade_DateSelected;
             dp_vade.Date = _tahsilat.vadesi;
+            dp_vade.DateSelected += Dp_vade_DateSelected;
             dp_vade.Focus();
         }
 

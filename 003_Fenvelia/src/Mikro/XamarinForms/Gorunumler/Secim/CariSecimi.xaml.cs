@@ -181,7 +181,9 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
             }
             // The picker starts at the route date saved in AppBase, so the choice is kept for the
             // rest of the app session.
+            dp_rotaya_gore_tarih.DateSelected -= Dp_rotaya_gore_tarih_DateSelected;
             dp_rotaya_gore_tarih.Date = AppBase.CariListelemeRotayaGoreTarih;
+            dp_rotaya_gore_tarih.DateSelected += Dp_rotaya_gore_tarih_DateSelected;
             dp_rotaya_gore_tarih.Focus();
         }
 
