@@ -96,7 +96,7 @@ namespace Fenvelia.Tests
             using (var host = OturumAc("YeniCariGormeCariKod", "YeniCariDegistirmeCariKod", "YeniCariGormeCariUnvan1", "YeniCariDegistirmeCariUnvan1",
                 "YeniCariZorunluCariKod", "YeniCariZorunluCariUnvan1"))
             {
-                // The menu's "new customer" entry (AnaSayfa.7, cari_yeni_cari_olustur) opens the page.
+                // The menu's "new customer" entry (AnaSayfa.MenuTiklama, cari_yeni_cari_olustur) opens the page.
                 Device.BeginInvokeOnMainThread(async () => await host.Page.Navigation.PushAsync(new YeniCariOlustur(), false));
                 host.WaitForPage<YeniCariOlustur>();
 
@@ -118,7 +118,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
-        /// The person opens the customer choice, as AnaSayfa's customer entry does (AnaSayfa.2: the pop-up is
+        /// The person opens the customer choice, as AnaSayfa's customer entry does (AnaSayfa.FavoriDetay: the pop-up is
         /// shown on a page laid out as AnaSayfa's, an AbsoluteLayout "anayapi").
         /// </summary>
         internal static CariSecimi CariSecimiAc(AppHost host)
@@ -129,7 +129,7 @@ namespace Fenvelia.Tests
                 var anayapi = new AbsoluteLayout();
                 var sayfa = new ContentPage { Content = anayapi };
                 await host.Page.Navigation.PushAsync(sayfa, false);
-                // The settings as AnaSayfa.2 builds them from the user's parameters.
+                // The settings as AnaSayfa.FavoriDetay builds them from the user's parameters.
                 var ayarlar = new CariSecimiSettings();
                 ayarlar._ListelemeCariKoduGoster = AppBase.KullaniciParametreleri._GetParametre("ListelemeCariKoduGoster")._GetBoolean;
                 ayarlar._ListelemeCariIsmiGoster = AppBase.KullaniciParametreleri._GetParametre("ListelemeCariIsmiGoster")._GetBoolean;

@@ -11,7 +11,7 @@ namespace Fenvelia.Tests
 {
     /// <summary>
     /// The working day (issue 12), behind the licence check: the setup is CariPageTests.OturumAc (the company row
-    /// and the logged-in state as FirmaEkleme and Giris write them). The day's pages are opened as AnaSayfa.7's
+    /// and the logged-in state as FirmaEkleme and Giris write them). The day's pages are opened as AnaSayfa.MenuTiklama's
     /// menu tags "temsilci_gune_basla" / "temsilci_gunu_bitir" open them.
     /// </summary>
     public class GunPageTests

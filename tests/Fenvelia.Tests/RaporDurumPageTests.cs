@@ -9,7 +9,7 @@ using static Fenvelia.Tests.StokPageTests;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The status reports of AnaSayfa.5's RaporAc (cash boxes, banks, customers without movement), behind the
+    /// The status reports of AnaSayfa.IadeTalepRapor's RaporAc (cash boxes, banks, customers without movement), behind the
     /// licence check: the setup is RaporPageTests' (company row and logged-in state as FirmaEkleme and Giris write
     /// them, tables by TabloHelperV16), then each page is opened as the menu opens it.
     /// </summary>
@@ -34,7 +34,7 @@ namespace Fenvelia.Tests
                 Hareket(4, "K2", 0, 1, 40);
                 Hareket(0, "K1", 0, 0, 999);   // a customer with the same code stays out
 
-                // AnaSayfa.5 RaporAc("Kasa_Durum_Analizi")
+                // AnaSayfa.IadeTalepRapor RaporAc("Kasa_Durum_Analizi")
                 Ac(host, () => new RaporKasaDurum());
 
                 host.WaitFor(() => host.Rows("lv_liste").Count == 2, "the cash boxes");
@@ -58,7 +58,7 @@ namespace Fenvelia.Tests
                 Hareket(2, "B1", 3, 0, 700);    // a cheque group that was not picked
                 Hareket(2, "B2", 1, 1, 120);
 
-                // AnaSayfa.5 RaporAc("Banka_Durum_Analizi"): the group pop-up starts with group 1 (bank deposit) picked;
+                // AnaSayfa.IadeTalepRapor RaporAc("Banka_Durum_Analizi"): the group pop-up starts with group 1 (bank deposit) picked;
                 // Bankadurumtipsecimi_OnItemSelected joins the picked codes and opens the page with them.
                 var secilen = new System.Collections.Generic.List<GenelList> { new GenelList("1", "Banka mevduat") };
                 string kodlar = "", virgul = "";
@@ -85,7 +85,7 @@ namespace Fenvelia.Tests
                 Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_temsilci_kodu) VALUES ('120.01','Alfa Market','P1'),('120.02','Beta Ltd','P1'),('120.03','Gama AŞ','P2')");
                 Hareket(0, "120.01", 0, 0, 100);
 
-                // AnaSayfa.5 RaporAc("Hareket_Gormeyen_Cariler")
+                // AnaSayfa.IadeTalepRapor RaporAc("Hareket_Gormeyen_Cariler")
                 Ac(host, () => new RaporHareketGormeyenCariler());
 
                 host.WaitFor(() => host.Rows("lv_liste").Count > 0, "the customers without movement");

@@ -19,7 +19,7 @@ namespace Fenvelia.Tests
     /// The stock screens (issue 8), behind the licence check: the setup writes the company row and the
     /// logged-in state as FirmaEkleme and Giris write them, creates the company's tables with the code's own
     /// schemas (TabloHelperV16) and fills them as the update does. The test opens them the way
-    /// AnaSayfa.2 does.
+    /// AnaSayfa.FavoriDetay does.
     /// </summary>
     public class StokPageTests
     {
@@ -162,7 +162,7 @@ namespace Fenvelia.Tests
                 StokDetayi sayfa = null;
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    // As AnaSayfa.2 StokDetayiAc: no customer, the user's price list and warehouse.
+                    // As AnaSayfa.FavoriDetay StokDetayiAc: no customer, the user's price list and warehouse.
                     sayfa = new StokDetayi("S1", "", 1, 1, 0, AppBase.StokDetayAktifTab, 0, 0);
                     await host.Page.Navigation.PushAsync(sayfa, false);
                 });
@@ -181,7 +181,7 @@ namespace Fenvelia.Tests
         {
             using (var host = OturumAc())
             {
-                // As the menu's "stok_fiyat_gor_kamera" entry (AnaSayfa.7) opens it.
+                // As the menu's "stok_fiyat_gor_kamera" entry (AnaSayfa.MenuTiklama) opens it.
                 Device.BeginInvokeOnMainThread(async () => await host.Page.Navigation.PushAsync(new StokFiyatGorKamera(), false));
                 host.WaitForPage<StokFiyatGorKamera>();
                 host.Phone.RunUntilIdle();
@@ -199,7 +199,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
-        /// The settings as AnaSayfa.2 StokDetayiAc builds them from the user's parameters.
+        /// The settings as AnaSayfa.FavoriDetay StokDetayiAc builds them from the user's parameters.
         /// </summary>
         static void StokSecimiAc(AppHost host)
         {

@@ -15,7 +15,7 @@ namespace Fenvelia.Tests
 {
     /// <summary>
     /// Starting a visit (issue 12), behind the licence check (CariPageTests.OturumAc). The page is opened as
-    /// AnaSayfa.7's menu tag "temsilci_ziyarete_basla" opens it; the phone's
+    /// AnaSayfa.MenuTiklama's menu tag "temsilci_ziyarete_basla" opens it; the phone's
     /// location is the Geolocator's fix, which the test sets.
     /// </summary>
     public class ZiyaretTests
@@ -34,7 +34,7 @@ namespace Fenvelia.Tests
                 EvrakTestVeritabani.Calistir(AppBase.GetDbConnectionSync(), "UPDATE CARI_HESAP_ADRESLERI SET adr_gps_enlem=@enlem, adr_gps_boylam=@boylam WHERE adr_cari_kod=@kod AND adr_adres_no=1",
                     ("@enlem", 38.4237), ("@boylam", 27.1428), ("@kod", "120.01"));
 
-                // AnaSayfa.7, temsilci_ziyarete_basla: no visit file for today, so the page is pushed.
+                // AnaSayfa.MenuTiklama, temsilci_ziyarete_basla: no visit file for today, so the page is pushed.
                 string ziyaretDosyasi = KayitZiyaretTests.ZiyaretDosyasi();
                 Assert.False(File.Exists(ziyaretDosyasi));
                 Device.BeginInvokeOnMainThread(async () => await host.Page.Navigation.PushAsync(new ZiyareteBasla(), false));
