@@ -1,4 +1,4 @@
-// Stand-in for Java.Lang.Annotation.IAnnotation: java.lang.annotation.Annotation (the namespace that Native.3 imports).
+// Stand-in for Java.Lang.Annotation.IAnnotation: java.lang.annotation.Annotation (the namespace that Native.ImageContext.cs imports).
 using Android.Runtime;
 
 namespace Java.Lang.Annotation
