@@ -13,7 +13,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The customer screens (issue 7), behind the licence check: the setup writes the company row and the
+    /// The customer screens, behind the licence check: the setup writes the company row and the
     /// logged-in state as FirmaEkleme and Giris write them, creates the company's customer tables with the
     /// code's own schemas (TabloHelperV16) and fills them as the update does, then Giris stays open.
     /// </summary>

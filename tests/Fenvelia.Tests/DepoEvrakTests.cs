@@ -6,7 +6,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// Warehouse documents (issue 10) as a person enters them from AnaSayfa's document menu, behind the licence
+    /// Warehouse documents as a person enters them from AnaSayfa's document menu, behind the licence
     /// check with StokPageTests' company (warehouses 1 Merkez and 2 Sube): opened as EvrakGirisiSayfaTests opens
     /// a document, stocks added by scan, saved into the offline queue to be sent.
     /// </summary>

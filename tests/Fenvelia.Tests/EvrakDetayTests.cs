@@ -12,7 +12,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The document entry page's header tab (EvrakGirisiDetay) and basket rows (EvrakGirisiSepetCell), issue 9,
+    /// The document entry page's header tab (EvrakGirisiDetay) and basket rows (EvrakGirisiSepetCell),
     /// behind the licence check as StokPageTests logs in.
     /// </summary>
     public class EvrakDetayTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The document entry page (EvrakGirisi, issue 9) as a person uses it, behind the licence check: the
+    /// The document entry page (EvrakGirisi) as a person uses it, behind the licence check: the
     /// setup is StokPageTests' (the company row, the logged-in state, the company's stocks, prices, barcodes
     /// and warehouses as the update stores them) with the company's customers; AnaSayfa opens a sales order
     /// from its menu for the customer of the user's settings (DefaultCariKodu), as it does for today's visit.
@@ -115,7 +115,7 @@ namespace Fenvelia.Tests
         }
 
         /// <summary>
-        /// Issue 13: after a scanned stock is added, the page starts the unified picker again, and the start
+        /// After a scanned stock is added, the page starts the unified picker again, and the start
         /// reaches the binding's BarcodePicker as its Java call.
         /// </summary>
         [Fact]

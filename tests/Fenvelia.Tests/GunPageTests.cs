@@ -10,7 +10,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The working day (issue 12), behind the licence check: the setup is CariPageTests.OturumAc (the company row
+    /// The working day, behind the licence check: the setup is CariPageTests.OturumAc (the company row
     /// and the logged-in state as FirmaEkleme and Giris write them). The day's pages are opened as AnaSayfa.7's
     /// menu tags "temsilci_gune_basla" / "temsilci_gunu_bitir" open them.
     /// </summary>

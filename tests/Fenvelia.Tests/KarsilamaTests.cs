@@ -10,7 +10,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// Order fulfilment and the shelf transfer (issue 10) as a person does them from AnaSayfa's document menu,
+    /// Order fulfilment and the shelf transfer as a person does them from AnaSayfa's document menu,
     /// behind the licence check: the setup is StokPageTests' (the company row, the logged-in state, the company's
     /// stocks, prices and warehouses as the update stores them) with a customer and the user's settings.
     /// </summary>

@@ -20,7 +20,7 @@ using static Fenvelia.Tests.StokPageTests;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// Ending a visit, the record history and order approval (issue 12), behind the licence check
+    /// Ending a visit, the record history and order approval, behind the licence check
     /// (MenuTests.AnaSayfaAc writes the company row and the logged-in state); each screen is opened from the main
     /// menu. The records kept on the phone go to the company service through the update, which the licence check
     /// stops, so the visit is followed up to the record waiting to be sent.

@@ -16,7 +16,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The stock screens (issue 8), behind the licence check: the setup writes the company row and the
+    /// The stock screens, behind the licence check: the setup writes the company row and the
     /// logged-in state as FirmaEkleme and Giris write them, creates the company's tables with the code's own
     /// schemas (TabloHelperV16) and fills them as the update does. The test opens them the way
     /// AnaSayfa.2 does.

@@ -7,7 +7,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// A package choice fills the amount (issue 8), on StokPageTests' company. The package pop-up is opened as
+    /// A package choice fills the amount, on StokPageTests' company. The package pop-up is opened as
     /// EvrakGirisiSepet.OnSepetArtiClickedPaket does, over a page's AbsoluteLayout.
     /// </summary>
     public class StokPaketTests

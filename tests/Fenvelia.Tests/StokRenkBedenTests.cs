@@ -9,7 +9,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The colour and size amounts grid (issue 8), on StokPageTests' company. Nothing in the tree opens
+    /// The colour and size amounts grid, on StokPageTests' company. Nothing in the tree opens
     /// StokRenkBedenDetayi yet, so the test opens it as a stock screen would: the stock, its warehouse, and
     /// 0 for "every colour" and "every size".
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The pop-up that adds a stock line (StokSepeteEkleme, issue 9), opened as the sales order's basket opens it:
+    /// The pop-up that adds a stock line (StokSepeteEkleme), opened as the sales order's basket opens it:
     /// the basket's plus, the stock list, a row. The user's settings show the amount and price fields; the phone
     /// is Turkish, as the pop-up reads a typed "12.5" with the culture's comma.
     /// </summary>

@@ -6,7 +6,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// The money documents of AnaSayfa's menu (issue 10): a cash collection, a cheque collection and an expense,
+    /// The money documents of AnaSayfa's menu: a cash collection, a cheque collection and an expense,
     /// entered behind the licence check as a person does (StokPageTests' company, EvrakGirisiSayfaTests' way of
     /// opening a document from the menu) and saved as records to be sent (the sending step: EvrakKayitTests).
     /// The zero amount's refusal by the collection pop-up: TahsilatPageTests.

@@ -14,7 +14,7 @@ using Xunit;
 namespace Fenvelia.Tests
 {
     /// <summary>
-    /// Starting a visit (issue 12), behind the licence check (CariPageTests.OturumAc). The page is opened as
+    /// Starting a visit, behind the licence check (CariPageTests.OturumAc). The page is opened as
     /// AnaSayfa.7's menu tag "temsilci_ziyarete_basla" opens it; the phone's
     /// location is the Geolocator's fix, which the test sets.
     /// </summary>
