@@ -13,7 +13,7 @@ namespace Fenvelia.Mikro.Evraklar
         OTOMATIK_AKTARILACAK,
         SiparisDevamiOlarakAktarildi,
         SUNUCUYA_HAVALE_ILGILENILMEDI,
-        // EvrakGirisiKayit.2 and .5 (Mikro): the save picker's "closed" (to be sent) and
+        // EvrakGirisiKayit.YazdirmaEkran and .Promosyon (Mikro): the save picker's "closed" (to be sent) and
         // "waiting" states, and the failed transfer
         Kapatildi = Aktarilacak,
         Bekliyor = Beklemede,
@@ -21,9 +21,9 @@ namespace Fenvelia.Mikro.Evraklar
         AKTARILACAK = Aktarilacak,
         AktariyorHataAlindi = Hatali,
         TUMU = Hepsi,
-        // AnaSayfa.4: a new document not marked for sending stays on the device
+        // AnaSayfa.YeniEvrak: a new document not marked for sending stays on the device
         MobilCihazdaOlusturuldu = Beklemede,
-        // the Dorlaria pages (EvrakGirisiKayit, KayitHikayesi, KayitHikayesiCell); KayitHikayesi
+        // EvrakGirisiKayit.MuhurYazdir, KayitHikayesi and KayitHikayesiCell; KayitHikayesi
         // lists every record of the last two weeks, whatever its state (Yeni)
         AKTARILDI = Aktarildi,
         Aktarilmis = Aktarildi,

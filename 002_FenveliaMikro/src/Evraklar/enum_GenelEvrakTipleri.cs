@@ -59,9 +59,9 @@ namespace Fenvelia.Mikro.Evraklar
         /// Kinds the document pages name that none of the types above is (44 onwards, implicit, in
         /// this order; append after the last one). The other names of each follow with the aliases.
         /// </summary>
-        // AnaSayfa.4: the transfer dispatch note, told apart from DepolarArasiSevk in one switch
+        // AnaSayfa.YeniEvrak: the transfer dispatch note, told apart from DepolarArasiSevk in one switch
         DEPOLARARASI_SEVK_IRSALIYESI,
-        // EvrakGirisiDetay.6 and .7 (Mikro warehouse rights; one switch keeps them apart)
+        // EvrakGirisiDetay.CariDepo (Mikro warehouse rights; one switch keeps them apart)
         AlinanHizmetFaturasi,
         VerilenHizmetFaturasi,
         PerakendeSatisFaturasi,
@@ -70,28 +70,28 @@ namespace Fenvelia.Mikro.Evraklar
         SevkEmri,
         SiparisPerakende,
         SarfFisi,
-        // returns of invoices and waybills (EvrakGirisiKayit.2 and .4, EvrakGirisiKarsilama,
-        // EvrakGirisiSepetCell, StokSepeteEklemeRafTransfer, the Dorlaria EvrakGirisiKayit)
+        // returns of invoices and waybills (EvrakGirisiKayit.YazdirmaEkran and .KayitOncesi, EvrakGirisiKarsilama,
+        // EvrakGirisiSepetCell, StokSepeteEklemeRafTransfer, EvrakGirisiKayit.Gorunum)
         AlisIadeFaturasi,
         AlisIadeIrsaliyesi,
         SatisIadeFaturasi,
         SatisIadeIrsaliyesi,
-        // EvrakGirisiKayit.3 (Mikro share and save)
+        // EvrakGirisiKayit.Dugmeler (Mikro share and save)
         EvrakTipi_AlinanParakende,
         EvrakTipi_AlinanParakendeFiyatli,
         EvrakTipi_AlisIrsaliyeFiyatli,
         EvrakTipi_AmbarFisi,
         EvrakTipi_DepolarArasiSevkiyat,
         EvrakTipi_FiyatFarkiFaturasi,
-        // EvrakGirisiKayit.4 (Mikro save checks)
+        // EvrakGirisiKayit.KayitOncesi (Mikro save checks)
         EVRAK_TIP_SIPARISIADE,
         EVRAK_TIP_DEPOLARARASITALEP,
         EVRAK_TIP_IADESIZALIS,
         EVRAK_TIP_IADESIZSATIS,
         EVRAK_TIP_YOLDAKIURUNLER,
         EVRAK_TIP_YOLDAKIURUNLERGIRIS,
-        // EvrakGirisiKarsilama, StokSepeteEkleme, StokSepeteEklemeRafTransfer (Mikro), the Dorlaria
-        // EvrakGirisiKayit: warehouse, consignment and production kinds
+        // EvrakGirisiKarsilama, StokSepeteEkleme, StokSepeteEklemeRafTransfer (Mikro),
+        // EvrakGirisiKayit.Gorunum: warehouse, consignment and production kinds
         DepolarArasiSiparis_Iade,
         DEPOLAR_ARASI_SEVK_FIRSATI,
         DEPOLAR_ARASI_TRANSFER_2,
@@ -107,7 +107,7 @@ namespace Fenvelia.Mikro.Evraklar
         Raf_Sayim_Fisi,
         ETIKET_KODU,
         ALINAN_SIPARIS_FATURASI,
-        // the main menu (AnaSayfa.2 and .3)
+        // the main menu (AnaSayfa.FavoriDetay and .EvrakAc)
         SAFAKTANSATIS,
         _FIYATARASTIRMA,
         // EvrakGirisiSepet and EvrakGirisiSepetCell (Mikro basket)
@@ -115,7 +115,7 @@ namespace Fenvelia.Mikro.Evraklar
         StokFisi,
         FireFisi,
         istif,
-        // the Dorlaria EvrakGirisiKayit
+        // EvrakGirisiKayit.Gorunum
         OFIS_FISI,
         KAPANIS_FISI,
         IRSALIYE_SONLU,
@@ -163,7 +163,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// The name the collection pop-up (TahsilatEkleme) compares a document's type with.
         /// </summary>
         tahsilat = Tahsilat,
-        // EvrakGirisi and EvrakGirisi.2 (Mikro page core): upper-case names written together
+        // EvrakGirisi.StokPaketEkle and .SepeteUrunEkle (Mikro page core): upper-case names written together
         ALINANSIPARIS = AlinanSiparis,
         PROFORMAALINANSIPARIS = ProformaSiparis,
         ProformaAlinanSiparis = ProformaSiparis,
@@ -185,7 +185,7 @@ namespace Fenvelia.Mikro.Evraklar
         STOKVIRMANFISI = StokVirmanFisi,
         CikisKonsinyeFatura = KonsinyeIrsaliyesi,
         IadeKonsinyeFatura = KonsinyedenIadeIrsaliyesi,
-        // EvrakGirisiKayit.4 (Mikro save checks): EVRAK_TIP_ names
+        // EvrakGirisiKayit.KayitOncesi (Mikro save checks): EVRAK_TIP_ names
         EVRAK_TIP_SATIS_FATURASI = SatisFaturasi,
         EVRAK_TIP_SATIS_IRSALIYESI = SatisIrsaliyesi,
         EVRAK_TIP_ALIS_FATURASI = AlisFaturasi,
@@ -206,7 +206,7 @@ namespace Fenvelia.Mikro.Evraklar
         EVRAK_TIP_SATINALMA_TALEBI = SatinAlmaTalep,
         // the document that is saved only after its seals and pallets are read
         EVRAK_TIP_IRSALIEMRI = MuhurIleMalKabulu,
-        // EvrakGirisiKayit.3 (Mikro print templates): EvrakTipi_ names
+        // EvrakGirisiKayit.Dugmeler (Mikro print templates): EvrakTipi_ names
         EvrakTipi_AlinanSiparis = AlinanSiparis,
         EvrakTipi_VerilenSiparis = VerilenSiparis,
         EvrakTipi_ProformaSiparis = ProformaSiparis,
@@ -221,7 +221,7 @@ namespace Fenvelia.Mikro.Evraklar
         EvrakTipi_DepolarArasiTransfer = DepolarArasiSevk,
         EvrakTipi_Tahsilat = Tahsilat,
         EvrakTipi_Odeme = Tediye,
-        // EvrakGirisiDetay.4 (Mikro series numbers): the Mikro sip_cins / plasiyer names; each
+        // EvrakGirisiDetay.SeriKapama (Mikro series numbers): the Mikro sip_cins / plasiyer names; each
         // reads the EvrakSeri_ parameter of the type it names
         sip_plasiyer_alinan_alis_faturasi = AlisFaturasi,
         sip_plasiyer_alinan_satis_faturasi = SatisFaturasi,
@@ -246,13 +246,13 @@ namespace Fenvelia.Mikro.Evraklar
         sip_cins_tediye_makbuzu = Tediye,
         sip_cins_masraf_makbuzu = Masraf,
         sip_cins_aktarma_depo_fisi = DepolarArasiNakliyeFisi,
-        // EvrakGirisiDetay.5 (Mikro): upper-case names with underscores
+        // EvrakGirisiDetay.AciklamaTarih (Mikro): upper-case names with underscores
         SATINALMATALEP = SatinAlmaTalep,
         PROFORMA_SIPARIS = ProformaSiparis,
         ALIS_IADE_TALEP = AlisIadeTalepFisiSatisinIadesi,
         SATIS_IADE_TALEP = SatisIadeTalepFisiAlisinIadesi,
         TAHSILAT = Tahsilat,
-        // EvrakGirisiDetay.6 and .7 (Mikro warehouse rights): CamelCase names
+        // EvrakGirisiDetay.CariDepo and .Baslatma (Mikro warehouse rights): CamelCase names
         DepolararasiNakliye = DepolarArasiNakliyeFisi,
         DepolararasiSiparis = DepolarArasiSiparis,
         VerilenSiparisMektubu = VerilenSiparis,
@@ -265,7 +265,7 @@ namespace Fenvelia.Mikro.Evraklar
         SatisIadeTalebi = SatisIadeTalepFisiAlisinIadesi,
         SiparisToptan = AlinanSiparis,
         SevkiyatOnayi = DepolarArasiNakliyeOnaylama,
-        // EvrakGirisiDetay.7: the arrival confirmation of a transport, which loads the goods in transit
+        // EvrakGirisiDetay.Baslatma: the arrival confirmation of a transport, which loads the goods in transit
         DepolarArasiNakliyeSiparisi = DepolarArasiNakliyeOnaylama,
         // EvrakGirisiSepet and EvrakGirisiSepetCell (Mikro basket): their own names
         alinansiparis = AlinanSiparis,
@@ -286,7 +286,7 @@ namespace Fenvelia.Mikro.Evraklar
         SenetTahsilat = Tahsilat,
         KrediKartiTahsilati = Tahsilat,
         UretimEmri = IsEmri,
-        // EvrakGirisiKayit.2 and .5, EvrakGirisiKarsilama (Mikro save and order fulfilment)
+        // EvrakGirisiKayit.YazdirmaEkran and .Promosyon, EvrakGirisiKarsilama (Mikro save and order fulfilment)
         AlimIade = AlisIadeFaturasi,
         SatisIade = SatisIadeFaturasi,
         SatisProformasi = ProformaSiparis,
@@ -327,7 +327,7 @@ namespace Fenvelia.Mikro.Evraklar
         FATURA = SatisFaturasi,
         IRSALIYE = SatisIrsaliyesi,
         SATIS = SatisFaturasi,
-        // the same name misspelt in StokSepeteEkleme.3
+        // the same name misspelt in StokSepeteEkleme.Secimler
         SERBEST_MEAL = SERBEST_MAL,
         // StokSepeteEklemeRafTransfer (Mikro shelf transfer)
         ALINAN_SIPARIS_TEKLIFI = AlinanSiparis,
@@ -344,12 +344,12 @@ namespace Fenvelia.Mikro.Evraklar
         Siparis_Toptan_Alis = VerilenSiparis,
         Siparis_Perakende_Satis = SiparisPerakende,
         Stok_Sayim_Fisi = SayimSonuclariGirisFisi,
-        // AnaSayfa.2: the type it reads the chosen orders with (EvrakSqlite.GetEvrak reads order
+        // AnaSayfa.FavoriDetay: the type it reads the chosen orders with (EvrakSqlite.GetEvrak reads order
         // lines only for the order types), for a new sales waybill or invoice and otherwise
         _FATURA = AlinanSiparis,
         _SIPARIS = AlinanSiparis,
-        // the Dorlaria pages (EvrakGirisiKayit, EvrakGirisiDetay, KayitHikayesiCell,
-        // StokSepeteEklemeRafTransfer): upper-case names with underscores
+        // EvrakGirisiKayit.Gorunum and .MuhurYazdir, EvrakGirisiDetay.FiyatOdeme, KayitHikayesiCell,
+        // StokSepeteEklemeRafTransfer.Serino: upper-case names with underscores
         SATIS_FATURASI = SatisFaturasi,
         SATIS_IRSALIYESI = SatisIrsaliyesi,
         SATIS_SIPARISI = AlinanSiparis,
@@ -376,7 +376,7 @@ namespace Fenvelia.Mikro.Evraklar
         TAHSILAT_ODEME = Tediye,
         SARF_CIKISI_DEPO_FISI = SarfCikisiDepoFisi,
         SarfCikisFisi = SarfCikisiDepoFisi,
-        // the depot issue slip that StokSepeteEklemeRafTransfer checks where StokSepeteEkleme.9
+        // the depot issue slip that StokSepeteEklemeRafTransfer checks where StokSepeteEkleme.Serino
         // checks the consignment issue (both with the transfer stock setting)
         DepoCikisFisi = KonsinyeIrsaliyesi,
         DEPOLAR_ARASI_SEVK_FISI = DepolarArasiSevk,

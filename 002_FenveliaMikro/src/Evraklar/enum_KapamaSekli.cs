@@ -6,13 +6,13 @@ namespace Fenvelia.Mikro.Evraklar
     public enum enum_KapamaSekli
     {
         AcikHesap, KasadanKapanacak, BankadanKapanacak, CariPersoneldenKapanacak,
-        // EvrakGirisiKayit.2 and .4 (Mikro): no closing, the document stays on the customer's
+        // EvrakGirisiKayit.YazdirmaEkran and .KayitOncesi (Mikro): no closing, the document stays on the customer's
         // open account
         KapamaIslemiYapilmayacak = AcikHesap,
         KS_KapamakWS = AcikHesap,
-        // AnaSayfa.2: a new document's default
+        // AnaSayfa.FavoriDetay: a new document's default
         NORMAL_KAPAT = AcikHesap,
-        // EvrakGirisiDetay.4 (Mikro): the sip_kapatma names
+        // EvrakGirisiDetay.SeriKapama (Mikro): the sip_kapatma names
         sip_kapatma_Acik = AcikHesap,
         sip_kapatma_Kasa = KasadanKapanacak,
         sip_kapatma_Banka = BankadanKapanacak

@@ -10,7 +10,7 @@ namespace Fenvelia.Mikro.Evraklar
         satis = Satis,
         alis = Alis,
         diger = Diger,
-        // AnaSayfa.2: the price-research list
+        // AnaSayfa.FavoriDetay: the price-research list
         _Satis = Satis,
         // EvrakGirisi (Mikro): documents of another kind of customer
         DigerMusteri = Diger

@@ -10,7 +10,7 @@ using Fenvelia.Mikro.Stoklar.FiyatListeleri;
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
     /// <summary>
-    /// The menu's price-by-barcode entry (AnaSayfa.7 "stok_fiyat_gor_kamera"): the camera reads a barcode, the page
+    /// The menu's price-by-barcode entry (AnaSayfa.MenuTiklama "stok_fiyat_gor_kamera"): the camera reads a barcode, the page
     /// shows that stock and its sale price from the user's default price list and price sources.
     /// </summary>
     public partial class StokFiyatGorKamera : ContentPage

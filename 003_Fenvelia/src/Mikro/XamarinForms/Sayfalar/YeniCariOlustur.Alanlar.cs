@@ -53,7 +53,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         Label l_sektor;
         Button b_onay;
 
-#if YENICARI_ESKI_KURUCU // repeats YeniCariOlustur.2's constructor, which builds the same form (prefix picker, currency labels) from the user's parameters
+#if YENICARI_ESKI_KURUCU // repeats YeniCariOlustur.xaml.cs's constructor, which builds the same form (prefix picker, currency labels) from the user's parameters
         public YeniCariOlustur()
         {
             InitializeComponent();
@@ -67,7 +67,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         }
 #endif
 
-#if YENICARI_ESKI_SURUM // another version of the page: OnSizeAllocated, OnAppearing, AlanlariDuzenle, Entry_TextChanged, OnDisappearing, b_onay_Clicked use Cihazlar, Tamsayilar, Sabitler, App and Cari fields (vergi_no, cari_adres1 ...) that stand nowhere; YeniCariOlustur.3's B_onay_Clicked saves the form
+#if YENICARI_ESKI_SURUM // another version of the page: OnSizeAllocated, OnAppearing, AlanlariDuzenle, Entry_TextChanged, OnDisappearing, b_onay_Clicked use Cihazlar, Tamsayilar, Sabitler, App and Cari fields (vergi_no, cari_adres1 ...) that stand nowhere; YeniCariOlustur.Onay's B_onay_Clicked saves the form
         double width, height;
         protected override void OnSizeAllocated(double width, double height)
         {

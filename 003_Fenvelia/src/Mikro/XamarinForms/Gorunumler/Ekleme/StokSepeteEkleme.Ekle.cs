@@ -12,7 +12,7 @@ using Fenvelia.Mikro.Lisans;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
-#if STOKSEPETEEKLEME_ESKI // repeats the attribute of Dorlaria StokSepeteEkleme.2 (one per class)
+#if STOKSEPETEEKLEME_ESKI // repeats the attribute of StokSepeteEkleme.Odak (one per class)
     [XamlCompilation(XamlCompilationOptions.Compile)]
 #endif
     public partial class StokSepeteEkleme : PopupGorunumBase

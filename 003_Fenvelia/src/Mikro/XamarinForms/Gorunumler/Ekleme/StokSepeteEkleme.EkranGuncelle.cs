@@ -8,7 +8,7 @@ using Xamarin.Forms.Xaml;
 
 namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 {
-#if STOKSEPETEEKLEME_ESKI // repeats the attribute of Dorlaria StokSepeteEkleme.2 (one per class)
+#if STOKSEPETEEKLEME_ESKI // repeats the attribute of StokSepeteEkleme.Odak (one per class)
     [XamlCompilation(XamlCompilationOptions.Compile)]
 #endif
     public partial class StokSepeteEkleme : PopupGorunumBase

@@ -178,7 +178,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             return dt.AddDays(-1 * diff).Date;
         }
 
-#if ANASAYFA_ESKI_MENU // repeats AnaSayfa.7's anamenu_OnClicked with an older menu's tags ("CariDetayi", "Medya" ...); the screens it opens (EvrakSecimi, Fotograflar, Mutabakat ...) stand nowhere, so it stays out of the build
+#if ANASAYFA_ESKI_MENU // repeats AnaSayfa.MenuTiklama's anamenu_OnClicked with an older menu's tags ("CariDetayi", "Medya" ...); the screens it opens (EvrakSecimi, Fotograflar, Mutabakat ...) stand nowhere, so it stays out of the build
         async void anamenu_OnClicked(MenuSecimi sender, AnaMenuItem item)
         {
             switch (item._Tag)
