@@ -317,9 +317,9 @@ namespace Fenvelia.Mikro.StokHareket
         /// </summary>
         static public byte[] WriteToByteArray(E_IRSALIYE_DETAYLARI toSerialize, int versiyon)
         {
-            MemoryStream totari = new MemoryStream();
-            WriteToStream(toSerialize, totari, versiyon);
-            return totari.ToArray();
+            MemoryStream memoryStream = new MemoryStream();
+            WriteToStream(toSerialize, memoryStream, versiyon);
+            return memoryStream.ToArray();
         }
 
         static public void WriteToStream(E_IRSALIYE_DETAYLARI toWrite, Stream where, int versiyon)

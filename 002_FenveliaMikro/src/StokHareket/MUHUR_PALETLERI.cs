@@ -46,9 +46,9 @@ namespace Fenvelia.Mikro.StokHareket
 
         static public byte[] WriteToByteArray(MUHUR_PALETLERI toSerialize, int versiyon)
         {
-            MemoryStream totari = new MemoryStream();
-            WriteToStream(toSerialize, totari, versiyon);
-            return totari.ToArray();
+            MemoryStream memoryStream = new MemoryStream();
+            WriteToStream(toSerialize, memoryStream, versiyon);
+            return memoryStream.ToArray();
         }
 
         static public void WriteToStream(MUHUR_PALETLERI toWrite, Stream where, int versiyon)
