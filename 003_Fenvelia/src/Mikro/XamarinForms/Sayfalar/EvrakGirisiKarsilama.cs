@@ -1339,14 +1339,14 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // below it. Finding one stops the whole batch.
                 if (_evrakgirisi._evrak.GetSiparisler().Count > 0)
                 {
-                    bool evrakdailhazirlihemiptal = false;
+                    bool siparisDahaOnceEklenmis = false;
                     foreach (SIPARISLER item in _evrakgirisi._evrak.GetSiparisler())
                     {
                         if (AppBase.MikroVersiyonu > 15)
                         {
                             if (EntryText.sip_Guid == item.sip_Guid)
                             {
-                                evrakdailhazirlihemiptal = true;
+                                siparisDahaOnceEklenmis = true;
                                 break;
                             }
                         }
@@ -1354,12 +1354,12 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         {
                             if (EntryText.sip_RECno == item.sip_RECno)
                             {
-                                evrakdailhazirlihemiptal = true;
+                                siparisDahaOnceEklenmis = true;
                                 break;
                             }
                         }
                     }
-                    if (evrakdailhazirlihemiptal)
+                    if (siparisDahaOnceEklenmis)
                     {
                         UserDialogs.Instance.Toast(AppResource.evrakgirisi_siparis_daha_once_eklenmis, TimeSpan.FromSeconds(2));
                         return;
@@ -1486,8 +1486,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 evraktipi = enum_GenelEvrakTipleri.SatisSiparisFisi;
             }
 
-            bool sirpariShataliysa = false;
-            bool sirpariShataliysa2 = false;
+            bool siparisteOnaylanmamisSatirVar = false;
+            bool siparisteVazgecilenSatirVar = false;
             string aciklama1 = "";
             string aciklama2 = "";
             string aciklama3 = "";
@@ -1523,7 +1523,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                     if (_evrakgirisi._evrak.GetSiparisler().Count > 0)
                     {
-                        bool evrakdailhazirlihemiptal = false;
+                        bool siparisDahaOnceEklenmis = false;
                         foreach (SIPARISLER item in _evrakgirisi._evrak.GetSiparisler())
                         {
                             // A document counts as already added when its first row's series and
@@ -1531,11 +1531,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                             // selection stops.
                             if (evrak.GetSiparisler()[0].sip_evrakno_seri == item.sip_evrakno_seri && evrak.GetSiparisler()[0].sip_evrakno_sira == item.sip_evrakno_sira)
                             {
-                                evrakdailhazirlihemiptal = true;
+                                siparisDahaOnceEklenmis = true;
                                 break;
                             }
                         }
-                        if (evrakdailhazirlihemiptal)
+                        if (siparisDahaOnceEklenmis)
                         {
                             UserDialogs.Instance.Toast(AppResource.evrakgirisi_siparis_daha_once_eklenmis, TimeSpan.FromSeconds(2));
                             return;
@@ -1561,7 +1561,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                                 else
                                 {
                                     evrakgoster = false;
-                                    sirpariShataliysa = true;
+                                    siparisteOnaylanmamisSatirVar = true;
                                 }
                             }
                         }
@@ -1569,7 +1569,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         if (EntryText_2.sip_kapat_fl == true)
                         {
                             evrakgoster = false;
-                            sirpariShataliysa2 = true;
+                            siparisteVazgecilenSatirVar = true;
                         }
 
                         switch (EntryText_2.sip_birim_pntr)
@@ -1730,11 +1730,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 }
             }
 
-            if (sirpariShataliysa)
+            if (siparisteOnaylanmamisSatirVar)
             {
                 UserDialogs.Instance.Toast(AppResource.evrakgirisi_sipariste_onaylanmamis_satirlar_var, TimeSpan.FromSeconds(2));
             }
-            if (sirpariShataliysa2)
+            if (siparisteVazgecilenSatirVar)
             {
                 UserDialogs.Instance.Toast(AppResource.evrakgirisi_sipariste_vazgecilen_satirlar_var, TimeSpan.FromSeconds(2));
             }
@@ -1796,18 +1796,18 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                   if (_evrakgirisi._evrak.GetDepolarArasiSiparisHareketleri().Count > 0)
                   {
-                      bool evrakdailhazirlihemiptal = false;
+                      bool siparisDahaOnceEklenmis = false;
                       foreach (DEPOLAR_ARASI_SIPARISLER item in _evrakgirisi._evrak.GetDepolarArasiSiparisHareketleri())
                       {
                           // As with customer orders, duplicates are found by comparing the fetched
                           // document's first row against every row already added.
                           if (evrak.GetDepolarArasiSiparisHareketleri()[0].ssip_evrakno_seri == item.ssip_evrakno_seri && evrak.GetDepolarArasiSiparisHareketleri()[0].ssip_evrakno_sira == item.ssip_evrakno_sira)
                           {
-                              evrakdailhazirlihemiptal = true;
+                              siparisDahaOnceEklenmis = true;
                               break;
                           }
                       }
-                      if (evrakdailhazirlihemiptal)
+                      if (siparisDahaOnceEklenmis)
                       {
                           _evrakgirisi.HataGoster(AppResource.evrakgirisi_siparis_daha_once_eklenmis, AppResource.evrakgirisi_siparis_daha_once_eklenmis);
                           return;

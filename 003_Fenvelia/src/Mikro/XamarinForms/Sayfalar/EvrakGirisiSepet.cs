@@ -700,7 +700,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     double miktar1 = double.Parse(miktar[0]);
                     double miktar2 = double.Parse(miktar[1]);
 
-                    var mypqr = new List<Stok>();
+                    var sepeteeklenecekstoklistesi = new List<Stok>();
 
                     // The price source list follows the document's sales/purchase side; the "0"
                     // default is kept only if the side matches none of the three cases.
@@ -719,22 +719,22 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     }
                     var stokFiyatKaynaklariList = Fenvelia.Mikro.Stoklar.FiyatListeleri.FiyatUtility.GetFiyatKaynaklariList(fiyatkaynaklari);
 
-                    mypqr.Add(StokSqlite.GetStok(SelectedItem.sto_kod, _evrakgirisi._evrak.GetToptanPerakende()));
+                    sepeteeklenecekstoklistesi.Add(StokSqlite.GetStok(SelectedItem.sto_kod, _evrakgirisi._evrak.GetToptanPerakende()));
                     // Row merging is turned off so the paid line and the free line stay as two
                     // separate basket rows instead of being summed into one.
-                    mypqr[0].ekleme_bilgileri.SatirBirlestir = false;
+                    sepeteeklenecekstoklistesi[0].ekleme_bilgileri.SatirBirlestir = false;
                     // The price is looked up with unit pointer 1 here, while the previous-order
                     // and delivery-note paths use the row's own unit pointer.
-                    mypqr[0].ekleme_bilgileri.BirimFiyat = StokSqlite.GetFiyatFromMultiSource(StokSqlite.GetStok(SelectedItem.sto_kod, _evrakgirisi._evrak.GetToptanPerakende()), SelectedItem.vergi_pntr,
+                    sepeteeklenecekstoklistesi[0].ekleme_bilgileri.BirimFiyat = StokSqlite.GetFiyatFromMultiSource(StokSqlite.GetStok(SelectedItem.sto_kod, _evrakgirisi._evrak.GetToptanPerakende()), SelectedItem.vergi_pntr,
                         _evrakgirisi._evrak.FiyatListesi.sfl_sirano, _evrakgirisi._evrak.FiyatListesi.sfl_kdvdahil, _evrakgirisi._evrak.cari.cari_kod, 1,
                         _evrakgirisi._evrak.cari.cari_Ana_cari_kodu, _evrakgirisi._evrak.cari.cari_satis_isk_kod, _evrakgirisi._evrak.KaynakDepo.dep_no,
                         _evrakgirisi._evrak.EvrakTarihi, stokFiyatKaynaklariList, AppBase._vergitanimlari, _evrakgirisi._evrak.odemeplani);
-                    mypqr[0].ekleme_bilgileri.Miktar = miktar1;
+                    sepeteeklenecekstoklistesi[0].ekleme_bilgileri.Miktar = miktar1;
 
                     // The free-goods line is a deep copy made by serialising and reading back, so
-                    // changing its discounts and quantity leaves the paid line in mypqr[0]
+                    // changing its discounts and quantity leaves the paid line in sepeteeklenecekstoklistesi[0]
                     // untouched.
-                    var secilistoklar = Stok.ReadFromByteArray(Stok.WriteToByteArray(mypqr[0], 999));
+                    var secilistoklar = Stok.ReadFromByteArray(Stok.WriteToByteArray(sepeteeklenecekstoklistesi[0], 999));
                     secilistoklar.ekleme_bilgileri.SatirBirlestir = false;
                     // The copy skips the "already in basket" check; otherwise the paid line just
                     // added for the same stock would block it.
@@ -762,11 +762,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         secilistoklar.ekleme_bilgileri.BirimFiyat.Iskonto_6_YuzdeVeyaMiktar = 0;
                     }
                     secilistoklar.ekleme_bilgileri.Miktar = miktar2;
-                    mypqr.Add(secilistoklar);
+                    sepeteeklenecekstoklistesi.Add(secilistoklar);
 
                     // Project and responsibility centre always come from the document header,
                     // never from the source row.
-                    foreach (Stok secilistok in mypqr)
+                    foreach (Stok secilistok in sepeteeklenecekstoklistesi)
                     {
                         secilistok.ekleme_bilgileri.proje_kodu = _evrakgirisi._evrak.proje.pro_kodu;
                         secilistok.ekleme_bilgileri.sorumluluk_merkezi_kodu = _evrakgirisi._evrak.sorumlulukmerkezi.som_kod;
@@ -775,7 +775,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                     // Both lines go through the basket quantity check together, paid line first,
                     // and without the added-items message; the message is shown on the next line
                     // instead.
-                    _evrakgirisi.SepetMevcutMiktarKontroluYap(mypqr, false);
+                    _evrakgirisi.SepetMevcutMiktarKontroluYap(sepeteeklenecekstoklistesi, false);
 
                     _evrakgirisi.HataGoster(AppResource.evrakgirisi_urunler_sepete_eklendi, AppResource.evrakgirisi_urunler_sepete_eklendi);
                 }
@@ -1138,7 +1138,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             stok.ekleme_bilgileri.Raf = CikanRafKodu;
             stok.ekleme_bilgileri.GirisCikis = 1;
 
-            var mypqr = new List<Stok>();
+            var sepeteeklenecekstoklistesi = new List<Stok>();
 
             // The copy must be independent, since only the shelf and direction are changed on it
             // and both rows keep the same quantity.
@@ -1147,9 +1147,9 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             _stok.ekleme_bilgileri.GirisCikis = 0;
 
             // The outgoing row is always added before the incoming one.
-            mypqr.Add(stok);
-            mypqr.Add(_stok);
-            _evrakgirisi.SepetMevcutMiktarKontroluYap(mypqr, false);
+            sepeteeklenecekstoklistesi.Add(stok);
+            sepeteeklenecekstoklistesi.Add(_stok);
+            _evrakgirisi.SepetMevcutMiktarKontroluYap(sepeteeklenecekstoklistesi, false);
 
             sender.Dispose(); sender = null;
             GC.Collect();

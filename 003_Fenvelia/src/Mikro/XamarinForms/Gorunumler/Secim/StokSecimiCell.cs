@@ -404,13 +404,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 #region  DEPO MIKTARI HAZIRLAMA
                 // The default form is the quantity rounded to 2 decimals with the current culture.
                 // A display mode other than "0" or empty replaces it with the utility's format.
-                string MBOK = "";
-                MBOK = Math.Round(data.Miktar, 2).ToString();
+                string DepoMiktarYazisi = "";
+                DepoMiktarYazisi = Math.Round(data.Miktar, 2).ToString();
 
                 string depomiktargosterimsekli = _settings.DepoMiktarGosterimSekli;
                 if (depomiktargosterimsekli != "0" && depomiktargosterimsekli != "")
                 {
-                    MBOK = GenelUtility.MiktariArtiliSekildeGoster(data.Miktar, depomiktargosterimsekli);
+                    DepoMiktarYazisi = GenelUtility.MiktariArtiliSekildeGoster(data.Miktar, depomiktargosterimsekli);
                 }
                 #endregion
 
@@ -503,7 +503,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 #region 8. DEPO MIKTAR ALANINI SET ET
                 if (l_depomiktar != null)
                 {
-                    l_depomiktar.Text = MBOK + TMesaj + " " + data.sto_birim1_ad;
+                    l_depomiktar.Text = DepoMiktarYazisi + TMesaj + " " + data.sto_birim1_ad;
                     // The color is set on both branches because the cell is reused and an earlier
                     // item may have turned it red.
                     if (data.Miktar <= 0 && _settings.StokListelemeOlmayanStokKirmiziGoster)
@@ -518,18 +518,18 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                 #endregion
 
                 #region 9. Fiyat bilgisi mesajini hazirliyoruz
-                string mayken_mOK_Bilgi = "";
+                string KdvYazisi = "";
                 if (_settings.StokListelemeFiyatKDVBilgiGoster)
                 {
                     if (_settings.StokListelemeFiyatKDVDahilGoster)
                     {
-                        mayken_mOK_Bilgi = " (" + AppResource.genel_kdv_dahil + ")";
+                        KdvYazisi = " (" + AppResource.genel_kdv_dahil + ")";
                     }
                     else
                     {
                         // The tax short name is looked up by the item's vergi_pntr, so that value
                         // must be a valid index into the tax table.
-                        mayken_mOK_Bilgi = " + " + AppResource.genel_kdv + " (" + AppBase._vergitanimlari[data.vergi_pntr].KisaAdi + ")";
+                        KdvYazisi = " + " + AppResource.genel_kdv + " (" + AppBase._vergitanimlari[data.vergi_pntr].KisaAdi + ")";
                     }
                 }
                 string IskontoYazisi = "";
@@ -565,7 +565,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
                         f1 = f1 + kdv1;
                     }
-                    l_fiyat.Text = f1.ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(data.BirimFiyat.DovizCinsi).Kur_sembol + mayken_mOK_Bilgi;
+                    l_fiyat.Text = f1.ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(data.BirimFiyat.DovizCinsi).Kur_sembol + KdvYazisi;
                 }
                 if (l_fiyat_tl != null)
                 {
@@ -595,7 +595,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                         // is price times dov_fiyat. For example, 10 at 32,50 shows 325,00.
                         kur_Yeni = KurSqlite.GetKur(data.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
 
-                        tl_yazi = (tlaf * kur_Yeni.dov_fiyat).ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " " + mayken_mOK_Bilgi;
+                        tl_yazi = (tlaf * kur_Yeni.dov_fiyat).ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " " + KdvYazisi;
                         tl_yazi += " Kur (1 " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(enum_Doviz_Cinsi.TRL).Kur_sembol + " = " + kur_Yeni.dov_fiyat.ToString("N", CultureInfo.CreateSpecificCulture("tr-TR")) + ")";
 
                         l_fiyat_tl.Text = tl_yazi;
@@ -636,7 +636,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                         double kdv2 = (data.BirimFiyatIkinci.FiyatBrut / 100) * AppBase._vergitanimlari[data.vergi_pntr].Yuzde;
                         f2 = f2 + kdv2;
                     }
-                    l_fiyat_ikinci.Text = _settings.StokListelemeIkinciFiyatIsim + f2.ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(data.BirimFiyatIkinci.DovizCinsi).Kur_sembol + mayken_mOK_Bilgi;
+                    l_fiyat_ikinci.Text = _settings.StokListelemeIkinciFiyatIsim + f2.ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(data.BirimFiyatIkinci.DovizCinsi).Kur_sembol + KdvYazisi;
                 }
 
                 if (l_fiyat_ucuncu != null)
@@ -666,7 +666,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
                         double kdv3 = (data.BirimFiyatUcuncu.FiyatBrut / 100) * AppBase._vergitanimlari[data.vergi_pntr].Yuzde;
                         f3 = f3 + kdv3;
                     }
-                    l_fiyat_ucuncu.Text = _settings.StokListelemeUcuncuFiyatIsim + f3.ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(data.BirimFiyatUcuncu.DovizCinsi).Kur_sembol + mayken_mOK_Bilgi;
+                    l_fiyat_ucuncu.Text = _settings.StokListelemeUcuncuFiyatIsim + f3.ToString("N" + KurusHaneSayisi, CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(data.BirimFiyatUcuncu.DovizCinsi).Kur_sembol + KdvYazisi;
                 }
 
                 if (l_iskonto != null)

@@ -185,8 +185,8 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                     Evrak evrak = YeniGenelEvrakOlustur(enum_GenelEvrakTipleri.AlisFaturasi, 0, 0, 0, false, false, false);
                     evrak.SetEvrakNoSeri(AppBase.KullaniciParametreleri._GetParametre("AlisIadeTalepFisiFaturalastirmaEvrakSeri")._GetString);
                     int opno = cari_iadetalep.cari_odemeplan_no;
-                    string temfiscekodu = evrak.TemsilciKodu;
-                    if (AppBase.KullaniciParametreleri._GetParametre("EvrakGirisindeTemsilciKodunuCariKarttanOku")._GetBoolean) temfiscekodu = cari_iadetalep.cari_temsilci_kodu;
+                    string temsilci_kodu = evrak.TemsilciKodu;
+                    if (AppBase.KullaniciParametreleri._GetParametre("EvrakGirisindeTemsilciKodunuCariKarttanOku")._GetBoolean) temsilci_kodu = cari_iadetalep.cari_temsilci_kodu;
                     FiyatListesi fiyatlistesi = FiyatListesiSqlite.GetFiyatListesi(cari_iadetalep.cari_satis_fk);
                     int doviz = cari_iadetalep.cari_doviz_cinsi;
                     Kur kur = new Kur();
@@ -198,7 +198,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                     // The customer's own settings are applied first. The header values from the
                     // first request line then override the warehouse, currency, price list,
                     // payment plan, project, representative and responsibility centre.
-                    evrak.SetCari(cari_iadetalep, cari_iadetalep.cari_sevk_adres_no, opno, temfiscekodu, fiyatlistesi, doviz, kur);
+                    evrak.SetCari(cari_iadetalep, cari_iadetalep.cari_sevk_adres_no, opno, temsilci_kodu, fiyatlistesi, doviz, kur);
                     // Every header value comes from SonucListe[0]. The guard on Count above keeps
                     // this index valid.
                     evrak.SetKaynakDepo(DepoSqlite.GetDepo(SonucListe[0].itlp_depo_no), false);

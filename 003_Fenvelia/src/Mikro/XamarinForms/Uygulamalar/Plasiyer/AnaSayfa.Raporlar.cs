@@ -188,11 +188,11 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
-            Fenvelia.Mikro.ParametreTanimlari.Parametreler urund = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporStokSiparis(SelectedItem[0].Kod);
-            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporStokSiparis", SelectedItem[0].Kod, "", "");
+            Fenvelia.Mikro.ParametreTanimlari.Parametreler parametreler = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporStokSiparis(SelectedItem[0].Kod);
+            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(parametreler, "MobilRaporStokSiparis", SelectedItem[0].Kod, "", "");
             // The options are deserialised before the list view is disposed; the popup flow then
             // continues with these options exactly as for a freshly created set.
-            Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri>(urund._GetParametre("RaporJson")._GetString);
+            Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.StokSiparis.RaporStokSiparisSecenekleri>(parametreler._GetParametre("RaporJson")._GetString);
             sender.Dispose();
             sender = null;
             GC.Collect();
@@ -323,9 +323,9 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
-            Fenvelia.Mikro.ParametreTanimlari.Parametreler urund = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporYapilacakTahsilatlar(SelectedItem[0].Kod);
-            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporYapilacakTahsilatlar", SelectedItem[0].Kod, "", "");
-            Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri>(urund._GetParametre("RaporJson")._GetString);
+            Fenvelia.Mikro.ParametreTanimlari.Parametreler parametreler = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporYapilacakTahsilatlar(SelectedItem[0].Kod);
+            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(parametreler, "MobilRaporYapilacakTahsilatlar", SelectedItem[0].Kod, "", "");
+            Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.YapilacakTahsilat.RaporYapilacakTahsilatlarSecenekleri>(parametreler._GetParametre("RaporJson")._GetString);
             sender.Dispose();
             sender = null;
             GC.Collect();
@@ -448,9 +448,9 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
         {
             this.anayapi.Children.Remove(sender);
             this.Popup = null;
-            Fenvelia.Mikro.ParametreTanimlari.Parametreler urund = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporStokEnvanter(SelectedItem[0].Kod);
-            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(urund, "MobilRaporStokEnvanter", SelectedItem[0].Kod, "", "");
-            Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri>(urund._GetParametre("RaporJson")._GetString);
+            Fenvelia.Mikro.ParametreTanimlari.Parametreler parametreler = Fenvelia.Mikro.ParametreTanimlari.ParametrelerDefault.MobilRaporStokEnvanter(SelectedItem[0].Kod);
+            Fenvelia.Mikro.ParametreTanimlari.ParametreSqlite.ParametreOku(parametreler, "MobilRaporStokEnvanter", SelectedItem[0].Kod, "", "");
+            Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri renv = JsonConvert.DeserializeObject<Fenvelia.Mikro.Rapor.StokEnvanter.RaporStokEnvanterSecenekleri>(parametreler._GetParametre("RaporJson")._GetString);
             sender.Dispose();
             sender = null;
             GC.Collect();
