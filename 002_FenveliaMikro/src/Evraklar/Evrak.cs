@@ -805,7 +805,7 @@ namespace Fenvelia.Mikro.Evraklar
                         sth_Guid = Guid.NewGuid(),
                         sth_tarih = EvrakTarihi,
                         sth_tip = StokHareketTipi(),
-                        sth_normal_iade = (int)normaliade == 0 ? enum_sth_normal_iade.Normal : enum_sth_normal_iade.Iade,
+                        sth_normal_iade = normaliade == enum_cha_normal_Iade.Normal ? enum_sth_normal_iade.Normal : enum_sth_normal_iade.Iade,
                         sth_evrakno_seri = EvrakNoSeri,
                         sth_evrakno_sira = EvrakNoSira,
                         sth_satirno = GetStokHareketleri().Count,
@@ -869,7 +869,7 @@ namespace Fenvelia.Mikro.Evraklar
             double miktar = eb.Miktar;
             double brut = bf.FiyatBrut * miktar;
             double[] iskonto = new double[6];
-            int[] iskSekli = { (int)bf.Iskonto_1_UygulamaSekli, (int)bf.Iskonto_2_UygulamaSekli, (int)bf.Iskonto_3_UygulamaSekli, (int)bf.Iskonto_4_UygulamaSekli, (int)bf.Iskonto_5_UygulamaSekli, (int)bf.Iskonto_6_UygulamaSekli };
+            int[] iskSekli = { bf.Iskonto_1_UygulamaSekli, bf.Iskonto_2_UygulamaSekli, bf.Iskonto_3_UygulamaSekli, bf.Iskonto_4_UygulamaSekli, bf.Iskonto_5_UygulamaSekli, bf.Iskonto_6_UygulamaSekli };
             double[] iskDeger = { bf.Iskonto_1_YuzdeVeyaMiktar, bf.Iskonto_2_YuzdeVeyaMiktar, bf.Iskonto_3_YuzdeVeyaMiktar, bf.Iskonto_4_YuzdeVeyaMiktar, bf.Iskonto_5_YuzdeVeyaMiktar, bf.Iskonto_6_YuzdeVeyaMiktar };
             double kalan = brut;
             for (int i = 0; i < 6; i++)
@@ -878,7 +878,7 @@ namespace Fenvelia.Mikro.Evraklar
                 kalan -= iskonto[i];
             }
             double[] masraf = new double[4];
-            int[] msrSekli = { (int)bf.Masraf_1_UygulamaSekli, (int)bf.Masraf_2_UygulamaSekli, (int)bf.Masraf_3_UygulamaSekli, (int)bf.Masraf_4_UygulamaSekli };
+            int[] msrSekli = { bf.Masraf_1_UygulamaSekli, bf.Masraf_2_UygulamaSekli, bf.Masraf_3_UygulamaSekli, bf.Masraf_4_UygulamaSekli };
             double[] msrDeger = { bf.Masraf_1_YuzdeVeyaMiktar, bf.Masraf_2_YuzdeVeyaMiktar, bf.Masraf_3_YuzdeVeyaMiktar, bf.Masraf_4_YuzdeVeyaMiktar };
             double net = kalan;
             double masrafli = net;
@@ -946,7 +946,7 @@ namespace Fenvelia.Mikro.Evraklar
 
         static double Uygula(enum_IskontoMasrafUygulamaSekli sekli, double deger, double tam, double kalan, double miktar)
         {
-            switch ((enum_IskontoMasrafUygulamaSekli)sekli)
+            switch (sekli)
             {
                 case enum_IskontoMasrafUygulamaSekli.BrutToplamdanYuzde: return tam * deger / 100.0;
                 case enum_IskontoMasrafUygulamaSekli.AraToplamdanYuzde: return kalan * deger / 100.0;
