@@ -128,7 +128,7 @@ namespace Fenvelia.Mikro.XamarinForms.CustomCells
 		{
 			base.OnBindingContextChanged();
 			Siparis.SIPARISLER item = BindingContext as Siparis.SIPARISLER;
-			if ((object)item != null)
+			if (item != null)
 			{
 				// When fully delivered lines are to be hidden, a line whose delivered quantity has
 				// reached or passed the ordered quantity collapses to a 1-unit-high invisible row.

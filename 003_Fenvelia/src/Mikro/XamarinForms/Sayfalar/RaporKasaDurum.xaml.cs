@@ -80,11 +80,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             if (e.SelectedItem == null)
                 return;
 
-            // The selected row is cast through Kasa to read the code and currency, so list items
-            // must be Kasa instances; both are kept in fields for the date-range callback that
-            // fires later.
-            kas_kod = ((Kasa)((KasaListItem)e.SelectedItem)).kas_kod;
-            doviz_cinsi = ((Kasa)((KasaListItem)e.SelectedItem)).kas_doviz_cinsi;
+            // The selected row is cast to KasaListItem (a Kasa) to read the code and currency, so
+            // list items must be KasaListItem instances; both are kept in fields for the date-range
+            // callback that fires later.
+            kas_kod = ((KasaListItem)e.SelectedItem).kas_kod;
+            doviz_cinsi = ((KasaListItem)e.SelectedItem).kas_doviz_cinsi;
 
             RaporBaslangicBitisTarihiSecimi secimview = new RaporBaslangicBitisTarihiSecimi(
                 this,

@@ -254,7 +254,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // back into the enum.
                 for (int i = (int)enum_yapilacak_tahsilatlar_gruplandirma_secenekleri.cari; i <= (int)enum_yapilacak_tahsilatlar_gruplandirma_secenekleri.proje; i++)
                 {
-                    var sitem = new GenelList(((int)i).ToString(), EnumUtility.EnumToLocalizedString((enum_yapilacak_tahsilatlar_gruplandirma_secenekleri)i));
+                    var sitem = new GenelList(i.ToString(), EnumUtility.EnumToLocalizedString((enum_yapilacak_tahsilatlar_gruplandirma_secenekleri)i));
                     secimsettings.liste.Add(sitem);
                 }
 

@@ -857,7 +857,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Gruplama_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             // Needs at least one selected item with a numeric code. An empty list or a non-numeric
             // code throws here, after the picker has already been removed.
@@ -963,7 +963,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Siralama_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {
@@ -1066,7 +1066,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Tutar1_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {
@@ -1138,7 +1138,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Tutar2_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {
@@ -1207,7 +1207,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Tutar3_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {
@@ -1278,7 +1278,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Miktar1_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {
@@ -1354,7 +1354,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Miktar2_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {
@@ -1430,7 +1430,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
         /// </summary>
         private void Miktar3_OnItemSelected(GenelListSecimi sender, string Tag, List<GenelList> SelectedItem)
         {
-            (_parent_view as AbsoluteLayout).Children.Remove(sender);
+            _parent_view.Children.Remove(sender);
             OnClosePopup();
             switch (int.Parse(SelectedItem[0].Kod))
             {

@@ -232,17 +232,17 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         selectedstok.ekleme_bilgileri.BirimFiyat.DovizCinsi = iadetalepsatir.itlp_doviz_cinsi;
                         selectedstok.ekleme_bilgileri.BirimFiyat.Kur.dov_fiyat = (double)iadetalepsatir.itlp_doviz_kuru;
                         selectedstok.ekleme_bilgileri.BirimFiyat.Kur.dov_no = iadetalepsatir.itlp_doviz_cinsi;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_1_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto1;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_2_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto2;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_3_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto3;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_4_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto4;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_5_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto5;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_6_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto6;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_1_UygulamaSekli = iadetalepsatir.itlp_iskonto1;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_2_UygulamaSekli = iadetalepsatir.itlp_iskonto2;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_3_UygulamaSekli = iadetalepsatir.itlp_iskonto3;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_4_UygulamaSekli = iadetalepsatir.itlp_iskonto4;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_5_UygulamaSekli = iadetalepsatir.itlp_iskonto5;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_6_UygulamaSekli = iadetalepsatir.itlp_iskonto6;
 
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_1_UygulamaSekli = (int)iadetalepsatir.itlp_masraf1;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_2_UygulamaSekli = (int)iadetalepsatir.itlp_masraf2;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_3_UygulamaSekli = (int)iadetalepsatir.itlp_masraf3;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_4_UygulamaSekli = (int)iadetalepsatir.itlp_masraf4;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_1_UygulamaSekli = iadetalepsatir.itlp_masraf1;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_2_UygulamaSekli = iadetalepsatir.itlp_masraf2;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_3_UygulamaSekli = iadetalepsatir.itlp_masraf3;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_4_UygulamaSekli = iadetalepsatir.itlp_masraf4;
                         // Any other method value matches no case, and YuzdeVeyaMiktar keeps
                         // whatever the stock record already held.
                         switch (selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_1_UygulamaSekli)

@@ -46,7 +46,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
             // is not stacked on a stale one.
             if (sender is not null)
             {
-                anayapi.Children.Remove((View)sender);
+                anayapi.Children.Remove(sender);
                 Popup = null;
             }
 
