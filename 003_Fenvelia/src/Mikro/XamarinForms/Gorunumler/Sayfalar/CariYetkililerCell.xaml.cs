@@ -434,7 +434,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Sayfalar
                 string cinsiyet = "";
                 // mye_hitap 0 means the first salutation; every other value, including
                 // out-of-range ones, shows the second.
-                if (cariyetkili.mye_hitap == 0)
+                if (cariyetkili.mye_hitap == (int)enum_mye_hitap.Bay)
                     cinsiyet = " (" + AppResource.cari_bay + ")";
                 else
                     cinsiyet = " (" + AppResource.cari_bayan + ")";
