@@ -1081,7 +1081,7 @@ namespace Fenvelia.Mikro.Evraklar
         /// </summary>
         double AnaDovize(double tutar)
         {
-            return dovizcinsi == 0 || kur.dov_fiyat == 0 ? tutar : tutar * kur.dov_fiyat;
+            return dovizcinsi == enum_Doviz_Cinsi.TRL || kur.dov_fiyat == 0 ? tutar : tutar * kur.dov_fiyat;
         }
 
         public double GetAraToplam() { return AnaDovize(GetAraToplamDovizli()); }

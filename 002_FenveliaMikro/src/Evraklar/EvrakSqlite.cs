@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenvelia.Mikro.CariHesapHareket;
 using Fenvelia.Mikro.CariHesaplar;
+using Fenvelia.Mikro.Kurlar;
 using Fenvelia.Mikro.Siparis;
 using Fenvelia.Mikro.StokHareket;
 using Fenvelia.Mikro.Utility;
@@ -46,7 +47,7 @@ namespace Fenvelia.Mikro.Evraklar
                     return null;
                 SIPARISLER ilk = satirlar[0];
                 evrak.cari = CariSqlite.GetCariByCariKod(ilk.sip_musteri_kod, false, "");
-                evrak.dovizcinsi = ilk.sip_doviz_cinsi == 0 ? alternatif_doviz_cinsi : ilk.sip_doviz_cinsi;
+                evrak.dovizcinsi = ilk.sip_doviz_cinsi == enum_Doviz_Cinsi.TRL ? alternatif_doviz_cinsi : ilk.sip_doviz_cinsi;
                 evrak.EvrakTarihi = ilk.sip_tarih;
                 evrak.SevkTeslimTarihi = ilk.sip_teslim_tarih;
                 evrak.odemeplani = ilk.sip_opno;
@@ -64,7 +65,7 @@ namespace Fenvelia.Mikro.Evraklar
                 return null;
             STOK_HAREKETLERI h = hareketler[0];
             evrak.cari = CariSqlite.GetCariByCariKod(h.sth_cari_kodu, false, "");
-            evrak.dovizcinsi = h.sth_har_doviz_cinsi == 0 ? alternatif_doviz_cinsi : h.sth_har_doviz_cinsi;
+            evrak.dovizcinsi = h.sth_har_doviz_cinsi == enum_Doviz_Cinsi.TRL ? alternatif_doviz_cinsi : h.sth_har_doviz_cinsi;
             evrak.EvrakTarihi = h.sth_tarih;
             evrak.BelgeNo = h.sth_belge_no;
             evrak.KaynakDepo.dep_no = h.sth_cikis_depo_no;

@@ -13,7 +13,7 @@ namespace Fenvelia.Mikro.Kurlar
         {
             Kur kur = new Kur();
             kur.dov_no = doviz_cinsi;
-            if (doviz_cinsi == 0) return kur;
+            if (doviz_cinsi == enum_Doviz_Cinsi.TRL) return kur;
 
             string kolon;
             switch ((fiyat_no ?? "").Trim())

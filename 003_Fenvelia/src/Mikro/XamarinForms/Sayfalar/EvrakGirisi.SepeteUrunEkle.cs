@@ -915,7 +915,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         // Currency 0 keeps a default Kur, so its dov_fiyat is used for the local
                         // currency.
                         Kur SecilenFiyatinKuru = new Kur();
-                        if (item.ekleme_bilgileri.BirimFiyat.DovizCinsi != 0)
+                        if (item.ekleme_bilgileri.BirimFiyat.DovizCinsi != enum_Doviz_Cinsi.TRL)
                         {
                             SecilenFiyatinKuru = KurSqlite.GetKur(item.ekleme_bilgileri.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
                         }

@@ -318,7 +318,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 								if (stok.ekleme_bilgileri.BirimFiyat.DovizCinsi != _evrak.dovizcinsi)
 								{
 									Kur birimkur = new Kur();
-									if (stok.ekleme_bilgileri.BirimFiyat.DovizCinsi != 0)
+									if (stok.ekleme_bilgileri.BirimFiyat.DovizCinsi != enum_Doviz_Cinsi.TRL)
 									{
 										birimkur = KurSqlite.GetKur(stok.ekleme_bilgileri.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
 									}

@@ -938,7 +938,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         if (stk.ekleme_bilgileri.BirimFiyat.DovizCinsi != _evrakgirisi._evrak.dovizcinsi)
                         {
                             Fenvelia.Mikro.Kurlar.Kur kur = new Fenvelia.Mikro.Kurlar.Kur();
-                            if (stk.ekleme_bilgileri.BirimFiyat.DovizCinsi != 0)
+                            if (stk.ekleme_bilgileri.BirimFiyat.DovizCinsi != enum_Doviz_Cinsi.TRL)
                             {
                                 kur = KurSqlite.GetKur(stk.ekleme_bilgileri.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
                             }
@@ -1023,7 +1023,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         if (stk.ekleme_bilgileri.BirimFiyat.DovizCinsi != _evrakgirisi._evrak.dovizcinsi)
                         {
                             Fenvelia.Mikro.Kurlar.Kur kur = new Fenvelia.Mikro.Kurlar.Kur();
-                            if (stk.ekleme_bilgileri.BirimFiyat.DovizCinsi != 0)
+                            if (stk.ekleme_bilgileri.BirimFiyat.DovizCinsi != enum_Doviz_Cinsi.TRL)
                             {
                                 kur = KurSqlite.GetKur(stk.ekleme_bilgileri.BirimFiyat.DovizCinsi, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
                             }

@@ -191,7 +191,7 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                     int doviz = cari_iadetalep.cari_doviz_cinsi;
                     Kur kur = new Kur();
                     // A currency code of 0 keeps an empty Kur, so no rate is looked up.
-                    if (doviz != 0)
+                    if (doviz != enum_Doviz_Cinsi.TRL)
                     {
                         kur = KurSqlite.GetKur(doviz, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
                     }
