@@ -27,8 +27,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
             // type 1 gives "3_ali_1.xml". Another document of the same type by the same user
             // overwrites it.
             string filename = AppBase._FirmaID + "_" + AppBase._KullaniciAdi + "_" + EvrakTip + ".xml";
-            var path = AppBase.FenveliaPlatformTools.GetFileNameWithPath(filename);
-            return path;
+            return AppBase.FenveliaPlatformTools.GetFileNameWithPath(filename);
         }
 
         public void Popup_OnCancel()

@@ -284,8 +284,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                 // zero with no gaps. A grouping added after Depo would not be offered here.
                 for (int i = 0; i <= (int)enum_gruplandirma_secenekleri.Depo; i++)
                 {
-                    GenelList temp = new GenelList(i.ToString(), EnumUtility.EnumToLocalizedString((enum_gruplandirma_secenekleri)i));
-                    genellistsecimisettings.liste.Add(temp);
+                    genellistsecimisettings.liste.Add(new GenelList(i.ToString(), EnumUtility.EnumToLocalizedString((enum_gruplandirma_secenekleri)i)));
                 }
                 genellistsecimisettings.GenislikYuzdesi = 95;
                 genellistsecimisettings.YukseklikYuzdesi = 95;
