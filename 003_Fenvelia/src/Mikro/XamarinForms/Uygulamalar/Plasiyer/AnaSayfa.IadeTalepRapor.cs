@@ -185,20 +185,20 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                     Evrak evrak = YeniGenelEvrakOlustur(enum_GenelEvrakTipleri.AlisFaturasi, 0, 0, 0, false, false, false);
                     evrak.SetEvrakNoSeri(AppBase.KullaniciParametreleri._GetParametre("AlisIadeTalepFisiFaturalastirmaEvrakSeri")._GetString);
                     int opno = cari_iadetalep.cari_odemeplan_no;
-                    string temfiscekodu = evrak.TemsilciKodu;
-                    if (AppBase.KullaniciParametreleri._GetParametre("EvrakGirisindeTemsilciKodunuCariKarttanOku")._GetBoolean) temfiscekodu = cari_iadetalep.cari_temsilci_kodu;
+                    string temsilci_kodu = evrak.TemsilciKodu;
+                    if (AppBase.KullaniciParametreleri._GetParametre("EvrakGirisindeTemsilciKodunuCariKarttanOku")._GetBoolean) temsilci_kodu = cari_iadetalep.cari_temsilci_kodu;
                     FiyatListesi fiyatlistesi = FiyatListesiSqlite.GetFiyatListesi(cari_iadetalep.cari_satis_fk);
                     int doviz = cari_iadetalep.cari_doviz_cinsi;
                     Kur kur = new Kur();
                     // A currency code of 0 keeps an empty Kur, so no rate is looked up.
-                    if (doviz != 0)
+                    if (doviz != enum_Doviz_Cinsi.TRL)
                     {
                         kur = KurSqlite.GetKur(doviz, AppBase.KullaniciParametreleri._GetParametre("DovizFiyatNo")._GetString);
                     }
                     // The customer's own settings are applied first. The header values from the
                     // first request line then override the warehouse, currency, price list,
                     // payment plan, project, representative and responsibility centre.
-                    evrak.SetCari(cari_iadetalep, cari_iadetalep.cari_sevk_adres_no, opno, temfiscekodu, fiyatlistesi, doviz, kur);
+                    evrak.SetCari(cari_iadetalep, cari_iadetalep.cari_sevk_adres_no, opno, temsilci_kodu, fiyatlistesi, doviz, kur);
                     // Every header value comes from SonucListe[0]. The guard on Count above keeps
                     // this index valid.
                     evrak.SetKaynakDepo(DepoSqlite.GetDepo(SonucListe[0].itlp_depo_no), false);
@@ -232,17 +232,17 @@ namespace Fenvelia.Mikro.XamarinForms.Uygulamalar.Plasiyer
                         selectedstok.ekleme_bilgileri.BirimFiyat.DovizCinsi = iadetalepsatir.itlp_doviz_cinsi;
                         selectedstok.ekleme_bilgileri.BirimFiyat.Kur.dov_fiyat = (double)iadetalepsatir.itlp_doviz_kuru;
                         selectedstok.ekleme_bilgileri.BirimFiyat.Kur.dov_no = iadetalepsatir.itlp_doviz_cinsi;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_1_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto1;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_2_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto2;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_3_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto3;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_4_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto4;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_5_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto5;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_6_UygulamaSekli = (int)iadetalepsatir.itlp_iskonto6;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_1_UygulamaSekli = iadetalepsatir.itlp_iskonto1;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_2_UygulamaSekli = iadetalepsatir.itlp_iskonto2;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_3_UygulamaSekli = iadetalepsatir.itlp_iskonto3;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_4_UygulamaSekli = iadetalepsatir.itlp_iskonto4;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_5_UygulamaSekli = iadetalepsatir.itlp_iskonto5;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_6_UygulamaSekli = iadetalepsatir.itlp_iskonto6;
 
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_1_UygulamaSekli = (int)iadetalepsatir.itlp_masraf1;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_2_UygulamaSekli = (int)iadetalepsatir.itlp_masraf2;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_3_UygulamaSekli = (int)iadetalepsatir.itlp_masraf3;
-                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_4_UygulamaSekli = (int)iadetalepsatir.itlp_masraf4;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_1_UygulamaSekli = iadetalepsatir.itlp_masraf1;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_2_UygulamaSekli = iadetalepsatir.itlp_masraf2;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_3_UygulamaSekli = iadetalepsatir.itlp_masraf3;
+                        selectedstok.ekleme_bilgileri.BirimFiyat.Masraf_4_UygulamaSekli = iadetalepsatir.itlp_masraf4;
                         // Any other method value matches no case, and YuzdeVeyaMiktar keeps
                         // whatever the stock record already held.
                         switch (selectedstok.ekleme_bilgileri.BirimFiyat.Iskonto_1_UygulamaSekli)
