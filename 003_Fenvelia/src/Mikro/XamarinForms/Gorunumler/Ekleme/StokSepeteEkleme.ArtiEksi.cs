@@ -20,7 +20,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void E_aciklama_TextChanged(object sender, TextChangedEventArgs e)
         {
-            var _metin = ((Entry)e_aciklama).Text;
+            var _metin = e_aciklama.Text;
             // Longer text is cut, not rejected. A 45-character entry keeps its first 40 characters
             // and drops the last 5.
             if (_metin.Length > 40)
@@ -44,8 +44,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // The field shows a dot as the decimal mark. A comma is swapped for a dot before
             // parsing with the invariant culture, so the parse does not rely on the current
             // culture. For example, "2.5" and "2,5" both parse as 2.5.
-            if (((Entry)e_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar.Text != "")
+                _deger = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             // A fractional value keeps its fraction. 2.5 becomes 1.5, and 0.5 becomes -0.5, which
             // the check below raises to 0.
             _deger--;
@@ -54,7 +54,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Turns the number back into dot form for display, so 1.5 is shown as "1.5" whatever
             // separator the culture produces.
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar).Text = _metin;
+            e_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -64,11 +64,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_miktar_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar.Text != "")
+                _deger = double.Parse(e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar).Text = _metin;
+            e_miktar.Text = _metin;
         }
         #endregion
 
@@ -80,13 +80,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_mf_miktar_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_mf_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_mf_miktar.Text != "")
+                _deger = double.Parse(e_mf_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_mf_miktar).Text = _metin;
+            e_mf_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -96,11 +96,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_mf_miktar_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_mf_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_mf_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_mf_miktar.Text != "")
+                _deger = double.Parse(e_mf_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_mf_miktar).Text = _metin;
+            e_mf_miktar.Text = _metin;
         }
         #endregion
 
@@ -113,7 +113,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             // Only the last character is checked, so a line break in the middle of the text does
             // not trigger the add.
-            if (((Entry)e_serino).Text.EndsWith("\n") || ((Entry)e_serino).Text.EndsWith("\r") || ((Entry)e_serino).Text.EndsWith("\n\r"))
+            if (e_serino.Text.EndsWith("\n") || e_serino.Text.EndsWith("\r") || e_serino.Text.EndsWith("\n\r"))
                 SerinoEkle();
         }
 
@@ -123,7 +123,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void E_parti_TextChanged(object sender, TextChangedEventArgs e)
         {
-            _stok.ekleme_bilgileri.parti_kodu = ((Entry)e_parti).Text.Trim();
+            _stok.ekleme_bilgileri.parti_kodu = e_parti.Text.Trim();
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             try
             {
-                _stok.ekleme_bilgileri.lot_no = int.Parse(((Entry)e_lot).Text.Trim());
+                _stok.ekleme_bilgileri.lot_no = int.Parse(e_lot.Text.Trim());
             }
             catch { }
         }
@@ -146,7 +146,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void E_serino_Completed(object sender, EventArgs e)
         {
-            if (((Entry)e_serino).Text.Trim() != "")
+            if (e_serino.Text.Trim() != "")
                 SerinoEkle();
         }
 
@@ -156,7 +156,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void E_parti_Completed(object sender, EventArgs e)
         {
-            _stok.ekleme_bilgileri.parti_kodu = ((Entry)e_parti).Text.Trim();
+            _stok.ekleme_bilgileri.parti_kodu = e_parti.Text.Trim();
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             try
             {
-                _stok.ekleme_bilgileri.lot_no = int.Parse(((Entry)e_lot).Text.Trim());
+                _stok.ekleme_bilgileri.lot_no = int.Parse(e_lot.Text.Trim());
             }
             catch { }
         }
@@ -182,13 +182,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_renkbeden_eksi1_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden1).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden1.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden1).Text = _metin;
+            e_miktar_renkbeden1.Text = _metin;
         }
 
         /// <summary>
@@ -197,209 +197,209 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_renkbeden_arti1_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden1).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden1).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden1.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden1.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden1).Text = _metin;
+            e_miktar_renkbeden1.Text = _metin;
         }
 
         private void I_renkbeden_eksi2_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden2).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden2.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden2).Text = _metin;
+            e_miktar_renkbeden2.Text = _metin;
         }
 
         private void I_renkbeden_arti2_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden2).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden2).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden2.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden2).Text = _metin;
+            e_miktar_renkbeden2.Text = _metin;
         }
 
         private void I_renkbeden_eksi3_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden3).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden3.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden3).Text = _metin;
+            e_miktar_renkbeden3.Text = _metin;
         }
 
         private void I_renkbeden_arti3_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden3).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden3).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden3.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden3).Text = _metin;
+            e_miktar_renkbeden3.Text = _metin;
         }
 
         private void I_renkbeden_eksi4_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden4).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden4.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden4).Text = _metin;
+            e_miktar_renkbeden4.Text = _metin;
         }
 
         private void I_renkbeden_arti4_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden4).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden4).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden4.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden4.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden4).Text = _metin;
+            e_miktar_renkbeden4.Text = _metin;
         }
 
         private void I_renkbeden_eksi5_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden5).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden5.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden5).Text = _metin;
+            e_miktar_renkbeden5.Text = _metin;
         }
 
         private void I_renkbeden_arti5_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden5).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden5).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden5.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden5.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden5).Text = _metin;
+            e_miktar_renkbeden5.Text = _metin;
         }
 
         private void I_renkbeden_eksi6_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden6).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden6.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden6.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden6).Text = _metin;
+            e_miktar_renkbeden6.Text = _metin;
         }
 
         private void I_renkbeden_arti6_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden6).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden6).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden6.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden6.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden6).Text = _metin;
+            e_miktar_renkbeden6.Text = _metin;
         }
 
         private void I_renkbeden_eksi7_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden7).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden7.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden7.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden7).Text = _metin;
+            e_miktar_renkbeden7.Text = _metin;
         }
 
         private void I_renkbeden_arti7_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden7).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden7).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden7.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden7.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden7).Text = _metin;
+            e_miktar_renkbeden7.Text = _metin;
         }
 
         private void I_renkbeden_eksi8_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden8).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden8.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden8.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden8).Text = _metin;
+            e_miktar_renkbeden8.Text = _metin;
         }
 
         private void I_renkbeden_arti8_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden8).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden8).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden8.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden8.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden8).Text = _metin;
+            e_miktar_renkbeden8.Text = _metin;
         }
 
         private void I_renkbeden_eksi9_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden9).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden9.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden9.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden9).Text = _metin;
+            e_miktar_renkbeden9.Text = _metin;
         }
 
         private void I_renkbeden_arti9_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden9).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden9).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden9.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden9.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden9).Text = _metin;
+            e_miktar_renkbeden9.Text = _metin;
         }
 
         private void I_renkbeden_eksi10_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden10).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden10.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden10.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden10).Text = _metin;
+            e_miktar_renkbeden10.Text = _metin;
         }
 
         private void I_renkbeden_arti10_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_miktar_renkbeden10).Text != "")
-                _deger = double.Parse(((Entry)e_miktar_renkbeden10).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_miktar_renkbeden10.Text != "")
+                _deger = double.Parse(e_miktar_renkbeden10.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_miktar_renkbeden10).Text = _metin;
+            e_miktar_renkbeden10.Text = _metin;
         }
         #endregion
 
@@ -410,23 +410,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_bagimsiz_miktar_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_bagimsiz_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_bagimsiz_miktar.Text != "")
+                _deger = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_bagimsiz_miktar).Text = _metin;
+            e_bagimsiz_miktar.Text = _metin;
         }
 
         private void I_bagimsiz_miktar_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_bagimsiz_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_bagimsiz_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_bagimsiz_miktar.Text != "")
+                _deger = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_bagimsiz_miktar).Text = _metin;
+            e_bagimsiz_miktar.Text = _metin;
         }
         #endregion
 
@@ -439,13 +439,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_birim_fiyat_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_birim_fiyat).Text != "")
-                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_birim_fiyat.Text != "")
+                _deger = double.Parse(e_birim_fiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_birim_fiyat).Text = _metin;
+            e_birim_fiyat.Text = _metin;
         }
 
         /// <summary>
@@ -454,11 +454,11 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_birim_fiyat_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_birim_fiyat).Text != "")
-                _deger = double.Parse(((Entry)e_birim_fiyat).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_birim_fiyat.Text != "")
+                _deger = double.Parse(e_birim_fiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_birim_fiyat).Text = _metin;
+            e_birim_fiyat.Text = _metin;
         }
         #endregion
         #endregion
@@ -473,23 +473,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_iskonto1_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto1_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto1_miktar.Text != "")
+                _deger = double.Parse(e_iskonto1_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto1_miktar).Text = _metin;
+            e_iskonto1_miktar.Text = _metin;
         }
 
         private void I_iskonto1_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto1_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto1_miktar.Text != "")
+                _deger = double.Parse(e_iskonto1_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto1_miktar).Text = _metin;
+            e_iskonto1_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -499,7 +499,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void B_iskonto1_kdv_ayir_Clicked(object sender, EventArgs e)
         {
             // An empty field is left as it is, so nothing is divided.
-            if (((Entry)e_iskonto1_miktar).Text != "")
+            if (e_iskonto1_miktar.Text != "")
             {
                 // Any failure leaves the field unchanged: text that does not parse or a tax index
                 // that is out of range. No message is shown.
@@ -507,8 +507,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 {
                     // Each tap divides again, so tapping twice removes the tax twice: 118 becomes
                     // 100, then about 84.75.
-                    double _miktar = double.Parse(((Entry)e_iskonto1_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
-                    ((Entry)e_iskonto1_miktar).Text = _miktar.ToString().Replace(",", ".");
+                    double _miktar = double.Parse(e_iskonto1_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    e_iskonto1_miktar.Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
             }
@@ -519,23 +519,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_iskonto2_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto2_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto2_miktar.Text != "")
+                _deger = double.Parse(e_iskonto2_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto2_miktar).Text = _metin;
+            e_iskonto2_miktar.Text = _metin;
         }
 
         private void I_iskonto2_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto2_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto2_miktar.Text != "")
+                _deger = double.Parse(e_iskonto2_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto2_miktar).Text = _metin;
+            e_iskonto2_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -543,12 +543,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void B_iskonto2_kdv_ayir_Clicked(object sender, EventArgs e)
         {
-            if (((Entry)e_iskonto2_miktar).Text != "")
+            if (e_iskonto2_miktar.Text != "")
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto2_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
-                    ((Entry)e_iskonto2_miktar).Text = _miktar.ToString().Replace(",", ".");
+                    double _miktar = double.Parse(e_iskonto2_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    e_iskonto2_miktar.Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
             }
@@ -559,23 +559,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_iskonto3_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto3_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto3_miktar.Text != "")
+                _deger = double.Parse(e_iskonto3_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto3_miktar).Text = _metin;
+            e_iskonto3_miktar.Text = _metin;
         }
 
         private void I_iskonto3_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto3_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto3_miktar.Text != "")
+                _deger = double.Parse(e_iskonto3_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto3_miktar).Text = _metin;
+            e_iskonto3_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -583,12 +583,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void B_iskonto3_kdv_ayir_Clicked(object sender, EventArgs e)
         {
-            if (((Entry)e_iskonto3_miktar).Text != "")
+            if (e_iskonto3_miktar.Text != "")
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto3_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
-                    ((Entry)e_iskonto3_miktar).Text = _miktar.ToString().Replace(",", ".");
+                    double _miktar = double.Parse(e_iskonto3_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    e_iskonto3_miktar.Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
             }
@@ -599,23 +599,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_iskonto4_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto4_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto4_miktar.Text != "")
+                _deger = double.Parse(e_iskonto4_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto4_miktar).Text = _metin;
+            e_iskonto4_miktar.Text = _metin;
         }
 
         private void I_iskonto4_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto4_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto4_miktar.Text != "")
+                _deger = double.Parse(e_iskonto4_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto4_miktar).Text = _metin;
+            e_iskonto4_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -623,12 +623,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void B_iskonto4_kdv_ayir_Clicked(object sender, EventArgs e)
         {
-            if (((Entry)e_iskonto4_miktar).Text != "")
+            if (e_iskonto4_miktar.Text != "")
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto4_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
-                    ((Entry)e_iskonto4_miktar).Text = _miktar.ToString().Replace(",", ".");
+                    double _miktar = double.Parse(e_iskonto4_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    e_iskonto4_miktar.Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
             }
@@ -639,23 +639,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_iskonto5_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto5_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto5_miktar.Text != "")
+                _deger = double.Parse(e_iskonto5_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto5_miktar).Text = _metin;
+            e_iskonto5_miktar.Text = _metin;
         }
 
         private void I_iskonto5_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto5_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto5_miktar.Text != "")
+                _deger = double.Parse(e_iskonto5_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto5_miktar).Text = _metin;
+            e_iskonto5_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -663,12 +663,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void B_iskonto5_kdv_ayir_Clicked(object sender, EventArgs e)
         {
-            if (((Entry)e_iskonto5_miktar).Text != "")
+            if (e_iskonto5_miktar.Text != "")
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto5_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
-                    ((Entry)e_iskonto5_miktar).Text = _miktar.ToString().Replace(",", ".");
+                    double _miktar = double.Parse(e_iskonto5_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    e_iskonto5_miktar.Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
             }
@@ -679,23 +679,23 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         private void I_iskonto6_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto6_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto6_miktar.Text != "")
+                _deger = double.Parse(e_iskonto6_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto6_miktar).Text = _metin;
+            e_iskonto6_miktar.Text = _metin;
         }
 
         private void I_iskonto6_arti_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
-            if (((Entry)e_iskonto6_miktar).Text != "")
-                _deger = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            if (e_iskonto6_miktar.Text != "")
+                _deger = double.Parse(e_iskonto6_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
-            ((Entry)e_iskonto6_miktar).Text = _metin;
+            e_iskonto6_miktar.Text = _metin;
         }
 
         /// <summary>
@@ -703,12 +703,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void B_iskonto6_kdv_ayir_Clicked(object sender, EventArgs e)
         {
-            if (((Entry)e_iskonto6_miktar).Text != "")
+            if (e_iskonto6_miktar.Text != "")
             {
                 try
                 {
-                    double _miktar = double.Parse(((Entry)e_iskonto6_miktar).Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
-                    ((Entry)e_iskonto6_miktar).Text = _miktar.ToString().Replace(",", ".");
+                    double _miktar = double.Parse(e_iskonto6_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) / (1 + (AppBase._vergitanimlari[_stok.ekleme_bilgileri.vergi_pntr].Yuzde / 100));
+                    e_iskonto6_miktar.Text = _miktar.ToString().Replace(",", ".");
                 }
                 catch { }
             }

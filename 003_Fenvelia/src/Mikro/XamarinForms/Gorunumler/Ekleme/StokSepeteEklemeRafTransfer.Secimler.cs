@@ -24,7 +24,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 		/// </summary>
 		private void E_raf_barkodu_cikis_Completed(object sender, EventArgs e)
 		{
-			string Tag = ((Entry)e_raf_barkodu_cikis).Text;
+			string Tag = e_raf_barkodu_cikis.Text;
 			List<GenelList> rafliste = new List<GenelList>();
 			bool TumuKullanilsin = true;
 			// For sales orders, purchase orders and goods requests, only shelves that hold this
@@ -78,7 +78,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 				player.Loop = false;
 				player.Play();
 			}
-			((Entry)e_raf_barkodu_cikis).Text = "";
+			e_raf_barkodu_cikis.Text = "";
 		}
 
 		/// <summary>
@@ -88,7 +88,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 		/// </summary>
 		private void E_raf_barkodu_giris_Completed(object sender, EventArgs e)
 		{
-            string Tag = ((Entry)e_raf_barkodu_giris).Text;
+            string Tag = e_raf_barkodu_giris.Text;
             List<GenelList> rafliste = new List<GenelList>();
             bool TumuKullanilsin = true;
             if (_evrak.evraktipi == enum_GenelEvrakTipleri.Siparis_Toptan_Satis || _evrak.evraktipi == enum_GenelEvrakTipleri.Siparis_Perakende_Satis || _evrak.evraktipi == enum_GenelEvrakTipleri.Siparis_Toptan_Alis || _evrak.evraktipi == enum_GenelEvrakTipleri.MalTalebi)
@@ -133,7 +133,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 player.Loop = false;
                 player.Play();
             }
-            ((Entry)e_raf_barkodu_giris).Text = "";
+            e_raf_barkodu_giris.Text = "";
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 			// Selecting the whole text on focus lets a newly typed quantity replace the old one
 			// instead of appending to it. This requires e_miktar.Text to be non-null.
 			e_miktar.CursorPosition = 0;
-			e_miktar.SelectionLength = (int)e_miktar.Text.Length;
+			e_miktar.SelectionLength = e_miktar.Text.Length;
         }
 
         private void i_proje_ayarlar_GestureRecognizer_Tapped(object sender, EventArgs e)
