@@ -34,7 +34,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         {
             // A document in the main currency (dovizcinsi 0) has no rate to edit. The warning
             // names the main currency's symbol.
-            if (_evrakgirisi._evrak.dovizcinsi == 0)
+            if (_evrakgirisi._evrak.dovizcinsi == enum_Doviz_Cinsi.TRL)
             {
                 _evrakgirisi.HataGoster(AppResource.genel_uyari, string.Format(AppResource.evrakgirisi_doviz_kurunu_degistiremezsiniz, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(AppBase._ana_doviz_cinsi).Kur_sembol));
                 return;

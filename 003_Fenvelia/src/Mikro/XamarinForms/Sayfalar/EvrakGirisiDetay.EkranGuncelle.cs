@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
+using Fenvelia.Mikro.Kurlar;
 
 namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 {
@@ -410,7 +411,7 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
         {
             if (l_kur == null) return;
 
-            if (_evrakgirisi._evrak.dovizcinsi != 0)
+            if (_evrakgirisi._evrak.dovizcinsi != enum_Doviz_Cinsi.TRL)
             {
                 l_kur.Text = "1 " +
                              AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(_evrakgirisi._evrak.dovizcinsi).Kur_sembol + " = " +

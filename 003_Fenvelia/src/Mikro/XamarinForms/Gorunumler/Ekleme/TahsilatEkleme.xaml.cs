@@ -1,4 +1,5 @@
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Parcalar;
+using Fenvelia.Mikro.Kurlar;
 using Fenvelia.Mikro.XamarinForms.Gorunumler.Secim;
 using System;
 using System.Collections.Generic;
@@ -970,7 +971,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         /// </summary>
         private void KarsiHesapDovizKuru_Tapped(object sender, EventArgs e)
         {
-            if (_tahsilat.kasabanka_dovizcinsi == 0)
+            if (_tahsilat.kasabanka_dovizcinsi == enum_Doviz_Cinsi.TRL)
             {
                 Acr.UserDialogs.UserDialogs.Instance.Toast(string.Format(AppResource.evrakgirisi_kuru_degistirilemez , AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(AppBase._ana_doviz_cinsi).Kur_sembol), null);
                 return;
