@@ -3480,11 +3480,11 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
             // The "none" entry has an empty code. It is inserted after filtering, so an empty
             // exclusion part cannot remove it.
-            GenelList ackalama = new GenelList();
+            GenelList yok_secenegi = new GenelList();
 
-            ackalama.Text = AppResource.genel_yok;
-            ackalama.Kod = "";
-            settings.liste.Insert(0, ackalama);
+            yok_secenegi.Text = AppResource.genel_yok;
+            yok_secenegi.Kod = "";
+            settings.liste.Insert(0, yok_secenegi);
 
             settings.GenislikYuzdesi = 95;
             settings.YukseklikYuzdesi = 95;

@@ -209,8 +209,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 
                         _evrak.SetOfflineRecNo(_offlineevrak.OfflineRECno);
 
-                        EvrakGirisi _efisneseparcaisleri = new EvrakGirisi(_evrak);
-                        await Navigation.PushAsync(_efisneseparcaisleri, false);
+                        EvrakGirisi evrakgirisi = new EvrakGirisi(_evrak);
+                        await Navigation.PushAsync(evrakgirisi, false);
                     }
 
                     break;
@@ -221,8 +221,8 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
                         // Locking is the only step that differs from the edit path.
                         _evrak.SetEvrakKilitli(true);
 
-                        EvrakGirisi _efisneseparcaisleri = new EvrakGirisi(_evrak);
-                        await Navigation.PushAsync(_efisneseparcaisleri, false);
+                        EvrakGirisi evrakgirisi = new EvrakGirisi(_evrak);
+                        await Navigation.PushAsync(evrakgirisi, false);
                     }
 
                     break;

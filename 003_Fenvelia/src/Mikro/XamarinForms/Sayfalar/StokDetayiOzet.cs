@@ -2012,17 +2012,17 @@ namespace Fenvelia.Mikro.XamarinForms.Sayfalar
 			{
 				// The photo path is <picture path>/Fenvelia/<_FirmaID>/stoklar/<stock code>. A .jpg
 				// file is preferred over a .png file.
-				string urlx = AppBase.FenveliaPlatformTools.GetPicturePath() + "/Fenvelia/" + AppBase._FirmaID + "/stoklar/" + _mainpage._stok.sto_kod + ".jpg";
-				if (File.Exists(urlx))
+				string jpg_dosyasi = AppBase.FenveliaPlatformTools.GetPicturePath() + "/Fenvelia/" + AppBase._FirmaID + "/stoklar/" + _mainpage._stok.sto_kod + ".jpg";
+				if (File.Exists(jpg_dosyasi))
 				{
-					fotograf.Source = ImageSource.FromFile(urlx);
+					fotograf.Source = ImageSource.FromFile(jpg_dosyasi);
 				}
 				else
 				{
-					string urlp = AppBase.FenveliaPlatformTools.GetPicturePath() + "/Fenvelia/" + AppBase._FirmaID + "/stoklar/" + _mainpage._stok.sto_kod + ".png";
-					if (File.Exists(urlp))
+					string png_dosyasi = AppBase.FenveliaPlatformTools.GetPicturePath() + "/Fenvelia/" + AppBase._FirmaID + "/stoklar/" + _mainpage._stok.sto_kod + ".png";
+					if (File.Exists(png_dosyasi))
 					{
-						fotograf.Source = ImageSource.FromFile(urlp);
+						fotograf.Source = ImageSource.FromFile(png_dosyasi);
 					}
 					else
 					{

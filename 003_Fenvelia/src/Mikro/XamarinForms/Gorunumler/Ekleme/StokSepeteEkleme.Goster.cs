@@ -156,7 +156,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             }
             #endregion
 
-            int seciliBirimInexi = 0;
+            int seciliBirimIndexi = 0;
             string seciliBirim = "";
             // Turns the stored unit pointer (1 to 4) into a unit name. Any other pointer leaves
             // the name empty.
@@ -183,12 +183,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             {
                 if (deger == seciliBirim)
                 {
-                    seciliBirimInexi = index;
+                    seciliBirimIndexi = index;
                     break;
                 }
                 index++;
             }
-            p_birim.SelectedIndex = seciliBirimInexi;
+            p_birim.SelectedIndex = seciliBirimIndexi;
 
 
             // Same name lookup for the price unit, which can differ from the quantity unit.
@@ -1436,7 +1436,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                 };
 
                 int currentRow = 0;
-                bool boyamiqrekodubir = false;
+                bool ikinciRenkSatiri = false;
                 GridLength frameheight = new GridLength(30, GridUnitType.Absolute);
 
                 TextAlignment horizontalalign = TextAlignment.End;
@@ -1480,7 +1480,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                         FontSize = labelfontsize,
                         FontAttributes = labelfontattribute,
                     };
-                    if (boyamiqrekodubir)
+                    if (ikinciRenkSatiri)
                     {
                         bedenRenkLabel.TextColor = firstlabelforegroundrow2;
                         bedenRenkLabel.BackgroundColor = firstlabelbackgroundrow2;
@@ -1505,7 +1505,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     };
                     miktarLabel.Text = Math.Round(bedenHareketi.BdnHar_HarGor, 2).ToString();
 
-                    if (boyamiqrekodubir)
+                    if (ikinciRenkSatiri)
                     {
                         miktarLabel.TextColor = secondlabelforegroundrow2;
                         miktarLabel.BackgroundColor = secondlabelbackgroundrow2;
@@ -1520,13 +1520,13 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                     Grid.SetColumn(miktarLabel, 1);
                     grid.Children.Add(miktarLabel);
 
-                    if (boyamiqrekodubir)
+                    if (ikinciRenkSatiri)
                     {
-                        boyamiqrekodubir = false;
+                        ikinciRenkSatiri = false;
                     }
                     else
                     {
-                        boyamiqrekodubir = true;
+                        ikinciRenkSatiri = true;
                     }
                     currentRow++;
                 }

@@ -673,18 +673,18 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             l_aciklama.Text = _tahsilat.aciklama;
             if (AppBase.KullaniciParametreleri._GetParametre("TahsilatEklemeCariBakiyeGoster")._GetBoolean == true)
             {
-                var senkronlex = false;
+                var ozet_tablodan_oku = false;
                 if (AppBase.KullaniciParametreleri._GetParametre("SenkronizeEt_CARI_HESAP_HAREKETLERI_OZET")._GetBoolean == true)
                 {
-                    senkronlex = true;
+                    ozet_tablodan_oku = true;
                 }
                 else
                 {
-                    senkronlex = false;
+                    ozet_tablodan_oku = false;
                 }
                 // The last argument chooses between the synced summary of account movements and
                 // the detailed movements, depending on the parameter.
-                var bakiye = CariHesaplar.CariSqlite.GetBakiye(_evrak.cari.cari_kod, _evrak.Getchagrupno(), _evrak.Firma.fir_sirano, _evrak.Sube.Sube_no, false, "", senkronlex);
+                var bakiye = CariHesaplar.CariSqlite.GetBakiye(_evrak.cari.cari_kod, _evrak.Getchagrupno(), _evrak.Firma.fir_sirano, _evrak.Sube.Sube_no, false, "", ozet_tablodan_oku);
                 l_caribakiye.Text = bakiye.ToString("N", CultureInfo.CreateSpecificCulture("tr-TR")) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(_evrak.dovizcinsi).Kur_sembol;
                 // Remaining balance = balance − document total − this payment, in the document
                 // currency. For example, a balance of 1,000 with a 300 document and a 200 payment

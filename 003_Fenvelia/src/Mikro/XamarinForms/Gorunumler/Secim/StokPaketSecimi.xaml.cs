@@ -142,7 +142,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
         private void V_navigasyon_OnSiralamaClicked()
         {
-            GenelListSecimiSettings gloc = new GenelListSecimiSettings()
+            GenelListSecimiSettings siralama_settings = new GenelListSecimiSettings()
             {
                 secili_kodlar = "",
                 MultiSelect = false,
@@ -156,12 +156,12 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 
             // The codes "0" to "3" are parsed back into the sorting enum, so they must keep
             // matching its values.
-            gloc.liste.Add(new GenelList("0", "Koda göre artan"));
-            gloc.liste.Add(new GenelList("1", "Koda göre azalan"));
-            gloc.liste.Add(new GenelList("2", "İsme göre artan"));
-            gloc.liste.Add(new GenelList("3", "İsme göre azalan"));
+            siralama_settings.liste.Add(new GenelList("0", "Koda göre artan"));
+            siralama_settings.liste.Add(new GenelList("1", "Koda göre azalan"));
+            siralama_settings.liste.Add(new GenelList("2", "İsme göre artan"));
+            siralama_settings.liste.Add(new GenelList("3", "İsme göre azalan"));
 
-            GenelListSecimi gls_passed = new GenelListSecimi(_parent_page, anayapi, gloc);
+            GenelListSecimi gls_passed = new GenelListSecimi(_parent_page, anayapi, siralama_settings);
             Popup = gls_passed;
             gls_passed.OnItemSelected += Siralama_OnItemSelected;
             gls_passed.OnCancel += Popup_OnCancel;
