@@ -15,7 +15,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 		#region Private Fields
 		private CustomObservableCollection<BankaListItem> _liste;
 		private BankaSecimiSettings _settings;
-		private List<string> _secili = new List<string>();
+		private HashSet<string> _secili = new HashSet<string>();
 		#endregion
 		#region Events
 		public delegate void BankaSecimiHandler(BankaSecimi sender, string Tag, List<Banka> SelectedItem);
@@ -149,7 +149,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Secim
 		{
 			if (_liste != null)
 			{
-				_secili = _secili.Where(k => !_liste.Any(o => o.ban_kod == k)).Union(_liste.Where(o => o.Selected == true).Select(o => o.ban_kod)).ToList();
+				foreach (var o in _liste)
+				{
+					if (o.Selected == true) _secili.Add(o.ban_kod); else _secili.Remove(o.ban_kod);
+				}
 			}
 			_liste = null;
 			lv_liste.ItemsSource = null;
