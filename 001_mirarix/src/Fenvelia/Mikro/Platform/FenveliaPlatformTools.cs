@@ -14,7 +14,7 @@ namespace Fenvelia.Mikro.Platform {
     using Fenvelia.Mikro.XamarinForms;
     using System.Collections.Generic;
     using System.Web;
-    using System.Runtime.Serialization.Formatters.Binary;
+    using System.Formats.Nrbf;
     using Xamarin.Essentials;
 
     public class FenveliaPlatformTools : IFenveliaPlatformTools {
@@ -242,7 +242,7 @@ namespace Fenvelia.Mikro.Platform {
                     gzip.Close();
 
                     memStreamOut.Position = 0;
-                    return new BinaryFormatter().Deserialize(memStreamOut);
+                    return ((SZArrayRecord<byte>)NrbfDecoder.Decode(memStreamOut)).GetArray();
                 }
             }
         }
