@@ -122,6 +122,23 @@ namespace Fenvelia.Tests
             });
         }
 
+        /// <summary>The second amount box (StokEklemeBagimsizMiktarGirisiGosterilsin 1) begun with the lone "-" of a minus.</summary>
+        [Fact]
+        public void A_second_amount_begun_with_its_minus_sign_leaves_the_line_to_be_added()
+        {
+            Telefonda((host, sayfa) =>
+            {
+                AppBase.KullaniciParametreleri._GetParametre("StokEklemeBagimsizMiktarGirisiGosterilsin").Deger = "1";
+                StokAc(host, "cay");
+
+                host.Type("e_miktar", "3");
+                host.Type("e_bagimsiz_miktar", "-");
+                host.Tap("b_ekle");
+
+                Assert.Equal(3, sayfa._evrak.GetSiparisler().Single().sip_miktar, 6);
+            });
+        }
+
         /// <summary>
         /// Behind the licence check (StokPageTests.OturumAc), a sales order for 120.01; the user's settings show the
         /// pop-up's amount and price fields.

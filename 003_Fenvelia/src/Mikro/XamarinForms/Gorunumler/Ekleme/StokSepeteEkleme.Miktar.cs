@@ -477,10 +477,18 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             // An empty box, or a lone dot typed at the start of a decimal, cannot be parsed. In
             // those cases the second quantity falls back to 1 instead of throwing. Any other text
-            // that is not a number, such as "1.2.3", still reaches double.Parse.
+            // that cannot be parsed, such as "1.2.3" or a lone "-", keeps the previous second
+            // quantity.
             if (e_bagimsiz_miktar.Text != "" && e_bagimsiz_miktar.Text != ".")
             {
-                (_stok).ekleme_bilgileri.Miktar2 = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                try
+                {
+                    (_stok).ekleme_bilgileri.Miktar2 = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+
+                }
             }
             else
             {
