@@ -139,6 +139,25 @@ namespace Fenvelia.Tests
             });
         }
 
+        /// <summary>"Toplam fiyata göre ayarla" (StokEklemeToplamFiyataGoreMiktarAyarlama 1) on an amount of 0: no total to scale.</summary>
+        [Fact]
+        public void Setting_a_zero_amount_by_a_wanted_total_leaves_the_amount_at_zero()
+        {
+            Telefonda((host, sayfa) =>
+            {
+                AppBase.KullaniciParametreleri._GetParametre("StokEklemeToplamFiyataGoreMiktarAyarlama").Deger = "1";
+                StokAc(host, "cay");
+
+                host.Type("e_miktar", "0");
+                host.Tap("i_miktar_ayarlar");
+                host.Row("lv_liste", 0);   // Toplam fiyata göre ayarla
+                host.Type("e_veri", "50");
+                host.Tap("b_onayla");
+
+                Assert.Equal("0", host.Text("e_miktar"));
+            });
+        }
+
         /// <summary>
         /// Behind the licence check (StokPageTests.OturumAc), a sales order for 120.01; the user's settings show the
         /// pop-up's amount and price fields.

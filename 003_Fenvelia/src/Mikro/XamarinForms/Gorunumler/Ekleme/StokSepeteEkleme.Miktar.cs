@@ -530,7 +530,8 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Ratio of the amount the user entered to the current line total. For example, 100
             // entered against a current total of 80 gives 1.25, so a quantity of 4 becomes 5. If
             // the current total is zero, for example with a zero price or quantity, the division
-            // gives infinity or NaN, and that lands in the quantity box as text.
+            // gives infinity or NaN. There is then no total to scale, and the quantity box is left
+            // as it is.
             var kuralkatsayi = (((Double)Veri / varsayilan));
             // The box text is parsed with a dot as the decimal separator under the invariant
             // culture, and the result is written back with a dot. double.Parse throws if the box
@@ -539,7 +540,10 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             // Writing to the box, rather than to Miktar directly, lets the box's own change
             // handling carry the new quantity into the basket line. The total is then recomputed
             // from the rescaled quantity.
-            e_miktar.Text = k;
+            if (varsayilan != 0)
+            {
+                e_miktar.Text = k;
+            }
 
             // The finished dialog is disposed after its result has been used. The local is nulled
             // and a collection is forced to release its views.
