@@ -122,7 +122,7 @@ namespace Fenvelia.Tests
             });
         }
 
-        /// <summary>The second amount box (StokEklemeBagimsizMiktarGirisiGosterilsin 1) begun with the lone "-" of a minus.</summary>
+        /// <summary>The second amount box (StokEklemeBagimsizMiktarGirisiGosterilsin 1) begun with the lone "-" of a minus, then its plus.</summary>
         [Fact]
         public void A_second_amount_begun_with_its_minus_sign_leaves_the_line_to_be_added()
         {
@@ -133,6 +133,8 @@ namespace Fenvelia.Tests
 
                 host.Type("e_miktar", "3");
                 host.Type("e_bagimsiz_miktar", "-");
+                host.Tap("i_bagimsiz_miktar_arti");
+                Assert.Equal("1", host.Text("e_bagimsiz_miktar"));
                 host.Tap("b_ekle");
 
                 Assert.Equal(3, sayfa._evrak.GetSiparisler().Single().sip_miktar, 6);

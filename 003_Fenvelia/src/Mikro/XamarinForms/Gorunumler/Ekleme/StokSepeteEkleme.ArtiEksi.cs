@@ -405,13 +405,14 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
 
         #region Baðýmsýz Miktar Satýrý
         /// <summary>
-        /// The independent quantity follows the same step rules as the main quantity.
+        /// The independent quantity follows the same step rules as the main quantity; text in its box that cannot be
+        /// parsed, such as a lone "-", counts as 0.
         /// </summary>
         private void I_bagimsiz_miktar_eksi_GestureRecognizer_Tapped(object sender, EventArgs e)
         {
             double _deger = 0;
             if (e_bagimsiz_miktar.Text != "")
-                _deger = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                double.TryParse(e_bagimsiz_miktar.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _deger);
             _deger--;
             if (_deger < 0)
                 _deger = 0;
@@ -423,7 +424,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
         {
             double _deger = 0;
             if (e_bagimsiz_miktar.Text != "")
-                _deger = double.Parse(e_bagimsiz_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                double.TryParse(e_bagimsiz_miktar.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _deger);
             _deger++;
             string _metin = _deger.ToString().Replace(",", ".");
             e_bagimsiz_miktar.Text = _metin;
