@@ -122,6 +122,44 @@ namespace Fenvelia.Tests
             });
         }
 
+        /// <summary>The second amount box (StokEklemeBagimsizMiktarGirisiGosterilsin 1) begun with the lone "-" of a minus, then its plus.</summary>
+        [Fact]
+        public void A_second_amount_begun_with_its_minus_sign_leaves_the_line_to_be_added()
+        {
+            Telefonda((host, sayfa) =>
+            {
+                AppBase.KullaniciParametreleri._GetParametre("StokEklemeBagimsizMiktarGirisiGosterilsin").Deger = "1";
+                StokAc(host, "cay");
+
+                host.Type("e_miktar", "3");
+                host.Type("e_bagimsiz_miktar", "-");
+                host.Tap("i_bagimsiz_miktar_arti");
+                Assert.Equal("1", host.Text("e_bagimsiz_miktar"));
+                host.Tap("b_ekle");
+
+                Assert.Equal(3, sayfa._evrak.GetSiparisler().Single().sip_miktar, 6);
+            });
+        }
+
+        /// <summary>"Toplam fiyata göre ayarla" (StokEklemeToplamFiyataGoreMiktarAyarlama 1) on an amount of 0: no total to scale.</summary>
+        [Fact]
+        public void Setting_a_zero_amount_by_a_wanted_total_leaves_the_amount_at_zero()
+        {
+            Telefonda((host, sayfa) =>
+            {
+                AppBase.KullaniciParametreleri._GetParametre("StokEklemeToplamFiyataGoreMiktarAyarlama").Deger = "1";
+                StokAc(host, "cay");
+
+                host.Type("e_miktar", "0");
+                host.Tap("i_miktar_ayarlar");
+                host.Row("lv_liste", 0);   // Toplam fiyata göre ayarla
+                host.Type("e_veri", "50");
+                host.Tap("b_onayla");
+
+                Assert.Equal("0", host.Text("e_miktar"));
+            });
+        }
+
         /// <summary>
         /// Behind the licence check (StokPageTests.OturumAc), a sales order for 120.01; the user's settings show the
         /// pop-up's amount and price fields.
