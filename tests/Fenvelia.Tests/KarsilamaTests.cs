@@ -120,6 +120,43 @@ namespace Fenvelia.Tests
             }
         }
 
+        [Fact]
+        public void A_wanted_total_typed_for_a_shelf_transfer_line_of_quantity_zero_leaves_the_quantity_at_zero()
+        {
+            using (var host = StokPageTests.OturumAc())
+            {
+                // The company's licence as the login stores it; the user sees the quantity box and sets it by a wanted total.
+                using (var ayarlar = new SqliteHelper())
+                {
+                    ayarlar.Open(AppBase.GetAyarlarDbPath(), false);
+                    using (var command = ayarlar.GetConnection().CreateCommand())
+                    {
+                        command.CommandText = "INSERT INTO LISANSLAR (lis_firma_id,lis_modul) VALUES (@firma,'Siparis_Karsilama')";
+                        command.Parameters.AddWithValue("@firma", AppBase._FirmaID);
+                        command.ExecuteNonQuery();
+                    }
+                }
+                Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("StokEklemeMiktarGirisiGosterilsin", "1"), ("StokEklemeToplamFiyataGoreMiktarAyarlama", "1"));
+
+                MenuTests.AnaSayfaAc(host);
+                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+                MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
+                var sayfa = host.WaitForPage<EvrakGirisi>();
+                host.Tap("b_sekme_sepet");
+                host.Tap("i_arti");
+                host.Type("e_arama", "cay");
+                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
+
+                host.Type("e_miktar", "0");
+                host.Tap("i_miktar_ayarlar");
+                host.Row("lv_liste", 0);
+                host.Type("e_veri", "100");
+                host.Tap("b_onayla");
+
+                Assert.Equal("0", host.Text("e_miktar"));
+            }
+        }
+
         /// <summary>The user's settings as the update stores them.</summary>
         static void Ayarla(params (string Ad, string Deger)[] ayarlar)
         {

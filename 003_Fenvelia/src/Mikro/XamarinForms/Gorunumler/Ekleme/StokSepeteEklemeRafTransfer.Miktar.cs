@@ -57,7 +57,7 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
                             tut = _stok.ekleme_bilgileri.BirimFiyat.FiyatNetMasrafli * _stok.ekleme_bilgileri.Miktar;
                         }
                         // If price or quantity is zero here, the default is 0.
-                        // Toplam_Tutar_OnChanged would then divide by zero.
+                        // Toplam_Tutar_OnChanged then leaves the quantity as it is.
                         _vsettings.DefaultDeger = tut;
                         VeriGirisi _veri = new VeriGirisi(this._parent_page, this.anayapi, _vsettings);
                         this.Popup = _veri;
@@ -486,15 +486,16 @@ namespace Fenvelia.Mikro.XamarinForms.Gorunumler.Ekleme
             }
             // Veri is unboxed as double, so the entry must deliver a double; the _Double data type
             // set earlier is meant for that. Example: current total 60, typed 90, so the factor is
-            // 1.5. If the current total is 0, the factor becomes infinity or NaN. That value is
-            // then written into the quantity field.
+            // 1.5. If the current total is 0, the factor becomes infinity or NaN. The quantity field
+            // is then left as it is.
             double carpan = (double)Veri / (double)tut;
             // The field text is normalised to a dot decimal and parsed with the invariant culture,
             // and the result is written back with a dot decimal. Example: "4.2" is parsed as 4.2.
             // Times 1.5 that gives 6.3, which is written as "6.3". Non-numeric text in e_miktar
             // throws here.
             string miktarr = ((double.Parse(this.e_miktar.Text.Replace(",", "."), CultureInfo.InvariantCulture) * carpan).ToString()).Replace(",", ".");
-            this.e_miktar.Text = miktarr;
+            if (tut != 0)
+                this.e_miktar.Text = miktarr;
             // The popup is disposed only after its value has been used.
             sender.Dispose();
             sender = null;
