@@ -80,30 +80,9 @@ namespace Fenvelia.Tests
         {
             using (var host = StokPageTests.OturumAc())
             {
-                // The company's licences as the login stores the vendor's answer, its stock counted in the first
-                // unit, and the user's shelves.
+                // Its stock counted in the first unit, and the user's shelves.
                 StokPageTests.Calistir("UPDATE STOKLAR SET sto_birim1_katsayi=1");
-                using (var ayarlar = new SqliteHelper())
-                {
-                    ayarlar.Open(AppBase.GetAyarlarDbPath(), false);
-                    using (var command = ayarlar.GetConnection().CreateCommand())
-                    {
-                        command.CommandText = "INSERT INTO LISANSLAR (lis_firma_id,lis_modul) VALUES (@firma,'Siparis_Karsilama')";
-                        command.Parameters.AddWithValue("@firma", AppBase._FirmaID);
-                        command.ExecuteNonQuery();
-                    }
-                }
-                Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
-
-                MenuTests.AnaSayfaAc(host);
-                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
-                MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
-                var sayfa = host.WaitForPage<EvrakGirisi>();
-
-                host.Tap("b_sekme_sepet");
-                host.Tap("i_arti");
-                host.Type("e_arama", "cay");
-                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
+                var sayfa = RafTransferiAc(host, ("Raflar", "A1,B2"), ("MiktarGirisiMaksimumMiktar", "-1"));
                 // A shelf that is not the user's is refused; then the person scans A1 out and B2 in.
                 host.Type("e_raf_barkodu_cikis", "Z9");
                 host.Enter("e_raf_barkodu_cikis");
@@ -125,27 +104,8 @@ namespace Fenvelia.Tests
         {
             using (var host = StokPageTests.OturumAc())
             {
-                // The company's licence as the login stores it; the user sees the quantity box and sets it by a wanted total.
-                using (var ayarlar = new SqliteHelper())
-                {
-                    ayarlar.Open(AppBase.GetAyarlarDbPath(), false);
-                    using (var command = ayarlar.GetConnection().CreateCommand())
-                    {
-                        command.CommandText = "INSERT INTO LISANSLAR (lis_firma_id,lis_modul) VALUES (@firma,'Siparis_Karsilama')";
-                        command.Parameters.AddWithValue("@firma", AppBase._FirmaID);
-                        command.ExecuteNonQuery();
-                    }
-                }
-                Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("StokEklemeMiktarGirisiGosterilsin", "1"), ("StokEklemeToplamFiyataGoreMiktarAyarlama", "1"));
-
-                MenuTests.AnaSayfaAc(host);
-                MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
-                MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
-                var sayfa = host.WaitForPage<EvrakGirisi>();
-                host.Tap("b_sekme_sepet");
-                host.Tap("i_arti");
-                host.Type("e_arama", "cay");
-                EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
+                // The user sets the quantity by a wanted total.
+                RafTransferiAc(host, ("StokEklemeToplamFiyataGoreMiktarAyarlama", "1"));
 
                 host.Type("e_miktar", "0");
                 host.Tap("i_miktar_ayarlar");
@@ -155,6 +115,36 @@ namespace Fenvelia.Tests
 
                 Assert.Equal("0", host.Text("e_miktar"));
             }
+        }
+
+        /// <summary>
+        /// The company's licences as the login stores the vendor's answer and the user's settings for shelf transfers
+        /// with the quantity box, then "Raf Transferi" opened and the stock searched ("cay") picked from its basket.
+        /// </summary>
+        static EvrakGirisi RafTransferiAc(AppHost host, params (string Ad, string Deger)[] ayarlar)
+        {
+            using (var veritabani = new SqliteHelper())
+            {
+                veritabani.Open(AppBase.GetAyarlarDbPath(), false);
+                using (var command = veritabani.GetConnection().CreateCommand())
+                {
+                    command.CommandText = "INSERT INTO LISANSLAR (lis_firma_id,lis_modul) VALUES (@firma,'Siparis_Karsilama')";
+                    command.Parameters.AddWithValue("@firma", AppBase._FirmaID);
+                    command.ExecuteNonQuery();
+                }
+            }
+            Ayarla(("RafTransferiYapabilir", "1"), ("RafTakibiAktif", "1"), ("StokEklemeMiktarGirisiGosterilsin", "1"));
+            Ayarla(ayarlar);
+
+            MenuTests.AnaSayfaAc(host);
+            MenuTests.Dokun(host, MenuTests.AnaMenu(host), "Evrak Girişi");
+            MenuTests.Dokun(host, MenuTests.AltMenu(host), "Raf Transferi");
+            var sayfa = host.WaitForPage<EvrakGirisi>();
+            host.Tap("b_sekme_sepet");
+            host.Tap("i_arti");
+            host.Type("e_arama", "cay");
+            EvrakGirisiSayfaTests.AcikListedeSec(host, sayfa, 0);
+            return sayfa;
         }
 
         /// <summary>The user's settings as the update stores them.</summary>
